@@ -1,0 +1,13 @@
+namespace TalleRel.Common
+{
+    public enum CustomsFormTypeOption
+    {
+        /// <summary>
+        /// NotDefined (0) is the default and is a separate value from None (1).
+        /// </summary>
+        NotDefined,
+        None,
+        CN22,
+        CP72
+    }
+}

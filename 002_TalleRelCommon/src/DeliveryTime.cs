@@ -1,0 +1,49 @@
+using System.ComponentModel;
+using System;
+
+namespace TalleRel.Common
+{
+    /// <summary>
+    /// Enum code for the delivery times
+    /// </summary>
+    public enum DeliveryTime
+    {
+        /// <summary>
+        /// None is 0 and the default. Members are listed out of duration order (for example, 3-4
+        /// days comes after 8-14 days), so numeric comparison does not rank speed. Add new members
+        /// only at the end.
+        /// </summary>
+        [Description("")]
+        None,
+        [Description("Same Day")]
+        SameDay,
+        [Description("1 day")]
+        OneDay,
+        [Description("1-2 days")]
+        OneToTwoDays,
+        [Description("2 days")]
+        TwoDays,
+        [Description("1-3 days")]
+        OneToThreeDays,
+        [Description("2-3 days")]
+        TwoToThreeDays,
+        [Description("3 days")]
+        ThreeDays,
+        [Description("2-9 days")]
+        TwoToNineDays,
+        [Description("3-5 days")]
+        ThreeToFiveDays,
+        [Description("6-8 days")]
+        SixToEightDays,
+        [Description("6-10 days")]
+        SixToTenDays,
+        [Description("4-8 days")]
+        FourToEightDays,
+        [Description("8-14 days")]
+        EightToFourteenDays,
+        [Description("3-4 days")]
+        ThreeToFourDays,
+        [Description("Varies")]
+        Varies
+    };
+}

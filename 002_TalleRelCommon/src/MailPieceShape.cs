@@ -1,0 +1,33 @@
+namespace TalleRel.Common
+{
+    /// <summary>
+    /// Enum code for the mail piece shapes
+    /// </summary>
+    public enum MailPieceShape
+    {
+        /// <summary>
+        /// Letter is 0 and the default. Numbers follow declaration order, so inserting a shape
+        /// mid-list renumbers every later member.
+        /// </summary>
+        Letter,
+        Flat, 
+        PackageRectangular, 
+        PackageIrregular, 
+        FlatRateEnvelope, 
+        FlatRateGiftCardEnv, 
+        FlatRateWindowEnv, 
+        FlatRateCardboardEnv, 
+        FlatRateLegalEnvelope, 
+        FlatRatePaddedEnvelope, 
+        FlatRateBox, 
+        SmallFlatRateBox, 
+        LargeFlatRateBox, 
+        LargeFlatRateBoardGameBox,
+        RegionalBoxA, 
+        RegionalBoxB, 
+        RegionalBoxC, 
+        FlatRateDvdBox, 
+        FlatRateLargeVideoBox,
+        CubicSoftPack
+    };
+}
