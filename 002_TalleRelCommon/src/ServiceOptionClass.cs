@@ -164,7 +164,7 @@ namespace TalleRel.Common
            /// </summary>
            private void SetDescription()
            {
-               if (_serviceoption == ServiceOption.EMPTY )
+               if (_serviceoption == ServiceOption.Empty )
                {
                    _description = string.Empty;
                }

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Data;
+using System.IO;
+using System.Configuration;
 
 using FirebirdSql.Data.FirebirdClient;
 
@@ -31,6 +33,11 @@ namespace TalleRel.AddressBook
                 _strCon.Pooling = false;
                 _strCon.Dialect = 3;
                 _strCon.ServerType = FbServerType.Embedded;         
+                if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings["FirebirdClientLibrary"]))
+                    _strCon.ClientLibrary = ConfigurationManager.AppSettings["FirebirdClientLibrary"];
+
+                if (!File.Exists(databaseFilePath))
+                    CreateDatabase(_strCon.ToString());
 
              
                 _dbConnection = new FbConnection(_strCon.ToString());
@@ -42,6 +49,26 @@ namespace TalleRel.AddressBook
             catch
             {
                 throw;
+            }
+        }
+
+        // Creates an empty address book database from the schema shipped in this assembly
+        private static void CreateDatabase(string connectionString)
+        {
+            FbConnection.CreateDatabase(connectionString);
+            string schema;
+            using (StreamReader reader = new StreamReader(typeof(AddressDatabaseClass).Assembly.GetManifestResourceStream("TalleRel.AddressBook.AddressBook.sql")))
+                schema = reader.ReadToEnd();
+
+            using (FbConnection connection = new FbConnection(connectionString))
+            {
+                connection.Open();
+                foreach (string statement in schema.Split(';'))
+                {
+                    string sql = string.Join("\n", statement.Split('\n').Where(line => !line.TrimStart().StartsWith("--")));
+                    if (sql.Trim().Length > 0)
+                        new FbCommand(sql, connection).ExecuteNonQuery();
+                }
             }
         }
 
@@ -293,8 +320,9 @@ namespace TalleRel.AddressBook
                 // Execute the INSERT command
                 int intInserted = fbCommand.ExecuteNonQuery();
 
-                // Determine if something was wrong (if the INSERT command didn't return 1)
-                if (intInserted != 1)
+                // Determine if something was wrong (if the INSERT command didn't return 1;
+                // FirebirdClient 10 counts no rows for an INSERT ... RETURNING and gives -1)
+                if (intInserted != 1 && intInserted != -1)
                     throw new Exception("Address book INSERT command returned " + intInserted.ToString() + ".");
 
                 return (int)sqlParam.Value;
