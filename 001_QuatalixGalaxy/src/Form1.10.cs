@@ -16,15 +16,9 @@ using System.Data.OleDb;
 using SLK.Utilities;
 using TalleRel.Plugins.Interfaces;
 using TalleRel.AddressBook;
-using MOD10;
 using TalleRel.Common;
-using TalleRel.Common.PostageServiceReference;
-using TalleRel.Common.ServiceReference;
 
-using Rebex.IO;
 using Rebex.Net;
-using Rebex.Mail;
-using Rebex.Security.Certificates;
 using Xceed.Grid.Editors;
 
 namespace Quatalix.Galaxy

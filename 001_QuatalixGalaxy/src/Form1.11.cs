@@ -16,7 +16,6 @@ using TalleRel.Common;
 using TalleRel.AddressBook;
 using SLK.Utilities;
 using Rebex.Net;
-using Rebex.IO;
 using System.ServiceModel.Security;
 
 #endregion

@@ -17,22 +17,11 @@ using Microsoft.Win32.SafeHandles;
 using System.Security.Cryptography.X509Certificates;
 
 using Quatalix;
-using TalleRel.Common.QuatalixSecureData;
 using TalleRel.AddressBook;
-using TalleRel.EInfo;
 
-using Quatalix.UI.Forms;
-using Quatalix.Plugins.QuatalixDazzleLite;
-using Quatalix.Offline;
-using Quatalix.Helpers;
 
-using Quatalix.Cleansing;
-using Quatalix.National_Change_Of_Address;
 using TalleRel.Plugins.Interfaces;
 using System.Collections.Generic;
-using Controls;
-using Controls.TextBoxes;
-using Quatalix.Middleware_Connect;
 
 #endregion
 

@@ -10,7 +10,6 @@ using System.Xml.Schema;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Reflection;
-using Xceed;
 using SLK.Utilities;
 using System.Linq.Expressions;
 using TalleRel.Common;

@@ -35,7 +35,6 @@ namespace Quatalix.Galaxy
 
         [DllImport("kernel32.dll", EntryPoint="CreateFile")]
         private static extern int CreateFile(string lpFileName, uint dwDesiredAccess, int dwShareMode, int lpSecurityAttributes, int dwCreationDisposition, int dwFlagsAndAttributes, int hTemplateFile);
-        private string PreviousScaleName;
         public static string AppMode = string.Empty;
         public static string AppTitle = "Quatalix Professional";
         public static string AppDataDirectory = (Application.StartupPath + @"\ApplicationData");

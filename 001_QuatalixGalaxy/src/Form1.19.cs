@@ -12,9 +12,7 @@ using System.Data.SqlClient;
 using System.Runtime.InteropServices.ComTypes;
 using System.ServiceModel;
 using System.Windows.Forms.VisualStyles;
-using ADODB;
 using Microsoft.Win32;
-using SysTrayDotNetWinApp;
 using FirebirdSql.Data.FirebirdClient;
 using System.Linq.Expressions;
 using System.Dynamic;
@@ -33,12 +31,8 @@ using System.IO.Ports;
 using System.Management;
 
 using Application = System.Windows.Forms.Application;
-using ledserver;
 using TalleRel.Common;
 using TalleRel.AddressBook; 
-using DazzleWorks.USBScale;
-using CsvTools;
-using EasyToolKit;
 
 namespace Quatalix.Galaxy
 {

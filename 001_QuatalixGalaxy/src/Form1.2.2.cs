@@ -11,9 +11,7 @@ namespace Quatalix.Galaxy
    using System.Threading;
    using System.Windows.Forms;
    using System.Xml;
-   using Quatalix.AddressBook;
    using TalleRel.Common;
-   using GetCountryRulesByVersionService;
 
    /// <summary>
    /// The galaxy form

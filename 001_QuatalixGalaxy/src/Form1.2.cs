@@ -3,16 +3,12 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Xceed.Grid;
 using Xceed.Editors;
-using Xceed.Editors.Win32;
-using Xceed.Grid.Panels;
 using Xceed.Grid.Editors;
 using System.Media;
-using ADODB;
 using System.Net.Mail;
 using TalleRel.Plugins.Interfaces;
 using System.Net.Security;
 using Rebex.Net;
-using Rebex;
 using System.Web.Services.Protocols;
 using System.Web;
 using Common = TalleRel.Common;
@@ -31,7 +27,6 @@ namespace Quatalix.Galaxy
         /// A negative value disables the cap, and 0 triggers the heavy parcel-post rule below. It
         /// is read on every call, so changing it affects all later tier choices.
         /// </summary>
-        public static int MaxDiscountLevel;
 
         /// <summary>
         /// Returns the discount tier for one piece. The service is tested first, then shape and

@@ -8,7 +8,6 @@ using System.Text;
 using System.Web.Services.Protocols;
 using System.Data;
 using System.Data.SqlClient;
-using ADODB;
 using FirebirdSql.Data.FirebirdClient;
 using Rebex.Net;
 using System.Diagnostics.CodeAnalysis;

@@ -17,20 +17,14 @@ namespace Quatalix.Galaxy
   
   public partial class Form1 : System.Windows.Forms.Form
   {
-    public static GalaxyProfile.FieldsRow ActiveProfile;
     private string ScaleResult;
     private byte[] ByteArray;
     private byte[] ByteTemp;
     private byte[] AnswerBytes;
     private long scalecycle;
 
-    JustinIO.CommPort MyComm;
 
-    LoMaN.IO.SerialStream MySerialStream;
 
-    public byte[] CRByte;
-    public byte[] WByte;
-    public byte[] DetectoByte;
     
     public int ReadFairBanksScale()
     {

@@ -7,19 +7,13 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using ADODB;
-using TalleRel.Drivers;
-using Quatalix.phpPublisher1;
 using System.Net.Mail;
 using Rebex.Net;
-using Controls;
 using System.Data.OleDb;
 using Xceed.Editors;
 using TalleRel.Common;
 using FirebirdSql.Data.FirebirdClient;
 using TalleRel.Plugins.Interfaces;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 
 namespace Quatalix.Galaxy
 {

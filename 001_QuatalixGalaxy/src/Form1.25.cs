@@ -10,15 +10,11 @@ using System.IO;
 using System.ServiceModel;
 using System.Threading;
 using System.Web;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using Controls;
 using Rebex.Net;
 
 using System.Collections.Generic;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
-using Xceed.Grid.DataCards;
 using System.CodeDom.Compiler;
 using System.CodeDom;
 
@@ -27,16 +23,9 @@ using Trackerbird;//For install tracking.
 using TalleRel.Plugins.Interfaces;
 using TalleRel.AddressBook;
 using TalleRel.Plugins;
-using TalleRel.ShipProcessor;
 using TalleRel.Common;
 
-using Quatalix.Galaxy.SpellCheck;
-using Quatalix.Galaxy.InsertLabel;
-using Quatalix.Galaxy.AdditionalOptionsWebService;
-using Quatalix.Galaxy.CSTransactionLogService;
 using Quatalix.Galaxy.GetCountryRulesByVersionService;
-using Quatalix.Galaxy.LabelProService;
-using Quatalix.Galaxy.ARCUpdate;
 
 namespace Quatalix.Galaxy
 {

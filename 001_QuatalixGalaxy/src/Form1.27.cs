@@ -16,7 +16,6 @@ using System.Net;
 using System.Net.NetworkInformation;
 using JustinIO;
 using System.Text;
-using ADODB;
 using Quatalix.Rates;
 using TalleRel.Common;
 using TalleRel.Plugins.Interfaces;

@@ -10,7 +10,6 @@ using System.IO;
 using System.Xml;
 using System.Drawing.Imaging;
 using SLK.Utilities;
-using AddressBookLink20;
 using TalleRel.AddressBook;
 using TalleRel.Common;
 
@@ -18,25 +17,15 @@ namespace Quatalix.Galaxy
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        public static PostageAccount OutboundAccount;
         public static PostageAccount ReturnLabelAccount;
-        public static GalaxyProfile.FieldsRow ActiveProfile;
         public static Version AppVersion;
         private BackgroundWorker ExpressMailCommitmentInfoWorker;
         private DateTimePicker PostmarkDatePicker;
-        public static OrderRecord orderLookUpRecord;
         public static decimal elsPostageBalance;
         private LinkLabel ExpressMailCommitmentLBL;
         private System.Windows.Forms.Timer CheckUspsPriceTimer;
         private ToolStripStatusLabel MainStatusLBL2;
         private DataGridViewTextBoxColumn Description;
-        private string InternationalZoneChartFileVersion;
-        private XmlDocument ExpressMailCommitmentResponse;
-        public static TalleRel.Common.ServiceUrlsClass ServiceUrls;
-        public static string AppMode;
-        public static string AppTitle;
-        public static string AppDataDirectory;
-        public static string OriginZip;
 
         /// <summary>
         /// Download and register price files.

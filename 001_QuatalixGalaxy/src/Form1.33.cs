@@ -9,32 +9,12 @@ using System.Threading;
 using System.Text;
 using System.Xml;
 using System.Net;
-using Quatalix.ApiSharp;
-using Quatalix.ApiSharp.Common;
-using Quatalix.Gui.Rates;
-using Quatalix.AddressBookData;
-using Quatalix.APIDataUpdate;
 using System.Data.SqlClient;
 using System.Transactions;
-using DevComponents.DotNetBar;
-using solrenexThumbTab;
-using GalaxyProfile;
-using GalaxyZipImportSubsystem;
-using Galaxy;
-using Invoker;
 using TalleRel.AddressBook;
-using TalleRel.AddressBook.AddressBook;
 using TalleRel.Plugins.Interfaces;
 using TalleRel.Common;
-using TalleRel.Gui;
-using TalleRel.Gui.ServiceAvailabilty;
-using TalleRel.Metrac;
-using TalleRel.Metrac.ScaleAll;
-using CommonLib;
-using EncryptDecrypt;
 using SLK.Utilities;
-using TalleRel.Integrations.UpsShip;
-using Trackerbird.Extenders;
 
 
 

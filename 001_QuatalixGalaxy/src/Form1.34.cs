@@ -11,7 +11,6 @@ using System.Xml.Serialization;
 using System.ServiceModel;
 using System.Data.SqlClient;
 using Xceed.Grid;
-using Xceed.Grid.DataBinding;
 using Xceed.Grid.Editors;
 using TalleRel.Common;
 using TalleRel.AddressBook;

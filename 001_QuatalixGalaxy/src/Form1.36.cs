@@ -2,16 +2,12 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using QuatalixPlugins;
-using QuatalixBrowserClasses;
 using TalleRel.Common;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
 using Xceed.Grid.Viewers;
 using Xceed.Editors;
 using Microsoft.Win32;
-using Quatalix.Encryption;
-using Quatalix.Galaxy.PrintersMVC.Presentation.Controllers;
 using System.Web.Services.Description;
 
 namespace Quatalix.Galaxy

@@ -12,9 +12,6 @@ using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 
 using Quatalix;
-using Quatalix.SerialComms;
-using Quatalix.Utilities;
-using Quatalix.DazStamps;
 
 using TalleRel.Common;
 using TalleRel.AddressBook;

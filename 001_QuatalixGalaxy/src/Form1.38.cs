@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using ADODB;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
 using FirebirdSql.Data.FirebirdClient;

@@ -1,12 +1,9 @@
-using Quatalix.AddressBook;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using Quatalix.Plugins.Interfaces;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
 using System.Windows.Forms.VisualStyles;
-using Quatalix.Controls;
 using Xceed.Editors;
 using Quatalix.Galaxy;
 using System.Data.SqlClient;

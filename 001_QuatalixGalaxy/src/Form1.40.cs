@@ -2,7 +2,6 @@ using System.Data;
 using System.Windows.Forms;
 using Xceed.Grid.Editors;
 using Xceed.Grid;
-using Xceed.Utils.Collections;
 using TalleRel.Common;
 namespace Quatalix.Galaxy;
 public partial class Form1 : Form

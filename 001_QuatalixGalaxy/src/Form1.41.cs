@@ -1,7 +1,6 @@
 using System;
 using System.Web;
 using System.Windows.Forms;
-using ADODB;
 using TalleRel.Common;
 using FirebirdSql.Data.FirebirdClient;
 using Microsoft.VisualBasic;

@@ -11,7 +11,6 @@ namespace Quatalix.Galaxy
 	using System.Web.Services;
 	using System.Web.Services.Protocols;
 
-    using Controls;
 	using Quatalix.Rates;
 	using TalleRel;
 	using TalleRel.AddressBook;

@@ -2,7 +2,6 @@ namespace Quatalix.Galaxy
 {
     using TalleRel.AddressBook;
     using TalleRel.Common;
-    using TalleRel.PluginManager;
     using FirebirdSql.Data.FirebirdClient;
     using System;
     using System.Drawing;

@@ -8,7 +8,6 @@ using Quatalix.Galaxy.AccountInformationService;
 using TalleRel.Common;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
-using Xceed.Grid.Printing;
 using DataColumn=System.Data.DataColumn;
 using TextBox=System.Windows.Forms.TextBox;
 

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.ServiceModel;
 using System.ServiceModel.Web;
-using Trackerbird;
 using System.ComponentModel;
 using System.IO.Ports;
 using System.Drawing;
@@ -16,40 +15,21 @@ using System.Xml.Schema;
 using System.Data.OleDb;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
-using TalleRel.Addressbook;
-using XcplControls;
 using System.Timers;
-using ADODB;
 using System.Data.SqlClient;
-using adodb = ADODB;
 using System.ComponentModel.Design;
 using System.Xml.Serialization;
-using XMLToObjects;
-using EasyPostLibrary;
-using Plugins.Interface;
 using FirebirdSql.Data.FirebirdClient;
 using TalleRel.Common;
 using System.Diagnostics.CodeAnalysis;
-using CustomsLibraryRevised;
-using ImportEngine;
-using CountryLibraryLP;
 
 
 namespace Quatalix.Galaxy
 {
     public partial class Form1 : Form
     {
-        private CheckBox CertifiedMailCB;
-        public static OrderRecord orderLookUpRecord;
-        private CheckBox SignatureRequiredCB;
-        private DataGridView PostageLogDataGridView;
-        private CheckBox StealthPostageCB;
-        private CheckBox RegisteredMailCB;
-        private CheckBox CodCB;
         private LinkLabel CollectOnDeliveryLinkLabel;
         private DataGridView DGV_PostageLogDetail;
-        private DataGridViewTextBoxColumn Description;
-        public static string AppTitle;
 
         /// <summary>
         /// Turns Stealth Postage on, asking first unless the "GlobalPost Stealth Required" reminder

@@ -6,17 +6,12 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Galaxy.Web.UI.Xceed_SmartSearch;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using iTextSharp.text.xml.xmp;
 using SLK.Utilities;
 using Xceed.Grid;
 using Xceed.Editors;
 using Convert = System.Convert;
 using Microsoft.Win32;
 using System.ServiceModel;
-using ADODB;
 using TalleRel.AddressBook;
 using TalleRel.Common;
 using System.Xml.Serialization;
@@ -24,13 +19,7 @@ using Quatalix.Galaxy.EwsLabelService;
 using Quatalix.Galaxy.QuatalixGlobalShippingService1;
 using InternationalReturnShipment;
 using ImageFlags = System.Drawing.Imaging.ImageFlags;
-using Image = iTextSharp.text.Image;
-using Rebex.IO.Compression;
 using Rebex.Net;
-using Rebex.Security.Certificates;
-using CommonLib;
-using Quatalix.Galaxy.UpsShippingLabelService;
-using iTextSharp.text.pdf.codec;
 
 namespace Quatalix.Galaxy
 {

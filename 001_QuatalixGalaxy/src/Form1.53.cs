@@ -9,7 +9,6 @@ namespace Quatalix.Galaxy
 
     using Quatalix.Galaxy.EwsLabelService;
 
-    using ADODB;
 
     using Rebex.Net;
 

@@ -22,8 +22,6 @@ namespace Quatalix.Galaxy
         public static IPluginInterface WebStorePlugin;
         public static PostageLogClass PostageLog;
         public bool initialize_done;
-        public static string AppTitle;
-        public static GalaxyProfile.FieldsRow ActiveProfile;
         private BackgroundWorker WebStorePostbackStatusWorker;
         private MenuItem menuItem20;
         private TabPage tabOrderLookupPage;

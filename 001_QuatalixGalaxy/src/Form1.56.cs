@@ -4,7 +4,6 @@ using System.Drawing;
 using SLK.Utilities;
 using TalleRel.Common;
 using TalleRel.Plugins.Interfaces;
-using ADODB;
 
 namespace Quatalix.Galaxy
 {
@@ -12,17 +11,12 @@ namespace Quatalix.Galaxy
     {
         public static Trackerbird_4_0_1.TBClass tbClass;
 
-        public static IPluginInterface BatchPrintShipmentDataPlugin;
         private InternationalReturnShipment.InternationalReturnShipment InternationalReturnLabel;
 
-        public static PostageLogClass PostageLog;
-        public static PostageAccount OutboundAccount;
 
-        public static GalaxyProfile.FieldsRow ActiveProfile;
         
         #region serviceURL
 
-        public static string _selectedPID;
 
         #endregion
 
@@ -34,31 +28,16 @@ namespace Quatalix.Galaxy
         #endregion
 
         #region OrderLookup
-        private TabPage tabOrderLookupPage;
-        public TextBox OrderNumberTB;
-        private TextBox AddressTB;
         private ComboBox PackageSizeCB;
-        private CheckBox UseInsuranceCBox;
         private ComboBox TrackingCB;
-        public TextBox ValueTB;
 
-        public static TalleRel.Common.ServiceUrlsClass ServiceUrls;
 
         #endregion
 
         #region Upper TabControl
-        private TabControl MainTabControl;
         #endregion
 
         private CheckBox TestPrintChkB;
-        public static string AppTitle;
-        public static OrderRecord orderLookUpRecord;
-        private ComboBox CountryCB;
-        private TextBox ZipCodeTB;
-        private TextBox StateTB;
-        private TextBox CityTB;
-        private TwoColumnComboBox MailClassCB;
-        private DataGridView PostageLogDataGridView;
         private CheckBox StealthPostageCB;
 
         private ToolStripMenuItem printReturnLabelToolStripMenuItem;
@@ -69,7 +48,6 @@ namespace Quatalix.Galaxy
         private MenuItem menuPrintTestLabel;
         private MenuItem menuPrintManyCopies;
 
-        public static string WebPassword;
         
         #endregion
 
@@ -529,7 +507,6 @@ namespace Quatalix.Galaxy
         /// Number of copies the print handler should produce; it is 1 except during a many-copies
         /// print.
         /// </summary>
-        private int LabelPrintQuantity = 1;
 
         /// <summary>
         /// Shows a summary of the current order in a dialog and, on OK, prints the chosen number of

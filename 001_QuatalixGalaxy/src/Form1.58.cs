@@ -44,14 +44,11 @@ namespace Quatalix.Galaxy
         public static string PriorityExpressEstimatedDeliveryDays = "";
         public static bool AccountSetupFormIsOpen = false;
 
-        public static string AppMode = string.Empty;
         public static bool bDeveloperMode = false;
-        public static string AppTitle = "Quatalix Professional";
         public static string AppTitleBarText = "Quatalix Professional";
         public static string DAZzleExeDirectory = string.Empty;
         public static string DAZzleAppDataDirectory = string.Empty;
         public static string DAZzleUserDataDirectory = string.Empty;
-        public static string AppDataDirectory = string.Empty;
         public static string XmlFolder = string.Empty;
 
         public static string SerialNumber = string.Empty;

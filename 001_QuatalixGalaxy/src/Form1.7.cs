@@ -3,11 +3,9 @@ namespace Quatalix.Galaxy
     using TalleRel.AddressBook;
     using TalleRel.Common;
     using TalleRel.Plugins.Interfaces;
-    using TalleRel.USPSprohibit;
     using Microsoft.CSharp;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
-    using Slyce.Common;
     using SLK.Utilities;
     using System;
     using System.CodeDom.Compiler;
@@ -22,7 +20,6 @@ namespace Quatalix.Galaxy
     using System.ServiceProcess;
     using System.Web.Services;
     using System.Windows.Forms;
-    using USPSSCAN;
 
     public partial class Form1 : System.Windows.Forms.Form
     {

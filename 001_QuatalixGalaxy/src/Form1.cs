@@ -14,7 +14,6 @@ using Xceed.Grid;
 using Microsoft.Win32;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using ADODB;
 using TalleRel.Common;
 using TalleRel.AddressBook;
 using TalleRel.Plugins.Interfaces;

@@ -1,6 +1,5 @@
 using TalleRel.AddressBook;
 using TalleRel.Common;
-using TalleRel.Components;
 using FirebirdSql.Data.FirebirdClient;
 using SYLATRO.Utilities;
 using System;

@@ -371,7 +371,7 @@ namespace Quatalix.Galaxy {
                 this.columnbShowConsolidator_MEDIAMAIL = base.Columns["bShowConsolidator_MEDIAMAIL"];
                 this.columnbShowConsolidator_BOUNDPRINTEDMATTER = base.Columns["bShowConsolidator_BOUNDPRINTEDMATTER"];
                 this.columnbShowConsolidator_PARCELSELECT = base.Columns["bShowConsolidator_PARCELSELECT"];
-                this.columnbWalmartInitialConfigDone = base.Columns["bWalmartInitialConfigDone"];
+                this.columnbJalvaviaInitialConfigDone = base.Columns["bJalvaviaInitialConfigDone"];
                 this.columnSCANformPrinter = base.Columns["SCANformPrinter"];
                 this.columnbShowConsolidator_Intl1 = base.Columns["bShowConsolidator_Intl1"];
                 this.columnbShowConsolidator_Intl2 = base.Columns["bShowConsolidator_Intl2"];

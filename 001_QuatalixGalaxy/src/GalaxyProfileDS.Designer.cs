@@ -1,8 +1,6 @@
 namespace Quatalix.Galaxy {
     
     public partial class GalaxyProfile : global::System.Data.DataSet {
-        [global::System.Serializable()]
-        [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
         public partial class FieldsDataTable : global::System.Data.TypedTableBase<FieldsRow> {
             
             private global::System.Data.DataColumn columnProfileName;
@@ -727,7 +725,7 @@ namespace Quatalix.Galaxy {
             
             private global::System.Data.DataColumn columnbShowConsolidator_PARCELSELECT;
             
-            private global::System.Data.DataColumn columnbWalmartInitialConfigDone;
+            private global::System.Data.DataColumn columnbJalvaviaInitialConfigDone;
             
             private global::System.Data.DataColumn columnSCANformPrinter;
             

@@ -6,7 +6,6 @@ namespace Quatalix.Galaxy
     {
         #region Properties
 
-        public DeliveryTime DeliveryTime { get; set; }
 
         #endregion Properties
 

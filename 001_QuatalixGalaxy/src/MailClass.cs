@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using TalleRel.ExtensionMethods;
 using Quatalix.Rates;
 
 namespace Quatalix.Galaxy

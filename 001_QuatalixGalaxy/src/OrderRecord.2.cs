@@ -7,7 +7,6 @@ namespace Quatalix.Galaxy
 
 	using Microsoft.VisualBasic;
 
-	using ADODB;
 
 	using System.ComponentModel;
 

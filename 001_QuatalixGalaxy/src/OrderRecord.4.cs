@@ -8,9 +8,7 @@ using Quatalix.Galaxy;
 using TalleRel;
 using TalleRel.Common;
 using TalleRel.Plugins.Interfaces;
-using TalleRel.Helpers;
 using Xceed.Grid;
-using Quatalix.Addresses;
 
 namespace Quatalix.Galaxy
 {

@@ -9,15 +9,8 @@ using System.IO;
 using System.Web.UI;
 using System.Xml;
 
-using ADODB;
-using Quatalix.Sentinel;
 using TalleRel.Common;
 using TalleRel.AddressBook;
-using Engines.Fedex.Web_Services__WSDL_;
-using EYCControls;
-using Engines.Fedex.ShipService;
-using Engines.Fedex;
-using Helper = TalleRel.Common.Helper;
 using Microsoft.VisualBasic;
 
 

@@ -4,8 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.Odbc;
 
-using TalleRel.OfficeSupplies.Manager;
-using TalleRel.AddressBook.DataSets;
 using TalleRel.Common;
 
 
