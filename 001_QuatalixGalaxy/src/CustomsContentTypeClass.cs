@@ -49,7 +49,7 @@ namespace Quatalix.Galaxy
 			else if(_customscontenttype==TalleRel.Common.CustomsContentTypeOption.ReturnedGoods)return "Returned Goods"; 
 			else if(_customscontenttype==TalleRel.Common.CustomsContentTypeOption.Merchandise)  return "Merchandise";
             else if(_customscontenttype==TalleRel.Common.CustomsContentTypeOption.DangerousGoods)  return "Dangerous Goods";
-            else if (_customscontenttype == TalleRel.Common.CustomsContentTypeOption.HumanitarianDonation) return "Humanitarian Donation"; 
+            else if (_customscontenttype == TalleRel.Common.CustomsContentTypeOption.HumanitarianDonations) return "Humanitarian Donation"; 
             else return "Other";
 		}
 
@@ -66,7 +66,7 @@ namespace Quatalix.Galaxy
             else if (_customscontenttype == TalleRel.Common.CustomsContentTypeOption.ReturnedGoods) return "ReturnedGoods";
             else if (_customscontenttype == TalleRel.Common.CustomsContentTypeOption.Merchandise) return "Merchandise";
             else if (_customscontenttype == TalleRel.Common.CustomsContentTypeOption.DangerousGoods) return "DangerousGoods";
-            else if (_customscontenttype == TalleRel.Common.CustomsContentTypeOption.HumanitarianDonation) return "HumanitarianDonation"; 
+            else if (_customscontenttype == TalleRel.Common.CustomsContentTypeOption.HumanitarianDonations) return "HumanitarianDonation"; 
             else return "Other";
         }
 

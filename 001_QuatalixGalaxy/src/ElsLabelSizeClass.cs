@@ -6,7 +6,7 @@ namespace Quatalix.Galaxy
     /// </summary>
     public class ElsLabelSizeClass
     {
-        private TalleRel.Common.ElsLabelSize m_labelSize = TalleRel.Common.ElsLabelSize.Letter4x6;
+        private TalleRel.Common.ElsLabelSize m_labelSize = TalleRel.Common.ElsLabelSize.Label4x6;
         
         public ElsLabelSizeClass(TalleRel.Common.ElsLabelSize labelsize)
         {
@@ -15,7 +15,7 @@ namespace Quatalix.Galaxy
 
         public ElsLabelSizeClass()
         {
-            m_labelSize = TalleRel.Common.ElsLabelSize.Letter4x6;
+            m_labelSize = TalleRel.Common.ElsLabelSize.Label4x6;
         }
 
         public TalleRel.Common.ElsLabelSize LabelSize
@@ -32,15 +32,15 @@ namespace Quatalix.Galaxy
         {
             get
             {
-                if (m_labelSize == TalleRel.Common.ElsLabelSize.Letter4x5)
+                if (m_labelSize == TalleRel.Common.ElsLabelSize.Label4x5)
                     return "4x5";
-                else if (m_labelSize == TalleRel.Common.ElsLabelSize.Letter4x4_5)
+                else if (m_labelSize == TalleRel.Common.ElsLabelSize.Label4x4point5)
                     return "4x4.5";
-                else if (m_labelSize == TalleRel.Common.ElsLabelSize.Letter_DocTab)
+                else if (m_labelSize == TalleRel.Common.ElsLabelSize.LabelDocTab)
                     return "DocTab";
-                else if (m_labelSize == TalleRel.Common.ElsLabelSize.Letter4x8)
+                else if (m_labelSize == TalleRel.Common.ElsLabelSize.LabelDocTab4x8)
                     return "4x8";
-                else if (m_labelSize == TalleRel.Common.ElsLabelSize.Letter6x4)
+                else if (m_labelSize == TalleRel.Common.ElsLabelSize.Label6x4)
                     return "6x4";
                 else
                     return "4x6";

@@ -443,15 +443,15 @@ namespace Quatalix.Galaxy
                     case MailService.InternationalLetter:
                     case MailService.PriorityMailInternational:
                     case MailService.PriorityMailInternational_FlatRate:
-                    case MailService.PriorityMailInternational_FlatRateEnvelope:
-                    case MailService.PriorityMailInternational_SmallFlatRateBox:
-                    case MailService.PriorityMailInternational_MediumFlatRateBox:
-                    case MailService.PriorityMailInternational_LargeFlatRateBox:
+                    case MailService.PriorityMailInternationalFlatRateEnvelope:
+                    case MailService.PriorityMailInternationalSmallFlatRateBox:
+                    case MailService.PriorityMailInternationalMediumFlatRateBox:
+                    case MailService.PriorityMailInternationalLargeFlatRateBox:
                     case MailService.PriorityMailInternational_RegionalRateBoxA:
                     case MailService.PriorityMailInternational_RegionalRateBoxB:
                     case MailService.IPADeveloperBox:
-                    case MailService.FirstClassMailInternational_Flat:
-                    case MailService.USPS_FirstClassMailInternational:
+                    case MailService.FirstClassMailInternationalFlat:
+                    case MailService.USPSFirstClassMailInternational:
                     case MailService.USPS_FirstClassPackageInternational:
                         // The letter, Priority and First-Class international services share the
                         // PMI limit.

@@ -538,7 +538,7 @@ namespace Quatalix.Galaxy
 					}
 					else if (ActiveProfile.InsuranceType == "USPS")
 					{
-						InsuranceOption[0].ServiceOption = ServiceOption.UspsInsurance;
+						InsuranceOption[0].ServiceOption = ServiceOption.USPSInsurance;
 					}
 					else if (ActiveProfile.InsuranceType == "Third Party")
 					{

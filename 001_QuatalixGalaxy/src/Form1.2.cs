@@ -62,7 +62,7 @@ namespace Quatalix.Galaxy
                 {
                     DiscountLevel = OutboundAccount.GetEMODDiscountRateLevel();
                 }
-                else if (mailclass.MailPieceShape == Common.MailPieceShape.Parcel || mailclass.MailPieceShape == Common.MailPieceShape.Letter || mailclass.MailPieceShape == Common.MailPieceShape.Box || mailclass.MailPieceShape == Common.MailPieceShape.FlatRate_Envelope || mailclass.MailPieceShape == Common.MailPieceShape.FlatRate_Boxes || mailclass.MailPieceShape == Common.MailPieceShape.NonRectangular)
+                else if (mailclass.MailPieceShape == Common.MailPieceShape.Parcel || mailclass.MailPieceShape == Common.MailPieceShape.Letter || mailclass.MailPieceShape == Common.MailPieceShape.Box || mailclass.MailPieceShape == Common.MailPieceShape.FlatRateEnvelope || mailclass.MailPieceShape == Common.MailPieceShape.FlatRate_Boxes || mailclass.MailPieceShape == Common.MailPieceShape.NonRectangular)
                 {
                     DiscountLevel = OutboundAccount.GetEMFlatsDiscountRateLevel();
                 }
@@ -71,11 +71,11 @@ namespace Quatalix.Galaxy
                     DiscountLevel = OutboundAccount.GetEMParcelDiscountRateLevel();
                 }
             }
-            else if (mailclass.MailService == Common.MailService.Parcel_Select_Ground)
+            else if (mailclass.MailService == Common.MailService.ParcelSelectGround)
             {
                 DiscountLevel = OutboundAccount.GetParcelSelectDiscountRateLevel();
             }
-            else if (mailclass.MailService == Common.MailService.First_ClassMail_Parcel || mailclass.MailService == Common.MailService.First_Class_Mail || mailclass.MailService == Common.MailService.LargeEnvelopeFlat || mailclass.MailService == Common.MailService.Letter || mailclass.MailService == Common.MailService.First_Class_Package_International_Service || mailclass.MailService == Common.MailService.First_Class_Mail_Metered_Letter || mailclass.MailService == Common.MailService.First_Class_Mail_Metered_Flat || mailclass.MailService == Common.MailService.First_Class_Mail_Metered_Parcel || mailclass.MailService == Common.MailService.First_Class_Mail_Stamped_Letter || mailclass.MailService == Common.MailService.Library_Mail || mailclass.MailService == Common.MailService.Bound_Printed_Matter || mailclass.MailService == Common.MailService.Standard_Post_Flat || mailclass.MailService == Common.MailService.Standard_Post_Parcel || mailclass.MailService == Common.MailService.Standard_Post_Irregular_Parcel)
+            else if (mailclass.MailService == Common.MailService.FirstClassMailParcel || mailclass.MailService == Common.MailService.FirstClassMail || mailclass.MailService == Common.MailService.LargeEnvelopeFlat || mailclass.MailService == Common.MailService.Letter || mailclass.MailService == Common.MailService.FirstClassPackageInternationalService || mailclass.MailService == Common.MailService.First_Class_Mail_Metered_Letter || mailclass.MailService == Common.MailService.First_Class_Mail_Metered_Flat || mailclass.MailService == Common.MailService.First_Class_Mail_Metered_Parcel || mailclass.MailService == Common.MailService.First_Class_Mail_Stamped_Letter || mailclass.MailService == Common.MailService.LibraryMail || mailclass.MailService == Common.MailService.BoundPrintedMatter || mailclass.MailService == Common.MailService.Standard_Post_Flat || mailclass.MailService == Common.MailService.Standard_Post_Parcel || mailclass.MailService == Common.MailService.Standard_Post_Irregular_Parcel)
             {
                 // As with the Express branch, open-and-distribute wins over any shape. It picks
                 // the PMOD tier whatever the piece looks like.
@@ -83,11 +83,11 @@ namespace Quatalix.Galaxy
                 {
                     DiscountLevel = OutboundAccount.GetPMODDiscountRateLevel();
                 }
-                else if (mailclass.MailPieceShape == Common.MailPieceShape.Parcel || mailclass.MailPieceShape == Common.MailPieceShape.Letter || mailclass.MailPieceShape == Common.MailPieceShape.Box || mailclass.MailPieceShape == Common.MailPieceShape.FlatRate_Envelope || mailclass.MailPieceShape == Common.MailPieceShape.FlatRate_Boxes || mailclass.MailPieceShape == Common.MailPieceShape.NonRectangular)
+                else if (mailclass.MailPieceShape == Common.MailPieceShape.Parcel || mailclass.MailPieceShape == Common.MailPieceShape.Letter || mailclass.MailPieceShape == Common.MailPieceShape.Box || mailclass.MailPieceShape == Common.MailPieceShape.FlatRateEnvelope || mailclass.MailPieceShape == Common.MailPieceShape.FlatRate_Boxes || mailclass.MailPieceShape == Common.MailPieceShape.NonRectangular)
                 {
                     DiscountLevel = OutboundAccount.GetPMFlatsDiscountRateLevel();
                 }
-                else if (mailclass.MailPieceShape == Common.MailPieceShape.USPS_Regional_Rate_Box_A || mailclass.MailPieceShape == Common.MailPieceShape.USPS_Regional_Rate_Box_B || mailclass.MailPieceShape == Common.MailPieceShape.USPS_Regional_Rate_Box_C)
+                else if (mailclass.MailPieceShape == Common.MailPieceShape.UspsRegionalRateBoxA || mailclass.MailPieceShape == Common.MailPieceShape.UspsRegionalRateBoxB || mailclass.MailPieceShape == Common.MailPieceShape.UspsRegionalRateBoxC)
                 {
                     DiscountLevel = OutboundAccount.GetPMRegionalRateBoxesDiscountRateLevel();
                 }
@@ -111,7 +111,7 @@ namespace Quatalix.Galaxy
             {
                 DiscountLevel = OutboundAccount.GetEMIDiscountRateLevel();
             }
-            else if (mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_1_Large_Envelope || mailclass.MailService == Common.MailService.First_Class_Mail_International_Col_Letters_Tier_1 || mailclass.MailService == Common.MailService.First_Class_Mail_International_Large_Envelope_Tier_2 || mailclass.MailService == Common.MailService.First_Class_Mail_International_Col_Letters_Tier_2 || mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_1_Letter || mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_2_Large_Envelope || mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_2_Letter || mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_1_Letter_Non_Machinable || mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_2_Letter_Non_Machinable || mailclass.MailService == Common.MailService.First_Class_Mail_International_Postcard)
+            else if (mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_1_Large_Envelope || mailclass.MailService == Common.MailService.First_Class_Mail_International_Col_Letters_Tier_1 || mailclass.MailService == Common.MailService.First_Class_Mail_International_Large_Envelope_Tier_2 || mailclass.MailService == Common.MailService.First_Class_Mail_International_Col_Letters_Tier_2 || mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_1_Letter || mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_2_Large_Envelope || mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_2_Letter || mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_1_Letter_Non_Machinable || mailclass.MailService == Common.MailService.First_Class_Mail_International_Tier_2_Letter_Non_Machinable || mailclass.MailService == Common.MailService.FirstClassMailInternationalPostcard)
             {
                 DiscountLevel = OutboundAccount.GetPMIDiscountRateLevel();
             }

@@ -219,7 +219,7 @@ namespace Quatalix.Galaxy
                     return false;
                 }
             }
-            else if (orderrecord.MailClass.MailService == MailService.First_Class_Mail_International || orderrecord.MailClass.MailService == MailService.First_Class_Mail_International_Large)
+            else if (orderrecord.MailClass.MailService == MailService.FirstClassMailInternational || orderrecord.MailClass.MailService == MailService.First_Class_Mail_International_Large)
             {
                 GetDAZzle_FCMI_LayoutCodes();
                 foreach (LayoutObject thisLayout in Layouts_FCMI_ObjectCollection)

@@ -18,7 +18,6 @@ using Xceed.Grid.Editors;
 using System.CodeDom.Compiler;
 using System.CodeDom;
 
-using Trackerbird;//For install tracking.
 
 using TalleRel.Plugins.Interfaces;
 using TalleRel.AddressBook;

@@ -375,7 +375,7 @@ namespace Quatalix.Galaxy
                 myMailClass = new MailClass(MailService.FirstClassLetter);
             }
 
-            if (myMailClass.MailService == MailService.Critical_Mail ||
+            if (myMailClass.MailService == MailService.CriticalMail ||
                 myMailClass.MailService == MailService.PriorityMailRegionalFlatRateBoxC ||
                 myMailClass.MailService == MailService.GlobalMailContractHubNetworkRate ||
                 myMailClass.MailService == MailService.PriorityMailReturnService ||
@@ -478,7 +478,7 @@ namespace Quatalix.Galaxy
                       // changed.
                       orderRow.EndEdit();
                       OrderRecord orderRec = (OrderRecord)orderRow.SourceObject;
-                      if (orderRec.MailClass.MailService == MailService.Critical_Mail ||
+                      if (orderRec.MailClass.MailService == MailService.CriticalMail ||
                           orderRec.MailClass.MailService == MailService.PriorityMailRegionalFlatRateBoxC ||
                           orderRec.MailClass.MailService == MailService.GlobalMailContractHubNetworkRate ||
                           orderRec.MailClass.MailService == MailService.ExpressMailFlatRateBox ||

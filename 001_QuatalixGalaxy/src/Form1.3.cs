@@ -62,7 +62,7 @@ namespace Quatalix.Galaxy
                         || orderLookUpRecord.Status.Status == ReadyStatus.INTERNATIONAL_NOT_VALIDPOST // price component not found
                         || orderLookUpRecord.Status.Status == ReadyStatus.WEIGHT_IS_ZERO // try to prevent bad weight
                         || orderLookUpRecord.Status.Status == ReadyStatus.WEIGHT_TOO_HEAVY // try to prevent bad weight
-                        || orderLookUpRecord.Status.Status == ReadyStatus.READY
+                        || orderLookUpRecord.Status.Status == ReadyStatus.Ready
 
                         || (orderLookUpRecord.Country.CountryCode.Length > 0
                         && orderLookUpRecord.Country.CountryCode != "US"
@@ -452,7 +452,7 @@ namespace Quatalix.Galaxy
                     {
                         PrintButton.Enabled = true;
 
-                        if (orderLookUpRecord.MailClass.MailService == MailService.PARCEL_SELECT_LIGHTWEIGHT)
+                        if (orderLookUpRecord.MailClass.MailService == MailService.ParcelSelectLightWeight)
                         {
                             var sFilename = String.Empty;
                             // Only the first five digits of a ZIP+4 are checked.
@@ -629,7 +629,7 @@ namespace Quatalix.Galaxy
                         }
                         PostageLabel.Text = Postage.ToString("C2");
                     }
-                    else if (Postage == 0 && orderLookUpRecord.MailClass.MailService == MailService.FIRST_CLASS)
+                    else if (Postage == 0 && orderLookUpRecord.MailClass.MailService == MailService.FirstClass)
                     {
                         PostageLabel.Text = Postage.ToString("C2");
 

@@ -835,7 +835,7 @@ namespace Quatalix.Galaxy {
                                 || (orderrecord.MailClass.MailService == TalleRel.Common.MailService.MediaMail))) {
                         els_request.ImageRotation = "Rotate90";
                     }
-                    if ((orderrecord.MailClass.MailService == TalleRel.Common.MailService.First_ClassFlats)) {
+                    if ((orderrecord.MailClass.MailService == TalleRel.Common.MailService.FirstClassFlat)) {
                         print_sheet_printer = true;
                     }
                 }

@@ -586,7 +586,7 @@ namespace Quatalix.Galaxy
 			{
 				if (mailClass.MailService == MailService.FirstClass ||
 					mailClass.MailService == MailService.ParcelSelect ||
-					mailClass.MailService == MailService.ParcelSelectLightweight ||
+					mailClass.MailService == MailService.ParcelSelectLightWeight ||
 					mailClass.MailService == MailService.PriorityMailExpress ||
 					mailClass.MailService == MailService.PriorityMailExpressFlatRateEnvelope)
 				{

@@ -297,7 +297,7 @@ namespace Quatalix.Galaxy
             }
             else
             {
-                serviceOption = new ServiceOptionClass(ServiceOption.NONE);
+                serviceOption = new ServiceOptionClass(ServiceOption.None);
             }
             this.SelectTrackingCbItem(serviceOption);
 
@@ -536,7 +536,7 @@ namespace Quatalix.Galaxy
                 {
                     this.SpecialContentsCB.Enabled = true;
                     this.SpecialContentsCB.Checked = false;
-                    orderLookUpRecord.SpecialContentsType = SpecialContentType.none;
+                    orderLookUpRecord.SpecialContentsType = SpecialContentType.None;
                     orderLookUpRecord.HazMatDescription = string.Empty;
                     orderLookUpRecord.HazMatPhone = string.Empty;
                 }
@@ -601,12 +601,12 @@ namespace Quatalix.Galaxy
                 }
                 else
                 {
-                    orderLookUpRecord.SpecialContentsType = SpecialContentType.none;
+                    orderLookUpRecord.SpecialContentsType = SpecialContentType.None;
                 }
             }
             else
             {
-                orderLookUpRecord.SpecialContentsType = SpecialContentType.none;
+                orderLookUpRecord.SpecialContentsType = SpecialContentType.None;
             }
             EnableDisableServiceOptionControls();
             UpdatePostageDisplay();

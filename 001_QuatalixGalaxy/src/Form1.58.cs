@@ -245,8 +245,8 @@ namespace Quatalix.Galaxy
                 if (DocumentsOnlyChkB.Checked)
                 {
                     orderLookUpRecord.CustomsContentTypes.Clear();
-                    orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.Document));
-                    orderLookUpRecord.CustomsContentType = new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.Document);
+                    orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.Documents));
+                    orderLookUpRecord.CustomsContentType = new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.Documents);
                 }
                 else
                 {
@@ -258,7 +258,7 @@ namespace Quatalix.Galaxy
                     if (ActiveProfileCustomsOptions.ContentsType.Contains("GIFT"))
                         orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.Gift));
                     if (ActiveProfileCustomsOptions.ContentsType.Contains("DOCUMENTS"))
-                        orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.Document));
+                        orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.Documents));
                     if (ActiveProfileCustomsOptions.ContentsType.Contains("MERCHANDISE"))
                         orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.Merchandise));
                     if (ActiveProfileCustomsOptions.ContentsType.Contains("RETURNEDGOODS"))
@@ -266,7 +266,7 @@ namespace Quatalix.Galaxy
                     if (ActiveProfileCustomsOptions.ContentsType.Contains("DANERGEROUSGOODS"))
                         orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.DangerousGoods));
                     if (ActiveProfileCustomsOptions.ContentsType.Contains("HUMANITARIANDONATIONS"))
-                        orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.HumanitarianDonation));
+                        orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.HumanitarianDonations));
                     if (ActiveProfileCustomsOptions.ContentsType.Contains("OTHER"))
                         orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.Other));
                     // The list is never left empty. Merchandise is the default.

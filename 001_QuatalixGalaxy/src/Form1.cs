@@ -165,37 +165,37 @@ namespace Quatalix.Galaxy
             TrackingCB.DataSource = TrackingServiceOptions;
             TrackingCB.DisplayMember = "DisplayText";
             CertifiedMailOption = new TalleRel.Common.ServiceOption_ObjectCollection("Certified Mail");
-            CertifiedMailOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.CERTIFIED_MAIL));
+            CertifiedMailOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.CertifiedMail));
             this.CertifiedMailCB.DataBindings.Add("Text", this.CertifiedMailOption, "DisplayText");
             CodOption = new TalleRel.Common.ServiceOption_ObjectCollection("COD");
             CodOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.COD));
             this.CodCB.DataBindings.Add("Text", this.CodOption, "DisplayText");
             RegisteredMailOption = new TalleRel.Common.ServiceOption_ObjectCollection("Registered Mail");
-            RegisteredMailOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.REGISTERED_MAIL));
+            RegisteredMailOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.RegisteredMail));
             this.RegisteredMailCB.DataBindings.Add("Text", this.RegisteredMailOption, "DisplayText");
             ReturnReceiptOption = new TalleRel.Common.ServiceOption_ObjectCollection("Return Receipt");
-            ReturnReceiptOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.RETURN_RECEIPT));
+            ReturnReceiptOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.ReturnReceipt));
             this.ReturnReceiptCB.DataBindings.Add("Text", this.ReturnReceiptOption, "DisplayText");
             SpecialContentsOption = new TalleRel.Common.ServiceOption_ObjectCollection("Special Handling");
-            SpecialContentsOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.SPECIAL_CONTENTS));
+            SpecialContentsOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.SpecialContents));
             this.SpecialContentsCB.DataBindings.Add("Text", this.SpecialContentsOption, "DisplayText");
             Express1030amDeliveryOption = new TalleRel.Common.ServiceOption_ObjectCollection("Express 10:30am Delivery");
-            Express1030amDeliveryOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.EXPRESS_1030AM_DELIVERY));
+            Express1030amDeliveryOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.Express1030amDelivery));
             this.DeliverBy1030CB.DataBindings.Add("Text", this.Express1030amDeliveryOption, "DisplayText");
             ExpressSundayDeliveryOption = new TalleRel.Common.ServiceOption_ObjectCollection("Express Sunday Delivery");
-            ExpressSundayDeliveryOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.EXPRESS_SUNDAY_DELIVERY));
+            ExpressSundayDeliveryOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.ExpressSundayDelivery));
             this.SundayDeliveryCB.DataBindings.Add("Text", this.ExpressSundayDeliveryOption, "DisplayText");
             ExpressHolidayDeliveryOption = new TalleRel.Common.ServiceOption_ObjectCollection("Express Holiday Delivery");
-            ExpressHolidayDeliveryOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.EXPRESS_HOLIDAY_DELIVERY));
+            ExpressHolidayDeliveryOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.ExpressHolidayDelivery));
             this.HolidayDeliveryCB.DataBindings.Add("Text", this.ExpressHolidayDeliveryOption, "DisplayText");
             RestrictedDeliveryOption = new TalleRel.Common.ServiceOption_ObjectCollection("Restricted Delivery");
-            RestrictedDeliveryOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.RESTRICTED_DELIVERY));
+            RestrictedDeliveryOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.RestrictedDelivery));
             this.RestrictedDeliveryCB.DataBindings.Add("Text", this.RestrictedDeliveryOption, "DisplayText");
             AdultSigReqOption = new TalleRel.Common.ServiceOption_ObjectCollection("Adult Sig. Required");
-            AdultSigReqOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.ADULT_SIGNATURE_REQUIRED));
+            AdultSigReqOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.AdultSignatureRequired));
             this.AdultSigReqCB.DataBindings.Add("Text", this.AdultSigReqOption, "DisplayText");
             AdultSigRestrictedDelOption = new TalleRel.Common.ServiceOption_ObjectCollection("Adult Sig. Restricted Del.");
-            AdultSigRestrictedDelOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.ADULT_SIGNATURE_RESTRICTED_DELIVERY));
+            AdultSigRestrictedDelOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.AdultSignatureRestrictedDelivery));
             this.AdultSigRestrictedDelCB.DataBindings.Add("Text", this.AdultSigRestrictedDelOption, "DisplayText");
             InsuranceOption = new TalleRel.Common.ServiceOption_ObjectCollection("Insurance");
             InsuranceOption.Add(new TalleRel.Common.ServiceOptionClass(TalleRel.Common.ServiceOption.INSURE));
@@ -338,13 +338,13 @@ namespace Quatalix.Galaxy
             // above zone 4. From that date on it applies in every zone. Both cases need length
             // plus girth within 108 and volume over 1728 (12 x 12 x 12). For example, 20 x 12 x 10
             // gives a volume of 2400 and a length plus girth of 64, so it is CUBICLARGE.
-            if ((mc.MailService == TalleRel.Common.MailService.FIRST_CLASS) && (zone > 4) && (postmarkdate < Quatalix.Rates.RateDll.PostageRateJune2019) && (LGIRTH <= 108) && (CUB > 1728) || ((mc.MailService == TalleRel.Common.MailService.FIRST_CLASS) && (postmarkdate >= Quatalix.Rates.RateDll.PostageRateJune2019) && (LGIRTH <= 108) && (CUB > 1728)))
+            if ((mc.MailService == TalleRel.Common.MailService.FirstClass) && (zone > 4) && (postmarkdate < Quatalix.Rates.RateDll.PostageRateJune2019) && (LGIRTH <= 108) && (CUB > 1728) || ((mc.MailService == TalleRel.Common.MailService.FirstClass) && (postmarkdate >= Quatalix.Rates.RateDll.PostageRateJune2019) && (LGIRTH <= 108) && (CUB > 1728)))
             {
                 return TalleRel.Common.Dimensions.CUBICLARGE;
             }
             else if (postmarkdate >= Quatalix.Rates.RateDll.PostageRateJune2019)
             {
-                if ((mc.MailService == TalleRel.Common.MailService.PRIORITY_FLAT_RATE_BOX) || (mc.MailService == TalleRel.Common.MailService.PARCEL_POST))
+                if ((mc.MailService == TalleRel.Common.MailService.PriorityFlatRateBox) || (mc.MailService == TalleRel.Common.MailService.ParcelPost))
                 {
                     if ((LGIRTH <= 108) && (CUB > 1728))
                     {
@@ -359,14 +359,14 @@ namespace Quatalix.Galaxy
                     return TalleRel.Common.Dimensions.TOOLARG;
                 }
             }
-            else if ((mc.MailService == TalleRel.Common.MailService.PRIORITY_FLAT_RATE_BOX) || (mc.MailService == TalleRel.Common.MailService.USPS_GROUND_ADVANTAGE_FLAT_RATE_BOX) || (mc.MailService == TalleRel.Common.MailService.PRIORITY_FLAT_RATE_ENVELOPE) || (mc.MailService == TalleRel.Common.MailService.PRIORITY_MAIL_PADDED_ENVELOPE) || (mc.MailService == TalleRel.Common.MailService.PRIORITY_FLAT_RATE_ENVELOPE_PLAIN) || (mc.MailService == TalleRel.Common.MailService.PRIORITY_PADDED_FLAT_RATE_ENVELOPE) || (mc.MailService == TalleRel.Common.MailService.PRIORITY_LEGAL_FLAT_RATE_ENVELOPE) || (mc.MailService == TalleRel.Common.MailService.USPS_GA_FLAT_RATE_ENVELOPE_STABLE_DOC) || (mc.MailService == TalleRel.Common.MailService.USPS_GA_FLAT_RATE_ENVELOPE_PADDEDPLUS) || (mc.MailService == TalleRel.Common.MailService.PRIORITY_EXPRESS_FLAT_RATE_ENVELOPE))
+            else if ((mc.MailService == TalleRel.Common.MailService.PriorityFlatRateBox) || (mc.MailService == TalleRel.Common.MailService.USPS_GROUND_ADVANTAGE_FLAT_RATE_BOX) || (mc.MailService == TalleRel.Common.MailService.PriorityFlatRateEnvelope) || (mc.MailService == TalleRel.Common.MailService.PRIORITY_MAIL_PADDED_ENVELOPE) || (mc.MailService == TalleRel.Common.MailService.PRIORITY_FLAT_RATE_ENVELOPE_PLAIN) || (mc.MailService == TalleRel.Common.MailService.PriorityPaddedFlatRateEnvelope) || (mc.MailService == TalleRel.Common.MailService.PRIORITY_LEGAL_FLAT_RATE_ENVELOPE) || (mc.MailService == TalleRel.Common.MailService.USPS_GA_FLAT_RATE_ENVELOPE_STABLE_DOC) || (mc.MailService == TalleRel.Common.MailService.USPS_GA_FLAT_RATE_ENVELOPE_PADDEDPLUS) || (mc.MailService == TalleRel.Common.MailService.PRIORITY_EXPRESS_FLAT_RATE_ENVELOPE))
             {
                 if (LGIRTH > 108)
                 {
                     return TalleRel.Common.Dimensions.TOOLARG;
                 }
             }
-            else if ((mc.MailService == TalleRel.Common.MailService.FIRST_CLASS) || (mc.MailService == TalleRel.Common.MailService.PRIORITY_MAIL))
+            else if ((mc.MailService == TalleRel.Common.MailService.FirstClass) || (mc.MailService == TalleRel.Common.MailService.PriorityMail))
             {
                 if (LGIRTH > 108)
                 {
@@ -377,7 +377,7 @@ namespace Quatalix.Galaxy
                     return TalleRel.Common.Dimensions.GIRTHONLY;
                 }
             }
-            else if ((mc.MailService == TalleRel.Common.MailService.PARCEL_POST) || (mc.MailService == TalleRel.Common.MailService.PARCEL_SELECT))
+            else if ((mc.MailService == TalleRel.Common.MailService.ParcelPost) || (mc.MailService == TalleRel.Common.MailService.ParcelSelect))
             {
                 if (LGIRTH > 130)
                 {
@@ -385,9 +385,9 @@ namespace Quatalix.Galaxy
                 }
                 else if (LGIRTH > 108)
                 {
-                    return TalleRel.Common.Dimensions.OVERSIZE;
+                    return TalleRel.Common.Dimensions.Oversize;
                 }
-                else if (mc.MailService == TalleRel.Common.MailService.PARCEL_SELECT && this.PostmarkDatePicker.Value < Quatalix.Rates.RateDll.PostageRateJan2020)
+                else if (mc.MailService == TalleRel.Common.MailService.ParcelSelect && this.PostmarkDatePicker.Value < Quatalix.Rates.RateDll.PostageRateJan2020)
                 {
                     if (LGIRTH > 84)
                     {
@@ -430,7 +430,7 @@ namespace Quatalix.Galaxy
                     }
                 }
             }
-            else if ((mc.MailService == TalleRel.Common.MailService.GLOBAL_EXPRESS_GUARANTEED_NON_DOC) || (mc.MailService == TalleRel.Common.MailService.GLOBAL_PRIORITY_MAIL_NON_DOC) || (mc.MailService == TalleRel.Common.MailService.GLOBAL_EXPRESS_GUARANTEED_DOC) || (mc.MailService == TalleRel.Common.MailService.GLOBAL_PRIORITY_MAIL_DOC) || (mc.MailService == TalleRel.Common.MailService.FIRST_CLASS_MAIL_INTERNATIONAL_LARGE_ENVELOPE) || (mc.MailService == TalleRel.Common.MailService.FIRST_CLASS_MAIL_INTERNATIONAL_PACKAGE_NON_DOC))
+            else if ((mc.MailService == TalleRel.Common.MailService.GLOBAL_EXPRESS_GUARANTEED_NON_DOC) || (mc.MailService == TalleRel.Common.MailService.GLOBAL_PRIORITY_MAIL_NON_DOC) || (mc.MailService == TalleRel.Common.MailService.GLOBAL_EXPRESS_GUARANTEED_DOC) || (mc.MailService == TalleRel.Common.MailService.GLOBAL_PRIORITY_MAIL_DOC) || (mc.MailService == TalleRel.Common.MailService.FirstClassMailInternationalLargeEnvelope) || (mc.MailService == TalleRel.Common.MailService.FIRST_CLASS_MAIL_INTERNATIONAL_PACKAGE_NON_DOC))
             {
                 // Length plus girth for the international classes. For example, 40 x 10 x 10 gives
                 // 80, which is over 79, so it returns INTLGIRTH.
@@ -444,7 +444,7 @@ namespace Quatalix.Galaxy
                     return TalleRel.Common.Dimensions.INTLGIRTH;
                 }
             }
-            else if (mc.MailService == TalleRel.Common.MailService.EXPRESS_MAIL_INTERNATIONAL)
+            else if (mc.MailService == TalleRel.Common.MailService.ExpressMailInternational)
             {
                 if (length > orderLookUpRecord.Country.CountryInfo.EGSMaxLength)
                 {
@@ -488,7 +488,7 @@ namespace Quatalix.Galaxy
                     return TalleRel.Common.Dimensions.TOOLARG;
                 }
             }
-            else if (mc.MailService == TalleRel.Common.MailService.PRIORITY_MAIL_INTERNATIONAL_FLAT_RATE_BOX)
+            else if (mc.MailService == TalleRel.Common.MailService.PriorityMailInternationalFlatRateBox)
             {
                 if (length > orderLookUpRecord.Country.CountryInfo.GPPMaxLength)
                 {

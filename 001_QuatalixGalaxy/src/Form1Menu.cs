@@ -98,7 +98,7 @@ namespace Quatalix.Galaxy
             SaveOrdersGridSettings2();
             // The database connection is closed only for plain database sources, those with no
             // interface type or NONE; a plugin source keeps its own connection.
-            if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.NONE))
+            if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
             {
                 SourceDataSourceBatchPrint.CloseDbConnection();
             }
@@ -115,7 +115,7 @@ namespace Quatalix.Galaxy
                 Load_Plugins2();
 
                 // reopen the batch print database, if any
-                if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.NONE))
+                if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
                 {
                     SourceDataSourceBatchPrint.CloseDbConnection();
                     SourceDataSourceBatchPrint.Name = ActiveProfile.BatchPrintDSN;
@@ -220,7 +220,7 @@ namespace Quatalix.Galaxy
 
                     // A mail class of NONE is taken as no choice and leaves each order's class as
                     // it was, even when the change flag is set.
-                    if (editForm.MailClassChange && editForm.OrderRecord.MailClass.MailService != TalleRel.Common.MailService.NONE)
+                    if (editForm.MailClassChange && editForm.OrderRecord.MailClass.MailService != TalleRel.Common.MailService.None)
                     {
                         editRecord.MailClass = editForm.OrderRecord.MailClass;
                     }
@@ -252,7 +252,7 @@ namespace Quatalix.Galaxy
                     {
                         editRecord.IrregularParcel = editForm.OrderRecord.IrregularParcel;
                     }
-                    if (editForm.TrackingChange && editForm.OrderRecord.Tracking.ServiceOption != ServiceOption.NONE)
+                    if (editForm.TrackingChange && editForm.OrderRecord.Tracking.ServiceOption != ServiceOption.None)
                     {
                         editRecord.Tracking = editForm.OrderRecord.Tracking;
                     }
@@ -342,7 +342,7 @@ namespace Quatalix.Galaxy
                     // editor asks for it.
                     if (editForm.OpenAndDistributeChange && editRecord.MailClass.MailClassServiceMatrix != null && editRecord.MailClass.MailClassServiceMatrix.OpenAndDistribute_Available)
                     {
-                        editRecord.OpenAndDistribute = editForm.OrderRecord.OpenAndDistribute && editRecord.MailClass.MailService != MailService.Parcel_Select_Lightweight && editRecord.MailClass.MailService != MailService.Bound_Printed_Matter && editRecord.MailClass.MailService != MailService.Media_Mail;
+                        editRecord.OpenAndDistribute = editForm.OrderRecord.OpenAndDistribute && editRecord.MailClass.MailService != MailService.ParcelSelectLightWeight && editRecord.MailClass.MailService != MailService.BoundPrintedMatter && editRecord.MailClass.MailService != MailService.MediaMail;
                     }
                     if (editForm.OpenAndDistributeContainerChange && editRecord.MailClass.MailClassServiceMatrix != null && editRecord.MailClass.MailClassServiceMatrix.OpenAndDistribute_Available)
                     {
@@ -732,7 +732,7 @@ namespace Quatalix.Galaxy
 
             if (MainTabControl.SelectedTab == tabOrderLookupPage)
             {
-                if (ActiveProfile.OrderLookupDataSourceType.Length == 0 || ActiveProfile.OrderLookupDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.NONE))
+                if (ActiveProfile.OrderLookupDataSourceType.Length == 0 || ActiveProfile.OrderLookupDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
                 {
                     // For a plain database source the Open File menu shows only when the driver
                     // type names a text or CSV file.
@@ -741,7 +741,7 @@ namespace Quatalix.Galaxy
             }
             else if (MainTabControl.SelectedTab == tabBatchPrintPage)
             {
-                if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.NONE))
+                if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
                 {
                     showBrowseFileButton = SourceDataSourceBatchPrint.DbType.IndexOf("Text/CSV File") >= 0 || SourceDataSourceBatchPrint.DbType.IndexOf("Text Driver") >= 0;
                 }

@@ -335,9 +335,9 @@ namespace Quatalix.Galaxy
             {
                 return OpenAndDistributeMailClassEnclosed.RetailGround;
             }
-            else if (strMailClassEnclosed == Helper.GetEnumDescription(OpenAndDistributeMailClassEnclosed.Periodical))
+            else if (strMailClassEnclosed == Helper.GetEnumDescription(OpenAndDistributeMailClassEnclosed.Periodicals))
             {
-                return OpenAndDistributeMailClassEnclosed.Periodical;
+                return OpenAndDistributeMailClassEnclosed.Periodicals;
             }
             else if (strMailClassEnclosed == Helper.GetEnumDescription(OpenAndDistributeMailClassEnclosed.List))
             {
@@ -401,7 +401,7 @@ namespace Quatalix.Galaxy
             {
                 classstring = "Parcel Select";
             }
-            else if (mailclass == OpenAndDistributeMailClassEnclosed.Periodical)
+            else if (mailclass == OpenAndDistributeMailClassEnclosed.Periodicals)
             {
                 classstring = "Periodicals";
             }

@@ -90,7 +90,7 @@ namespace Quatalix.Galaxy
                     this._scanbasedreturnservice_eligible = true;
                 }
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.TwoDay;
+                this._deliverytime = TalleRel.Common.DeliveryTime.TwoDays;
             }
             else if (mailservice == MailService.ExpressMailFlatRateEnvelope)
             {
@@ -105,7 +105,7 @@ namespace Quatalix.Galaxy
                     this._scanbasedreturnservice_eligible = true;
                 }
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.TwoDay;
+                this._deliverytime = TalleRel.Common.DeliveryTime.TwoDays;
             }
             else if (mailservice == MailService.ExpressMailFlatRateWindowEnvelope)
             {
@@ -117,7 +117,7 @@ namespace Quatalix.Galaxy
                 // false, with no account or AppMode check.
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.TwoDay;
+                this._deliverytime = TalleRel.Common.DeliveryTime.TwoDays;
             }
             else if (mailservice == MailService.ExpressMailFlatRateCardboardEnvelope)
             {
@@ -131,7 +131,7 @@ namespace Quatalix.Galaxy
                     this._scanbasedreturnservice_eligible = true;
                 }
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.TwoDay;
+                this._deliverytime = TalleRel.Common.DeliveryTime.TwoDays;
             }
             else if (mailservice == MailService.ExpressMailSmallFlatRateEnvelope)
             {
@@ -145,7 +145,7 @@ namespace Quatalix.Galaxy
                     this._scanbasedreturnservice_eligible = true;
                 }
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.TwoDay;
+                this._deliverytime = TalleRel.Common.DeliveryTime.TwoDays;
             }
             else if (mailservice == MailService.ExpressMailIntl)
             {
@@ -155,7 +155,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = true;
-                this._deliverytime = TalleRel.Common.DeliveryTime.Three_Five_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.ThreeToFiveDays;
             }
             else if (mailservice == MailService.ExpressMailIntlFlatRateEnvelope)
             {
@@ -165,7 +165,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = true;
-                this._deliverytime = TalleRel.Common.DeliveryTime.Three_Five_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.ThreeToFiveDays;
             }
             else if (mailservice == MailService.ExpressMailIntlFlatRateWindowEnvelope)
             {
@@ -175,7 +175,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = true;
-                this._deliverytime = TalleRel.Common.DeliveryTime.Three_Five_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.ThreeToFiveDays;
             }
             else if (mailservice == MailService.ExpressMailIntlFlatRateCardboardEnvelope)
             {
@@ -185,7 +185,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = true;
-                this._deliverytime = TalleRel.Common.DeliveryTime.Three_Five_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.ThreeToFiveDays;
             }
             else if (mailservice == MailService.ExpressMailIntlSmallFlatRateEnvelope)
             {
@@ -195,7 +195,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = true;
-                this._deliverytime = TalleRel.Common.DeliveryTime.Three_Five_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.ThreeToFiveDays;
             }
             else if (mailservice == MailService.GlobalExpressGuaranteed)
             {
@@ -343,7 +343,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.FirstClassMailLetter)
             {
@@ -355,7 +355,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Pounds;
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.FirstClassMailParcel)
             {
@@ -366,7 +366,7 @@ namespace Quatalix.Galaxy
                 // This is the only first-class service marked eligible for scan-based returns.
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.FirstClassPackageService)
             {
@@ -376,7 +376,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Pounds;
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.FirstClassMailIntlLetter)
             {
@@ -476,7 +476,7 @@ namespace Quatalix.Galaxy
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.Two_Nine_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.TwoToNineDays;
             }
             else if (mailservice == MailService.PriorityMail)
             {
@@ -488,7 +488,7 @@ namespace Quatalix.Galaxy
                 this._bInternational = false;
                 // Retail PriorityMail and its domestic shapes get a one-to-three-day time, while
                 // the Commercial, CommercialPlus and Cubic variants above get two-to-eight days.
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailSmallFlatRateEnvelope)
             {
@@ -498,7 +498,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailSmallFlatRateBox)
             {
@@ -508,7 +508,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailMediumFlatRateBox)
             {
@@ -518,7 +518,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailLargeFlatRateBox)
             {
@@ -529,7 +529,7 @@ namespace Quatalix.Galaxy
                 // Among domestic flat-rate boxes, only the large box is not eligible for returns.
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailLetter)
             {
@@ -541,7 +541,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Pounds;
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailFlat)
             {
@@ -551,7 +551,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Pounds;
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailRegionalRateBoxA)
             {
@@ -561,7 +561,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailRegionalRateBoxB)
             {
@@ -571,7 +571,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailRegionalRateBoxC)
             {
@@ -581,7 +581,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailFlatRateEnvelope)
             {
@@ -591,7 +591,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailFlatRateLegalEnvelope)
             {
@@ -602,7 +602,7 @@ namespace Quatalix.Galaxy
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailFlatRatePaddedEnvelope)
             {
@@ -614,7 +614,7 @@ namespace Quatalix.Galaxy
                 // the plain and cardboard flat-rate envelopes are.
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailFlatRateGiftCardEnvelope)
             {
@@ -624,7 +624,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailFlatRateWindowEnvelope)
             {
@@ -634,7 +634,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = false;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailFlatRateCardboardEnvelope)
             {
@@ -644,7 +644,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             else if (mailservice == MailService.PriorityMailIntl)
             {
@@ -785,7 +785,7 @@ namespace Quatalix.Galaxy
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
                 this._scanbasedreturnservice_eligible = true;
                 this._bInternational = false;
-                this._deliverytime = TalleRel.Common.DeliveryTime.One_Three_Day;
+                this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
             // GetWeights runs only after every branch has filled in service, shape, unit and the
             // flags, so it sees the final values; moving it above the if-chain would load weights

@@ -57,8 +57,8 @@ namespace Quatalix.Galaxy
         {
             get
             {
-                if (_deliverytime == TalleRel.Common.DeliveryTime.Oneday
-                    || _deliverytime == TalleRel.Common.DeliveryTime.Threeday
+                if (_deliverytime == TalleRel.Common.DeliveryTime.OneDay
+                    || _deliverytime == TalleRel.Common.DeliveryTime.ThreeDays
                     || _deliverytime == TalleRel.Common.DeliveryTime.USDestiny_1_3_Days_MD
                     )
                     return true;

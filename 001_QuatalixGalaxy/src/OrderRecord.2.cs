@@ -167,7 +167,7 @@ namespace Quatalix.Galaxy
 				// PostalCodeFound. This runs after the MailClass setter, which may already have
 				// set the status itself.
 				if (m_status_daz.Status == TalleRel.Common.ReadyStatus.RequiredFieldsEntered) {
-					if (MailClass.MailService == TalleRel.Common.MailService.ParcelSelect || MailClass.MailService == TalleRel.Common.MailService.ParcelSelectLightweight) {
+					if (MailClass.MailService == TalleRel.Common.MailService.ParcelSelect || MailClass.MailService == TalleRel.Common.MailService.ParcelSelectLightWeight) {
 						m_status_daz = new ReadyStatusClass(TalleRel.Common.ReadyStatus.PostalCodeFound);
 					}
 				}
@@ -951,7 +951,7 @@ namespace Quatalix.Galaxy
 				m_mailclass.DocumentsOnly = (m_customscontenttypes.Count == 1) && (m_customscontenttypes[0].ContentType == TalleRel.Common.CustomsContentTypeOption.Documents);
 				
 				// To run Dazzle, have to have a filled postal code AND country.
-				if (m_mailclass.MailService == TalleRel.Common.MailService.ParcelSelect || m_mailclass.MailService == TalleRel.Common.MailService.ParcelSelectLightweight) {
+				if (m_mailclass.MailService == TalleRel.Common.MailService.ParcelSelect || m_mailclass.MailService == TalleRel.Common.MailService.ParcelSelectLightWeight) {
 					// A Parcel Select class with a postal code shorter than 3 characters, where
 					// the country requires one, gives NoPostalCodeFound.
 					if ((m_postalcode.Length < 3) && PostalCodeRequired(m_mailclass.Country)) {

@@ -447,7 +447,7 @@ namespace Quatalix.Galaxy
                         {
                             if (m_mailclass.MailService == TalleRel.Common.MailService.ParcelPost || //3
                                 m_mailclass.MailService == TalleRel.Common.MailService.ParcelSelect || //26
-                                m_mailclass.MailService == TalleRel.Common.MailService.ParcelSelectLightweight || //25
+                                m_mailclass.MailService == TalleRel.Common.MailService.ParcelSelectLightWeight || //25
                                 m_mailclass.MailService == TalleRel.Common.MailService.ParcelReturnService || //27
                                 m_mailclass.MailService == TalleRel.Common.MailService.ParcelReturnServiceStandard) //28
                             {
@@ -1108,7 +1108,7 @@ namespace Quatalix.Galaxy
                 // documents only; no lines or several lines clear it.
                 if (m_customscontenttypes.Count == 1)
                 {
-                    if (m_customscontenttypes[0].ContentType == TalleRel.Common.CustomsContentTypeOption.Document)
+                    if (m_customscontenttypes[0].ContentType == TalleRel.Common.CustomsContentTypeOption.Documents)
                     {
                         m_mailclass.DocumentsOnly = true;
                     }

@@ -308,14 +308,14 @@ namespace Quatalix.Galaxy
                 mailclass.MailService == MailService.Priority_FlatRateBubbleMailer ||
                 mailclass.MailService == MailService.Priority_FlatRateChristmasBox ||
                 mailclass.MailService == MailService.Priority_FlatRateCubicBox ||
-                mailclass.MailService == MailService.Priority_FlatRateEnvelope ||
+                mailclass.MailService == MailService.PriorityFlatRateEnvelope ||
                 mailclass.MailService == MailService.Priority_FlatRateLegalEnvelope ||
-                mailclass.MailService == MailService.Priority_FlatRatePaddedEnvelope ||
+                mailclass.MailService == MailService.PriorityFlatRatePaddedEnvelope ||
                 mailclass.MailService == MailService.Priority_FlatRateWindowedEnvelope ||
                 mailclass.MailService == MailService.Priority_RegionalRateBoxA ||
                 mailclass.MailService == MailService.Priority_RegionalRateBoxB ||
                 mailclass.MailService == MailService.Priority_RegionalRateBoxC ||
-                mailclass.MailService == MailService.Priority_SmallFlatRateBox ||
+                mailclass.MailService == MailService.PrioritySmallFlatRateBox ||
                 mailclass.MailService == MailService.Priority_SmallFlatRateEnvelope ||
                 mailclass.MailService == MailService.Priority_Small_FlatRateVariableShapedBox)
             {
@@ -357,7 +357,7 @@ namespace Quatalix.Galaxy
             {
                 discountlevel = Form1.OutboundAccount.GetEMIDiscountRateLevel();
             }
-            else if (mailclass.MailService == MailService.Priority_Mail_International ||
+            else if (mailclass.MailService == MailService.PriorityMailInternational ||
                 mailclass.MailService == MailService.FlatRateBubbleMailer ||
                 mailclass.MailService == MailService.FlatRateChristmasBox ||
                 mailclass.MailService == MailService.FlatRateEnvelope ||

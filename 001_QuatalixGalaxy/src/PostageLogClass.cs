@@ -377,31 +377,31 @@ namespace Quatalix.Galaxy
 
                 List<string> serviceList = new List<string>();
                 if ((optionalServicesInt & 512) == 512)
-                    serviceList.Add(IsGapCaReturnLabel ? Helper.GetEnumDescription(InternationalReturnShipment.Option.DeliveryConfirmationOption) : new ServiceOptionClass(ServiceOption.DELIVERY_CONFIRMATION).DisplayText);
+                    serviceList.Add(IsGapCaReturnLabel ? Helper.GetEnumDescription(InternationalReturnShipment.Option.DeliveryConfirmationOption) : new ServiceOptionClass(ServiceOption.DeliveryConfirmation).DisplayText);
                 if ((optionalServicesInt & 8192) == 8192)
-                    serviceList.Add(IsGapCaReturnLabel ? Helper.GetEnumDescription(InternationalReturnShipment.Option.SignatureOption) : new ServiceOptionClass(ServiceOption.SIGNATURE_CONFIRMATION).DisplayText);
+                    serviceList.Add(IsGapCaReturnLabel ? Helper.GetEnumDescription(InternationalReturnShipment.Option.SignatureOption) : new ServiceOptionClass(ServiceOption.SignatureConfirmation).DisplayText);
                 if ((optionalServicesInt & 131072) == 131072)
                     serviceList.Add(new ServiceOptionClass(ServiceOption.REQUIRE_ADULT_SIGNATURE).DisplayText);
                 if ((optionalServicesInt & 262144) == 262144)
-                    serviceList.Add(new ServiceOptionClass(ServiceOption.ADULT_SIGNATURE_RESTRICTED_DELIVERY).DisplayText);
+                    serviceList.Add(new ServiceOptionClass(ServiceOption.AdultSignatureRestrictedDelivery).DisplayText);
                 if ((optionalServicesInt & 4) == 4)
-                    serviceList.Add(new ServiceOptionClass(ServiceOption.CERTIFIED_MAIL).DisplayText);
+                    serviceList.Add(new ServiceOptionClass(ServiceOption.CertifiedMail).DisplayText);
                 if ((optionalServicesInt & 2048) == 2048)
                     serviceList.Add(new ServiceOptionClass(ServiceOption.COD).DisplayText);
                 if ((optionalServicesInt & 128) == 128)
-                    serviceList.Add(new ServiceOptionClass(ServiceOption.RETURN_RECEIPT).DisplayText);
+                    serviceList.Add(new ServiceOptionClass(ServiceOption.ReturnReceipt).DisplayText);
                 if ((optionalServicesInt & 524288) == 524288)
-                    serviceList.Add(new ServiceOptionClass(ServiceOption.HOLD_FOR_PICKUP).DisplayText);
+                    serviceList.Add(new ServiceOptionClass(ServiceOption.HoldForPickup).DisplayText);
                 if ((optionalServicesInt & 65536) == 65536)
                     serviceList.Add("Open & Distribute");
                 if ((optionalServicesInt & 1) == 1)
-                    serviceList.Add(new ServiceOptionClass(ServiceOption.REGISTERED_MAIL).DisplayText);
+                    serviceList.Add(new ServiceOptionClass(ServiceOption.RegisteredMail).DisplayText);
                 if ((optionalServicesInt & 8) == 8)
-                    serviceList.Add(new ServiceOptionClass(ServiceOption.RESTRICTED_DELIVERY).DisplayText);
+                    serviceList.Add(new ServiceOptionClass(ServiceOption.RestrictedDelivery).DisplayText);
                 if ((optionalServicesInt & 1048576) == 1048576)
                     serviceList.Add(new ServiceOptionClass(ServiceOption.AM_DELIVERY).DisplayText);
                 if ((optionalServicesInt & 2097152) == 2097152)
-                    serviceList.Add(new ServiceOptionClass(ServiceOption.SPECIAL_CONTENTS).DisplayText);
+                    serviceList.Add(new ServiceOptionClass(ServiceOption.SpecialContents).DisplayText);
                 if ((optionalServicesInt & 268435456) == 268435456)
                     serviceList.Add(new ServiceOptionClass(ServiceOption.SATURDAY_DELIVERY).DisplayText);
                 // The combined Sunday-and-holiday bit is checked first and excludes the separate
@@ -567,7 +567,7 @@ namespace Quatalix.Galaxy
             decimal weight = (decimal) row["WEIGHT"];
             // First-class package rows over 15 oz are always shown as "15.9 oz", whatever the
             // stored weight.
-            if (row["MAILCLASS"].ToString().Contains(new MailClass(MailService.FIRST_CLASS_PACKAGE).ToString()) && weight > 15)
+            if (row["MAILCLASS"].ToString().Contains(new MailClass(MailService.FirstClassPackage).ToString()) && weight > 15)
                 return "15.9 oz";
 
             if (weight < 16)
@@ -1317,7 +1317,7 @@ namespace Quatalix.Galaxy
                 // and the parcel-select classes to PARCEL_SELECT unless the package is an
                 // envelope. Everything else counts as STANDARD_POST.
                 MailService service;
-                if (DazRecord.MailClass == new MailClass(MailService.FIRST_CLASS).ToString() ||
+                if (DazRecord.MailClass == new MailClass(MailService.FirstClass).ToString() ||
                    DazRecord.MailClass == new MailClass(MailService.FIRST_CLASS_BMEU).ToString() ||
                    DazRecord.MailClass == new MailClass(MailService.FIRST_CLASS_1OZ_BMEU).ToString() ||
                    DazRecord.MailClass == new MailClass(MailService.FIRST_CLASS_2OZ_BMEU).ToString() ||
@@ -1330,20 +1330,20 @@ namespace Quatalix.Galaxy
                    DazRecord.MailClass == new MailClass(MailService.FIRST_CLASS_1OZ_BMEU_OPENCLOSE).ToString() ||
                    DazRecord.MailClass == new MailClass(MailService.FIRST_CLASS_2OZ_BMEU_OPENCLOSE).ToString() ||
                    DazRecord.MailClass == new MailClass(MailService.FIRST_CLASS_3OZ_BMEU_OPENCLOSE).ToString())
-                    service = MailService.FIRST_CLASS;
-                else if (DazRecord.MailClass == new MailClass(MailService.MEDIA).ToString() ||
-                         DazRecord.MailClass == new MailClass(MailService.PARCEL_POST).ToString() ||
+                    service = MailService.FirstClass;
+                else if (DazRecord.MailClass == new MailClass(MailService.Media).ToString() ||
+                         DazRecord.MailClass == new MailClass(MailService.ParcelPost).ToString() ||
                          DazRecord.MailClass == new MailClass(MailService.IPP).ToString() ||
                          DazRecord.MailClass == new MailClass(MailService.BPM).ToString() ||
-                         DazRecord.MailClass == new MailClass(MailService.LIBRARY).ToString())
-                    service = MailService.MEDIA;
-                else if ((DazRecord.MailClass == new MailClass(MailService.PARCEL_SELECT).ToString() ||
-                          DazRecord.MailClass == new MailClass(MailService.PARCEL_SELECT_LIGHTWEIGHT).ToString() ||
+                         DazRecord.MailClass == new MailClass(MailService.Library).ToString())
+                    service = MailService.Media;
+                else if ((DazRecord.MailClass == new MailClass(MailService.ParcelSelect).ToString() ||
+                          DazRecord.MailClass == new MailClass(MailService.ParcelSelectLightWeight).ToString() ||
                           DazRecord.MailClass == new MailClass(MailService.LPCC).ToString())
                          && DazRecord.PackageType != "ENVELOPE")
-                    service = MailService.PARCEL_SELECT;
+                    service = MailService.ParcelSelect;
                 else
-                    service = MailService.STANDARD_POST;
+                    service = MailService.StandardPost;
 
                 dbCommand.Parameters.Add("@presort_non_single_piece_label", postageaccount.IsContainerPresort(service) ? "Y" : string.Empty);
                 dbCommand.Parameters.Add("@pay_on_use_yn", postageaccount.IsInternationalPresortPayOnUse(service) ? "Y" : string.Empty);

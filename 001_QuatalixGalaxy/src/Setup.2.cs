@@ -333,7 +333,7 @@ namespace Quatalix.Galaxy
 					cbox1.AutoSize=true;
 					
 					// When no global consolidator support, just show everything
-					cbox1.Text=new MailClass(MailService.ConsolidatorParcelSelect).ToString();
+					cbox1.Text=new MailClass(MailService.Consolidator_PARCELSELECT).ToString();
 					cbox1.Tag = cbox1.Text;
 					cbox1.Checked=Form1.ActiveProfile.bShowConsolidator_PARCELSELECT;
 					ConsolidatorLabelFlowLayoutPanel.Controls.Add(cbox1);
@@ -349,7 +349,7 @@ namespace Quatalix.Galaxy
 					cbox1 = new CheckBox();
 					cbox1.TextAlign  = System.Drawing.ContentAlignment.MiddleLeft;
 					cbox1.AutoSize=true;
-					cbox1.Text=new MailClass(MailService.ConsolidatorLibraryMail).ToString();
+					cbox1.Text=new MailClass(MailService.Consolidator_LIBRARYMAIL).ToString();
 					cbox1.Tag = cbox1.Text;
 					cbox1.Checked=Form1.ActiveProfile.bShowConsolidator_LIBRARYMAIL;
 					ConsolidatorLabelFlowLayoutPanel.Controls.Add(cbox1);
@@ -358,7 +358,7 @@ namespace Quatalix.Galaxy
 					cbox1 = new CheckBox();
 					cbox1.TextAlign  = System.Drawing.ContentAlignment.MiddleLeft;
 					cbox1.AutoSize=true;
-					cbox1.Text=new MailClass(MailService.ConsolidatorMediaMail).ToString();
+					cbox1.Text=new MailClass(MailService.Consolidator_MEDIAMAIL).ToString();
 					cbox1.Tag = cbox1.Text;
 					cbox1.Checked=Form1.ActiveProfile.bShowConsolidator_MEDIAMAIL;
 					ConsolidatorLabelFlowLayoutPanel.Controls.Add(cbox1);
@@ -367,7 +367,7 @@ namespace Quatalix.Galaxy
 					cbox1 = new CheckBox();
 					cbox1.TextAlign  = System.Drawing.ContentAlignment.MiddleLeft;
 					cbox1.AutoSize=true;
-					cbox1.Text=new MailClass(MailService.ConsolidatorBoundPrintedMatter).ToString();
+					cbox1.Text=new MailClass(MailService.Consolidator_BOUNDPRINTEDMATTER).ToString();
 					cbox1.Tag = cbox1.Text;
 					cbox1.Checked=Form1.ActiveProfile.bShowConsolidator_BOUNDPRINTEDMATTER;
 					ConsolidatorLabelFlowLayoutPanel.Controls.Add(cbox1);
@@ -1166,7 +1166,7 @@ namespace Quatalix.Galaxy
 					mc=new MailClass(MailService.GPSmartSaverPriority);
 					GPSmartSaverPriorityCB.Enabled=Form1.IsAllowedMailClass(mc,true);
 
-					mc=new MailClass(MailService.Quatalix_GlobalService);
+					mc=new MailClass(MailService.QuatalixGlobalService);
 					QuatalixGlobalServiceCB.Enabled=Form1.IsAllowedMailClass(mc,true);
 
 					mc=new MailClass(MailService.Quatalix_GlobalService_SmartSaver);
@@ -2005,7 +2005,7 @@ namespace Quatalix.Galaxy
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.GlobalPostPriorityPaddedFlatRateEnvelope));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.GlobalPostPrioritySmallFlatRateBox));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.GPSmartSaverPriority));
-				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.Quatalix_GlobalService));
+				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.QuatalixGlobalService));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.Quatalix_GlobalService_SmartSaver));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.FirstClassMailInternationalFlat));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.PriorityMailInternational));

@@ -13,6 +13,8 @@ namespace TalleRel.Common
         Gift,
         ReturnedGoods,
         DangerousGoods,
-        HumanitarianDonations
+        HumanitarianDonations,
+        Sample,
+        Samples
     };
 }

@@ -8,6 +8,11 @@ namespace TalleRel.Common
         NotDefined,
         None,
         CN22,
-        CP72
+        CP72,
+        Form2976,
+        Form2976a,
+        Form2976b,
+        FormNone,
+        Unknown
     }
 }

@@ -44,6 +44,22 @@ namespace TalleRel.Common
         [Description("3-4 days")]
         ThreeToFourDays,
         [Description("Varies")]
-        Varies
+        Varies,
+        [Description("Contact Quatalix")]
+        ContactQuatalix,
+        [Description("Express")]
+        Express,
+        [Description("4-5 days")]
+        Four_Five_Day,
+        [Description("1-3 days guaranteed")]
+        One_Three_Day_Guaranteed,
+        [Description("Priority")]
+        Priority,
+        [Description("2-8 days")]
+        Two_Eight_Day,
+        [Description("1-3 days")]
+        USDestiny_1_3_Days_MD,
+        [Description("")]
+        Undefined
     };
 }

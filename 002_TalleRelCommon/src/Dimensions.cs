@@ -16,6 +16,27 @@ namespace TalleRel.Common
         DHLGMParcelExceedLength,
         DHLGMParcelExceedDimensions,
         DHLGMIntlNoDimensions,
-        ExceedLimits
+        ExceedLimits,
+        CUBICLARGE,
+        DHLGM_BUSINESS_DIMENSIONS,
+        DHLGM_BUSINESS_LENGTH,
+        DHLGM_PACKET_DIMENSIONS,
+        DHLGM_PACKET_LENGTH,
+        DHLGM_PARCEL_DIMENSIONS,
+        DHLGM_PARCEL_LENGTH,
+        GIRTHONLY,
+        INTLGIRTH,
+        INTLLENGTH,
+        LARGELEN,
+        LARGELENP,
+        LARGESUM,
+        LARGESUMP,
+        OK,
+        PRICED_BALLOON,
+        PRICED_DIMENSIONAL,
+        REQUIRED,
+        TOOLARG,
+        TOO_LARGE,
+        UNDERMIN
     };
 }

@@ -12,6 +12,11 @@ namespace TalleRel.Common
         [Description("Prompt for location to save label")]
         PromptForSaveAsLocation,
         [Description("Open the label with the installed PDF viewer")]
-        OpenPdf
+        OpenPdf,
+        CreateAndPromptForExportFolder,
+        CreateAndPromptWithFileSaverForFileNameAndFolder,
+        CreateAndStoreInDefaultFolder,
+        PdfAutomaticFile,
+        SplitPDFFiles
     }
 }

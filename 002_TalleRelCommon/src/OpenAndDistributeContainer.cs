@@ -23,6 +23,18 @@ namespace TalleRel.Common
         [Description("Flat Tub Tray Box")]
         FlatTubTrayBox,
         [Description("Sack")]
-        Sack
+        Sack,
+        Box,
+        ContainerHandledAsPaperLessMLOC,
+        EmptySack,
+        ExpressMailFlatRateEnvelope,
+        FlatRateEnvelopeCarrierPouch,
+        FlatRateEnvelopeTrayForMarketingMail,
+        FlatRateEnvelopeTrayOrCarrierPouch,
+        HalfTray,
+        MailingTube,
+        OneThirdTray,
+        Tray,
+        Undefined
     };
 }

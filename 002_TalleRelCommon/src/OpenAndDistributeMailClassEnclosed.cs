@@ -21,6 +21,19 @@ namespace TalleRel.Common
         [Description("Package Services – BPM/ Library/ Media")]
         PackageServicesBPMLibraryMedia,
         [Description("Standard Mail")]
-        StandardMail
+        StandardMail,
+        First,
+        First_ClassMail_LargeEnvelopeorPackage,
+        First_ClassMail_LetterorFlatSize,
+        List,
+        Media,
+        NoEnclosures,
+        Package,
+        ParcelSelectLightweight,
+        PriorityMail,
+        PriorityMailFlatRateEnvelope,
+        PriorityMailMediumFlatRateBox,
+        PriorityMailSmallFlatRateBox,
+        RetailGround
     }
 }

@@ -18,6 +18,12 @@ namespace TalleRel.Common
         [Description("Machinable Parcels")]
         MachinableParcels, 
         [Description("Non-Machinable Parcels")]
-        NonMachinableParcels
+        NonMachinableParcels,
+        BCL,
+        ExpressMail,
+        FirstClassMailLargeEnvelopeorPackage,
+        FirstClassMailLetterorFlatSize,
+        ParcelPost,
+        PriorityMail
     }
 }

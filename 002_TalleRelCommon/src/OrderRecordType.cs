@@ -7,6 +7,23 @@ namespace TalleRel.Common
         /// </summary>
         OrderLookup,
         BatchPrint,
-        Template
+        Template,
+        ApoFpo,
+        Batch,
+        BatchProcess,
+        GalaxyBatchPrint,
+        GalaxyOrder,
+        GalaxyPlugin,
+        INTERNATIONAL,
+        InternationalContact,
+        MilitaryContact,
+        NonUS,
+        None,
+        Normal,
+        Order,
+        Outbound,
+        SingleOrder,
+        UseFromMail,
+        ePostageChart
     };
 }

@@ -12,6 +12,8 @@ namespace TalleRel.Common
         [Description("Postage Purchase")]
         PostagePurchase = 2,
         [Description("Container Label")]
-        PresortContainerLabelPrint = 3
+        PresortContainerLabelPrint = 3,
+        PostageIndicium,
+        PresortContanerLabel
     }
 }

@@ -11,6 +11,11 @@ namespace TalleRel.Common
         DatabaseOrFile,
 
         [Description("Web Store")]
-        WebStore
+        WebStore,
+        DB2Internal,
+        Database,
+        DesignerTagsOnly,
+        None,
+        Unknown
     }
 }

@@ -21,5 +21,21 @@ namespace TalleRel.Common
         HazMat,
         [Description("Cremated Remains")]
         CrematedRemains,
+        Ashes,
+        CN22,
+        CN72,
+        Chickens,
+        Erp,
+        Haz,
+        IPostParcelOptionalCN,
+        IPostParcelOptionalVOD,
+        LiveAnimalsDayOldPoultry,
+        Livestock,
+        dangerous_corrosive,
+        dangerous_lithiumbatteries,
+        dangerous_other,
+        dangerous_radioactive,
+        dangerous_toxicinfectioussubstances,
+        dhl_ecommerce_hazmat,
     }
 }
