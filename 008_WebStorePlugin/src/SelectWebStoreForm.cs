@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.IO;
 using WebStorePlugin.WebStoreService;
 using TalleRel.Common;
+using Quatalix.Galaxy;
 
 namespace WebStorePlugin
 {
