@@ -62,7 +62,7 @@ namespace Quatalix.Galaxy
 					else if (AppMode == "Walmart")
 					{
 						AppTitle = "Quatalix Professional for Walmart";
-						DoWalmartConfiguration();
+						DoJalvaviaConfiguration();
 					}
 					LoadPostBackOptions(tempProfile.ProfileSafeName);
 					LoadCustomsOptions(tempProfile.ProfileSafeName);

@@ -26,7 +26,7 @@ namespace Quatalix.Galaxy
                 DGV_PostageLogDetail.Rows.Clear();
                 // Each branch casts cells straight to int, DateTime or decimal. A DBNull or a
                 // different type in those cells throws here.
-                if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)TalleRel.Common.PostageLog.PostageTransactionTypes.PostageTransactionContainerLabel)
+                if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)TalleRel.Common.PostageTransactionType.PresortContainerLabelPrint)
                 {
                     DataGridViewRow _dr = MakePostageLogDataGridViewRow();
                     _dr.Cells[0].Value = "Container Label";
@@ -47,7 +47,7 @@ namespace Quatalix.Galaxy
                     _dr.Cells[1].Value = dr.Cells["Tracking_ID"].Value.ToString();
                     DGV_PostageLogDetail.Rows.Add(_dr);
                 }
-                else if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)TalleRel.Common.PostageLog.PostageTransactionTypes.PostageTransactionItemLabel)
+                else if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)TalleRel.Common.PostageTransactionType.PostagePrint)
                 {
                     DataGridViewRow _dr = MakePostageLogDataGridViewRow();
                     _dr.Cells[0].Value = "Print Date & Time:";
@@ -473,7 +473,7 @@ namespace Quatalix.Galaxy
                     }
 
                 }
-                else if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)TalleRel.Common.PostageLog.PostageTransactionTypes.PostageTransactionPostagePurchase)
+                else if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)TalleRel.Common.PostageTransactionType.PostagePurchase)
                 {
                     DataGridViewRow _dr = MakePostageLogDataGridViewRow();
                     _dr.Cells[0].Value = "Purchase Date & Time:";
@@ -639,7 +639,7 @@ namespace Quatalix.Galaxy
                 /// If the first selected row is Canada Post
                 /// then get a package status against the Canada Post internet web site.
                 if ((int)this.PostageLogDataGridView.SelectedRows[0].Cells["TRANSACTION_TYPE"].Value
-                    == (int)TalleRel.Common.PostageLog.PostageTransactionTypes.PostageTransactionItemLabel)
+                    == (int)TalleRel.Common.PostageTransactionType.PostagePrint)
                 {
                     if (this.PostageLogDataGridView.SelectedRows[0].Cells["RETURN_LABEL_TYPE"].Value.ToString() == "CPP" ||
                         this.PostageLogDataGridView.SelectedRows[0].Cells["RETURN_LABEL_TYPE"].Value.ToString() == "CPS")
@@ -773,9 +773,9 @@ namespace Quatalix.Galaxy
                     foreach (DataGridViewRow dr in this.PostageLogDataGridView.SelectedRows)
                     {
                         if ((int)dr.Cells["TRANSACTION_TYPE"].Value
-                            == (int)TalleRel.Common.PostageLog.PostageTransactionTypes.PostageTransactionItemLabel ||
+                            == (int)TalleRel.Common.PostageTransactionType.PostagePrint ||
                              (int)dr.Cells["TRANSACTION_TYPE"].Value
-                            == (int)TalleRel.Common.PostageLog.PostageTransactionTypes.PostageTransactionContainerLabel)
+                            == (int)TalleRel.Common.PostageTransactionType.PresortContainerLabelPrint)
                         {
                             // A row belongs to this account when its number equals either the
                             // original number or the one returned by CheckForEmsMigratedAccount.

@@ -67,7 +67,7 @@ namespace Quatalix.Galaxy
                         {
                             // Only postage and cache-purchase rows are updated. Other transaction
                             // types in the selection are ignored.
-                            if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)LogTransType.Postage || (int)dr.Cells["TRANSACTION_TYPE"].Value == (int)LogTransType.CachePurchase)
+                            if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint || (int)dr.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePurchase)
                             {
                                 foreach (EwsLabelService.Transaction ewsTransaction in ewsResponse.TransactionsResults)
                                 {
@@ -79,7 +79,7 @@ namespace Quatalix.Galaxy
                                     {
                                         // Any transaction the server returns marks the row
                                         // COMPLETED, whatever its status description says.
-                                        int status = (int)PostageLogClass.LogStatus.COMPLETED;
+                                        int status = (int)PostageTransactionStatus.NoStatusInformation;
 
                                         // A Status object with an empty description falls through
                                         // to RefundStatus, and then to "Not Available".
@@ -197,7 +197,7 @@ namespace Quatalix.Galaxy
                         {
                             foreach (DataGridViewRow dr in this.PostageLogDataGridView.SelectedRows)
                             {
-                                if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)LogTransType.Postage && dr.Cells["TRACKING_ID"].Value.ToString().Trim() == trackingNumber)
+                                if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint && dr.Cells["TRACKING_ID"].Value.ToString().Trim() == trackingNumber)
                                 {
                                     dr.Cells["StatusText"].Value = "No tracking data found";
                                 }
@@ -211,13 +211,13 @@ namespace Quatalix.Galaxy
 
                     foreach (DataGridViewRow dr in this.PostageLogDataGridView.SelectedRows)
                     {
-                        if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)LogTransType.Postage && dr.Cells["TRACKING_ID"].Value.ToString().Trim() == trackingNumber)
+                        if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint && dr.Cells["TRACKING_ID"].Value.ToString().Trim() == trackingNumber)
                         {
                             if (response != null && response.TrackingEvents != null && response.TrackingEvents.Length > 0)
                             {
                                 // Only the first event in the list is shown.
                                 TrackingEvent trackingEvent = response.TrackingEvents[0];
-                                int status = (int)PostageLogClass.LogStatus.COMPLETED;
+                                int status = (int)PostageTransactionStatus.NoStatusInformation;
                                 // The cast throws if the event carries no date.
                                 DateTime dt = (DateTime)trackingEvent.DateTime;
                                 dr.Cells["StatusText"].Value = dt.ToString("MM/dd/yyyy") + ": " + trackingEvent.Description + ". Location: " + trackingEvent.Location;
@@ -365,7 +365,7 @@ namespace Quatalix.Galaxy
                         {
                             // Rows already refunded are skipped, so a second request does not
                             // resend them.
-                            if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)LogTransType.Postage && (int)dr.Cells["STATUS_CODE"].Value != (int)PostageLogClass.LogStatus.REFUNDED)
+                            if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint && (int)dr.Cells["STATUS_CODE"].Value != (int)PostageTransactionStatus.RefundRequested)
                             {
                                 if (dr.Cells["ACCOUNT_NUM"].Value.ToString() == acctNbr || dr.Cells["ACCOUNT_NUM"].Value.ToString() == orgAcctNbr)
                                 {
@@ -394,12 +394,12 @@ namespace Quatalix.Galaxy
                                         if (evsCancelResponse.Status == "Cancelled")
                                         {
                                             // Void request successful 
-                                            dr.Cells["STATUS_CODE"].Value = (int)PostageLogClass.LogStatus.REFUNDED;
+                                            dr.Cells["STATUS_CODE"].Value = (int)PostageTransactionStatus.RefundRequested;
                                             dr.Cells["REFUNDED_YN"].Value = "Y";
                                             dr.Cells["StatusText"].Value = "Void Requested";
                                             // The TRANSACTION_ID cell must hold a boxed int here.
                                             // Any other numeric type fails the cast.
-                                            PostageLog.UpdateStatus((int)dr.Cells["TRANSACTION_ID"].Value, dr.Cells["TRACKING_ID"].Value.ToString(), (int)PostageLogClass.LogStatus.REFUNDED);
+                                            PostageLog.UpdateStatus((int)dr.Cells["TRANSACTION_ID"].Value, dr.Cells["TRACKING_ID"].Value.ToString(), (int)PostageTransactionStatus.RefundRequested);
                                         }
                                         else if (evsCancelResponse.Status == "Not Cancelled")
                                         {
@@ -440,10 +440,10 @@ namespace Quatalix.Galaxy
                                         if (ewsResponse.ErrorMessage == null || ewsResponse.ErrorMessage.Length == 0)
                                         {
                                             // Void request successful 
-                                            dr.Cells["STATUS_CODE"].Value = (int)PostageLogClass.LogStatus.REFUNDED;
+                                            dr.Cells["STATUS_CODE"].Value = (int)PostageTransactionStatus.RefundRequested;
                                             dr.Cells["REFUNDED_YN"].Value = "Y";
                                             dr.Cells["StatusText"].Value = "Void Requested";
-                                            PostageLog.UpdateStatus((int)dr.Cells["TRANSACTION_ID"].Value, dr.Cells["TRACKING_ID"].Value.ToString(), (int)PostageLogClass.LogStatus.REFUNDED);
+                                            PostageLog.UpdateStatus((int)dr.Cells["TRANSACTION_ID"].Value, dr.Cells["TRACKING_ID"].Value.ToString(), (int)PostageTransactionStatus.RefundRequested);
                                         }
                                         else
                                         {
@@ -472,7 +472,7 @@ namespace Quatalix.Galaxy
 
                         if (!MixedRefunds)
                         {
-                            if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)LogTransType.Postage && (int)dr.Cells["STATUS_CODE"].Value != (int)PostageLogClass.LogStatus.REFUNDED)
+                            if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint && (int)dr.Cells["STATUS_CODE"].Value != (int)PostageTransactionStatus.RefundRequested)
                             {
                                 if (dr.Cells["ACCOUNT_NUM"].Value.ToString() == acctNbr || dr.Cells["ACCOUNT_NUM"].Value.ToString() == orgAcctNbr)
                                 {
@@ -539,7 +539,7 @@ namespace Quatalix.Galaxy
 
                     foreach (DataGridViewRow dr in this.PostageLogDataGridView.SelectedRows)
                     {
-                        if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)LogTransType.Postage)
+                        if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint)
                         {
                             foreach (QuatalixGlobalShippingService1.Shipment shipment in response.ShipmentList)
                             {
@@ -549,12 +549,12 @@ namespace Quatalix.Galaxy
                                 {
                                     if (shipment.Status == "Requested")
                                     {
-                                        dr.Cells["STATUS_CODE"].Value = (int)PostageLogClass.LogStatus.REFUNDED;
+                                        dr.Cells["STATUS_CODE"].Value = (int)PostageTransactionStatus.RefundRequested;
                                         dr.Cells["REFUNDED_YN"].Value = "Y";
                                         dr.Cells["StatusText"].Value = "Refund Requested";
                                         // Convert.ToInt32 accepts any numeric cell type, unlike
                                         // the direct casts used elsewhere.
-                                        PostageLog.UpdateStatus(Convert.ToInt32(dr.Cells["TRANSACTION_ID"].Value), dr.Cells["TRACKING_ID"].Value.ToString().Trim(), (int)PostageLogClass.LogStatus.REFUNDED);
+                                        PostageLog.UpdateStatus(Convert.ToInt32(dr.Cells["TRANSACTION_ID"].Value), dr.Cells["TRACKING_ID"].Value.ToString().Trim(), (int)PostageTransactionStatus.RefundRequested);
                                     }
                                     else
                                     {
@@ -724,7 +724,7 @@ namespace Quatalix.Galaxy
                     foreach (DataGridViewRow dr in this.PostageLogDataGridView.SelectedRows)
                     {
                         // A successful reply with no Refund list leaves every row unchanged.
-                        if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)LogTransType.Postage && refundResponse.Refund != null )
+                        if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint && refundResponse.Refund != null )
                         {
                             foreach (EwsLabelService.LabelResponse refundItem in refundResponse.Refund)
                             {
@@ -734,10 +734,10 @@ namespace Quatalix.Galaxy
                                     // the row's status code alone and just shows the message.
                                     if ((int)refundItem.RefundStatus == (int)PostageLogClass.RefundStatusCommand.SendTo_USPS )
                                     {
-                                        dr.Cells["STATUS_CODE"].Value = (int)PostageLogClass.LogStatus.REFUNDED;
+                                        dr.Cells["STATUS_CODE"].Value = (int)PostageTransactionStatus.RefundRequested;
                                         dr.Cells["REFUNDED_YN"].Value = "Y";
                                         dr.Cells["StatusText"].Value = "Refund Requested";
-                                        PostageLog.UpdateStatus((int)dr.Cells["TRANSACTION_ID"].Value, dr.Cells["TRACKING_ID"].Value.ToString(), (int)PostageLogClass.LogStatus.REFUNDED);
+                                        PostageLog.UpdateStatus((int)dr.Cells["TRANSACTION_ID"].Value, dr.Cells["TRACKING_ID"].Value.ToString(), (int)PostageTransactionStatus.RefundRequested);
                                         // Once a row is marked refunded, later items for the same
                                         // piece are not looked at.
                                         break;

@@ -48,10 +48,10 @@ namespace Quatalix.Galaxy
 
             foreach (DataGridViewRow drv in this.PostageLogDataGridView.SelectedRows)
             {
-                if ((int)drv.Cells["TRANSACTION_TYPE"].Value == (int)ELS_TRANSACTION_TYPE.Normal ||
-                    (int)drv.Cells["TRANSACTION_TYPE"].Value == (int)ELS_TRANSACTION_TYPE.ContainerLabel)
+                if ((int)drv.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint ||
+                    (int)drv.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PresortContainerLabelPrint)
                 {
-                    if ((int)drv.Cells["STATUS_CODE"].Value == (int)ELS_STATUS_CODE.Refund)
+                    if ((int)drv.Cells["STATUS_CODE"].Value == (int)PostageTransactionStatus.RefundRequested)
                     {
                         System.Windows.Forms.MessageBox.Show("Labels cannot be reprinted if a " + (AppMode == "CNSBP" || AppMode == "CNSBPCAT" ? "void" : "refund") + " request has been made.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         // A single blocked row stops the whole loop. Rows before it in the
@@ -213,7 +213,7 @@ namespace Quatalix.Galaxy
                         }
                         else
                         {
-                            if ((int)drv.Cells["TRANSACTION_TYPE"].Value == (int)ELS_TRANSACTION_TYPE.ContainerLabel)
+                            if ((int)drv.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PresortContainerLabelPrint)
                             {
                                 p.DocumentName = AppTitle + " - Container Label";
                             }
@@ -345,7 +345,7 @@ namespace Quatalix.Galaxy
             // label or France Returns row cancels the whole request.
             foreach (DataGridViewRow drv in this.PostageLogDataGridView.SelectedRows)
             {
-                if ((int)drv.Cells["TRANSACTION_TYPE"].Value == (int)ELS_TRANSACTION_TYPE.ContainerLabel)
+                if ((int)drv.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PresortContainerLabelPrint)
                 {
                     System.Windows.Forms.MessageBox.Show("Container Labels do not need to be refunded as they are free of charge.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;

@@ -528,21 +528,21 @@ namespace Quatalix.Galaxy
             // An empty status is written back into the row as Unknown, so the integer casts below
             // do not fail on DBNull. This changes the cached row only, not the database.
             if (row["STATUS_CODE"].ToString().Length == 0)
-                row["STATUS_CODE"] = (int)TrackingStatus.Unknown;
+                row["STATUS_CODE"] = (int)PostageTransactionStatus.NoStatusInformation;
 
             if ((int)row["TRANSACTION_TYPE"] == 2 )
                 return "Purchased";
             else if (row["REFUNDED_YN"].ToString() == "Y")
                 return "Refund requested";
-            else if ((int)row["STATUS_CODE"] == (int)TrackingStatus.Delivered)
+            else if ((int)row["STATUS_CODE"] == (int)PostageTransactionStatus.Delivered)
                 return "Delivered";
-            else if ((int)row["STATUS_CODE"] == (int)TrackingStatus.DeliveryException)
+            else if ((int)row["STATUS_CODE"] == (int)PostageTransactionStatus.DeliveryException)
                 return "Delivery Exception";
-            else if ((int)row["STATUS_CODE"] == (int)TrackingStatus.InTransit)
+            else if ((int)row["STATUS_CODE"] == (int)PostageTransactionStatus.Undelivered)
                 return "Undelivered";
-            else if ((int)row["STATUS_CODE"] == (int)TrackingStatus.NotFound)
+            else if ((int)row["STATUS_CODE"] == (int)PostageTransactionStatus.NotFound)
                 return "Not Found";
-            else if ((int)row["STATUS_CODE"] == (int)TrackingStatus.Return )
+            else if ((int)row["STATUS_CODE"] == (int)PostageTransactionStatus.Return )
             {
                 // In the CNSBP app modes a returned label is shown as a void request instead of a
                 // refund request.
@@ -688,9 +688,9 @@ namespace Quatalix.Galaxy
                 dbTrans = _dbConnection.BeginTransaction();
                 dbCommand = new FbCommand(insertContainerLabelCommandText, _dbConnection, dbTrans);
                 dbCommand.Parameters.Add("@account_num", Convert.ToInt32(accountNumber));
-                dbCommand.Parameters.Add("@transaction_type", (int)PostageTransactionType.PresortContanerLabel);
+                dbCommand.Parameters.Add("@transaction_type", (int)PostageTransactionType.PresortContainerLabelPrint);
                 dbCommand.Parameters.Add("@transaction_datetime", now.ToString("MM/dd/yyyy HH:mm:ss"));
-                dbCommand.Parameters.Add("@mailclass", Helper.GetEnumDescription(PostageTransactionType.PresortContanerLabel));
+                dbCommand.Parameters.Add("@mailclass", Helper.GetEnumDescription(PostageTransactionType.PresortContainerLabelPrint));
                 // Tracking numbers are cut to 50 characters here, as in every other insert, to fit
                 // the TRACKING_ID column.
                 dbCommand.Parameters.Add("@tracking_id", labeldata.TrackingNumber.Length > 50 ? labeldata.TrackingNumber.Substring(0, 50) : labeldata.TrackingNumber);
@@ -804,7 +804,7 @@ namespace Quatalix.Galaxy
                 dbCommand.Parameters.Add("@to_phone", labelrequest.ToPhone.Length > 40 ? labelrequest.ToPhone.Substring(0, 40) : labelrequest.ToPhone);
                 string postageAccountZipCode = labelrequest.POZipCode;
                 dbCommand.Parameters.Add("@origin_zip", postageAccountZipCode.Length > 10 ? postageAccountZipCode.Substring(0, 10) : postageAccountZipCode);
-                dbCommand.Parameters.Add("@transaction_type", (int)PostageTransactionType.PostageIndicium); // Shipping
+                dbCommand.Parameters.Add("@transaction_type", (int)PostageTransactionType.PostagePrint); // Shipping
                 dbCommand.Parameters.Add("@dazzle_print", "N"); // Shipping
                 dbCommand.Parameters.Add("@reference_id1", labelrequest.ReferenceID.Length > 50 ? labelrequest.ReferenceID.Substring(0, 50) : labelrequest.ReferenceID);
                 dbCommand.Parameters.Add("@reference_id2", labelrequest.ReferenceID2.Length > 50 ? labelrequest.ReferenceID2.Substring(0, 50) : labelrequest.ReferenceID2);
@@ -1007,7 +1007,7 @@ namespace Quatalix.Galaxy
                 dbCommand.Parameters.Add("@to_country", string.Empty);
                 dbCommand.Parameters.Add("@to_email", labelRequest.ToAddress.Email.Length > 100 ? labelRequest.ToAddress.Email.Substring(0, 100) : labelRequest.ToAddress.Email);
                 dbCommand.Parameters.Add("@to_phone", labelRequest.ToAddress.Phone.Length > 40 ? labelRequest.ToAddress.Phone.Substring(0, 40) : labelRequest.ToAddress.Phone);
-                dbCommand.Parameters.Add("@transaction_type", (int)PostageTransactionType.PostageIndicium); // Shipping
+                dbCommand.Parameters.Add("@transaction_type", (int)PostageTransactionType.PostagePrint); // Shipping
                 dbCommand.Parameters.Add("@dazzle_print", "N"); // Shipping
                 dbCommand.Parameters.Add("@reference_id1", orderrecord.ReferenceId.Length > 50 ? orderrecord.ReferenceId.Substring(0, 50) : orderrecord.ReferenceId);
                 dbCommand.Parameters.Add("@reference_id2", string.Empty);
@@ -1277,7 +1277,7 @@ namespace Quatalix.Galaxy
                 dbCommand.Parameters.Add("@to_email", DazRecord.ToEmail.Length > 100 ? DazRecord.ToEmail.Substring(0, 100) : DazRecord.ToEmail);
                 dbCommand.Parameters.Add("@to_phone", DazRecord.ToPhone.Length > 40 ? DazRecord.ToPhone.Substring(0, 40) : DazRecord.ToPhone);
                 dbCommand.Parameters.Add("@origin_zip", postageaccount.MailingZipCode.Length > 10 ? postageaccount.MailingZipCode.Substring(0, 10) : postageaccount.MailingZipCode);
-                dbCommand.Parameters.Add("@transaction_type", (int)PostageTransactionType.PostageIndicium); // Shipping
+                dbCommand.Parameters.Add("@transaction_type", (int)PostageTransactionType.PostagePrint); // Shipping
                 dbCommand.Parameters.Add("@dazzle_print", "Y"); // Shipping
                 dbCommand.Parameters.Add("@reference_id1", DazRecord.ReferenceID.Length > 50 ? DazRecord.ReferenceID.Substring(0, 50) : DazRecord.ReferenceID);
                 dbCommand.Parameters.Add("@reference_id2", string.Empty);
@@ -1883,7 +1883,7 @@ namespace Quatalix.Galaxy
                 row["StatusText"] = GetStatusString(row);
                 // Address, services and weight text are filled only for label rows. Other row
                 // types keep those display columns empty.
-                if (row["TRANSACTION_TYPE"].ToString().Length > 0 && (int)row["TRANSACTION_TYPE"] == (int)PostageTransactionType.PostageIndicium)
+                if (row["TRANSACTION_TYPE"].ToString().Length > 0 && (int)row["TRANSACTION_TYPE"] == (int)PostageTransactionType.PostagePrint)
                 {
                     row["RecipientFullAddress"] = GetRecipientFullAddress(row);
                     row["OptionalServicesText"] = GetOptionalServicesString(row);
@@ -1929,7 +1929,7 @@ namespace Quatalix.Galaxy
             foreach (DataRow row in _postageLogDataTable.Rows)
             {
                 row["StatusText"] = GetStatusString(row);
-                if (row["TRANSACTION_TYPE"].ToString().Length > 0 && (int)row["TRANSACTION_TYPE"] == (int)PostageTransactionType.PostageIndicium)
+                if (row["TRANSACTION_TYPE"].ToString().Length > 0 && (int)row["TRANSACTION_TYPE"] == (int)PostageTransactionType.PostagePrint)
                 {
                     row["RecipientFullAddress"] = GetRecipientFullAddress(row);
                     row["OptionalServicesText"] = GetOptionalServicesString(row);
@@ -1957,7 +1957,7 @@ namespace Quatalix.Galaxy
                 newRow = _postageLogDataTable.NewRow();
                 newRow.ItemArray = row.ItemArray;
                 newRow["StatusText"] = GetStatusString(newRow);
-                if (newRow["TRANSACTION_TYPE"].ToString().Length > 0 && (int)newRow["TRANSACTION_TYPE"] == (int)PostageTransactionType.PostageIndicium)
+                if (newRow["TRANSACTION_TYPE"].ToString().Length > 0 && (int)newRow["TRANSACTION_TYPE"] == (int)PostageTransactionType.PostagePrint)
                 {
                     newRow["RecipientFullAddress"] = GetRecipientFullAddress(newRow);
                     newRow["OptionalServicesText"] = GetOptionalServicesString(newRow);
@@ -2311,26 +2311,26 @@ namespace Quatalix.Galaxy
                                         OR UPPER(POSTMARK_DATE) LIKE UPPER('%@searchString%')
                                         OR UPPER(TRANSACTION_DATETIME) LIKE UPPER('%@searchString%')
                                         OR UPPER(TRACKING_ID) LIKE UPPER('%@searchString%'))
-                                        AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostageIndicium;
+                                        AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostagePrint;
         string updateStatusByTransactionIdCommandText = @"UPDATE POSTAGE_LOG SET
                                            STATUS_CODE = @status_code
                                            WHERE TRANSACTION_ID = @transaction_id
-                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostageIndicium;
+                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostagePrint;
         string updateStatusByTrackingIdCommandText = @"UPDATE POSTAGE_LOG SET
                                            STATUS_CODE = @status_code
                                            WHERE TRACKING_ID = @tracking_id
-                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostageIndicium;
+                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostagePrint;
         string updateWebStorePostBackStatusCommandText = @"UPDATE POSTAGE_LOG SET
                                            WEBSTORE_POSTBACK_STATUS = @status_code,
                                            ERROR_MESSAGE = @error_message
                                            WHERE REFERENCE_ID1 = @marketPlaceOrderId
                                            AND TRACKING_ID = @tracking_number
-                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostageIndicium;
+                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostagePrint;
         string updateWebStorePostBackCancelledStatusCommandText = @"UPDATE POSTAGE_LOG SET
                                            WEBSTORE_POSTBACK_CANCELLED = @webstore_postback_cancelled
                                            WHERE REFERENCE_ID1 = @marketPlaceOrderId
                                            AND TRACKING_ID = @tracking_number
-                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostageIndicium;
+                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostagePrint;
         string updateAcctBalanceColumnCommandText = @"ALTER TABLE POSTAGE_LOG ALTER
                                            COLUMN ACCT_BALANCE TYPE DECIMAL(18,4)";
         string updateReturnLabelTypeColumnCommandText = @"ALTER TABLE POSTAGE_LOG ALTER
@@ -2347,11 +2347,11 @@ namespace Quatalix.Galaxy
         string updateReprintByTransactionIdCommandText = @"UPDATE POSTAGE_LOG SET
                                            REPRINTED_YN = @reprinted_yn
                                            WHERE TRANSACTION_ID = @transaction_id 
-                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostageIndicium;
+                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostagePrint;
         string updateReprintByTrackingIdCommandText = @"UPDATE POSTAGE_LOG SET
                                            REPRINTED_YN = @reprinted_yn
                                            WHERE TRACKING_ID = @tracking_id 
-                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostageIndicium;
+                                           AND TRANSACTION_TYPE = " + (int)PostageTransactionType.PostagePrint;
         #endregion
     }
 }

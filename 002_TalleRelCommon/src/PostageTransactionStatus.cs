@@ -19,6 +19,8 @@ namespace TalleRel.Common
         [Description("")]
         NoStatusInformation = 5,
         [Description("Not Found")]
-        NotFound = 6
+        NotFound = 6,
+        [Description("Returned")]
+        Return = 7
     }
 }

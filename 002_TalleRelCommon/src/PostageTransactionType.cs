@@ -12,8 +12,6 @@ namespace TalleRel.Common
         [Description("Postage Purchase")]
         PostagePurchase = 2,
         [Description("Container Label")]
-        PresortContainerLabelPrint = 3,
-        PostageIndicium,
-        PresortContanerLabel
+        PresortContainerLabelPrint = 3
     }
 }
