@@ -54,6 +54,8 @@ namespace Quatalix.Galaxy {
 
         public partial class FieldsDataTable : global::System.Data.TypedTableBase<FieldsRow> {
 
+            private global::System.DateTime columneVSFileStartDate_defaultValue = global::System.DateTime.Parse("2000-01-01T00:00:00");
+
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public FieldsDataTable() {
                 this.TableName = "Fields";
