@@ -1099,10 +1099,10 @@ namespace Quatalix.Galaxy
 
 			else if ((MainTabControl.SelectedTab == tabOrderLookupPage &&
 				(ActiveProfile.OrderLookupDataSourceType == "" ||
-				ActiveProfile.OrderLookupDataSourceType == Helper.GetEnumDescription(ShippingDataInterfaceType.Database))) ||
+				ActiveProfile.OrderLookupDataSourceType == Helper.GetEnumDescription(ShippingDataInterfaceType.DatabaseOrFile))) ||
 				(MainTabControl.SelectedTab == tabBatchPrintPage &&
 				(ActiveProfile.BatchPrintDataSourceType == "" ||
-				ActiveProfile.BatchPrintDataSourceType == Helper.GetEnumDescription(ShippingDataInterfaceType.Database))))
+				ActiveProfile.BatchPrintDataSourceType == Helper.GetEnumDescription(ShippingDataInterfaceType.DatabaseOrFile))))
 			{
 				f = GetCsvFileName();
 

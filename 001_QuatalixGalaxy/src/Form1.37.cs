@@ -599,7 +599,7 @@ namespace Quatalix.Galaxy
                         // The offer appears once per session, only when no plugin data source is
                         // set or the source is the database. It is skipped if the user chose not
                         // to be reminded, and in the two CNSBP modes.
-                        if ((ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == Helper.GetEnumDescription(ShippingDataInterfaceType.Database))
+                        if ((ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == Helper.GetEnumDescription(ShippingDataInterfaceType.DatabaseOrFile))
                             && !SessionReminders.WebStoreIntroDisplayed
                             && GetWebstoreFeatureReminderDismissed() == false
                             && AppMode != "CNSBP"

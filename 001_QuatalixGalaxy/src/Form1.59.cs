@@ -28,6 +28,26 @@ namespace Quatalix.Galaxy
         public static ServiceOption_ObjectCollection TrackingOptionAutomationCollection = new ServiceOption_ObjectCollection("Tracking Option Automation");
         public static ServiceOption_ObjectCollection BatchPrintTrackingOptionAutomationCollection = new ServiceOption_ObjectCollection("Tracking Option Automation");
         private ServiceOption_ObjectCollection TrackingServiceOptions;
+        private ServiceOption_ObjectCollection InsuranceOption;
+        private ServiceOption_ObjectCollection CertifiedMailOption;
+        private ServiceOption_ObjectCollection CodOption;
+        private ServiceOption_ObjectCollection RegisteredMailOption;
+        private ServiceOption_ObjectCollection ReturnReceiptOption;
+        private ServiceOption_ObjectCollection SpecialContentsOption;
+        private ServiceOption_ObjectCollection Express1030amDeliveryOption;
+        private ServiceOption_ObjectCollection ExpressSundayDeliveryOption;
+        private ServiceOption_ObjectCollection ExpressHolidayDeliveryOption;
+        private ServiceOption_ObjectCollection RestrictedDeliveryOption;
+        private ServiceOption_ObjectCollection AdultSigReqOption;
+        private ServiceOption_ObjectCollection AdultSigRestrictedDelOption;
+        private ServiceOptionClass BatchPrintTrackingSelection;
+
+        // Zone chart of the origin ZIP code, downloaded from the label server
+        public static ZoneChart ZoneChart;
+        public static bool AddressVerificationLogging;
+        public static bool bAfterFivePMWarningDismissed;
+        public static bool bWebStorePostbackStatusErrorDialogShown;
+        private VersionControlService.VersionControlResponse VersionControlResponse;
 
         public static ArrayList CountryListArray;
 

@@ -50,8 +50,8 @@ namespace Quatalix.Galaxy
 					//unknown mail class uses FC
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("FC", PostageRateToDate);
 					break;
-				case MailService.Bound_Printed_Matter_Flat_Rate_Envelope:
-					_mailservice = MailService.Bound_Printed_Matter_Flat_Rate_Envelope;
+				case MailService.BoundPrintedMatterFlatRateEnvelope:
+					_mailservice = MailService.BoundPrintedMatterFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.FlatEnvelope;
 					_description = "Bound Printed Large Envelope (Flat)";
 					_weightunit = WeightUnit.Pounds;
@@ -70,8 +70,8 @@ namespace Quatalix.Galaxy
 					_deliverytime = DeliveryTime.twotosevendays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BB", PostageRateToDate);
 					break;
-				case MailService.Express_Mail://Priority Mail Express
-					_mailservice = MailService.Express_Mail;
+				case MailService.ExpressMail://Priority Mail Express
+					_mailservice = MailService.ExpressMail;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Priority Mail Express";
 					_weightunit = WeightUnit.Pounds;
@@ -84,11 +84,11 @@ namespace Quatalix.Galaxy
 						_scanbasedreturnservice_eligible = true;
 					}
 					_bInternational = false;
-					_deliverytime = DeliveryTime.oneday;
+					_deliverytime = DeliveryTime.OneDay;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("EX", PostageRateToDate);
 					break;
-				case MailService.Express_Mail_Flat_Rate_Envelope:
-					_mailservice = MailService.Express_Mail_Flat_Rate_Envelope;
+				case MailService.ExpressMailFlatRateEnvelope:
+					_mailservice = MailService.ExpressMailFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.FlatRateEnvelope;
 					_description = "Priority Mail Express Flat Rate Envelope";
 					_weightunit = WeightUnit.Pounds;
@@ -99,11 +99,11 @@ namespace Quatalix.Galaxy
 						_scanbasedreturnservice_eligible = true;
 					}
 					_bInternational = false;
-					_deliverytime = DeliveryTime.oneday;
+					_deliverytime = DeliveryTime.OneDay;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("EX", PostageRateToDate);
 					break;
-				case MailService.Express_Mail_Legal_Flat_Rate_Envelope:
-					_mailservice = MailService.Express_Mail_Legal_Flat_Rate_Envelope;
+				case MailService.ExpressMailLegalFlatRateEnvelope:
+					_mailservice = MailService.ExpressMailLegalFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.LegalFlatRateEnvelope;
 					_description = "Priority Mail Express Legal Flat Rate Envelope";
 					_weightunit = WeightUnit.Pounds;
@@ -111,7 +111,7 @@ namespace Quatalix.Galaxy
 					// eligible, whatever the account or mode.
 					_scanbasedreturnservice_eligible = false;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.oneday;
+					_deliverytime = DeliveryTime.OneDay;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("EX", PostageRateToDate);
 					break;
 				case MailService.Express_Mail_Padded_Flat_Rate_Envelope:
@@ -125,11 +125,11 @@ namespace Quatalix.Galaxy
 						_scanbasedreturnservice_eligible = true;
 					}
 					_bInternational = false;
-					_deliverytime = DeliveryTime.oneday;
+					_deliverytime = DeliveryTime.OneDay;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("EX", PostageRateToDate);
 					break;
-				case MailService.Express_Mail_Flat_Rate_Box:
-					_mailservice = MailService.Express_Mail_Flat_Rate_Box;
+				case MailService.ExpressMailFlatRateBox:
+					_mailservice = MailService.ExpressMailFlatRateBox;
 					_mailpieceshape = MailPieceShape.MediumFlatRateBox;
 					_description = "Priority Mail Express Flat Rate Box";
 					_weightunit = WeightUnit.Pounds;
@@ -139,11 +139,11 @@ namespace Quatalix.Galaxy
 						_scanbasedreturnservice_eligible = true;
 					}
 					_bInternational = false;
-					_deliverytime = DeliveryTime.oneday;
+					_deliverytime = DeliveryTime.OneDay;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("EX", PostageRateToDate);
 					break;
-				case MailService.Express_Mail_International://Priority Mail Express Intl
-					_mailservice = MailService.Express_Mail_International;
+				case MailService.ExpressMailInternational://Priority Mail Express Intl
+					_mailservice = MailService.ExpressMailInternational;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Priority Mail Express Intl";
 					_weightunit = WeightUnit.Pounds;
@@ -152,8 +152,8 @@ namespace Quatalix.Galaxy
 					// The international Express cases set a delivery time but no rate matrix.
 					_deliverytime = DeliveryTime.Custom_Priority_Mail_Express_Intl_Days;
 					break;
-				case MailService.Express_Mail_International_Flat_Rate_Envelope:
-					_mailservice = MailService.Express_Mail_International_Flat_Rate_Envelope;
+				case MailService.ExpressMailInternationalFlatRateEnvelope:
+					_mailservice = MailService.ExpressMailInternationalFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.FlatRateEnvelope;
 					_description = "Priority Mail Express Intl Flat Rate Envelope";
 					_weightunit = WeightUnit.Pounds;
@@ -161,8 +161,8 @@ namespace Quatalix.Galaxy
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Custom_Priority_Mail_Express_Intl_Days;
 					break;
-				case MailService.Express_Mail_International_Legal_Flat_Rate_Envelope:
-					_mailservice = MailService.Express_Mail_International_Legal_Flat_Rate_Envelope;
+				case MailService.ExpressMailInternationalLegalFlatRateEnvelope:
+					_mailservice = MailService.ExpressMailInternationalLegalFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.LegalFlatRateEnvelope;
 					_description = "Priority Mail Express Intl Legal Flat Rate Envelope";
 					_weightunit = WeightUnit.Pounds;
@@ -170,8 +170,8 @@ namespace Quatalix.Galaxy
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Custom_Priority_Mail_Express_Intl_Days;
 					break;
-				case MailService.Express_Mail_International_Padded_Flat_Rate_Envelope:
-					_mailservice = MailService.Express_Mail_International_Padded_Flat_Rate_Envelope;
+				case MailService.ExpressMailInternationalPaddedFlatRateEnvelope:
+					_mailservice = MailService.ExpressMailInternationalPaddedFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.PaddedFlatRateEnvelope;
 					_description = "Priority Mail Express Intl Flat Rate Padded Envelope";
 					_weightunit = WeightUnit.Pounds;
@@ -179,8 +179,8 @@ namespace Quatalix.Galaxy
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Custom_Priority_Mail_Express_Intl_Days;
 					break;
-				case MailService.Express_Mail_International_Flat_Rate_Box:
-					_mailservice = MailService.Express_Mail_International_Flat_Rate_Box;
+				case MailService.ExpressMailInternationalFlatRateBox:
+					_mailservice = MailService.ExpressMailInternationalFlatRateBox;
 					_mailpieceshape = MailPieceShape.MediumFlatRateBox;
 					_description = "Priority Mail Express Intl Flat Rate Box";
 					_weightunit = WeightUnit.Pounds;
@@ -310,8 +310,8 @@ namespace Quatalix.Galaxy
 					_deliverytime = DeliveryTime.Extended_4_14_Business_Days;
 					_emsonly = true;
 					break;
-				case MailService.First_Class://First-Class Large Envelope (Flat)
-					_mailservice = MailService.First_Class;
+				case MailService.FirstClass://First-Class Large Envelope (Flat)
+					_mailservice = MailService.FirstClass;
 					_mailpieceshape = MailPieceShape.FlatEnvelope;
 					_description = "First-Class Large Envelope (Flat)";
 					// The domestic flat is weighed in pounds, while the First-Class letter and
@@ -321,8 +321,8 @@ namespace Quatalix.Galaxy
 					_bInternational = false;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("FC", PostageRateToDate);
 					break;
-				case MailService.First_Class_Letter://First-Class Letter
-					_mailservice = MailService.First_Class_Letter;
+				case MailService.FirstClassLetter://First-Class Letter
+					_mailservice = MailService.FirstClassLetter;
 					_mailpieceshape = MailPieceShape.Letter;
 					_description = "First-Class Letter";
 					_weightunit = WeightUnit.Ounces;
@@ -330,8 +330,8 @@ namespace Quatalix.Galaxy
 					_bInternational = false;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("FC", PostageRateToDate);
 					break;
-				case MailService.First_Class_Package://First-Class Package Service
-					_mailservice = MailService.First_Class_Package;
+				case MailService.FirstClassPackage://First-Class Package Service
+					_mailservice = MailService.FirstClassPackage;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "First-Class Package Service";
 					_weightunit = WeightUnit.Ounces;
@@ -339,8 +339,8 @@ namespace Quatalix.Galaxy
 					_bInternational = false;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("FC", PostageRateToDate);
 					break;
-				case MailService.First_Class_Package_Retail://First-Class Package Service (retail)
-					_mailservice = MailService.First_Class_Package_Retail;
+				case MailService.FirstClassPackageRetail://First-Class Package Service (retail)
+					_mailservice = MailService.FirstClassPackageRetail;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "First-Class Package Service (retail)";
 					_weightunit = WeightUnit.Ounces;
@@ -348,8 +348,8 @@ namespace Quatalix.Galaxy
 					_bInternational = false;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("FC", PostageRateToDate);
 					break;
-				case MailService.First_Class_Mail_International_Letter:
-					_mailservice = MailService.First_Class_Mail_International_Letter;
+				case MailService.FirstClassMailInternationalLetter:
+					_mailservice = MailService.FirstClassMailInternationalLetter;
 					_mailpieceshape = MailPieceShape.Letter;
 					_description = "First-Class Mail Intl Letter";
 					_weightunit = WeightUnit.Ounces;
@@ -372,16 +372,16 @@ namespace Quatalix.Galaxy
 					_scanbasedreturnservice_eligible = false;
 					_bInternational = true;
 					break;
-				case MailService.First_Class_Package_International_Service:
-					_mailservice = MailService.First_Class_Package_International_Service;
+				case MailService.FirstClassPackageInternationalService:
+					_mailservice = MailService.FirstClassPackageInternationalService;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "First-Class Package Intl Service";
 					_weightunit = WeightUnit.Ounces;
 					_scanbasedreturnservice_eligible = false;
 					_bInternational = true;
 					break;
-				case MailService.Library_Mail:
-					_mailservice = MailService.Library_Mail;
+				case MailService.LibraryMail:
+					_mailservice = MailService.LibraryMail;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Library Mail";
 					_weightunit = WeightUnit.Pounds;
@@ -390,8 +390,8 @@ namespace Quatalix.Galaxy
 					_deliverytime = DeliveryTime.twotosevendays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BL", PostageRateToDate);
 					break;
-				case MailService.Global_Express_Guaranteed:
-					_mailservice = MailService.Global_Express_Guaranteed;
+				case MailService.GlobalExpressGuaranteed:
+					_mailservice = MailService.GlobalExpressGuaranteed;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Global Express Guaranteed";
 					_weightunit = WeightUnit.Pounds;
@@ -399,8 +399,8 @@ namespace Quatalix.Galaxy
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Extended_1_3_Business_Days;
 					break;
-				case MailService.Media_Mail:
-					_mailservice = MailService.Media_Mail;
+				case MailService.MediaMail:
+					_mailservice = MailService.MediaMail;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Media Mail";
 					_weightunit = WeightUnit.Pounds;
@@ -409,8 +409,8 @@ namespace Quatalix.Galaxy
 					_deliverytime = DeliveryTime.twotosevendays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BS", PostageRateToDate);
 					break;
-				case MailService.Standard_Post:
-					_mailservice = MailService.Standard_Post;
+				case MailService.StandardPost:
+					_mailservice = MailService.StandardPost;
 					_mailpieceshape = MailPieceShape.Parcel;
 					// The label switches on the postmark date, not on today's clock. For example,
 					// a postmark on or after PostageRateJan2016 shows "Retail Ground", and an
@@ -429,8 +429,8 @@ namespace Quatalix.Galaxy
 					_deliverytime = DeliveryTime.twotosevendays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BP", PostageRateToDate);
 					break;
-				case MailService.Parcel_Select_Ground:
-					_mailservice = MailService.Parcel_Select_Ground;
+				case MailService.ParcelSelectGround:
+					_mailservice = MailService.ParcelSelectGround;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Parcel Select Ground";
 					_weightunit = WeightUnit.Pounds;
@@ -441,8 +441,8 @@ namespace Quatalix.Galaxy
 					break;
 				// Metro Post is priced from the Priority Mail ("PM") matrix but is given overnight
 				// delivery. It does not assign the scan-based return flag.
-				case MailService.Metro_Post://Metro Post
-					_mailservice = MailService.Metro_Post;
+				case MailService.MetroPost://Metro Post
+					_mailservice = MailService.MetroPost;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Metro Post";
 					_weightunit = WeightUnit.Pounds;
@@ -450,162 +450,162 @@ namespace Quatalix.Galaxy
 					_deliverytime = DeliveryTime.overnight;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail:
-					_mailservice = MailService.Priority_Mail;
+				case MailService.PriorityMail:
+					_mailservice = MailService.PriorityMail;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Priority Mail";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = true;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Medium_Flat_Rate_Box:
-					_mailservice = MailService.Priority_Mail_Medium_Flat_Rate_Box;
+				case MailService.PriorityMailMediumFlatRateBox:
+					_mailservice = MailService.PriorityMailMediumFlatRateBox;
 					_mailpieceshape = MailPieceShape.MediumFlatRateBox;
 					_description = "Priority Mail Medium Flat Rate Box";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = true;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Small_Flat_Rate_Box:
-					_mailservice = MailService.Priority_Mail_Small_Flat_Rate_Box;
+				case MailService.PriorityMailSmallFlatRateBox:
+					_mailservice = MailService.PriorityMailSmallFlatRateBox;
 					_mailpieceshape = MailPieceShape.SmallFlatRateBox;
 					_description = "Priority Mail Small Flat Rate Box";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = true;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Large_Flat_Rate_Box:
-					_mailservice = MailService.Priority_Mail_Large_Flat_Rate_Box;
+				case MailService.PriorityMailLargeFlatRateBox:
+					_mailservice = MailService.PriorityMailLargeFlatRateBox;
 					_mailpieceshape = MailPieceShape.LargeFlatRateBox;
 					_description = "Priority Mail Large Flat Rate Box";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = true;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Large_Flat_Rate_BoardGame_Box:
-					_mailservice = MailService.Priority_Mail_Large_Flat_Rate_BoardGame_Box;
+				case MailService.PriorityMailLargeFlatRateBoardGameBox:
+					_mailservice = MailService.PriorityMailLargeFlatRateBoardGameBox;
 					// Large_FlatRateBox (with underscore) is a different shape value from the
 					// LargeFlatRateBox used for the ordinary large box.
-					_mailpieceshape = MailPieceShape.Large_FlatRateBox;
+					_mailpieceshape = MailPieceShape.LargeFlatRateBox;
 					_description = "Priority Mail Large Flat Rate Board Game Box";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = false;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Regional_Rate_Box_A:
-					_mailservice = MailService.Priority_Mail_Regional_Rate_Box_A;
+				case MailService.PriorityMailRegionalRateBoxA:
+					_mailservice = MailService.PriorityMailRegionalRateBoxA;
 					// Regional Rate boxes A and B use the Small_/Medium_ underscore shapes, not
 					// the plain flat rate box shapes.
-					_mailpieceshape = MailPieceShape.Small_FlatRateBox;
+					_mailpieceshape = MailPieceShape.SmallFlatRateBox;
 					_description = "Priority Mail Regional Rate Box A";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = true;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Regional_Rate_Box_B:
-					_mailservice = MailService.Priority_Mail_Regional_Rate_Box_B;
-					_mailpieceshape = MailPieceShape.Medium_FlatRateBox;
+				case MailService.PriorityMailRegionalRateBoxB:
+					_mailservice = MailService.PriorityMailRegionalRateBoxB;
+					_mailpieceshape = MailPieceShape.MediumFlatRateBox;
 					_description = "Priority Mail Regional Rate Box B";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = true;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Critical_Mail_Letter:
-					_mailservice = MailService.Critical_Mail_Letter;
+				case MailService.CriticalMailLetter:
+					_mailservice = MailService.CriticalMailLetter;
 					_mailpieceshape = MailPieceShape.Letter;
 					_description = "Critical Mail Letter";
 					_weightunit = WeightUnit.Ounces;
 					_scanbasedreturnservice_eligible = true;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("CM", PostageRateToDate);
 					break;
-				case MailService.Critical_Mail_Flat:
-					_mailservice = MailService.Critical_Mail_Flat;
+				case MailService.CriticalMailFlat:
+					_mailservice = MailService.CriticalMailFlat;
 					_mailpieceshape = MailPieceShape.FlatEnvelope;
 					_description = "Critical Mail Flat";
 					_weightunit = WeightUnit.Ounces;
 					_scanbasedreturnservice_eligible = true;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("CM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Flat_Rate_Envelope:
-					_mailservice = MailService.Priority_Mail_Flat_Rate_Envelope;
+				case MailService.PriorityMailFlatRateEnvelope:
+					_mailservice = MailService.PriorityMailFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.FlatRateEnvelope;
 					_description = "Priority Mail Flat Rate Envelope";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = true;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Gift_Card_Flat_Rate_Envelope:
-					_mailservice = MailService.Priority_Mail_Gift_Card_Flat_Rate_Envelope;
+				case MailService.PriorityMailGiftCardFlatRateEnvelope:
+					_mailservice = MailService.PriorityMailGiftCardFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.GiftCardFlatRateEnvelope;
 					_description = "Priority Mail Gift Card Flat Rate Envelope";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = false;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Window_Flat_Rate_Envelope:
-					_mailservice = MailService.Priority_Mail_Window_Flat_Rate_Envelope;
+				case MailService.PriorityMailWindowFlatRateEnvelope:
+					_mailservice = MailService.PriorityMailWindowFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.WindowFlatRateEnvelope;
 					_description = "Priority Mail Window Flat Rate Envelope";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = false;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Cardboard_Flat_Rate_Envelope:
-					_mailservice = MailService.Priority_Mail_Cardboard_Flat_Rate_Envelope;
+				case MailService.PriorityMailCardboardFlatRateEnvelope:
+					_mailservice = MailService.PriorityMailCardboardFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.CardboardFlatRateEnvelope;
 					_description = "Priority Mail Cardboard Flat Rate Envelope";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = false;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Legal_Flat_Rate_Envelope:
-					_mailservice = MailService.Priority_Mail_Legal_Flat_Rate_Envelope;
+				case MailService.PriorityMailLegalFlatRateEnvelope:
+					_mailservice = MailService.PriorityMailLegalFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.LegalFlatRateEnvelope;
 					_description = "Priority Mail Legal Flat Rate Envelope";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = false;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_Padded_Flat_Rate_Envelope:
-					_mailservice = MailService.Priority_Mail_Padded_Flat_Rate_Envelope;
+				case MailService.PriorityMailPaddedFlatRateEnvelope:
+					_mailservice = MailService.PriorityMailPaddedFlatRateEnvelope;
 					_mailpieceshape = MailPieceShape.PaddedFlatRateEnvelope;
 					_description = "Priority Mail Flat Rate Padded Envelope";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = true;
 					_bInternational = false;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
-				case MailService.Priority_Mail_International:
-					_mailservice = MailService.Priority_Mail_International;
+				case MailService.PriorityMailInternational:
+					_mailservice = MailService.PriorityMailInternational;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Priority Mail Intl";
 					_weightunit = WeightUnit.Pounds;
@@ -613,8 +613,8 @@ namespace Quatalix.Galaxy
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Extended_4_14_Business_Days;
 					break;
-				case MailService.Priority_Mail_International_Medium_Flat_Rate_Box:
-					_mailservice = MailService.Priority_Mail_International_Medium_Flat_Rate_Box;
+				case MailService.PriorityMailInternationalMediumFlatRateBox:
+					_mailservice = MailService.PriorityMailInternationalMediumFlatRateBox;
 					_mailpieceshape = MailPieceShape.MediumFlatRateBox;
 					_description = "Priority Mail Intl Medium Flat Rate Box";
 					_weightunit = WeightUnit.Pounds;
@@ -622,8 +622,8 @@ namespace Quatalix.Galaxy
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Extended_4_14_Business_Days;
 					break;
-				case MailService.Priority_Mail_International_Small_Flat_Rate_Box:
-					_mailservice = MailService.Priority_Mail_International_Small_Flat_Rate_Box;
+				case MailService.PriorityMailInternationalSmallFlatRateBox:
+					_mailservice = MailService.PriorityMailInternationalSmallFlatRateBox;
 					_mailpieceshape = MailPieceShape.SmallFlatRateBox;
 					_description = "Priority Mail Intl Small Flat Rate Box";
 					_weightunit = WeightUnit.Pounds;
@@ -631,8 +631,8 @@ namespace Quatalix.Galaxy
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Extended_4_14_Business_Days;
 					break;
-				case MailService.Priority_Mail_International_Large_Flat_Rate_Box:
-					_mailservice = MailService.Priority_Mail_International_Large_Flat_Rate_Box;
+				case MailService.PriorityMailInternationalLargeFlatRateBox:
+					_mailservice = MailService.PriorityMailInternationalLargeFlatRateBox;
 					_mailpieceshape = MailPieceShape.LargeFlatRateBox;
 					_description = "Priority Mail Intl Large Flat Rate Box";
 					_weightunit = WeightUnit.Pounds;
@@ -640,26 +640,26 @@ namespace Quatalix.Galaxy
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Extended_4_14_Business_Days;
 					break;
-				case MailService.Priority_Mail_International_Large_Flat_Rate_BoardGame_Box:
-					_mailservice = MailService.Priority_Mail_International_Large_Flat_Rate_BoardGame_Box;
-					_mailpieceshape = MailPieceShape.Large_FlatRateBox;
+				case MailService.PriorityMailInternationalLargeFlatRateBoardGameBox:
+					_mailservice = MailService.PriorityMailInternationalLargeFlatRateBoardGameBox;
+					_mailpieceshape = MailPieceShape.LargeFlatRateBox;
 					_description = "Priority Mail Intl Board Game Large Flat Rate Box";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = false;
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Extended_4_14_Business_Days;
 					break;
-				case MailService.Priority_Mail_International_DVD_Flat_Rate_Box:
-					_mailservice = MailService.Priority_Mail_International_DVD_Flat_Rate_Box;
-					_mailpieceshape = MailPieceShape.DVDFlatRateBox;
+				case MailService.PriorityMailInternationalDvdFlatRateBox:
+					_mailservice = MailService.PriorityMailInternationalDvdFlatRateBox;
+					_mailpieceshape = MailPieceShape.DvdFlatRateBox;
 					_description = "Priority Mail Intl DVD Flat Rate Box";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = false;
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Extended_4_14_Business_Days;
 					break;
-				case MailService.Priority_Mail_International_Large_Video_Flat_Rate_Box:
-					_mailservice = MailService.Priority_Mail_International_Large_Video_Flat_Rate_Box;
+				case MailService.PriorityMailInternationalLargeVideoFlatRateBox:
+					_mailservice = MailService.PriorityMailInternationalLargeVideoFlatRateBox;
 					_mailpieceshape = MailPieceShape.LargeVideoFlatRateBox;
 					_description = "Priority Mail Intl Large Video Flat Rate Box";
 					_weightunit = WeightUnit.Pounds;
@@ -694,18 +694,18 @@ namespace Quatalix.Galaxy
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Extended_4_14_Business_Days;
 					break;
-				case MailService.Priority_Mail_International_Regional_Rate_Box_A:
-					_mailservice = MailService.Priority_Mail_International_Regional_Rate_Box_A;
-					_mailpieceshape = MailPieceShape.Small_FlatRateBox;
+				case MailService.PriorityMailInternational_RegionalRateBoxA:
+					_mailservice = MailService.PriorityMailInternational_RegionalRateBoxA;
+					_mailpieceshape = MailPieceShape.SmallFlatRateBox;
 					_description = "Priority Mail Intl Regional Rate Box A";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = false;
 					_bInternational = true;
 					_deliverytime = DeliveryTime.Extended_4_14_Business_Days;
 					break;
-				case MailService.Priority_Mail_International_Regional_Rate_Box_B:
-					_mailservice = MailService.Priority_Mail_International_Regional_Rate_Box_B;
-					_mailpieceshape = MailPieceShape.Medium_FlatRateBox;
+				case MailService.PriorityMailInternational_RegionalRateBoxB:
+					_mailservice = MailService.PriorityMailInternational_RegionalRateBoxB;
+					_mailpieceshape = MailPieceShape.MediumFlatRateBox;
 					_description = "Priority Mail Intl Regional Rate Box B";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = false;
@@ -714,8 +714,8 @@ namespace Quatalix.Galaxy
 					break;
 				// Consolidator classes are marked with _consolidatormailclass and priced from the
 				// matching USPS matrix code, for example "PS" for parcels and "BB" for BPM.
-				case MailService.DHLGM_SM_Parcel_Plus_Expedited:
-					_mailservice = MailService.DHLGM_SM_Parcel_Plus_Expedited;
+				case MailService.DHLGMSMPARCELPLUSEXPEDITED:
+					_mailservice = MailService.DHLGMSMPARCELPLUSEXPEDITED;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM Parcel Plus Expedited";
 					_weightunit = WeightUnit.Pounds;
@@ -724,8 +724,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PS", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_Parcel_Plus_Ground:
-					_mailservice = MailService.DHLGM_SM_Parcel_Plus_Ground;
+				case MailService.DHLGMSMPARCELPLUSGROUND:
+					_mailservice = MailService.DHLGMSMPARCELPLUSGROUND;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM Parcel Plus Ground";
 					_weightunit = WeightUnit.Pounds;
@@ -734,8 +734,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PS", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_BPM_Expedited:
-					_mailservice = MailService.DHLGM_SM_BPM_Expedited;
+				case MailService.DHLGMSMBPMEXPEDITED:
+					_mailservice = MailService.DHLGMSMBPMEXPEDITED;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM BPM Expedited";
 					_weightunit = WeightUnit.Pounds;
@@ -744,8 +744,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BB", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_BPM_Ground:
-					_mailservice = MailService.DHLGM_SM_BPM_Ground;
+				case MailService.DHLGMSMBPMGROUND:
+					_mailservice = MailService.DHLGMSMBPMGROUND;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM BPM Ground";
 					_weightunit = WeightUnit.Pounds;
@@ -754,8 +754,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BB", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_Catalog_BPM_Expedited:
-					_mailservice = MailService.DHLGM_SM_Catalog_BPM_Expedited;
+				case MailService.DHLGMSMCATALOGBPMEXPEDITED:
+					_mailservice = MailService.DHLGMSMCATALOGBPMEXPEDITED;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM Catalog BPM Expedited";
 					_weightunit = WeightUnit.Pounds;
@@ -764,8 +764,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BB", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_Catalog_BPM_Ground:
-					_mailservice = MailService.DHLGM_SM_Catalog_BPM_Ground;
+				case MailService.DHLGMSMCATALOGBPMGROUND:
+					_mailservice = MailService.DHLGMSMCATALOGBPMGROUND;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM Catalog BPM Ground";
 					_weightunit = WeightUnit.Pounds;
@@ -774,8 +774,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BB", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_Marketing_Parcel_Expedited:
-					_mailservice = MailService.DHLGM_SM_Marketing_Parcel_Expedited;
+				case MailService.DHLGMSMMARKETINGPARCELEXPEDITED:
+					_mailservice = MailService.DHLGMSMMARKETINGPARCELEXPEDITED;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM Marketing Parcel Expedited";
 					_weightunit = WeightUnit.Pounds;
@@ -784,8 +784,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("S2", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_Marketing_Parcel_Ground:
-					_mailservice = MailService.DHLGM_SM_Marketing_Parcel_Ground;
+				case MailService.DHLGMSMMARKETINGPARCELGROUND:
+					_mailservice = MailService.DHLGMSMMARKETINGPARCELGROUND;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM Marketing Parcel Ground";
 					_weightunit = WeightUnit.Pounds;
@@ -794,8 +794,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("S2", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_Media_Mail_Ground:
-					_mailservice = MailService.DHLGM_SM_Media_Mail_Ground;
+				case MailService.DHLGMSMMEDIAMAILGROUND:
+					_mailservice = MailService.DHLGMSMMEDIAMAILGROUND;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM Media Mail Ground";
 					_weightunit = WeightUnit.Pounds;
@@ -804,8 +804,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BS", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_Parcels_Expedited:
-					_mailservice = MailService.DHLGM_SM_Parcels_Expedited;
+				case MailService.DHLGMSMPARCELSEXPEDITED:
+					_mailservice = MailService.DHLGMSMPARCELSEXPEDITED;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM Parcels Expedited";
 					_weightunit = WeightUnit.Pounds;
@@ -814,8 +814,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PS", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_Parcels_Expedited_Irregular:
-					_mailservice = MailService.DHLGM_SM_Parcels_Expedited_Irregular;
+				case MailService.DHLGMSMPARCELSEXPEDITED_Irregular:
+					_mailservice = MailService.DHLGMSMPARCELSEXPEDITED_Irregular;
 					_mailpieceshape = MailPieceShape.NonRectangular;
 					_description = "DHLGM SM Parcels Expedited (Irregular)";
 					_weightunit = WeightUnit.Pounds;
@@ -824,8 +824,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PS", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_Parcels_Ground:
-					_mailservice = MailService.DHLGM_SM_Parcels_Ground;
+				case MailService.DHLGMSMPARCELSGROUND:
+					_mailservice = MailService.DHLGMSMPARCELSGROUND;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM Parcels Ground";
 					_weightunit = WeightUnit.Pounds;
@@ -834,8 +834,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PS", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_Parcels_Ground_Irregular:
-					_mailservice = MailService.DHLGM_SM_Parcels_Ground_Irregular;
+				case MailService.DHLGMSMPARCELSGROUND_Irregular:
+					_mailservice = MailService.DHLGMSMPARCELSGROUND_Irregular;
 					_mailpieceshape = MailPieceShape.NonRectangular;
 					_description = "DHLGM SM Parcels Ground (Irregular)";
 					_weightunit = WeightUnit.Pounds;
@@ -844,8 +844,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PS", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_Priority_Mail:
-					_mailservice = MailService.DHLGM_SM_Priority_Mail;
+				case MailService.DHLGMSMPRIORITYMAIL:
+					_mailservice = MailService.DHLGMSMPRIORITYMAIL;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM Priority Mail";
 					_weightunit = WeightUnit.Pounds;
@@ -866,8 +866,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("FC", PostageRateToDate);
 					break;
-				case MailService.DHLGM_SM_First_Class_Parcels:
-					_mailservice = MailService.DHLGM_SM_First_Class_Parcels;
+				case MailService.DHLGMSMFIRSTCLASSPARCELS:
+					_mailservice = MailService.DHLGMSMFIRSTCLASSPARCELS;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM SM First Class Parcels";
 					_weightunit = WeightUnit.Pounds;
@@ -898,8 +898,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					_deliverytime = DeliveryTime.Extended_3_7Days;
 					break;
-				case MailService.DHLGM_Packet_Priority:
-					_mailservice = MailService.DHLGM_Packet_Priority;
+				case MailService.DhlgmPacketPriority:
+					_mailservice = MailService.DhlgmPacketPriority;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM Packet Priority";
 					_weightunit = WeightUnit.Pounds;
@@ -908,8 +908,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					_deliverytime = DeliveryTime.Extended_2_5Days;
 					break;
-				case MailService.DHLGM_Packet_Standard:
-					_mailservice = MailService.DHLGM_Packet_Standard;
+				case MailService.DhlgmPacketStandard:
+					_mailservice = MailService.DhlgmPacketStandard;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM Packet Standard";
 					_weightunit = WeightUnit.Pounds;
@@ -918,8 +918,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					_deliverytime = DeliveryTime.Extended_3_7Days;
 					break;
-				case MailService.DHLGM_Packet_IPA:
-					_mailservice = MailService.DHLGM_Packet_IPA;
+				case MailService.DhlgmPacketIpa:
+					_mailservice = MailService.DhlgmPacketIpa;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM Packet IPA";
 					_weightunit = WeightUnit.Pounds;
@@ -928,8 +928,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					_deliverytime = DeliveryTime.Extended_2_5Days;
 					break;
-				case MailService.DHLGM_Packet_ISAL:
-					_mailservice = MailService.DHLGM_Packet_ISAL;
+				case MailService.DhlgmPacketIsal:
+					_mailservice = MailService.DhlgmPacketIsal;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM Packet ISAL";
 					_weightunit = WeightUnit.Pounds;
@@ -938,8 +938,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					_deliverytime = DeliveryTime.Extended_3_7Days;
 					break;
-				case MailService.DHLGM_Packet_Plus:
-					_mailservice = MailService.DHLGM_Packet_Plus;
+				case MailService.DhlgmPacketPlus:
+					_mailservice = MailService.DhlgmPacketPlus;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM Packet Plus";
 					_weightunit = WeightUnit.Pounds;
@@ -948,8 +948,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					_deliverytime = DeliveryTime.Extended_2_5Days;
 					break;
-				case MailService.DHLGM_Parcel_Priority:
-					_mailservice = MailService.DHLGM_Parcel_Priority;
+				case MailService.DhlgmParcelPriority:
+					_mailservice = MailService.DhlgmParcelPriority;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM Parcel Priority";
 					_weightunit = WeightUnit.Pounds;
@@ -958,8 +958,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					_deliverytime = DeliveryTime.Extended_2_5Days;
 					break;
-				case MailService.DHLGM_Parcel_Standard:
-					_mailservice = MailService.DHLGM_Parcel_Standard;
+				case MailService.DhlgmParcelStandard:
+					_mailservice = MailService.DhlgmParcelStandard;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM Parcel Standard";
 					_weightunit = WeightUnit.Pounds;
@@ -968,8 +968,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					_deliverytime = DeliveryTime.Extended_2_5Days;
 					break;
-				case MailService.DHLGM_Parcel_Direct_Express_DDU:
-					_mailservice = MailService.DHLGM_Parcel_Direct_Express_DDU;
+				case MailService.DhlgmParcelDirectExpressDdu:
+					_mailservice = MailService.DhlgmParcelDirectExpressDdu;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM Parcel Direct Express DDU";
 					_weightunit = WeightUnit.Pounds;
@@ -978,8 +978,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					_deliverytime = DeliveryTime.Extended_5_9Days;
 					break;
-				case MailService.DHLGM_Parcel_Direct_Express_DDP:
-					_mailservice = MailService.DHLGM_Parcel_Direct_Express_DDP;
+				case MailService.DhlgmParcelDirectExpressDdp:
+					_mailservice = MailService.DhlgmParcelDirectExpressDdp;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM Parcel Direct Express DDP";
 					_weightunit = WeightUnit.Pounds;
@@ -988,8 +988,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					_deliverytime = DeliveryTime.Extended_5_9Days;
 					break;
-				case MailService.DHLGM_Parcel_Direct_Priority_DDU:
-					_mailservice = MailService.DHLGM_Parcel_Direct_Priority_DDU;
+				case MailService.DhlgmParcelDirectPriorityDdu:
+					_mailservice = MailService.DhlgmParcelDirectPriorityDdu;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM Parcel Direct Priority DDU";
 					_weightunit = WeightUnit.Pounds;
@@ -998,8 +998,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					_deliverytime = DeliveryTime.Extended_2_5Days;
 					break;
-				case MailService.DHLGM_Parcel_Direct_Priority_DDP:
-					_mailservice = MailService.DHLGM_Parcel_Direct_Priority_DDP;
+				case MailService.DhlgmParcelDirectPriorityDdp:
+					_mailservice = MailService.DhlgmParcelDirectPriorityDdp;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "DHLGM Parcel Direct Priority DDP";
 					_weightunit = WeightUnit.Pounds;
@@ -1019,8 +1019,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("FC", PostageRateToDate);
 					break;
-				case MailService.Consolidator_Library_Mail:
-					_mailservice = MailService.Consolidator_Library_Mail;
+				case MailService.Consolidator_LIBRARYMAIL:
+					_mailservice = MailService.Consolidator_LIBRARYMAIL;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Library Mail";
 					_weightunit = WeightUnit.Pounds;
@@ -1029,8 +1029,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BL", PostageRateToDate);
 					break;
-				case MailService.Consolidator_Media_Mail:
-					_mailservice = MailService.Consolidator_Media_Mail;
+				case MailService.Consolidator_MEDIAMAIL:
+					_mailservice = MailService.Consolidator_MEDIAMAIL;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Media Mail";
 					_weightunit = WeightUnit.Pounds;
@@ -1039,8 +1039,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BS", PostageRateToDate);
 					break;
-				case MailService.Consolidator_Bound_Printed_Matter:
-					_mailservice = MailService.Consolidator_Bound_Printed_Matter;
+				case MailService.Consolidator_BOUNDPRINTEDMATTER:
+					_mailservice = MailService.Consolidator_BOUNDPRINTEDMATTER;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Bound Printed Matter";
 					_weightunit = WeightUnit.Pounds;
@@ -1049,8 +1049,8 @@ namespace Quatalix.Galaxy
 					_consolidatormailclass = true;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("BB", PostageRateToDate);
 					break;
-				case MailService.Consolidator_Parcel_Select:
-					_mailservice = MailService.Consolidator_Parcel_Select;
+				case MailService.Consolidator_PARCELSELECT:
+					_mailservice = MailService.Consolidator_PARCELSELECT;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Parcel Select Ground";
 					_weightunit = WeightUnit.Pounds;
@@ -1165,14 +1165,14 @@ namespace Quatalix.Galaxy
 				// overwritten. The stored service can therefore differ from the argument passed
 				// in.
 				default:
-					_mailservice = MailService.Priority_Mail;
+					_mailservice = MailService.PriorityMail;
 					_mailpieceshape = MailPieceShape.Parcel;
 					_description = "Priority Mail";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = true;
 					_bInternational = false;
 					_consolidatormailclass = true;
-					_deliverytime = DeliveryTime.twotothreedays;
+					_deliverytime = DeliveryTime.TwoToThreeDays;
 					MailClassServiceMatrix = new MailClassServiceMatrixClass("PM", PostageRateToDate);
 					break;
 			}

@@ -34,7 +34,7 @@ namespace Quatalix.Galaxy
                         break;
 
                     case "1":
-                        returnValue = DeliveryTime.Two_Days;
+                        returnValue = DeliveryTime.TwoDays;
                         break;
 
                     case "2":
@@ -66,7 +66,7 @@ namespace Quatalix.Galaxy
                         break;
 
                     case "1":
-                        returnValue = DeliveryTime.Two_Days;
+                        returnValue = DeliveryTime.TwoDays;
                         break;
 
                     case "2":

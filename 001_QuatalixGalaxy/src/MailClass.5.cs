@@ -177,7 +177,7 @@ namespace Quatalix.Galaxy
             {
                 return "PRIORITY";
             }
-            else if (this._mailservice == MailService.Metropost)
+            else if (this._mailservice == MailService.MetroPost)
             {
                 // Metropost has a code only for DAZzle. In GetElsMailClassString it falls through
                 // to the empty string.
@@ -339,7 +339,7 @@ namespace Quatalix.Galaxy
                 // two methods are not interchangeable.
                 return "QUATALIXGLOBALSERVICE";
             }
-            else if (this._mailservice == MailService.QuatalixGlobalServiceSmartSaver)
+            else if (this._mailservice == MailService.Quatalix_GlobalService_SmartSaver)
             {
                 return "QUATALIXGLOBALSERVICESMARTSAVER";
             }
@@ -508,7 +508,7 @@ namespace Quatalix.Galaxy
             {
                 return "DHLGMPDPDDP";
             }
-            else if (this._mailservice == MailService.StandardMailMarketing)
+            else if (this._mailservice == MailService.STANDARDMAILMARKETING)
             {
                 // The code depends on the clock at call time, so the same object can return
                 // different strings before and after the rate date. The Form1 flag forces the
@@ -817,7 +817,7 @@ namespace Quatalix.Galaxy
             {
                 return "QuatalixGlobalService";
             }
-            else if (this._mailservice == MailService.QuatalixGlobalServiceSmartSaver)
+            else if (this._mailservice == MailService.Quatalix_GlobalService_SmartSaver)
             {
                 // The word order differs from the enum name, with "SmartSaver" placed before
                 // "Service". The string must match ELS, not the enum.
@@ -986,7 +986,7 @@ namespace Quatalix.Galaxy
             {
                 return "DHLGMParcelDirectPriorityDDP";
             }
-            else if (this._mailservice == MailService.StandardMailMarketing)
+            else if (this._mailservice == MailService.STANDARDMAILMARKETING)
             {
                 // Uses the same date and flag test as the DAZzle method, so both interfaces switch
                 // codes together.

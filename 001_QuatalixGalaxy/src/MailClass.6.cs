@@ -17,7 +17,7 @@ namespace Quatalix.Galaxy
 		{
 			switch(_mailservice)
 			{
-				case MailService.NONE:
+				case MailService.None:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_NONE;
 				case MailService.NEXT_DAY_AIR:
 					return (int)RateService.SP_RATE_SERVICE.SSP_SVC_NEXT_DAY_AIR;
@@ -27,9 +27,9 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SSP_SVC_NEXT_DAY_AIR;
 				case MailService.NEXT_DAY_AIR_REG:
 					return (int)RateService.SP_RATE_SERVICE.SSP_SVC_NEXT_DAY_AIR;
-				case MailService.CRITICAL_MAIL:
+				case MailService.CriticalMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRESSCRITICAL;
-				case MailService.PRIORITY_MAIL:
+				case MailService.PriorityMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY ;
 				case MailService.PRIORITY_MAIL_DISPATCH_AM:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY ;
@@ -43,7 +43,7 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY ;
 				case MailService.EXPRESS_MAIL_MILITARY_SAME:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY ;
-				case MailService.PRIORITY_MAIL_CUBIC:
+				case MailService.PriorityMailCubic:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY ;
 				case MailService.PRIORITY_MAIL_REG:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY;					
@@ -69,7 +69,7 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_REGIONAL_RATE_A;
 				case MailService.USPS_REGIONAL_RATE_BOX_B:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_REGIONAL_RATE_B;
-				case MailService.STANDARD_POST:
+				case MailService.StandardPost:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_STANDARD_POST;
 				case MailService.PARCEL_SELECT_3DIGIT:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PARCEL_SELECT;
@@ -77,9 +77,9 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PARCEL_SELECT;
 				case MailService.PARCEL_RETURN:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PARCEL_RETURN;
-				case MailService.FIRST_CLASS_MAIL:
+				case MailService.FirstClassMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRST;
-				case MailService.FIRST_CLASS_PACKAGE:
+				case MailService.FirstClassPackage:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRST;
 				case MailService.FIRST_CLASS_MAIL_REG:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRST;
@@ -95,13 +95,13 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PARCELPOST;
 				case MailService.PARCEL_POST_BMC:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PARCELPOST;
-				case MailService.BOUND_PRINTED_MATTER:
+				case MailService.BoundPrintedMatter:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
-				case MailService.MEDIA_MAIL:
+				case MailService.MediaMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
-				case MailService.LIBRARY_MAIL:
+				case MailService.LibraryMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
-				case MailService.MARKETING_MAIL:
+				case MailService.MarketingMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
 				case MailService.USPS_RETAIL_GROUND:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
@@ -133,19 +133,19 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_BOUND_PRINTED_MATTER;
 				case MailService.PARCEL_DISPATCH_PM:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_BOUND_PRINTED_MATTER;
-				case MailService.PRIORITYMAILINTERNATIONAL:
+				case MailService.PriorityMailInternational:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_INTERNATIONAL;
-				case MailService.FIRSTCLASSPACKAGEINTERNATIONALSERVICE:
+				case MailService.FirstClassPackageInternationalService:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FCP_INTERNATIONAL;
-				case MailService.GLOBALEXPRESSGUARANTEEDDOCUMENTS:
+				case MailService.GlobalExpressGuaranteedDocument:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALEXPRESSINTERNATIONAL;
-				case MailService.GLOBALEXPRESSGUARANTEEDNONDOCUMENTS:
+				case MailService.GlobalExpressGuaranteedNonDocument:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALEXPRESSINTERNATIONAL;
-				case MailService.USPSGXGENVELOPES:
+				case MailService.USPS_GXG_Envelopes:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_USPSGXGINTERNATIONAL;
 				case MailService.USPSGXGPACKAGES:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_USPSGXGINTERNATIONAL;
-				case MailService.PRIORITYMAILEXPRESSINTERNATIONAL:
+				case MailService.PriorityMailExpressInternational:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_EXPRESS_INTERNATIONAL;
 				case MailService.PRIORITYMAILEXPRESSINTERNATIONALFLATRATEENVELOPE:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_EXPRESS_INTERNATIONAL;
@@ -155,7 +155,7 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_EXPRESS_INTERNATIONAL;
 				case MailService.PRIORITYMAILEXPRESSINTERNATIONALFLATRATEBOX:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_EXPRESS_INTERNATIONAL;
-				case MailService.FIRSTCLASSMAILINTERNATIONAL:
+				case MailService.FirstClassMailInternational:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRSTINTERNATIONAL;
 				// The low-value parcel post service uses the Priority one-price code, not the
 				// parcel post code.
@@ -179,25 +179,25 @@ namespace Quatalix.Galaxy
 			{
 				case MailPieceShape.ENVELOPE :
 					return "ENVELOPE";
-				case MailPieceShape.FLAT :
+				case MailPieceShape.Flat :
 					return "FLAT";
-				case MailPieceShape.PACKAGE_IRREGULAR:// non rectangular
+				case MailPieceShape.PackageIrregular:// non rectangular
 					return "NONRECTPARCEL";
 				case MailPieceShape.PACKAGE_REGULAR:// rectangular
 					return "RECTPARCEL";
-				case MailPieceShape.FLATRATEENVELOPE:
+				case MailPieceShape.FlatRateEnvelope:
 					return "FLATRATEENVELOPE";
-				case MailPieceShape.FLATRATEGIFTCARDENVELOPE:
+				case MailPieceShape.FlatRateGiftCardEnvelope:
 					return "FLATRATEGIFTCARDENVELOPE";	
-				case MailPieceShape.FLATRATEWINDOWENVELOPE:
+				case MailPieceShape.FlatRateWindowEnvelope:
 					return "FLATRATEWINDOWENVELOPE";
-				case MailPieceShape.FLATRATECARDBOARDENVELOPE:
+				case MailPieceShape.FlatRateCardboardEnvelope:
 					return "FLATRATECARDBOARDENVELOPE";	
-				case MailPieceShape.FLATRATELEGALENVELOPE:
+				case MailPieceShape.FlatRateLegalEnvelope:
 					return "FLATRATELEGALENVELOPE";	
-				case MailPieceShape.FLATRATEPADDEDENVELOPE:
+				case MailPieceShape.FlatRatePaddedEnvelope:
 					return "FLATRATEPADDEDENVELOPE";
-				case MailPieceShape.FLATRATEBOX:
+				case MailPieceShape.FlatRateBox:
 					return "FLATRATEBOX";	
 				case MailPieceShape.FLATRATESMALLBOX:
 					return "FLATRATESMALLBOX";
@@ -205,13 +205,13 @@ namespace Quatalix.Galaxy
 					return "FLATRATELARGEBOX";	
 				case MailPieceShape.FLATRATELARGEBOARDGAMEBOX:
 					return "FLATRATELARGEBOARDGAMEBOX";
-				case MailPieceShape.REGIONALRATEBOXA:
+				case MailPieceShape.RegionalRateBoxA:
 					return "REGIONALRATEBOXA";	
-				case MailPieceShape.REGIONALRATEBOXB:
+				case MailPieceShape.RegionalRateBoxB:
 					return "REGIONALRATEBOXB";	
-				case MailPieceShape.FLATRATEDVDBOX:
+				case MailPieceShape.FlatRateDvdBox:
 					return "FLATRATEDVDBOX";
-				case MailPieceShape.FLATRATELARGEVIDEOBOX:
+				case MailPieceShape.FlatRateLargeVideoBox:
 					return "FLATRATELARGEVIDEOBOX";	
 				default :
 					return string.Empty;//no shape
@@ -229,37 +229,37 @@ namespace Quatalix.Galaxy
 			{
 				case MailPieceShape.ENVELOPE :
 					return "Letter";
-				case MailPieceShape.FLAT :
+				case MailPieceShape.Flat :
 					return "Flat";
-				case MailPieceShape.PACKAGE_IRREGULAR:// non rectangular
+				case MailPieceShape.PackageIrregular:// non rectangular
 					return "IrregularParcel";
 				case MailPieceShape.PACKAGE_REGULAR:// rectangular
 					return "Parcel";
-				case MailPieceShape.FLATRATEENVELOPE:
+				case MailPieceShape.FlatRateEnvelope:
 					return "FlatRateEnvelope";
-				case MailPieceShape.FLATRATELEGALENVELOPE:
+				case MailPieceShape.FlatRateLegalEnvelope:
 					return "FlatRateLegalEnvelope";	
-				case MailPieceShape.FLATRATEPADDEDENVELOPE:
+				case MailPieceShape.FlatRatePaddedEnvelope:
 					return "FlatRatePaddedEnvelope";
-				case MailPieceShape.FLATRATEGIFTCARDENVELOPE:
+				case MailPieceShape.FlatRateGiftCardEnvelope:
 					return "FlatRateGiftCardEnvelope";	
-				case MailPieceShape.FLATRATEWINDOWENVELOPE:
+				case MailPieceShape.FlatRateWindowEnvelope:
 					return "FlatRateWindowEnvelope";
-				case MailPieceShape.FLATRATECARDBOARDENVELOPE:
+				case MailPieceShape.FlatRateCardboardEnvelope:
 					return "FlatRateCardboardEnvelope";	
-				case MailPieceShape.FLATRATEBOX:
+				case MailPieceShape.FlatRateBox:
 					return "MediumFlatRateBox";
 				case MailPieceShape.FLATRATESMALLBOX:
 					return "SmallFlatRateBox";
 				case MailPieceShape.FLATRATELARGEBOX:
 					return "LargeFlatRateBox";	
-				case MailPieceShape.REGIONALRATEBOXA:
+				case MailPieceShape.RegionalRateBoxA:
 					return "RegionalRateBoxA";	
-				case MailPieceShape.REGIONALRATEBOXB:
+				case MailPieceShape.RegionalRateBoxB:
 					return "RegionalRateBoxB";	
-				case MailPieceShape.FLATRATEDVDBOX:
+				case MailPieceShape.FlatRateDvdBox:
 					return "DVDFlatRateBox";
-				case MailPieceShape.FLATRATELARGEVIDEOBOX:
+				case MailPieceShape.FlatRateLargeVideoBox:
 					return "LargeVideoFlatRateBox";		
 				case MailPieceShape.FLATRATELARGEBOARDGAMEBOX:
 					return "LargeFlatRateBoardGameBox";
@@ -279,25 +279,25 @@ namespace Quatalix.Galaxy
 			{
 				case MailPieceShape.ENVELOPE :
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_LETTER;
-				case MailPieceShape.FLAT :
+				case MailPieceShape.Flat :
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FLAT;
 				case MailPieceShape.PACKAGE_REGULAR:// rectangular
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_RECTPARCEL;
-				case MailPieceShape.PACKAGE_IRREGULAR:// non rectangular
+				case MailPieceShape.PackageIrregular:// non rectangular
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_NONRECTPARCEL;
-				case MailPieceShape.FLATRATEENVELOPE:
+				case MailPieceShape.FlatRateEnvelope:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRE;	
-				case MailPieceShape.FLATRATELEGALENVELOPE:
+				case MailPieceShape.FlatRateLegalEnvelope:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRLE;	
-				case MailPieceShape.FLATRATEPADDEDENVELOPE:
+				case MailPieceShape.FlatRatePaddedEnvelope:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRPE;
-				case MailPieceShape.FLATRATEGIFTCARDENVELOPE:
+				case MailPieceShape.FlatRateGiftCardEnvelope:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRGCE;
-				case MailPieceShape.FLATRATEWINDOWENVELOPE:
+				case MailPieceShape.FlatRateWindowEnvelope:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRWE;
-				case MailPieceShape.FLATRATECARDBOARDENVELOPE:
+				case MailPieceShape.FlatRateCardboardEnvelope:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRCE;	
-				case MailPieceShape.FLATRATEBOX:
+				case MailPieceShape.FlatRateBox:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRB;	
 				case MailPieceShape.FLATRATESMALLBOX:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRSB;
@@ -305,15 +305,15 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRLB;
 				case MailPieceShape.FLATRATELARGEBOARDGAMEBOX:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRLB;	
-				case MailPieceShape.REGIONALRATEBOXA:
+				case MailPieceShape.RegionalRateBoxA:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_RRBA;
-				case MailPieceShape.REGIONALRATEBOXB:
+				case MailPieceShape.RegionalRateBoxB:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_RRBB;	
-				case MailPieceShape.REGIONALRATEBOXC:
+				case MailPieceShape.RegionalRateBoxC:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_RRBC;
-				case MailPieceShape.FLATRATEDVDBOX:
+				case MailPieceShape.FlatRateDvdBox:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRDVDB;
-				case MailPieceShape.FLATRATELARGEVIDEOBOX:
+				case MailPieceShape.FlatRateLargeVideoBox:
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRLVB;		
 				default :
 					return (int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_UNKNOWN;//no shape
@@ -525,16 +525,16 @@ namespace Quatalix.Galaxy
 		/// </summary>
 		public static bool IsGlobalPost(MailService service)
 		{
-			return (service == MailService.GLOBALEXPRESSGUARANTEEDDOCUMENTS) || 
-			(service == MailService.GLOBALEXPRESSGUARANTEEDNONDOCUMENTS) ||
-			(service == MailService.USPSGXGENVELOPES) ||
+			return (service == MailService.GlobalExpressGuaranteedDocument) || 
+			(service == MailService.GlobalExpressGuaranteedNonDocument) ||
+			(service == MailService.USPS_GXG_Envelopes) ||
 			(service == MailService.USPSGXGPACKAGES) ||
-			(service == MailService.PRIORITYMAILEXPRESSINTERNATIONAL) ||
+			(service == MailService.PriorityMailExpressInternational) ||
 			(service == MailService.PRIORITYMAILEXPRESSINTERNATIONALFLATRATEENVELOPE) ||
 			(service == MailService.PRIORITYMAILEXPRESSINTERNATIONALFLATRATELEGALENVELOPE) ||
 			(service == MailService.PRIORITYMAILEXPRESSINTERNATIONALFLATRATEPADDEDENVELOPE) ||
 			(service == MailService.PRIORITYMAILEXPRESSINTERNATIONALFLATRATEBOX) ||
-			(service == MailService.FIRSTCLASSMAILINTERNATIONAL);
+			(service == MailService.FirstClassMailInternational);
 			
 		}
 	}

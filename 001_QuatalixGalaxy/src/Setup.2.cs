@@ -576,13 +576,13 @@ namespace Quatalix.Galaxy
 			// Each data source list starts with the designer-tags entry. This guarantees index 0
 			// exists for the fallbacks after the plugin scan.
 			OrderLookupDataSourceTypeCB.Items.Clear();
-			OrderLookupDataSourceTypeCB.Items.Add( Helper.GetEnumDescription( ShippingDataInterfaceType.DesignerTagsOnly ) );
+			OrderLookupDataSourceTypeCB.Items.Add( Helper.GetEnumDescription( ShippingDataInterfaceType.DatabaseOrFile ) );
 
 			BatchPrintDataSourceTypeCB.Items.Clear();
-			BatchPrintDataSourceTypeCB.Items.Add( Helper.GetEnumDescription( ShippingDataInterfaceType.DesignerTagsOnly ) );
+			BatchPrintDataSourceTypeCB.Items.Add( Helper.GetEnumDescription( ShippingDataInterfaceType.DatabaseOrFile ) );
 
 			PostBackDataSourceTypeCB.Items.Clear();
-			PostBackDataSourceTypeCB.Items.Add( Helper.GetEnumDescription( ShippingDataInterfaceType.DesignerTagsOnly ) );
+			PostBackDataSourceTypeCB.Items.Add( Helper.GetEnumDescription( ShippingDataInterfaceType.DatabaseOrFile ) );
 
 			
 

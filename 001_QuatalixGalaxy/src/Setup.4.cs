@@ -834,7 +834,7 @@ namespace Quatalix.Galaxy
       /// </summary>
       private void BatchPrintDataSourceConfigureButton_Click(object sender, EventArgs e)
       {
-         if (BatchPrintDataSourceTypeCB.Text == Helper.GetEnumDescription(ShippingDataInterfaceType.DB2Internal))
+         if (BatchPrintDataSourceTypeCB.Text == Helper.GetEnumDescription(ShippingDataInterfaceType.DatabaseOrFile))
          {
             SourceMapForm4 frmMap = new SourceMapForm4(Form1.SourceDataSourceBatchPrint, true);
             frmMap.Owner = this;
@@ -872,7 +872,7 @@ namespace Quatalix.Galaxy
       /// </summary>
       private void PostBackDataSourceConfigureButton_Click(object sender, EventArgs e)
       {
-         if (PostBackDataSourceTypeCB.Text == Helper.GetEnumDescription(ShippingDataInterfaceType.DB2Internal))
+         if (PostBackDataSourceTypeCB.Text == Helper.GetEnumDescription(ShippingDataInterfaceType.DatabaseOrFile))
          {
             PostBackMapForm frmMap = new PostBackMapForm(true);
             frmMap.Owner = this;
@@ -900,7 +900,7 @@ namespace Quatalix.Galaxy
 
       private void OrderLookupDataSourceConfigureButton_Click(object sender, EventArgs e)
       {
-         if (OrderLookupDataSourceTypeCB.Text == Helper.GetEnumDescription(ShippingDataInterfaceType.DB2Internal))
+         if (OrderLookupDataSourceTypeCB.Text == Helper.GetEnumDescription(ShippingDataInterfaceType.DatabaseOrFile))
          {
             SourceMapForm4 frmMap = new SourceMapForm4(Form1.SourceDataSourceOrderLookup, false);
             frmMap.Owner = this;
@@ -938,7 +938,7 @@ namespace Quatalix.Galaxy
       private void BatchPrintDataSourceTypeCB_SelectedIndexChanged(object sender, EventArgs e)
       {
          Form1.ActiveProfile.BatchPrintShipmentDataPlugin = this.BatchPrintDataSourceTypeCB.Text;
-         if (this.BatchPrintDataSourceTypeCB.Text != Helper.GetEnumDescription(ShippingDataInterfaceType.DB2Internal))
+         if (this.BatchPrintDataSourceTypeCB.Text != Helper.GetEnumDescription(ShippingDataInterfaceType.DatabaseOrFile))
          {
             TalleRel.Plugins.Interfaces.IPluginInterface pi = (TalleRel.Plugins.Interfaces.IPluginInterface)this.BatchPrintDataSourceTypeCB.SelectedItem;
             // This path goes to "Plugin Settings" inside the profile folder, while
@@ -954,7 +954,7 @@ namespace Quatalix.Galaxy
       {
          Form1.ActiveProfile.OrderLookupShipmentDataPlugin = this.OrderLookupDataSourceTypeCB.Text;
 
-         if (this.OrderLookupDataSourceTypeCB.Text != Helper.GetEnumDescription(ShippingDataInterfaceType.DB2Internal))
+         if (this.OrderLookupDataSourceTypeCB.Text != Helper.GetEnumDescription(ShippingDataInterfaceType.DatabaseOrFile))
          {
             TalleRel.Plugins.Interfaces.IPluginInterface pi = (TalleRel.Plugins.Interfaces.IPluginInterface)this.OrderLookupDataSourceTypeCB.SelectedItem;
             pi.InitializePlugin(Form1.AppDataDirectory + "\\Profiles\\" + Form1.ActiveProfile.ProfileSafeName + "\\Plugin Settings");
@@ -966,7 +966,7 @@ namespace Quatalix.Galaxy
       private void PostBackDataSourceTypeCB_SelectedIndexChanged(object sender, EventArgs e)
       {
          Form1.ActiveProfile.PostBackShipmentDataPlugin = this.PostBackDataSourceTypeCB.Text;
-         if (this.PostBackDataSourceTypeCB.Text != Helper.GetEnumDescription(ShippingDataInterfaceType.DB2Internal))
+         if (this.PostBackDataSourceTypeCB.Text != Helper.GetEnumDescription(ShippingDataInterfaceType.DatabaseOrFile))
          {
             TalleRel.Plugins.Interfaces.IPluginInterface pi = (TalleRel.Plugins.Interfaces.IPluginInterface)this.PostBackDataSourceTypeCB.SelectedItem;
             pi.InitializePlugin(Form1.AppDataDirectory + "\\Profiles\\" + Form1.ActiveProfile.ProfileSafeName + "\\Plugin Settings");

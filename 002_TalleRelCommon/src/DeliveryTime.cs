@@ -60,6 +60,30 @@ namespace TalleRel.Common
         [Description("1-3 days")]
         USDestiny_1_3_Days_MD,
         [Description("")]
-        Undefined
+        Undefined,
+        [Description("")]
+        Custom_Priority_Mail_Express_Intl_Days,
+        [Description("1-3 business days")]
+        Extended_1_3_Business_Days,
+        [Description("2-5 days")]
+        Extended_2_5Days,
+        [Description("2-8 weeks")]
+        Extended_2_8_Weeks,
+        [Description("3-12 business days")]
+        Extended_3_12_Business_Days,
+        [Description("3-7 days")]
+        Extended_3_7Days,
+        [Description("4-14 business days")]
+        Extended_4_14_Business_Days,
+        [Description("5-9 days")]
+        Extended_5_9Days,
+        [Description("4 days")]
+        Four_Days,
+        [Description("7 days")]
+        Seven_Days,
+        [Description("Overnight")]
+        overnight,
+        [Description("2-7 days")]
+        twotosevendays
     };
 }

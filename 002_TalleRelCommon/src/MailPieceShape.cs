@@ -51,6 +51,17 @@ namespace TalleRel.Common
         TubeOrRoll,
         UspsRegionalRateBoxA,
         UspsRegionalRateBoxB,
-        UspsRegionalRateBoxC
+        UspsRegionalRateBoxC,
+        CardboardFlatRateEnvelope,
+        ENVELOPE,
+        FLATRATELARGEBOARDGAMEBOX,
+        FLATRATELARGEBOX,
+        FLATRATESMALLBOX,
+        FlatEnvelope,
+        GiftCardFlatRateEnvelope,
+        LegalFlatRateEnvelope,
+        PACKAGE_REGULAR,
+        PaddedFlatRateEnvelope,
+        WindowFlatRateEnvelope
     };
 }

@@ -12,9 +12,6 @@ namespace TalleRel.Common
 
         [Description("Web Store")]
         WebStore,
-        DB2Internal,
-        Database,
-        DesignerTagsOnly,
         None,
         Unknown
     }
