@@ -1,0 +1,15 @@
+namespace Quatalix.Galaxy
+{
+    /// <summary>
+    /// A geocoded point in decimal degrees. Both start at 0 when the geocoder gives nothing.
+    /// </summary>
+    public class Location
+    {
+        public double Latitude = 0;
+        public double Logitude = 0;
+
+        public Location()
+        {
+        }
+    }
+}

@@ -1,0 +1,86 @@
+namespace Quatalix.Galaxy
+{
+    /// <summary>
+    /// Wraps the container option for the open-and-distribute service so it can be bound to list
+    /// controls showing the enum description, and gives the container's name as DAZzle and the
+    /// label server expect it.
+    /// </summary>
+    public class OpenAndDistributeContainerClass
+    {
+        private TalleRel.Common.OpenAndDistributeContainer m_container = TalleRel.Common.OpenAndDistributeContainer.None;
+
+        /// <summary>
+        /// Stores the given value unchanged; the parameterless constructor defaults to None.
+        /// </summary>
+        public OpenAndDistributeContainerClass(TalleRel.Common.OpenAndDistributeContainer container)
+        {
+            m_container = container;
+        }
+
+        public OpenAndDistributeContainerClass()
+        {
+            m_container = TalleRel.Common.OpenAndDistributeContainer.None;
+        }
+
+        public TalleRel.Common.OpenAndDistributeContainer Container
+        {
+            get { return m_container; }
+            set { m_container = value; }
+        }
+
+        /// <summary>
+        /// The PackageType text written to the DAZzle XML: the container name in capitals, as
+        /// DAZzle's other package types are written (for example "FLATRATEENVELOPE").
+        /// </summary>
+        public string DAZzleOpenAndDistributeContainerString
+        {
+            get { return m_container.ToString().ToUpperInvariant(); }
+        }
+
+        /// <summary>
+        /// The MailpieceShape text sent to the label server: the container's enum name.
+        /// </summary>
+        public string ElsOpenAndDistributeContainerString
+        {
+            get { return m_container.ToString(); }
+        }
+
+        public override string ToString()
+        {
+            return Helper.GetEnumDescription(m_container);
+        }
+
+        public override bool Equals(object obj)
+        {
+            if (obj == null) return false;
+
+            OpenAndDistributeContainerClass objAsPart = obj as OpenAndDistributeContainerClass;
+            if ((object)objAsPart == null) return false;
+
+            return this.Container == objAsPart.Container;
+        }
+
+        /// <summary>
+        /// Reads Container from both operands, so == with a null argument throws rather than
+        /// returning false.
+        /// </summary>
+        public static bool operator ==(OpenAndDistributeContainerClass container1, OpenAndDistributeContainerClass container2)
+        {
+            return container1.Container == container2.Container;
+        }
+
+        public static bool operator !=(OpenAndDistributeContainerClass container1, OpenAndDistributeContainerClass container2)
+        {
+            return container1.Container != container2.Container;
+        }
+
+        /// <summary>
+        /// Constant hash keeps equal values together but makes every instance collide in
+        /// dictionaries and sets.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return 1;
+        }
+    }
+}
