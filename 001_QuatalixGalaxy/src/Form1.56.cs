@@ -120,7 +120,7 @@ namespace Quatalix.Galaxy
                         // a non-empty value that is not a boxed int still makes the cast throw
                         // into the outer catch.
                         if (Row.Cells["STORE_ID"].Value.ToString().Length > 0 && (int)Row.Cells["STORE_ID"].Value > 0 &&
-                            (int)Row.Cells["TRANSACTION_TYPE"].Value == (int)TalleRel.Common.PostageTransactionType.PostagePurchase &&
+                            (int)Row.Cells["TRANSACTION_TYPE"].Value == (int)TalleRel.Common.PostageTransactionType.PostagePrint &&
                             Row.Cells["TRACKING_ID"].Value.ToString().Length > 0 &&
                             Row.Cells["TRACKING_ID"].Value.ToString() == PostBackData.TrackingNumber)
                         {
@@ -265,7 +265,7 @@ namespace Quatalix.Galaxy
 
                 // display Intl return menu if not consolidator
                 if (TheRow.Cells["RETURN_LABEL_TYPE"].Value.ToString().Length == 0 &&
-                    (int)TheRow.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePurchase)
+                    (int)TheRow.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint)
                 {
                     // Consolidator labels get no return label of either kind.
                     if (TheRow.Cells["CONSOLIDATOR_LABEL_YN"].Value.ToString() == "Y")
