@@ -283,7 +283,7 @@ namespace Quatalix.Galaxy
 				if (tableSchemaDetails != null)
 				{
 					DataRowCollection rows = tableSchemaDetails.Rows;
-					using (DataRowCollection.Enumerator enumerator = rows.GetEnumerator())
+					using (System.Collections.Generic.IEnumerator<DataRow> enumerator = System.Linq.Enumerable.Cast<DataRow>(rows).GetEnumerator())
 					{
 						while (enumerator.MoveNext())
 						{
@@ -350,7 +350,7 @@ namespace Quatalix.Galaxy
 				if (tableSchemaDetails != null)
 				{
 					DataRowCollection rows = tableSchemaDetails.Rows;
-					using (DataRowCollection.Enumerator enumerator = rows.GetEnumerator())
+					using (System.Collections.Generic.IEnumerator<DataRow> enumerator = System.Linq.Enumerable.Cast<DataRow>(rows).GetEnumerator())
 					{
 						while (enumerator.MoveNext())
 						{

@@ -30,16 +30,16 @@ namespace Quatalix.Galaxy
         private void SetMailClassCbDomestic()
         {
             // Populate the MailClassCB with domestic mail classes
-            MailClass mcItem = this.orderLookUpRecord.MailClass;
-            ServiceOptionClass lastTracking = this.orderLookUpRecord.Tracking;
+            MailClass mcItem = orderLookUpRecord.MailClass;
+            ServiceOptionClass lastTracking = orderLookUpRecord.Tracking;
             // Weight, tracking and mail class are read before the data source is swapped, so the
             // searches below compare against the selection as it was before the list changed.
-            decimal lastWeightOunces = (decimal)this.orderLookUpRecord.Weight.OunceTenths;
+            decimal lastWeightOunces = (decimal)orderLookUpRecord.Weight.OunceTenths;
             bool lastStealthSelected = StealthSelected;
 
             // The consolidator list is used only when the account has consolidator info and the
             // profile is in consolidator label mode.
-            if (this.OutboundAccount.DomesticConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode)
+            if (OutboundAccount.DomesticConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode)
                 MailClassCB.DataSource = DomesticConsolidatorMailClasses;
             else
                 MailClassCB.DataSource = DomesticMailClasses;
@@ -88,7 +88,7 @@ namespace Quatalix.Galaxy
 
                     // The consolidator match is tested before the plain domestic match on each
                     // item, and the first item that satisfies either one wins.
-                    if (this.OutboundAccount.DomesticConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode
+                    if (OutboundAccount.DomesticConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode
                         && w.MailService.ToString() == ActiveProfile.LastConsolidatorMailClass)
                     {
                         MailClassCB.SelectedItem = w;
@@ -158,11 +158,11 @@ namespace Quatalix.Galaxy
         private void SetMailClassCbInternational()
         {
             // Populate the MailClassCB with International mail classes
-            MailClass mcItem = this.orderLookUpRecord.MailClass;
-            ServiceOptionClass lastTracking = this.orderLookUpRecord.Tracking;
-            decimal lastWeightOunces = (decimal)this.orderLookUpRecord.Weight.OunceTenths;
+            MailClass mcItem = orderLookUpRecord.MailClass;
+            ServiceOptionClass lastTracking = orderLookUpRecord.Tracking;
+            decimal lastWeightOunces = (decimal)orderLookUpRecord.Weight.OunceTenths;
 
-            if (this.OutboundAccount.InternationalConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode)
+            if (OutboundAccount.InternationalConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode)
                 MailClassCB.DataSource = InternationalConsolidatorMailClasses;
             else
                 MailClassCB.DataSource = InternationalMailClasses;
@@ -284,7 +284,7 @@ namespace Quatalix.Galaxy
             if (ActiveProfile.bConsolidatorMixedMode && DomesticConsolidatorMailClasses != null)
                 LoadDomesticUSPS_MCList(DomesticConsolidatorMailClasses, PostmarkDate, selectedCountry.CountryName);
 
-            if (this.OutboundAccount.DomesticConsolidatorInfo != null && AppMode != "CNSBP" && AppMode != "CNSBPCAT")
+            if (OutboundAccount.DomesticConsolidatorInfo != null && AppMode != "CNSBP" && AppMode != "CNSBPCAT")
                 LoadDomesticConsolidator_MCList(DomesticConsolidatorMailClasses, PostmarkDate, selectedCountry.CountryName);
 
             InternationalMailClasses = new Galaxy.MailClasses_ObjectCollection("International Mail Classes");
@@ -339,8 +339,8 @@ namespace Quatalix.Galaxy
             if (ActiveProfile.bConsolidatorMixedMode && InternationalConsolidatorMailClasses != null)
                 LoadInternationalUSPS_MCList(InternationalConsolidatorMailClasses, PostmarkDate, currentCountry);
 
-            if (this.OutboundAccount.InternationalConsolidatorInfo != null 
-                && this.OutboundAccount.InternationalConsolidatorInfo.ConsolidatorServices != null
+            if (OutboundAccount.InternationalConsolidatorInfo != null 
+                && OutboundAccount.InternationalConsolidatorInfo.ConsolidatorServices != null
                 && AppMode != "CNSBP" && AppMode != "CNSBPCAT")
             {
                 LoadInternationalConsolidator_MCList(InternationalConsolidatorMailClasses, PostmarkDate, selectedCountry.CountryName);
@@ -877,8 +877,8 @@ namespace Quatalix.Galaxy
         {
             // Only a true value is cached. While the value is false, every call reads the settings
             // file again.
-            if (this.CanadaReturnsReminderDismissed)
-                return this.CanadaReturnsReminderDismissed;
+            if (CanadaReturnsReminderDismissed)
+                return CanadaReturnsReminderDismissed;
 
             String ConfigFile = Path.Combine(AppDataDirectory, "Settings.xml");
             FileInfo fi = new FileInfo(ConfigFile);
@@ -889,7 +889,7 @@ namespace Quatalix.Galaxy
                 if (_Galaxy_Settings.Fields.Rows.Count > 0)
                 {
                     GalaxySettings.FieldsRow _Fields = _Galaxy_Settings.Fields[0];
-                    this.CanadaReturnsReminderDismissed = _Fields.CanadaReturnsReminderDismissed;
+                    CanadaReturnsReminderDismissed = _Fields.CanadaReturnsReminderDismissed;
                     return _Fields.CanadaReturnsReminderDismissed;
                 }
             }
@@ -898,8 +898,8 @@ namespace Quatalix.Galaxy
 
         private Boolean GetWebstoreFeatureReminderDismissed()
         {
-            if (this.WebstoreFeatureReminderDismissed)
-                return this.WebstoreFeatureReminderDismissed;
+            if (WebstoreFeatureReminderDismissed)
+                return WebstoreFeatureReminderDismissed;
 
             String ConfigFile = Path.Combine(AppDataDirectory, "Settings.xml");
             FileInfo fi = new FileInfo(ConfigFile);
@@ -919,8 +919,8 @@ namespace Quatalix.Galaxy
 
         private Boolean GetJan2020ReminderDismissed()
         {
-            if (this.Jan2020ReminderDismissed)
-                return this.Jan2020ReminderDismissed;
+            if (Jan2020ReminderDismissed)
+                return Jan2020ReminderDismissed;
 
             String ConfigFile = Path.Combine(AppDataDirectory, "Settings.xml");
             FileInfo fi = new FileInfo(ConfigFile);

@@ -50,10 +50,10 @@ namespace Quatalix.Galaxy
 					// international slot records the selection, so consolidator and ordinary
 					// last-used classes are tracked apart.
 					if (OutboundAccount.InternationalConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode &&
-						((PostalServiceType)selectedMC.MailService).ToString() == ActiveProfile.LastInternationalConsolidatorMailClass)
-						ActiveProfile.LastInternationalConsolidatorMailClass = ((PostalServiceType)selectedMC.MailService).ToString();
+						((TalleRel.Common.MailService)selectedMC.MailService).ToString() == ActiveProfile.LastInternationalConsolidatorMailClass)
+						ActiveProfile.LastInternationalConsolidatorMailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();
 					else
-						ActiveProfile.LastIntlMailClass = ((PostalServiceType)selectedMC.MailService).ToString();
+						ActiveProfile.LastIntlMailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();
 				}
 				else
 				{
@@ -61,14 +61,14 @@ namespace Quatalix.Galaxy
 					// already names this class, and every other case updates the last domestic
 					// class.
 					if (OutboundAccount.DomesticConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode &&
-						((PostalServiceType)selectedMC.MailService).ToString() == ActiveProfile.LastConsolidatorMailClass)
-						ActiveProfile.LastConsolidatorMailClass = ((PostalServiceType)selectedMC.MailService).ToString();
+						((TalleRel.Common.MailService)selectedMC.MailService).ToString() == ActiveProfile.LastConsolidatorMailClass)
+						ActiveProfile.LastConsolidatorMailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();
 					else
-						ActiveProfile.LastDomesticMailClass = ((PostalServiceType)selectedMC.MailService).ToString();
+						ActiveProfile.LastDomesticMailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();
 				}
 				// The current class is stored as the PostalServiceType enum name, whichever
 				// last-used slot was written above.
-				ActiveProfile.MailClass = ((PostalServiceType)selectedMC.MailService).ToString();
+				ActiveProfile.MailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();
 
 				#region Tracking
 				if (TrackingCB.SelectedItem != null)
@@ -76,11 +76,11 @@ namespace Quatalix.Galaxy
 					TalleRel.Common.ServiceOptionClass selectedTR = (TalleRel.Common.ServiceOptionClass) TrackingCB.SelectedItem;
 
 					if (selectedMC.International == true)
-						ActiveProfile.LastIntlTracking = ((PostalServiceOptionType)selectedTR.ServiceOption).ToString();
+						ActiveProfile.LastIntlTracking = ((TalleRel.Common.ServiceOption)selectedTR.ServiceOption).ToString();
 					else
-						ActiveProfile.LastDomesticTracking = ((PostalServiceOptionType)selectedTR.ServiceOption).ToString();
+						ActiveProfile.LastDomesticTracking = ((TalleRel.Common.ServiceOption)selectedTR.ServiceOption).ToString();
 					
-					ActiveProfile.Tracking = ((PostalServiceOptionType)selectedTR.ServiceOption).ToString();
+					ActiveProfile.Tracking = ((TalleRel.Common.ServiceOption)selectedTR.ServiceOption).ToString();
 				}
 				else
 				{

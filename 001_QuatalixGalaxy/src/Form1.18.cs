@@ -265,11 +265,11 @@ namespace Quatalix.Galaxy
                 {
                     // The settings are applied and saved before the connections are closed, so
                     // later use reopens with the new settings.
-                    this.CreateMomSettings3(wizard);
+                    CreateMomSettings3(wizard);
                     this.SaveGalaxyProfile();
                     this.SaveGalaxyProfilePostBackOptions();
-                    this.SaveGalaxyProfileCustomsOptions();
-                    this.SaveGalaxyProfileBatchPrintOptions();
+                    SaveGalaxyProfileCustomsOptions();
+                    SaveGalaxyProfileBatchPrintOptions();
                     // Each close is attempted on its own and any failure is ignored. One source
                     // that was never opened, or is null, does not stop the others from closing.
                     try
@@ -340,7 +340,7 @@ namespace Quatalix.Galaxy
                                 // Data is reloaded and batch print options refreshed only if the
                                 // map form returns OK.
                                 SourceDataSourceOrderLookup.Load();
-                                this.LoadBatchPrintOptions();
+                                LoadBatchPrintOptions();
                             }
                         }
                     }
@@ -428,7 +428,7 @@ namespace Quatalix.Galaxy
                     reminder2.Fields.AddFieldsRow(row);
                     // CreateReminderSafeName is given the folder so it can choose a file name
                     // there.
-                    string filename = path + @"\" + this.CreateReminderSafeName(path);
+                    string filename = path + @"\" + CreateReminderSafeName(path);
                     reminder2.WriteXml(filename, XmlWriteMode.IgnoreSchema);
                 }
             }

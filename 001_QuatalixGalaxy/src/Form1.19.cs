@@ -48,7 +48,7 @@ namespace Quatalix.Galaxy
 
 			// The ODBC text driver treats the AppDataDirectory folder as the database and each
 			// .txt file in it as a table, which is why the queries name files.
-			var connString = "Driver={Microsoft Text Driver (*.txt; *.csv)};DBQ=" + this.AppDataDirectory + ";Extensions=txt";
+			var connString = "Driver={Microsoft Text Driver (*.txt; *.csv)};DBQ=" + AppDataDirectory + ";Extensions=txt";
 
 			OdbcConnection conn = new OdbcConnection(connString);
 
@@ -68,7 +68,7 @@ namespace Quatalix.Galaxy
 				// busy pointer while reading the error; the method then returns with whatever rows
 				// were already added.
 				Cursor.Current = Cursors.Default;
-				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Priority Mail International Flat Rate Envelope label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), this.AppTitle);
+				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Priority Mail International Flat Rate Envelope label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), AppTitle);
 				dialog.Owner = this;
 				dialog.ShowDialog();
 				return;
@@ -102,7 +102,7 @@ namespace Quatalix.Galaxy
 			catch (Exception exc)
 			{
 				Cursor.Current = Cursors.Default;
-				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Priority Mail International Flat Rate Envelope label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), this.AppTitle);
+				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Priority Mail International Flat Rate Envelope label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), AppTitle);
 				dialog.Owner = this;
 				dialog.ShowDialog();
 				return;
@@ -125,7 +125,7 @@ namespace Quatalix.Galaxy
 		{
 			this.Layouts_FCMI_ObjectCollection = new Layouts_ObjectCollection();
 
-			var connString = "Driver={Microsoft Text Driver (*.txt; *.csv)};DBQ=" + this.AppDataDirectory + ";Extensions=txt";
+			var connString = "Driver={Microsoft Text Driver (*.txt; *.csv)};DBQ=" + AppDataDirectory + ";Extensions=txt";
 
 			OdbcConnection conn = new OdbcConnection(connString);
 
@@ -142,7 +142,7 @@ namespace Quatalix.Galaxy
 			catch (Exception exc)
 			{
 				Cursor.Current = Cursors.Default;
-				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of First-Class Mail International label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), this.AppTitle);
+				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of First-Class Mail International label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), AppTitle);
 				dialog.Owner = this;
 				dialog.ShowDialog();
 				return;
@@ -172,7 +172,7 @@ namespace Quatalix.Galaxy
 			catch (Exception exc)
 			{
 				Cursor.Current = Cursors.Default;
-				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of First-Class Mail International label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), this.AppTitle);
+				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of First-Class Mail International label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), AppTitle);
 				dialog.Owner = this;
 				dialog.ShowDialog();
 				return;
@@ -192,7 +192,7 @@ namespace Quatalix.Galaxy
 		{
 			this.Layouts_HFPU_ObjectCollection = new Layouts_ObjectCollection();
 
-			var connString = "Driver={Microsoft Text Driver (*.txt; *.csv)};DBQ=" + this.AppDataDirectory + ";Extensions=txt";
+			var connString = "Driver={Microsoft Text Driver (*.txt; *.csv)};DBQ=" + AppDataDirectory + ";Extensions=txt";
 
 			OdbcConnection conn = new OdbcConnection(connString);
 
@@ -209,7 +209,7 @@ namespace Quatalix.Galaxy
 			catch (Exception exc)
 			{
 				Cursor.Current = Cursors.Default;
-				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Hold For Pickup label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), this.AppTitle);
+				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Hold For Pickup label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), AppTitle);
 				dialog.Owner = this;
 				dialog.ShowDialog();
 				return;
@@ -238,7 +238,7 @@ namespace Quatalix.Galaxy
 			catch (Exception exc)
 			{
 				Cursor.Current = Cursors.Default;
-				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Hold For Pickup label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), this.AppTitle);
+				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Hold For Pickup label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), AppTitle);
 				dialog.Owner = this;
 				dialog.ShowDialog();
 				return;
@@ -258,7 +258,7 @@ namespace Quatalix.Galaxy
 		{
 			this.Layouts_HFPU_ExpressMail_ObjectCollection = new Layouts_ObjectCollection();
 
-			var connString = "Driver={Microsoft Text Driver (*.txt; *.csv)};DBQ=" + this.AppDataDirectory + ";Extensions=txt";
+			var connString = "Driver={Microsoft Text Driver (*.txt; *.csv)};DBQ=" + AppDataDirectory + ";Extensions=txt";
 			OdbcConnection conn = new OdbcConnection(connString);
 
 			DataTable dt = new System.Data.DataTable();
@@ -274,7 +274,7 @@ namespace Quatalix.Galaxy
 			catch (Exception exc)
 			{
 				Cursor.Current = Cursors.Default;
-				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Priority Mail Express Hold For Pickup label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), this.AppTitle);
+				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Priority Mail Express Hold For Pickup label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), AppTitle);
 				dialog.Owner = this;
 				dialog.ShowDialog();
 				return;
@@ -301,7 +301,7 @@ namespace Quatalix.Galaxy
 			catch (Exception exc)
 			{
 				Cursor.Current = Cursors.Default;
-				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Priority Mail Express Hold For Pickup label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), this.AppTitle);
+				var dialog = new SLK.Utilities.DetailMessageBox("An error occurred while building a list of Priority Mail Express Hold For Pickup label layouts. ", "Connection String: " + connString + Environment.NewLine + Environment.NewLine + exc.ToString(), AppTitle);
 				dialog.Owner = this;
 				dialog.ShowDialog();
 				return;
@@ -395,25 +395,25 @@ namespace Quatalix.Galaxy
             {
                 // Each data source is closed in its own try so one failed close does not stop the
                 // others; all four are replaced with new objects after the dialog is accepted.
-                this.SourceDataSourceOrderLookup.CloseDbConnection();
+                SourceDataSourceOrderLookup.CloseDbConnection();
             }
             catch { }
 
             try
             {
-                this.SourceDataSourceBatchPrint.CloseDbConnection();
+                SourceDataSourceBatchPrint.CloseDbConnection();
             }
             catch { }
 
             try
             {
-                this.myPostBackDataSource.CloseDbConnection();
+                myPostBackDataSource.CloseDbConnection();
             }
             catch { }
 
             try
             {
-                this.myCustomsDataSource.CloseDbConnection();
+                myCustomsDataSource.CloseDbConnection();
             }
             catch { }
 
@@ -423,7 +423,7 @@ namespace Quatalix.Galaxy
             //If the user previously set options, then the user may not have gotten a chance to
             //get the options set back into the Rate, Label, and Address Validation options.At least
             //get the Galaxy settings saved since the user viewed the settings dialog.
-            this.SaveGalaxyProfileBatchPrintOptions();
+            SaveGalaxyProfileBatchPrintOptions();
 
             // The current mail class, tracking option and weight are captured before the setup
             // dialog, because rebinding MailClassCB afterwards changes its selection; fallbacks
@@ -456,25 +456,25 @@ namespace Quatalix.Galaxy
                 if (country.CountryName == "UNITED STATES")
                 {
 
-                    if (this.OutboundAccount.DomesticConsolidatorInfo != null && this.ActiveProfile.bConsolidatorLabelMode == true)
+                    if (OutboundAccount.DomesticConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode == true)
                     {
-                            this.MailClassCB.DataSource = this.DomesticConsolidatorMailClasses;
+                            this.MailClassCB.DataSource = DomesticConsolidatorMailClasses;
                     }
                     else
                     {
-                        this.MailClassCB.DataSource = this.DomesticMailClasses;
+                        this.MailClassCB.DataSource = DomesticMailClasses;
                     }
                 }
                 else
                 {
 
-                    if (this.OutboundAccount.InternationalConsolidatorInfo != null && this.ActiveProfile.bConsolidatorLabelMode == true)
+                    if (OutboundAccount.InternationalConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode == true)
                     {
-                            this.MailClassCB.DataSource = this.InternationalConsolidatorMailClasses;
+                            this.MailClassCB.DataSource = InternationalConsolidatorMailClasses;
                     }
                     else
                     {
-                        this.MailClassCB.DataSource = this.InternationalMailClasses;
+                        this.MailClassCB.DataSource = InternationalMailClasses;
                     }
                 }
 
@@ -504,21 +504,21 @@ namespace Quatalix.Galaxy
                 // An empty insurance type is stored back into the profile as the default, so it is
                 // also persisted by SaveGalaxyProfile below; any value other than the three named
                 // leaves the first insurance option unchanged.
-                if (this.ActiveProfile.InsuranceType.Length == 0) { this.ActiveProfile.InsuranceType = "Quatalix"; } //default to Quatalix (Adsurance)
-                if (this.ActiveProfile.InsuranceType == "Quatalix")
+                if (ActiveProfile.InsuranceType.Length == 0) { ActiveProfile.InsuranceType = "Quatalix"; } //default to Quatalix (Adsurance)
+                if (ActiveProfile.InsuranceType == "Quatalix")
                 {
                     this.InsuranceOption[0].ServiceOption = TalleRel.Common.ServiceOption.Adsurance;
                 }
-                else if (this.ActiveProfile.InsuranceType == "USPS")
+                else if (ActiveProfile.InsuranceType == "USPS")
                 {
                     this.InsuranceOption[0].ServiceOption = TalleRel.Common.ServiceOption.USPSInsurance;
                 }
-                else if (this.ActiveProfile.InsuranceType == "Third Party")
+                else if (ActiveProfile.InsuranceType == "Third Party")
                 {
                     this.InsuranceOption[0].ServiceOption = TalleRel.Common.ServiceOption.ThirdPartyInsurance;
                 }
 
-                this.UseInsuranceCBox.Checked = this.ActiveProfile.bUseInsurance;
+                this.UseInsuranceCBox.Checked = ActiveProfile.bUseInsurance;
                 this.InsuranceBillingLabel.Visible = (this.InsuranceOption[0].ServiceOption == TalleRel.Common.ServiceOption.Adsurance ? true : false);
 
                 this.Load_Plugins2();
@@ -528,27 +528,27 @@ namespace Quatalix.Galaxy
                 if (this.initialize_done == true && this.AccountInfoWorker.IsBusy == false) { this.AccountInfoWorker.RunWorkerAsync(); }
                 
                 //Re-Initialize the Custom Field Collection for Order Lookup
-                this.SourceDataSourceOrderLookup = new SourceDataSource();
-                this.SourceDataSourceOrderLookup.Name = this.ActiveProfile.SourceDSN;
-                this.SourceDataSourceOrderLookup.Load();
+                SourceDataSourceOrderLookup = new SourceDataSource();
+                SourceDataSourceOrderLookup.Name = ActiveProfile.SourceDSN;
+                SourceDataSourceOrderLookup.Load();
                 this.LoadSourceDataMapMailClassCodes();
 
                 //Re-Initialize the Custom Field Collection for Batch Print
-                this.SourceDataSourceBatchPrint = new SourceDataSource();
-                this.SourceDataSourceBatchPrint.bBatchPrintMap = true;
-                this.SourceDataSourceBatchPrint.Name = this.ActiveProfile.BatchPrintDSN;
-                this.SourceDataSourceBatchPrint.Load();
+                SourceDataSourceBatchPrint = new SourceDataSource();
+                SourceDataSourceBatchPrint.bBatchPrintMap = true;
+                SourceDataSourceBatchPrint.Name = ActiveProfile.BatchPrintDSN;
+                SourceDataSourceBatchPrint.Load();
                 this.LoadBatchPrintDataMapMailClassCodes();
                 //Since this.SourceDataSource.Load() is called above, then the Batch Print DSN Options must also be re-loaded.
-                this.LoadBatchPrintOptions();
+                LoadBatchPrintOptions();
                 // Mail class codes for batch print are loaded a second time after
                 // LoadBatchPrintOptions so they reflect the options just reloaded.
                 this.LoadBatchPrintDataMapMailClassCodes();
 
                 //Re-Initialize the Custom Field Collection for PostBack
-                this.myPostBackDataSource = new PostBackDataSource();
-                this.myPostBackDataSource.Name = this.ActiveProfile.PostBackDSN;
-                this.myPostBackDataSource.Load();
+                myPostBackDataSource = new PostBackDataSource();
+                myPostBackDataSource.Name = ActiveProfile.PostBackDSN;
+                myPostBackDataSource.Load();
                 this.LoadPostBackDataMapMailClassCodes();
 
                 //User has the option to select the datasource to print as Item Approval -True\Confirmation -False.
@@ -558,12 +558,12 @@ namespace Quatalix.Galaxy
                 this.ShowHideOpenFileMenu();
                 this.ShowHideSelectDataSourceMenu();
 
-                this.TestPrintChkB.Checked = this.ActiveProfile.bTestPrint;
+                this.TestPrintChkB.Checked = ActiveProfile.bTestPrint;
 
                 //Update the title bar to reflect selected DSN.
-                if (this.ActiveProfile.bShowDsnName == true)
+                if (ActiveProfile.bShowDsnName == true)
                 {
-                    this.Text = AppTitle + " (DSN: " + this.SourceDataSourceOrderLookup.Name + ")";
+                    this.Text = AppTitle + " (DSN: " + SourceDataSourceOrderLookup.Name + ")";
                 }
                 else
                 {
@@ -572,7 +572,7 @@ namespace Quatalix.Galaxy
 
                 // The scale reader is restarted only when the configured scale changed or none was
                 // recorded, avoiding a needless reconnect to the same device.
-                if (this.PreviousScaleName.Length == 0 || this.PreviousScaleName != this.ActiveProfile.ScaleName)
+                if (this.PreviousScaleName.Length == 0 || this.PreviousScaleName != ActiveProfile.ScaleName)
                 {
                     //Stop the existing scale reader
                     this.StopScaleReader();
@@ -587,7 +587,7 @@ namespace Quatalix.Galaxy
                 this.EnableDisableServiceOptionControls();
                 this.UpdatePostageDisplay();
 
-                this.AddressStatusLBL0.Text = Helper.GetEnumDescription(this.orderLookUpRecord.Status.Status);
+                this.AddressStatusLBL0.Text = Helper.GetEnumDescription(orderLookUpRecord.Status.Status);
                 this.OrderNumberTB.SelectAll();
                 this.OrderNumberTB.Focus();
             }
@@ -606,7 +606,7 @@ namespace Quatalix.Galaxy
             if(mClass.MailService == MailService.MailServiceEMImcePostageSelectedAccount
                 || mClass.MailService == MailService.MailServiceEMImcePostageSelectedAccountWeighFree)
             {
-                VerifyEGSAddress(this.orderLookUpRecord);
+                VerifyEGSAddress(orderLookUpRecord);
                 return;
             }
 
@@ -635,26 +635,26 @@ namespace Quatalix.Galaxy
             // break, so a blank line in the text box does not shift later address lines down.
             string[] tmpAry = this.AddressTB.Text.Split(Environment.NewLine.ToCharArray(),StringSplitOptions.RemoveEmptyEntries);
             
-            this.orderLookUpRecord.Name = string.Empty;
-            this.orderLookUpRecord.Company = string.Empty;
+            orderLookUpRecord.Name = string.Empty;
+            orderLookUpRecord.Company = string.Empty;
 
             // Only the first six lines are kept; any lines past the sixth are dropped, and missing
             // ones become empty strings so later Length checks are safe.
-            this.orderLookUpRecord.Address1 = (tmpAry.Length >= 1 ? tmpAry[0] : string.Empty);
-            this.orderLookUpRecord.Address2 = (tmpAry.Length >= 2 ? tmpAry[1] : string.Empty);
-            this.orderLookUpRecord.Address3 = (tmpAry.Length >= 3 ? tmpAry[2] : string.Empty);
-            this.orderLookUpRecord.Address4 = (tmpAry.Length >= 4 ? tmpAry[3] : string.Empty);
-            this.orderLookUpRecord.Address5 = (tmpAry.Length >= 5 ? tmpAry[4] : string.Empty);
-            this.orderLookUpRecord.Address6 = (tmpAry.Length >= 6 ? tmpAry[5] : string.Empty);
+            orderLookUpRecord.Address1 = (tmpAry.Length >= 1 ? tmpAry[0] : string.Empty);
+            orderLookUpRecord.Address2 = (tmpAry.Length >= 2 ? tmpAry[1] : string.Empty);
+            orderLookUpRecord.Address3 = (tmpAry.Length >= 3 ? tmpAry[2] : string.Empty);
+            orderLookUpRecord.Address4 = (tmpAry.Length >= 4 ? tmpAry[3] : string.Empty);
+            orderLookUpRecord.Address5 = (tmpAry.Length >= 5 ? tmpAry[4] : string.Empty);
+            orderLookUpRecord.Address6 = (tmpAry.Length >= 6 ? tmpAry[5] : string.Empty);
 
             // A field still showing its placeholder caption is sent as empty so the caption text
             // is never verified as part of the address.
-            this.orderLookUpRecord.City = (this.CityTB.Text == this.addressCityCaption ? string.Empty : this.CityTB.Text);
-            this.orderLookUpRecord.State = (this.StateTB.Text == this.addressStateCaption ? string.Empty : this.StateTB.Text);
-            this.orderLookUpRecord.PostalCode = (this.ZipCodeTB.Text == this.addressZipCodeCaption ? string.Empty : this.ZipCodeTB.Text);
+            orderLookUpRecord.City = (this.CityTB.Text == this.addressCityCaption ? string.Empty : this.CityTB.Text);
+            orderLookUpRecord.State = (this.StateTB.Text == this.addressStateCaption ? string.Empty : this.StateTB.Text);
+            orderLookUpRecord.PostalCode = (this.ZipCodeTB.Text == this.addressZipCodeCaption ? string.Empty : this.ZipCodeTB.Text);
 
-            this.orderLookUpRecord.DeliveryPoint = string.Empty;
-            this.orderLookUpRecord.RDI = string.Empty;
+            orderLookUpRecord.DeliveryPoint = string.Empty;
+            orderLookUpRecord.RDI = string.Empty;
 
             // This path always verifies as a US address, whatever country is selected, since
             // international classes returned earlier.
@@ -664,13 +664,13 @@ namespace Quatalix.Galaxy
                 {
                     //Quatalix Countries Collection and PlugIn DLLs may have different objects
                     //for the same class... so compare by country abbreviation instead.
-                    this.orderLookUpRecord.Country = country;
+                    orderLookUpRecord.Country = country;
                     break;
                 }
             }
 
             //Only set this if you do not have an actual country object as string needs the country abbreviation.
-            this.orderLookUpRecord.CountryCode = string.Empty;
+            orderLookUpRecord.CountryCode = string.Empty;
             
             #region Repeating Verify Step For Verification
 
@@ -679,8 +679,8 @@ namespace Quatalix.Galaxy
             DateTime perfStartTime = DateTime.Now; 
             perfStartTime = DateTime.Now;
 
-            this.orderLookUpRecord = Dial_a_Zip.VerifyAddress(this.orderLookUpRecord, false, ActiveProfile.bAllCaps, false);
-            this.orderLookUpRecord.PostVerifyAddress(); //Determine wheather or not to repeat the verify step.
+            orderLookUpRecord = Dial_a_Zip.VerifyAddress(orderLookUpRecord, false, ActiveProfile.bAllCaps, false);
+            orderLookUpRecord.PostVerifyAddress(); //Determine wheather or not to repeat the verify step.
 
             this.RecordDazStats(perfStartTime);
 
@@ -688,45 +688,45 @@ namespace Quatalix.Galaxy
             // the record; it is written back to StatusDaz after the text boxes are refilled.
             ReadyStatusClass rs = new ReadyStatusClass
                                                                 (
-                                                                this.orderLookUpRecord.StatusDaz.Status
+                                                                orderLookUpRecord.StatusDaz.Status
                                                                 );
 
 
             this.AddressTB.Text = string.Empty;
             
             //Record the parsed information.
-            if (this.orderLookUpRecord.Name.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + this.orderLookUpRecord.Name + Environment.NewLine; }
-            if (this.orderLookUpRecord.Company.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + this.orderLookUpRecord.Company + Environment.NewLine; }
-            if (this.orderLookUpRecord.Address1.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + this.orderLookUpRecord.Address1 + Environment.NewLine; }
-            if (this.orderLookUpRecord.Address2.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + this.orderLookUpRecord.Address2 + Environment.NewLine; }
-            if (this.orderLookUpRecord.Address3.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + this.orderLookUpRecord.Address3 + Environment.NewLine; }
-            if (this.orderLookUpRecord.Address4.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + this.orderLookUpRecord.Address4 + Environment.NewLine; }
-            if (this.orderLookUpRecord.Address5.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + this.orderLookUpRecord.Address5 + Environment.NewLine; }
-            if (this.orderLookUpRecord.Address6.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + this.orderLookUpRecord.Address6 + Environment.NewLine; }
-            this.CityTB.Text = this.orderLookUpRecord.City;
-            this.StateTB.Text = this.orderLookUpRecord.State;
-            this.ZipCodeTB.Text = this.orderLookUpRecord.PostalCode;
+            if (orderLookUpRecord.Name.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + orderLookUpRecord.Name + Environment.NewLine; }
+            if (orderLookUpRecord.Company.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + orderLookUpRecord.Company + Environment.NewLine; }
+            if (orderLookUpRecord.Address1.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + orderLookUpRecord.Address1 + Environment.NewLine; }
+            if (orderLookUpRecord.Address2.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + orderLookUpRecord.Address2 + Environment.NewLine; }
+            if (orderLookUpRecord.Address3.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + orderLookUpRecord.Address3 + Environment.NewLine; }
+            if (orderLookUpRecord.Address4.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + orderLookUpRecord.Address4 + Environment.NewLine; }
+            if (orderLookUpRecord.Address5.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + orderLookUpRecord.Address5 + Environment.NewLine; }
+            if (orderLookUpRecord.Address6.Length > 0) { this.AddressTB.Text = (this.AddressTB.Text) + orderLookUpRecord.Address6 + Environment.NewLine; }
+            this.CityTB.Text = orderLookUpRecord.City;
+            this.StateTB.Text = orderLookUpRecord.State;
+            this.ZipCodeTB.Text = orderLookUpRecord.PostalCode;
             // The ZIP+4 is appended as 12345-6789 only when present and not the value "ND".
-            if (this.orderLookUpRecord.PostalCodePlus4.Length > 0 && this.orderLookUpRecord.PostalCodePlus4 != "ND") { this.ZipCodeTB.Text = this.ZipCodeTB.Text + "-" + this.orderLookUpRecord.PostalCodePlus4; }
+            if (orderLookUpRecord.PostalCodePlus4.Length > 0 && orderLookUpRecord.PostalCodePlus4 != "ND") { this.ZipCodeTB.Text = this.ZipCodeTB.Text + "-" + orderLookUpRecord.PostalCodePlus4; }
 
-            this.orderLookUpRecord.StatusDaz = rs;
-            this.AddressStatusLBL0.Text = Helper.GetEnumDescription(this.orderLookUpRecord.Status.Status); //Only PlugIn's can set the new state via events, so we need to update the textbox text.
+            orderLookUpRecord.StatusDaz = rs;
+            this.AddressStatusLBL0.Text = Helper.GetEnumDescription(orderLookUpRecord.Status.Status); //Only PlugIn's can set the new state via events, so we need to update the textbox text.
 
             #region Zone Display Logic
 
             //Display RDI & Zone PLUS Bar Code Related Updates
-            switch (this.orderLookUpRecord.RDI)
+            switch (orderLookUpRecord.RDI)
             {
                 case "R":
-                    this.AddressStatusLBL1.Text = "Residential, Zone " + this.orderLookUpRecord.Zone.ToString();
+                    this.AddressStatusLBL1.Text = "Residential, Zone " + orderLookUpRecord.Zone.ToString();
                     break;
                 case "B":
-                    this.AddressStatusLBL1.Text = "Business, Zone " + this.orderLookUpRecord.Zone.ToString();
+                    this.AddressStatusLBL1.Text = "Business, Zone " + orderLookUpRecord.Zone.ToString();
                     break;
                 default: //Display the appropriate status for any unmatched combinations -residential\business.
                     // Without an R or B delivery indicator, the zone is shown alone, and only when
                     // it is positive; zero or less clears the label.
-                    int tmpZone = this.orderLookUpRecord.Zone;
+                    int tmpZone = orderLookUpRecord.Zone;
                     if (tmpZone > 0)
                     {
                         this.AddressStatusLBL1.Text = "Zone " + Convert.ToString(tmpZone);
@@ -743,32 +743,32 @@ namespace Quatalix.Galaxy
             #endregion
 
             //Implement the DAZzle fall back mechanisim
-            if (this.orderLookUpRecord.StatusDaz.Status == ReadyStatus.VerifiedCityStateZipCodeValue && true == this.UsingDazzleMode())
+            if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.VerifiedCityStateZipCodeValue && true == UsingDazzleMode())
             {
                 //Second Time through... get back a better address.
                 perfStartTime = DateTime.Now;
 
-                this.orderLookUpRecord = Dial_a_Zip.VerifyAddress(this.orderLookUpRecord, true, ActiveProfile.bAllCaps, false);
-                this.orderLookUpRecord.PostVerifyAddress();
+                orderLookUpRecord = Dial_a_Zip.VerifyAddress(orderLookUpRecord, true, ActiveProfile.bAllCaps, false);
+                orderLookUpRecord.PostVerifyAddress();
 
                 this.RecordDazStats(perfStartTime);
 
                 #region Suggested Addres Alert
 
-                if (this.orderLookUpRecord.StatusDaz.Status == ReadyStatus.Warning)
+                if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.Warning)
                 {
                     //Warn user to double check or consider this better suggestion.
-                    if (this.ActiveProfile.bZip4Warnings == true)
+                    if (ActiveProfile.bZip4Warnings == true)
                     {
                         DialogResult alert = MessageBox.Show(
                             "The city, state, and ZIP code are valid, but street address has multiple possible matches."
                              + Environment.NewLine
                              + Environment.NewLine
-                             + "You can continue with this address or choose the best match by clicking the Dial-A-Zip button on the DAZzle toolbar to see a list of possible matches.  Once you've found a good match, copy and paste it back into " + this.AppTitle + " ."
+                             + "You can continue with this address or choose the best match by clicking the Dial-A-Zip button on the DAZzle toolbar to see a list of possible matches.  Once you've found a good match, copy and paste it back into " + AppTitle + " ."
                              + Environment.NewLine
                              + Environment.NewLine
                              + "Click Yes open this address in DAZzle.  Click No to continue with the address without attempting to improve the verification match."
-                             , this.AppTitle
+                             , AppTitle
                              , MessageBoxButtons.YesNoCancel
                              , MessageBoxIcon.Warning
                              );
@@ -800,12 +800,12 @@ namespace Quatalix.Galaxy
                          + Environment.NewLine
                          + Environment.NewLine
                          + "You can choose the best match by clicking the Dial-A-Zip button on the DAZzle toolbar to see a list of possible matches.  Once you've found a good match, copy and paste it back into "
-                         + this.AppTitle
+                         + AppTitle
                          + "."
                          + Environment.NewLine
                          + Environment.NewLine
                          + "Click OK open this address in DAZzle."
-                         , this.AppTitle
+                         , AppTitle
                          , MessageBoxButtons.OKCancel
                          , MessageBoxIcon.Warning
                          );
@@ -826,44 +826,44 @@ namespace Quatalix.Galaxy
 
             }
 
-            this.AddressStatusLBL0.Text = Helper.GetEnumDescription(this.orderLookUpRecord.Status.Status);
+            this.AddressStatusLBL0.Text = Helper.GetEnumDescription(orderLookUpRecord.Status.Status);
             
-            if (this.HatcheryCustomFeatures == true) { RubberStamp8TB.Text = "Zone " + this.orderLookUpRecord.Zone.ToString(); }
+            if (HatcheryCustomFeatures == true) { RubberStamp8TB.Text = "Zone " + orderLookUpRecord.Zone.ToString(); }
 
             //Do not produce a dialog message if this status is returned.
-            if (this.orderLookUpRecord.StatusDaz.Status != ReadyStatus.VerifyAlreadyInProgress)
+            if (orderLookUpRecord.StatusDaz.Status != ReadyStatus.VerifyAlreadyInProgress)
             {
                 #region Single Line Dialog Response
 
                 if (bOpenUsaAddressInDazzle == true)
                 {
-                    if (this.orderLookUpRecord.StatusDaz.Status == ReadyStatus.InvalidDeliveryAndCityStateZip && this.ActiveProfile.bZip4Warnings == true)
+                    if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.InvalidDeliveryAndCityStateZip && ActiveProfile.bZip4Warnings == true)
                     {
                         MessageBox.Show("The address could not be verified with a precise match:"
                             + Environment.NewLine
                             + Environment.NewLine
                             + Helper.GetEnumDescription(ReadyStatus.InvalidDeliveryAndCityStateZip)
                             + ".",
-                            this.AppTitle,
+                            AppTitle,
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Information);
                     }
-                    else if (this.orderLookUpRecord.StatusDaz.Status == ReadyStatus.CityStateZipWeakMatch
-                             && this.ActiveProfile.bZip4Warnings == true)
+                    else if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.CityStateZipWeakMatch
+                             && ActiveProfile.bZip4Warnings == true)
                     {
                         MessageBox.Show("A default match was found for this address.  You may be able to get a precise match with more information such as a suite or apartment number."
-                            , this.AppTitle
+                            , AppTitle
                             , MessageBoxButtons.OK
                             , MessageBoxIcon.Information);
                     }
                     
                     #region Undeliverable Street Address
 
-                    else if (this.orderLookUpRecord.StatusDaz.Status == ReadyStatus.UndeliverableStreetAddress
-                             && this.ActiveProfile.bZip4Warnings == true)
+                    else if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.UndeliverableStreetAddress
+                             && ActiveProfile.bZip4Warnings == true)
                     {
                         MessageBox.Show("According to the USPS this street address is non-deliverable."
-                            , this.AppTitle
+                            , AppTitle
                             , MessageBoxButtons.OK
                             , MessageBoxIcon.Information);
                     }
@@ -871,22 +871,22 @@ namespace Quatalix.Galaxy
 
                     #region General Verification Fault
                     //Other Possible Faults And Codes to Display are Delivery Error Codes.
-                    else if (this.orderLookUpRecord.DazReturnCode < 22)
+                    else if (orderLookUpRecord.DazReturnCode < 22)
                     {
                         MessageBox.Show(
-                            Helper.GetEnumDescription(this.orderLookUpRecord.Status.Status)
-                            , this.AppTitle
+                            Helper.GetEnumDescription(orderLookUpRecord.Status.Status)
+                            , AppTitle
                             , MessageBoxButtons.OK
                             , MessageBoxIcon.Information);
                     }
-                    else if (this.ActiveProfile.bZip4Warnings == true)
+                    else if (ActiveProfile.bZip4Warnings == true)
                     {
                         MessageBox.Show("The address could not be verified with a precise match:"
                             + Environment.NewLine
                             + Environment.NewLine
-                            + Helper.GetEnumDescription(this.orderLookUpRecord.Status.Status)
+                            + Helper.GetEnumDescription(orderLookUpRecord.Status.Status)
                             + ".",
-                            this.AppTitle,
+                            AppTitle,
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Information);
                     }
@@ -901,10 +901,10 @@ namespace Quatalix.Galaxy
 
             //10192012 - There is a user option to populate the tracking combo with available tracking options
             //This should be able to happen regardless of dazzle.            
-            this.PopulateTrackingCB(this.orderLookUpRecord.TrackingOptions);
+            this.PopulateTrackingCB(orderLookUpRecord.TrackingOptions);
 
-			this.orderLookUpRecord.DoTrackingByMailClassAutomation();
-            this.SelectTrackingCbItem(this.orderLookUpRecord.Tracking);
+			orderLookUpRecord.DoTrackingByMailClassAutomation();
+            this.SelectTrackingCbItem(orderLookUpRecord.Tracking);
 
             this.UpdatePostageDisplay();
             

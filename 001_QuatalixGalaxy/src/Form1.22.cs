@@ -356,7 +356,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 
     // Either the 2017 or the 2016 rate date is used. The 2017 date applies once it has been
     // reached, or when the 2017 features are forced on.
-    DateTime postageDate = (this.ForceJan2017Features || (DateTime.Now >= Quatalix.Rates.RateDll.PostageRateJan2017))
+    DateTime postageDate = (ForceJan2017Features || (DateTime.Now >= Quatalix.Rates.RateDll.PostageRateJan2017))
       ? Quatalix.Rates.RateDll.PostageRateJan2017 : Quatalix.Rates.RateDll.PostageRateJan2016;
 
 
@@ -579,7 +579,7 @@ public partial class Form1 : System.Windows.Forms.Form {
 
   private void SetNonMachinableEnabled() {
     Quatalix.Galaxy.MailClass mail = (Quatalix.Galaxy.MailClass)MailClassCB.SelectedItem;
-    int ot = this.orderLookUpRecord.Weight.ActualOunceTenths;
+    int ot = orderLookUpRecord.Weight.ActualOunceTenths;
 
     if (mail.MailService == TalleRel.Common.MailService.FirstClassInternationalLarge ||
       mail.MailService == TalleRel.Common.MailService.First)
@@ -760,7 +760,7 @@ public partial class Form1 : System.Windows.Forms.Form {
       DateTime dt2 = PostmarkDatePicker.Value;
       // The price date is the 2017 rate date when forced, otherwise today. The postmark date is
       // passed separately.
-      System.Text.StringBuilder priceDate = new StringBuilder(this.ForceJan2017Features ? Quatalix.Rates.RateDll.PostageRateJan2017.ToString("MM/dd/yyyy") : DateTime.Now.ToString("MM/dd/yyyy"));
+      System.Text.StringBuilder priceDate = new StringBuilder(ForceJan2017Features ? Quatalix.Rates.RateDll.PostageRateJan2017.ToString("MM/dd/yyyy") : DateTime.Now.ToString("MM/dd/yyyy"));
       bool result = AppMode != "CNSBP" && AppMode != "CNSBPCAT" &&
         Quatalix.Rates.RateDll.GetOptionalServiceAvailability2017((uint)4, rateMailClass, rateShape, new StringBuilder(orderrecord.Country.CountryName), new StringBuilder(dt2.ToString("MM/dd/yyyy")), priceDate);
 
@@ -780,7 +780,7 @@ public partial class Form1 : System.Windows.Forms.Form {
       int rateMailClass = orderrecord.MailClass.GetRateDllMailClass();
       int rateShape = orderrecord.MailClass.GetRateDllMailpieceShape();
       DateTime dt2 = PostmarkDatePicker.Value;
-      System.Text.StringBuilder priceDate = new StringBuilder(this.ForceJan2017Features ? Quatalix.Rates.RateDll.PostageRateJan2017.ToString("MM/dd/yyyy") : DateTime.Now.ToString("MM/dd/yyyy"));
+      System.Text.StringBuilder priceDate = new StringBuilder(ForceJan2017Features ? Quatalix.Rates.RateDll.PostageRateJan2017.ToString("MM/dd/yyyy") : DateTime.Now.ToString("MM/dd/yyyy"));
       bool result = AppMode != "CNSBP" && AppMode != "CNSBPCAT" &&
         Quatalix.Rates.RateDll.GetOptionalServiceAvailability2017((uint)2048, rateMailClass, rateShape, new StringBuilder(orderrecord.Country.CountryName), new StringBuilder(dt2.ToString("MM/dd/yyyy")), priceDate);
 
@@ -796,7 +796,7 @@ public partial class Form1 : System.Windows.Forms.Form {
       int rateMailClass = orderrecord.MailClass.GetRateDllMailClass();
       int rateShape = orderrecord.MailClass.GetRateDllMailpieceShape();
       DateTime dt2 = PostmarkDatePicker.Value;
-      System.Text.StringBuilder priceDate = new StringBuilder(this.ForceJan2017Features ? Quatalix.Rates.RateDll.PostageRateJan2017.ToString("MM/dd/yyyy") : DateTime.Now.ToString("MM/dd/yyyy"));
+      System.Text.StringBuilder priceDate = new StringBuilder(ForceJan2017Features ? Quatalix.Rates.RateDll.PostageRateJan2017.ToString("MM/dd/yyyy") : DateTime.Now.ToString("MM/dd/yyyy"));
       // For international mail, return receipt also needs registered mail on the order.
       bool result = AppMode != "CNSBP" && AppMode != "CNSBPCAT" && orderrecord.RegisteredMail &&
         Quatalix.Rates.RateDll.GetOptionalServiceAvailability2017((uint)128, rateMailClass, rateShape, new StringBuilder(orderrecord.Country.CountryName), new StringBuilder(dt2.ToString("MM/dd/yyyy")), priceDate);

@@ -746,7 +746,7 @@ namespace Quatalix.Galaxy
             // The automatic option writes straight into the directory only if it is configured and
             // exists. Otherwise the code falls through to the Save dialog, since the open option
             // is a different value.
-            if (returnOption == TalleRel.Common.Helper.GetEnumDescription(InternationalReturnsPdfOption.PdfAutomaticFile)
+            if (returnOption == Helper.GetEnumDescription(InternationalReturnsPdfOption.PdfAutomaticFile)
                && ActiveProfile.CanadaReturnPdfDirectory.Length > 0 && System.IO.Directory.Exists(directory))
             {
                     path = System.IO.Path.Combine(directory, fileName + ".pdf");
@@ -757,7 +757,7 @@ namespace Quatalix.Galaxy
                     System.IO.File.WriteAllBytes(path, data);
 
             }
-            else if (returnOption == TalleRel.Common.Helper.GetEnumDescription(InternationalReturnsPdfOption.OpenPdf))
+            else if (returnOption == Helper.GetEnumDescription(InternationalReturnsPdfOption.OpenPdf))
                 {
                     // The open option names the file by the current return label's tracking
                     // number, not by fileName, and uses the temp folder when no directory is set.
@@ -937,7 +937,7 @@ namespace Quatalix.Galaxy
                 }
             }
 
-            MailClassCB.ShowDeliveryTime = !this.orderLookUpRecord.ApoFpo;
+            MailClassCB.ShowDeliveryTime = !orderLookUpRecord.ApoFpo;
 
             UpdatePostageDisplay();
         }

@@ -657,10 +657,10 @@ namespace Quatalix.Galaxy
                     if (orderLookUpRecord.MailClass.International)
                     {
                         MailClasses_ObjectCollection UsedMailClasses = null;
-                        if (ActiveProfile.bConsolidatorMixedMode && this.InternationalConsolidatorMailClasses != null)
-                            UsedMailClasses = this.InternationalConsolidatorMailClasses;
+                        if (ActiveProfile.bConsolidatorMixedMode && InternationalConsolidatorMailClasses != null)
+                            UsedMailClasses = InternationalConsolidatorMailClasses;
                         else
-                            UsedMailClasses = this.InternationalMailClasses;
+                            UsedMailClasses = InternationalMailClasses;
 
                         foreach (MailClass m in UsedMailClasses)
                         {
@@ -743,10 +743,10 @@ namespace Quatalix.Galaxy
                     else
                     {
                         MailClasses_ObjectCollection UsedMailClasses = null;
-                        if (ActiveProfile.bConsolidatorMixedMode && this.DomesticConsolidatorMailClasses != null)
-                            UsedMailClasses = this.DomesticConsolidatorMailClasses;
+                        if (ActiveProfile.bConsolidatorMixedMode && DomesticConsolidatorMailClasses != null)
+                            UsedMailClasses = DomesticConsolidatorMailClasses;
                         else
-                            UsedMailClasses = this.DomesticMailClasses;
+                            UsedMailClasses = DomesticMailClasses;
 
                         foreach (MailClass m in UsedMailClasses)
                         {

@@ -733,7 +733,7 @@ namespace Quatalix.Galaxy
 				UseInsuranceCBox.Checked = false;
 			}
 
-			this.SetCodOptionsInProfile(po);
+			SetCodOptionsInProfile(po);
 
 			// Turn on COD for partial entry
 			ActiveProfile.bCOD = true;

@@ -172,7 +172,7 @@ namespace Quatalix.Galaxy
 
             Orders.BeginInit();
             if (ActiveProfile.BatchPrintDataSourceType.Length > 0 &&
-                ActiveProfile.BatchPrintDataSourceType != TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None) &&
+                ActiveProfile.BatchPrintDataSourceType != Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None) &&
                 BatchPrintShipmentDataPlugin != null)
             {
                 // With no stored connection the plugin setup dialog runs first. Cancelling it, or

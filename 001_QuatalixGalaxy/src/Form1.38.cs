@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using Xceed.Grid;
 using Xceed.Grid.Editors;
 using FirebirdSql.Data.FirebirdClient;
+using TalleRel.Common;
+using DataRow = System.Data.DataRow;
 
 namespace Quatalix.Galaxy
 {

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Xceed.Grid.Editors;
 using Xceed.Grid;
 using TalleRel.Common;
+using DataRow = System.Data.DataRow;
 namespace Quatalix.Galaxy;
 public partial class Form1 : Form
 {

@@ -11,14 +11,14 @@ namespace Quatalix.Galaxy {
         private int PrintElsLabel(OrderRecord orderrecord, PostageAccount postage_account) {
             // Printing always starts from the first page.
             this.elsLabelDataPage = 0;
-            if ((this.ActiveProfile.ElsPrinterName.Length == 0)) {
-                System.Windows.Forms.MessageBox.Show("Please select a printer on the Printer Setup dialog.", this.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            if ((ActiveProfile.ElsPrinterName.Length == 0)) {
+                System.Windows.Forms.MessageBox.Show("Please select a printer on the Printer Setup dialog.", AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 Quatalix.Galaxy.ElsPrinterForm printerform = new Quatalix.Galaxy.ElsPrinterForm();
                 printerform.Owner = this;
                 printerform.ShowDialog();
                 // The printer dialog may still leave no printer chosen. In that case nothing is
                 // requested and 2 is returned.
-                if ((this.ActiveProfile.ElsPrinterName.Length == 0)) {
+                if ((ActiveProfile.ElsPrinterName.Length == 0)) {
                     return 2;
                 }
             }
@@ -33,10 +33,10 @@ namespace Quatalix.Galaxy {
             if ((orderrecord.MarketplaceName.ToLower() == "amazon")) {
                 els_request.ProfileType = "AmazonMWS";
             }
-            if ((this.ActiveProfile.HttpProxy.Length > 0)) {
-                quatalix_els.Proxy = this.GetProxy();
+            if ((ActiveProfile.HttpProxy.Length > 0)) {
+                quatalix_els.Proxy = GetProxy();
             }
-                quatalix_els.Url = Quatalix.Galaxy.ServiceUrls.LabelServerUrl;
+                quatalix_els.Url = Quatalix.Galaxy.Form1.ServiceUrls.LabelServerUrl;
                 els_request.AccountID = postage_account.AccountNumber;
                 // Email-login accounts authenticate with a token, and all others with the pass
                 // phrase. Only one of the two is sent.
@@ -48,17 +48,17 @@ namespace Quatalix.Galaxy {
                 }
                 // Later steps test for the literal "NO" to decide whether to log and update
                 // balances.
-                els_request.Test = ((this.ActiveProfile.bTestPrint == true) 
+                els_request.Test = ((ActiveProfile.bTestPrint == true) 
                             ? "YES" : "NO");
                 if ((orderrecord.PartnerId.Length > 0)) {
                     els_request.RequesterID = orderrecord.PartnerId;
                 }
                 else {
-                    els_request.RequesterID = this.CheckPartnerId();
+                    els_request.RequesterID = CheckPartnerId();
                 }
                 // Strip out invalid characters (ASCII 124)
-                if (((this.AppMode == "CNSBP") 
-                            || (this.AppMode == "CNSBPCAT"))) {
+                if (((AppMode == "CNSBP") 
+                            || (AppMode == "CNSBPCAT"))) {
                     // The pipe character is removed from the order itself, so the log and
                     // post-back see the stripped values too.
                     orderrecord.RemovePipeCharacters();
@@ -68,8 +68,8 @@ namespace Quatalix.Galaxy {
                     // or address line 1 when there is no reference, is cut to 25 characters. The
                     // transaction id uses the same 25-character cut, and the reference id allows
                     // 50.
-                    els_request.PartnerCustomerID = ((this.ActiveProfile.ElsPartnerCustomerID.Length > 0) 
-                                ? this.ActiveProfile.ElsPartnerCustomerID : ((orderrecord.ReferenceId.Length > 25) 
+                    els_request.PartnerCustomerID = ((ActiveProfile.ElsPartnerCustomerID.Length > 0) 
+                                ? ActiveProfile.ElsPartnerCustomerID : ((orderrecord.ReferenceId.Length > 25) 
                                     ? orderrecord.ReferenceId.Substring(0, 25) : orderrecord.ReferenceId));
                     els_request.PartnerTransactionID = ((orderrecord.ReferenceId.Length > 25) 
                                 ? orderrecord.ReferenceId.Substring(0, 25) : orderrecord.ReferenceId);
@@ -77,8 +77,8 @@ namespace Quatalix.Galaxy {
                                 ? orderrecord.ReferenceId.Substring(0, 50) : orderrecord.ReferenceId);
                 }
                 else {
-                    els_request.PartnerCustomerID = ((this.ActiveProfile.ElsPartnerCustomerID.Length > 0) 
-                                ? this.ActiveProfile.ElsPartnerCustomerID : ((orderrecord.Address1.Length > 25) 
+                    els_request.PartnerCustomerID = ((ActiveProfile.ElsPartnerCustomerID.Length > 0) 
+                                ? ActiveProfile.ElsPartnerCustomerID : ((orderrecord.Address1.Length > 25) 
                                     ? orderrecord.Address1.Substring(0, 25) : orderrecord.Address1));
                     els_request.PartnerTransactionID = ((orderrecord.Address1.Length > 25) 
                                 ? orderrecord.Address1.Substring(0, 25) : orderrecord.Address1);
@@ -97,18 +97,18 @@ namespace Quatalix.Galaxy {
                 // A RET return account can only be used for the listed mail classes. Any other
                 // class is refused before a request is sent.
                 if (((orderrecord.ReplyPostage == true) 
-                            && ((this.ReturnLabelAccount.AccountType == "RET") 
+                            && ((ReturnLabelAccount.AccountType == "RET") 
                             && ((els_request.MailClass != "PRIORITYEXPRESS") 
                             && ((els_request.MailClass != "Priority") 
                             && (els_request.MailClass != "StandardPost")))))) {
                     System.Windows.Forms.MessageBox.Show(("This Bill-On-Scan return label account (" 
-                                        + (els_request.AccountID + ") can only be used for Priority Mail, Priority Mail Express, Parcel Select Ground or Standard Post labels.")), this.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                                        + (els_request.AccountID + ") can only be used for Priority Mail, Priority Mail Express, Parcel Select Ground or Standard Post labels.")), AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     return 1;
                 }
                 // A scan-based return label is requested only when both the profile and the
                 // account allow it.
                 if (((orderrecord.ReplyPostage == true) 
-                            && ((this.ActiveProfile.UseScanBasedReturnService == true) 
+                            && ((ActiveProfile.UseScanBasedReturnService == true) 
                             && (postage_account.ScanBasedReturnLabels == true)))) {
                     els_request.PrintScanBasedPaymentLabel = "True";
                 }
@@ -140,7 +140,7 @@ namespace Quatalix.Galaxy {
                 }
                 // Batch-printed First-Class Package Service orders are flagged irregular on the
                 // order itself, which feeds the shape check below.
-                if (((this.BatchPrintFCPSIrregular == true) 
+                if (((BatchPrintFCPSIrregular == true) 
                             && ((orderrecord.RecordType == TalleRel.Common.OrderRecordType.UseFromMail) 
                             && (orderrecord.MailClass.MailService == TalleRel.Common.MailService.FirstClassPackageService)))) {
                     orderrecord.IrregularParcel = true;
@@ -172,7 +172,7 @@ namespace Quatalix.Galaxy {
                                 || (((orderrecord.MailClass.IsParcelSelect == true) 
                                 || (orderrecord.MailClass.IsPriorityExpressMail == true)) 
                                 && ((System.DateTime.Today >= Quatalix.Rates.RateDll.PostageRateJune2019) 
-                                || (this.ForceJan2020Features == true)))))) {
+                                || (ForceJan2020Features == true)))))) {
                         elsRequest.MailpieceShape = "IrregularParcel";
                     }
                 }
@@ -185,7 +185,7 @@ namespace Quatalix.Galaxy {
                             || ((orderrecord.MailClass.MailService == TalleRel.Common.MailService.PriorityMailExpressLegalFlatRateEnvelope)
                             || (orderrecord.MailClass.MailService == TalleRel.Common.MailService.PriorityMailExpressPaddedFlatRateEnvelope)))))) {
                     // The service level checks the outbound account type even on return labels.
-                    if ((this.OutboundAccount.AccountType == "RET")) {
+                    if ((OutboundAccount.AccountType == "RET")) {
                         els_request.ServiceLevel = "NextDay2ndDayPOToAddressee";
                     }
                     if ((orderrecord.RecordType == TalleRel.Common.OrderRecordType.UseFromMail)) {
@@ -196,10 +196,10 @@ namespace Quatalix.Galaxy {
                         if (((this.BatchPrintPMEwithWaiverOfSignature == true) 
                                     || ((orderrecord.OpenAndDistribute == true) 
                                     || ((orderrecord.ReplyPostage == true) 
-                                    && ((this.ActiveProfile.UseScanBasedReturnService == true) 
-                                    && ((this.OutboundAccount.ScanBasedReturnLabels == true) 
+                                    && ((ActiveProfile.UseScanBasedReturnService == true) 
+                                    && ((OutboundAccount.ScanBasedReturnLabels == true) 
                                     && (((orderrecord.Insurance == false) 
-                                    || (this.ActiveProfile.InsuranceType != "USPS")) 
+                                    || (ActiveProfile.InsuranceType != "USPS")) 
                                     && ((orderrecord.Cod == false) 
                                     && ((orderrecord.HoldForPickup == false) 
                                     && ((orderrecord.AdultSignatureRequired == false) 
@@ -220,7 +220,7 @@ namespace Quatalix.Galaxy {
                                     ? "FALSE" : "TRUE");
                     }
                     if (((orderrecord.RecordType == TalleRel.Common.OrderRecordType.UseFromMail) 
-                                && System.String.Equals(this.CheckDevSetting("BatchPrintPMESaturdayDelivery").ToUpper(), "TRUE"))) {
+                                && System.String.Equals(CheckDevSetting("BatchPrintPMESaturdayDelivery").ToUpper(), "TRUE"))) {
                         orderrecord.SaturdayDelivery = true;
                     }
                     // The service flag is the inverse of the order setting, so TRUE means no
@@ -252,13 +252,13 @@ namespace Quatalix.Galaxy {
                 // A zero weight becomes 1.0 oz (10 tenths) on the order when the profile allows
                 // it. Otherwise the label is refused with return code 1.
                 if ((orderrecord.Weight.OunceTenths == 0)) {
-                    if ((this.ActiveProfile.bAllowPrintZeroWeight == true)) {
+                    if ((ActiveProfile.bAllowPrintZeroWeight == true)) {
                         orderrecord.Weight.OunceTenths = 10;
                     }
                     else {
                         System.Windows.Forms.MessageBox.Show((
                                             "The label for Order Number " 
-                                            + (orderrecord.ReferenceId.ToString() + " cannot be printed because the package weight is zero.")), this.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                                            + (orderrecord.ReferenceId.ToString() + " cannot be printed because the package weight is zero.")), AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                         return 1;
                     }
                 }
@@ -266,7 +266,7 @@ namespace Quatalix.Galaxy {
                 // tenths becomes 3.5 oz rather than 3 oz from integer division.
                 els_request.WeightOz = ((double)((decimal)(orderrecord.Weight.OunceTenths) / 10));
                 els_request.DateAdvance = this.GetDateAdvance(this.PostmarkDatePicker.Value);
-                els_request.NoDate = this.CheckDevSetting("NoPostmarkDate");
+                els_request.NoDate = CheckDevSetting("NoPostmarkDate");
                 // A parcel with some dimensions has each missing side set to 1. For example, 10 x
                 // 0 x 4 becomes 10 x 1 x 4. A parcel with none gets 12 x 12 x 12 unless it is a
                 // DHL GM international class. Non-parcels always get 12 x 12 x 12.
@@ -341,13 +341,13 @@ namespace Quatalix.Galaxy {
                 // Jalvavia mode, and without a discount level. Otherwise insurance falls back to
                 // OFF even when the order asks for it.
                 if ((orderrecord.Insurance == true)) {
-                    if ((this.ActiveProfile.InsuranceType == "Quatalix")) {
+                    if ((ActiveProfile.InsuranceType == "Quatalix")) {
                         els_request.Services.InsuredMail = "QUATALIX";
                     }
-                    else if (((this.ActiveProfile.InsuranceType == "USPS") 
+                    else if (((ActiveProfile.InsuranceType == "USPS") 
                                 && ((postage_account.EMS_AccountMigrated == false) 
-                                && ((this.AppMode != "Jalvavia") 
-                                && (this.MaxDiscountLevel < 0))))) {
+                                && ((AppMode != "Jalvavia") 
+                                && (MaxDiscountLevel < 0))))) {
                         els_request.Services.InsuredMail = "ON";
                     }
                     else {
@@ -363,8 +363,8 @@ namespace Quatalix.Galaxy {
                 // Account settings force stealth first, then the global classes do. USPS insurance
                 // forbids stealth. Only after those does the checkbox decide.
                 if (((postage_account.EMS_AccountMigrated == true) 
-                            || ((this.AppMode == "Jalvavia") 
-                            || (this.MaxDiscountLevel >= 0)))) {
+                            || ((AppMode == "Jalvavia") 
+                            || (MaxDiscountLevel >= 0)))) {
                     els_request.Stealth = "TRUE";
                 }
                 else if (((orderrecord.MailClass.MailService == TalleRel.Common.MailService.GlobalExpressGuaranteed)
@@ -386,15 +386,15 @@ namespace Quatalix.Galaxy {
                                 ? orderrecord.GroupCode.Substring(0, 50) : orderrecord.GroupCode);
                 }
                 else if ((orderrecord.ReplyPostage == true)) {
-                    els_request.CostCenterAlphaNumeric = ((this.ActiveProfile.ElsReturnLabelCostCenter.Length > 50) 
-                                ? this.ActiveProfile.ElsReturnLabelCostCenter.Substring(0, 50) : this.ActiveProfile.ElsReturnLabelCostCenter);
+                    els_request.CostCenterAlphaNumeric = ((ActiveProfile.ElsReturnLabelCostCenter.Length > 50) 
+                                ? ActiveProfile.ElsReturnLabelCostCenter.Substring(0, 50) : ActiveProfile.ElsReturnLabelCostCenter);
                 }
                 else {
-                    els_request.CostCenterAlphaNumeric = ((this.ActiveProfile.ElsCostCenter.Length > 50) 
-                                ? this.ActiveProfile.ElsCostCenter.Substring(0, 50) : this.ActiveProfile.ElsCostCenter);
+                    els_request.CostCenterAlphaNumeric = ((ActiveProfile.ElsCostCenter.Length > 50) 
+                                ? ActiveProfile.ElsCostCenter.Substring(0, 50) : ActiveProfile.ElsCostCenter);
                 }
                 // Reseller retail accounts must send a cost center, so an empty one becomes "0".
-                if (((this.OutboundAccount.ResellerRetailAccount == true) 
+                if (((OutboundAccount.ResellerRetailAccount == true) 
                             && (els_request.CostCenterAlphaNumeric.Length == 0))) {
                     els_request.CostCenterAlphaNumeric = "0";
                 }
@@ -424,7 +424,7 @@ namespace Quatalix.Galaxy {
                         if ((orderrecord.Value == 0)) {
                             if (((orderrecord.CodAmount == 0) 
                                         && (orderrecord.Value == 0))) {
-                                System.Windows.Forms.MessageBox.Show("You must enter a package value to print a COD label", this.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                System.Windows.Forms.MessageBox.Show("You must enter a package value to print a COD label", AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                             }
                             return 1;
                         }
@@ -448,7 +448,7 @@ namespace Quatalix.Galaxy {
                             System.Text.StringBuilder country_name = new System.Text.StringBuilder(orderrecord.Country.CountryName);
                             // OunceTenths / 10 is integer division, so the discount lookup sees
                             // whole ounces only. For example, 25 tenths becomes 2.
-                            int discount_level = this.GetDiscountLevel(orderrecord.MailClass, ((decimal)(((orderrecord.Weight.OunceTenths > 0) 
+                            int discount_level = GetDiscountLevel(orderrecord.MailClass, ((decimal)(((orderrecord.Weight.OunceTenths > 0) 
                                                     ? (orderrecord.Weight.OunceTenths / 10) : 0))), orderrecord.OpenAndDistribute);
                             int free_insurance = orderrecord.GetFreeInsuranceThreshold();
                             int int_zone = orderrecord.Zone;
@@ -471,7 +471,7 @@ namespace Quatalix.Galaxy {
                             int pkg_amount2 = ((int)(((cod_amount + (shipping_cost / 1000)) 
                                             * 100)));
                             System.Text.StringBuilder country_name2 = new System.Text.StringBuilder(orderrecord.Country.CountryName);
-                            int discount_level2 = this.GetDiscountLevel(orderrecord.MailClass, (decimal)((orderrecord.Weight.OunceTenths > 0) 
+                            int discount_level2 = GetDiscountLevel(orderrecord.MailClass, (decimal)((orderrecord.Weight.OunceTenths > 0) 
                                             ? (orderrecord.Weight.OunceTenths / 10) : 0), orderrecord.OpenAndDistribute);
                             int free_insurance2 = orderrecord.GetFreeInsuranceThreshold();
                             int int_zone2 = orderrecord.Zone;
@@ -493,9 +493,9 @@ namespace Quatalix.Galaxy {
                     // With COD forced together with HFPU, only the remit fields are sent once the
                     // January 2017 rate date is reached. Before that date the full 3816 options
                     // below are sent.
-                    if (this.ForceCODwithHFPU)
+                    if (ForceCODwithHFPU)
                     {
-                        if (this.ForceJan2017Features || System.DateTime.Now >= Quatalix.Rates.RateDll.PostageRateJan2017)
+                        if (ForceJan2017Features || System.DateTime.Now >= Quatalix.Rates.RateDll.PostageRateJan2017)
                         {
                             if (orderrecord.CodOptions.RemitPME)
                             {
@@ -652,7 +652,7 @@ namespace Quatalix.Galaxy {
                     els_request.ResponseOptions = new Quatalix.Galaxy.EwsLabelService.ResponseOptions();
                     els_request.ResponseOptions.PostagePrice = "true";
                 }
-                els_request.LabelSize = this.ActiveProfile.ElsLabelSize;
+                els_request.LabelSize = ActiveProfile.ElsLabelSize;
                 bool print_sheet_printer = false;
                 // The first matching branch sets the label type: consolidator, then international,
                 // then RET account, then APO/FPO, then collect, then the default. Consolidator
@@ -669,7 +669,7 @@ namespace Quatalix.Galaxy {
                             els_request.ImageRotation = "None";
                         }
                         else if ((orderrecord.CustomsFormType.FormType == TalleRel.Common.CustomsFormTypeOption.Form2976)) {
-                            if ((this.ActiveProfile.ElsPrintAllCP72onSheetPrinter == true)) {
+                            if ((ActiveProfile.ElsPrintAllCP72onSheetPrinter == true)) {
                                 print_sheet_printer = true;
                             }
                             else {
@@ -686,7 +686,7 @@ namespace Quatalix.Galaxy {
                             // go to the sheet printer. The profile can also send all CP72 forms
                             // there.
                             if (((orderrecord.CustomsDataSet.CustomsDataTable.Rows.Count > 5) 
-                                        || (this.ActiveProfile.ElsPrintAllCP72onSheetPrinter == true))) {
+                                        || (ActiveProfile.ElsPrintAllCP72onSheetPrinter == true))) {
                                 print_sheet_printer = true;
                             }
                             else {
@@ -721,7 +721,7 @@ namespace Quatalix.Galaxy {
                         els_request.LabelSize = "4x6";
                     }
                     else if ((orderrecord.CustomsFormType.FormType == TalleRel.Common.CustomsFormTypeOption.Form2976)) {
-                        if ((this.ActiveProfile.ElsPrintAllCP72onSheetPrinter == true)) {
+                        if ((ActiveProfile.ElsPrintAllCP72onSheetPrinter == true)) {
                             print_sheet_printer = true;
                         }
                         else {
@@ -736,7 +736,7 @@ namespace Quatalix.Galaxy {
                     else if ((orderrecord.CustomsFormType.FormType == TalleRel.Common.CustomsFormTypeOption.Form2976b)) {
                         els_request.IntegratedFormType = "Form2976A";
                         if (((orderrecord.CustomsDataSet.CustomsDataTable.Rows.Count > 5) 
-                                    || (this.ActiveProfile.ElsPrintAllCP72onSheetPrinter == true))) {
+                                    || (ActiveProfile.ElsPrintAllCP72onSheetPrinter == true))) {
                             print_sheet_printer = true;
                         }
                         else {
@@ -746,14 +746,14 @@ namespace Quatalix.Galaxy {
                     }
                     // A 4x8 profile size overrides the sizes chosen above for international
                     // labels.
-                    if ((this.ActiveProfile.ElsLabelSize.Equals("4x8") == true)) {
-                        els_request.LabelSize = this.ActiveProfile.ElsLabelSize;
+                    if ((ActiveProfile.ElsLabelSize.Equals("4x8") == true)) {
+                        els_request.LabelSize = ActiveProfile.ElsLabelSize;
                     }
                 }
                 else if ((((orderrecord.ReplyPostage == true) 
-                                && (this.ReturnLabelAccount.AccountType == "RET")) 
+                                && (ReturnLabelAccount.AccountType == "RET")) 
                             || ((orderrecord.ReplyPostage == false) 
-                            && (this.OutboundAccount.AccountType == "RET")))) {
+                            && (OutboundAccount.AccountType == "RET")))) {
                     els_request.LabelType = "Default";
                     // RET accounts get expedited-return labels except for Priority Mail Express
                     // classes.
@@ -772,7 +772,7 @@ namespace Quatalix.Galaxy {
                     els_request.LabelType = "Domestic";
                     els_request.LabelSubtype = "Integrated";
                     if ((orderrecord.CustomsFormType.FormType == TalleRel.Common.CustomsFormTypeOption.Form2976)) {
-                        if ((this.ActiveProfile.ElsPrintAllCP72onSheetPrinter == true)) {
+                        if ((ActiveProfile.ElsPrintAllCP72onSheetPrinter == true)) {
                             print_sheet_printer = true;
                         }
                         else {
@@ -787,7 +787,7 @@ namespace Quatalix.Galaxy {
                         // On APO/FPO, a 2976B with five or fewer rows is downgraded to 2976A on
                         // the order itself, so later steps see the new form type.
                         if ((orderrecord.CustomsDataSet.CustomsDataTable.Rows.Count > 5)) {
-                            if ((this.ActiveProfile.ElsPrintAllCP72onSheetPrinter == true)) {
+                            if ((ActiveProfile.ElsPrintAllCP72onSheetPrinter == true)) {
                                 print_sheet_printer = true;
                             }
                             else {
@@ -801,8 +801,8 @@ namespace Quatalix.Galaxy {
                             els_request.ImageRotation = "Rotate90";
                         }
                     }
-                    if ((this.ActiveProfile.ElsLabelSize.Equals("4x8") == true)) {
-                        els_request.LabelSize = this.ActiveProfile.ElsLabelSize;
+                    if ((ActiveProfile.ElsLabelSize.Equals("4x8") == true)) {
+                        els_request.LabelSize = ActiveProfile.ElsLabelSize;
                     }
                 }
                 else if ((orderrecord.MailClass.MailService == TalleRel.Common.MailService.Collect)) {
@@ -816,7 +816,7 @@ namespace Quatalix.Galaxy {
                     els_request.LabelType = "Default";
                     // A 6x4 profile prints Priority Mail Express as 4x6. 6x4 labels and Media Mail
                     // are rotated.
-                    if ((this.ActiveProfile.ElsLabelSize == "6x4")) {
+                    if ((ActiveProfile.ElsLabelSize == "6x4")) {
                         if (((orderrecord.MailClass.MailService == TalleRel.Common.MailService.PriorityMailExpressFlatRate)
                                     || ((orderrecord.MailClass.MailService == TalleRel.Common.MailService.PriorityMailExpressPaddedFlatRateEnvelope)
                                     || ((orderrecord.MailClass.MailService == TalleRel.Common.MailService.PriorityMailExpressFlatRateEnvelope)
@@ -825,11 +825,11 @@ namespace Quatalix.Galaxy {
                             els_request.LabelSize = "4x6";
                         }
                         else {
-                            els_request.LabelSize = this.ActiveProfile.ElsLabelSize;
+                            els_request.LabelSize = ActiveProfile.ElsLabelSize;
                         }
                     }
                     else {
-                        els_request.LabelSize = this.ActiveProfile.ElsLabelSize;
+                        els_request.LabelSize = ActiveProfile.ElsLabelSize;
                     }
                     if (((els_request.LabelSize == "6x4") 
                                 || (orderrecord.MailClass.MailService == TalleRel.Common.MailService.MediaMail))) {
@@ -852,8 +852,8 @@ namespace Quatalix.Galaxy {
                             || ((els_request.LabelType == "International") 
                             && ((els_request.LabelSubtype == "Integrated") 
                             && (els_request.IntegratedFormType == "Form2976"))))) {
-                    els_request.ImageFormat = ((this.ActiveProfile.ElsImageFormat == "PNG") 
-                                ? "PNGMONOCHROME" : this.ActiveProfile.ElsImageFormat);
+                    els_request.ImageFormat = ((ActiveProfile.ElsImageFormat == "PNG") 
+                                ? "PNGMONOCHROME" : ActiveProfile.ElsImageFormat);
                 }
                 else {
                     els_request.ImageFormat = "PNGMONOCHROME";
@@ -907,7 +907,7 @@ namespace Quatalix.Galaxy {
                             || (orderrecord.MailClass.MailService == TalleRel.Common.MailService.International_FlatRateSmallBox))))) {
                     customsInfo.RecipientTaxID = orderrecord.CustomsTaxID;
                 }
-                customsInfo.NonDeliveryOption = this.ActiveProfileCustomsOptions.CustomsNonDeliveryType;
+                customsInfo.NonDeliveryOption = ActiveProfileCustomsOptions.CustomsNonDeliveryType;
                 customsInfo.EelPfc = orderrecord.CustomsAesItnExemption;
                 customsInfo.LicenseNumber = orderrecord.CustomsLicenseNumber;
                 customsInfo.CertificateNumber = orderrecord.CustomsCertificateNumber;
@@ -996,8 +996,8 @@ namespace Quatalix.Galaxy {
                                         // used when the row has none. Codes are cut to 20
                                         // characters.
                                         if (((els_request.PrintConsolidatorLabel == "true") 
-                                                    && ((this.OutboundAccount.InternationalConsolidatorInfo != null) 
-                                                    && (this.OutboundAccount.InternationalConsolidatorInfo.ConsolidatorType.ToUpper() == "DHL"))))
+                                                    && ((OutboundAccount.InternationalConsolidatorInfo != null) 
+                                                    && (OutboundAccount.InternationalConsolidatorInfo.ConsolidatorType.ToUpper() == "DHL"))))
                                         {
                                             string itemcode = row["DHLItemCode"].ToString();
                                             if ((itemcode.Length == 0))
@@ -1053,7 +1053,7 @@ namespace Quatalix.Galaxy {
                                             }
                                         }
                                         customsInfo.CustomsItems[customsitemindex].Value = ((decimal)(row["Value"]));
-                                        customsInfo.CustomsItems[customsitemindex].CountryOfOrigin = this.ReturnISO3166CodeFromCountryName(row["Country"].ToString());
+                                        customsInfo.CustomsItems[customsitemindex].CountryOfOrigin = ReturnISO3166CodeFromCountryName(row["Country"].ToString());
                                         // Set CustomsInfo.CustomsItems.ProductFamilyCode for GXG
                                         if (((orderrecord.MailClass.MailService == TalleRel.Common.MailService.GlobalExpressGuaranteed)
                                                     || (orderrecord.MailClass.MailService == TalleRel.Common.MailService.GlobalExpressGuaranteedDocument)))
@@ -1100,8 +1100,8 @@ namespace Quatalix.Galaxy {
                         els_request.CustomsCertify = "FALSE";
                         els_request.CustomsSigner = string.Empty;
                     }
-                    if (((this.AppMode == "CNSBP") 
-                                || (this.AppMode == "CNSBPCAT")))
+                    if (((AppMode == "CNSBP") 
+                                || (AppMode == "CNSBPCAT")))
                     {
                         // CNSBP modes mark the order as eVS. The permit depends on reply postage.
                         orderrecord.eVSlabel = true;
@@ -1114,17 +1114,17 @@ namespace Quatalix.Galaxy {
                     if (((orderrecord.ReturnAddress2.Length > 0) 
                                 && (orderrecord.ReturnAddress1.Length == 0)))
                     {
-                        orderrecord.ReturnAddress1 = ((this.ActiveProfile.ElsFromCompany.Length > 0) 
-                                    ? this.ActiveProfile.ElsFromCompany : this.ActiveProfile.ElsFromName);
+                        orderrecord.ReturnAddress1 = ((ActiveProfile.ElsFromCompany.Length > 0) 
+                                    ? ActiveProfile.ElsFromCompany : ActiveProfile.ElsFromName);
                     }
                     else if (((orderrecord.ReturnAddress1.Length > 0) 
                                 && (orderrecord.ReturnAddress2.Length == 0)))
                     {
-                        orderrecord.ReturnAddress2 = this.ActiveProfile.ElsReturnAddress1;
-                        orderrecord.ReturnAddress3 = this.ActiveProfile.ElsReturnAddress2;
-                        orderrecord.ReturnAddress4 = this.ActiveProfile.ElsFromCity;
-                        orderrecord.ReturnAddress5 = this.ActiveProfile.ElsFromState;
-                        orderrecord.ReturnAddress6 = this.ActiveProfile.ElsFromPostalCode;
+                        orderrecord.ReturnAddress2 = ActiveProfile.ElsReturnAddress1;
+                        orderrecord.ReturnAddress3 = ActiveProfile.ElsReturnAddress2;
+                        orderrecord.ReturnAddress4 = ActiveProfile.ElsFromCity;
+                        orderrecord.ReturnAddress5 = ActiveProfile.ElsFromState;
+                        orderrecord.ReturnAddress6 = ActiveProfile.ElsFromPostalCode;
                     }
                     {
                         // The order's return address is used only when lines 1, 2, 4, 5 and 6 are
@@ -1187,61 +1187,61 @@ namespace Quatalix.Galaxy {
                         else
                         {
                             els_request.FromName = ((orderrecord.ReplyPostage == true) 
-                                        ? this.ActiveProfile.ElsReturnLabelFromName : this.ActiveProfile.ElsFromName);
+                                        ? ActiveProfile.ElsReturnLabelFromName : ActiveProfile.ElsFromName);
                             if ((els_request.FromName.Length > 47))
                             {
                                 els_request.FromName = els_request.FromName.Substring(0, 47);
                             }
                             els_request.FromCompany = ((orderrecord.ReplyPostage == true) 
-                                        ? this.ActiveProfile.ElsReturnLabelFromCompany : this.ActiveProfile.ElsFromCompany);
+                                        ? ActiveProfile.ElsReturnLabelFromCompany : ActiveProfile.ElsFromCompany);
                             if ((els_request.FromCompany.Length > 47))
                             {
                                 els_request.FromCompany = els_request.FromCompany.Substring(0, 47);
                             }
                             els_request.ReturnAddress1 = ((orderrecord.ReplyPostage == true) 
-                                        ? this.ActiveProfile.ElsReturnLabelReturnAddress1 : this.ActiveProfile.ElsReturnAddress1);
+                                        ? ActiveProfile.ElsReturnLabelReturnAddress1 : ActiveProfile.ElsReturnAddress1);
                             if ((els_request.ReturnAddress1.Length > 47))
                             {
                                 els_request.ReturnAddress1 = els_request.ReturnAddress1.Substring(0, 47);
                             }
                             els_request.ReturnAddress2 = ((orderrecord.ReplyPostage == true) 
-                                        ? this.ActiveProfile.ElsReturnLabelReturnAddress2 : this.ActiveProfile.ElsReturnAddress2);
+                                        ? ActiveProfile.ElsReturnLabelReturnAddress2 : ActiveProfile.ElsReturnAddress2);
                             if ((els_request.ReturnAddress2.Length > 47))
                             {
                                 els_request.ReturnAddress2 = els_request.ReturnAddress2.Substring(0, 47);
                             }
                             els_request.ReturnAddress3 = ((orderrecord.ReplyPostage == true) 
-                                        ? this.ActiveProfile.ElsReturnLabelReturnAddress3 : this.ActiveProfile.ElsReturnAddress3);
+                                        ? ActiveProfile.ElsReturnLabelReturnAddress3 : ActiveProfile.ElsReturnAddress3);
                             if ((els_request.ReturnAddress3.Length > 47))
                             {
                                 els_request.ReturnAddress3 = els_request.ReturnAddress3.Substring(0, 47);
                             }
                             els_request.ReturnAddress4 = ((orderrecord.ReplyPostage == true) 
-                                        ? this.ActiveProfile.ElsReturnLabelReturnAddress4 : this.ActiveProfile.ElsReturnAddress4);
+                                        ? ActiveProfile.ElsReturnLabelReturnAddress4 : ActiveProfile.ElsReturnAddress4);
                             if ((els_request.ReturnAddress4.Length > 47))
                             {
                                 els_request.ReturnAddress4 = els_request.ReturnAddress4.Substring(0, 47);
                             }
                             els_request.FromCity = ((orderrecord.ReplyPostage == true) 
-                                        ? this.ActiveProfile.ElsReturnLabelFromCity : this.ActiveProfile.ElsFromCity);
+                                        ? ActiveProfile.ElsReturnLabelFromCity : ActiveProfile.ElsFromCity);
                             if ((els_request.FromCity.Length > 50))
                             {
                                 els_request.FromCity = els_request.FromCity.Substring(0, 50);
                             }
                             els_request.FromState = ((orderrecord.ReplyPostage == true) 
-                                        ? this.ActiveProfile.ElsReturnLabelFromState : this.ActiveProfile.ElsFromState);
+                                        ? ActiveProfile.ElsReturnLabelFromState : ActiveProfile.ElsFromState);
                             if ((els_request.FromState.Length > 25))
                             {
                                 els_request.FromState = els_request.FromState.Substring(0, 25);
                             }
                             els_request.FromPostalCode = ((orderrecord.ReplyPostage == true) 
-                                        ? this.ActiveProfile.ElsReturnLabelFromPostalCode : this.ActiveProfile.ElsFromPostalCode);
+                                        ? ActiveProfile.ElsReturnLabelFromPostalCode : ActiveProfile.ElsFromPostalCode);
                             if ((els_request.FromPostalCode.Length > 10))
                             {
                                 els_request.FromPostalCode = els_request.FromPostalCode.Substring(0, 10);
                             }
                             els_request.FromZIP4 = ((orderrecord.ReplyPostage == true) 
-                                        ? this.ActiveProfile.ElsReturnLabelFromZIP4 : this.ActiveProfile.ElsFromZIP4);
+                                        ? ActiveProfile.ElsReturnLabelFromZIP4 : ActiveProfile.ElsFromZIP4);
                             if ((els_request.FromZIP4.Length > 4))
                             {
                                 els_request.FromZIP4 = els_request.FromZIP4.Substring(0, 4);
@@ -1254,7 +1254,7 @@ namespace Quatalix.Galaxy {
                         }
                         // In DAZzle mode, a COD label without its own return address takes the
                         // DAZzle return address when sender name or line 1 is empty.
-                        if (((this.UsingDazzleMode() == true) 
+                        if (((UsingDazzleMode() == true) 
                                     && ((els_request.Services.COD == "ON") 
                                     && (orderrecord.CodOptions.UseReturnAddress == false))))
                         {
@@ -1265,7 +1265,7 @@ namespace Quatalix.Galaxy {
                             }
                         }
                         els_request.FromPhone = ((orderrecord.ReplyPostage == true) 
-                                    ? this.ActiveProfile.ElsReturnLabelFromPhone : this.ActiveProfile.ElsFromPhone);
+                                    ? ActiveProfile.ElsReturnLabelFromPhone : ActiveProfile.ElsFromPhone);
                         if ((els_request.FromPhone.Length > 10))
                         {
                             els_request.FromPhone = els_request.FromPhone.Substring(0, 10);
@@ -1279,7 +1279,7 @@ namespace Quatalix.Galaxy {
                             // The order's sender email wins, and otherwise the profile email for
                             // outbound or return is used. It is cut to 64 characters.
                             els_request.FromEMail = ((orderrecord.ReplyPostage == true) 
-                                        ? this.ActiveProfile.ElsReturnLabelFromEMail : this.ActiveProfile.ElsFromEMail);
+                                        ? ActiveProfile.ElsReturnLabelFromEMail : ActiveProfile.ElsFromEMail);
                         }
                         if ((els_request.FromEMail.Length > 64))
                         {
@@ -1435,9 +1435,9 @@ namespace Quatalix.Galaxy {
                                     // For RET accounts and eMSR labels the order's address becomes
                                     // the sender, and the profile's address becomes the recipient.
                                     if ((((orderrecord.ReplyPostage == true) 
-                                                    && (this.ReturnLabelAccount.AccountType == "RET")) 
+                                                    && (ReturnLabelAccount.AccountType == "RET")) 
                                                 || (((orderrecord.ReplyPostage == false) 
-                                                    && (this.OutboundAccount.AccountType == "RET")) 
+                                                    && (OutboundAccount.AccountType == "RET")) 
                                                 || (orderrecord.eMSRlabel == true))))
                                     {
                                         System.Text.StringBuilder temp = new System.Text.StringBuilder();
@@ -1665,12 +1665,12 @@ namespace Quatalix.Galaxy {
                                         // is used.
                                         if ((orderrecord.ReplyPostage == true))
                                         {
-                                            if ((this.ActiveProfile.UseScanBasedReturnService == true) 
+                                            if ((ActiveProfile.UseScanBasedReturnService == true) 
                                                         && (postage_account.ScanBasedReturnLabels == true))
                                             {
                                                 els_request.ReplyPostage = "FALSE";
                                             }
-                                            else if ((this.ReturnLabelAccount.AccountType == "RET"))
+                                            else if ((ReturnLabelAccount.AccountType == "RET"))
                                             {
                                                 els_request.ReplyPostage = "FALSE";
                                                 els_request.POZipCode = els_request.FromPostalCode;
@@ -1681,7 +1681,7 @@ namespace Quatalix.Galaxy {
                                                 els_request.POZipCode = els_request.ToPostalCode;
                                             }
                                         }
-                                        else if ((this.OutboundAccount.AccountType == "RET"))
+                                        else if ((OutboundAccount.AccountType == "RET"))
                                         {
                                             els_request.POZipCode = els_request.FromPostalCode;
                                         }
@@ -1698,11 +1698,11 @@ namespace Quatalix.Galaxy {
                                                 System.Drawing.Printing.PrintDocument pd1 = new System.Drawing.Printing.PrintDocument();
                                                 if (print_sheet_printer == true)
                                                 {
-                                                    pd1.PrinterSettings.PrinterName = this.ActiveProfile.ElsSheetPrinterName;
+                                                    pd1.PrinterSettings.PrinterName = ActiveProfile.ElsSheetPrinterName;
                                                 }
                                                 else
                                                 {
-                                                    pd1.PrinterSettings.PrinterName = this.ActiveProfile.ElsPrinterName;
+                                                    pd1.PrinterSettings.PrinterName = ActiveProfile.ElsPrinterName;
                                                 }
                                                 pd1.PrintController = new System.Drawing.Printing.StandardPrintController();
                                                 // 203 dpi is requested only for EPL2/ZPLII output
@@ -1732,11 +1732,11 @@ namespace Quatalix.Galaxy {
                                                 }
                                                 // user-specified print orientation
                                                 if (((print_sheet_printer == false) 
-                                                            && ((this.ActiveProfile.ElsImageRotation.Length > 0) 
-                                                            && (this.ActiveProfile.ElsImageRotation != new Quatalix.Galaxy.ElsImageRotationClass(TalleRel.Common.ElsImageRotation.None).ToString()))))
+                                                            && ((ActiveProfile.ElsImageRotation.Length > 0) 
+                                                            && (ActiveProfile.ElsImageRotation != new Quatalix.Galaxy.ElsImageRotationClass(TalleRel.Common.ElsImageRotation.None).ToString()))))
                                                 {
                                                     Quatalix.Galaxy.ElsImageRotationClass merge_rotate = new Quatalix.Galaxy.ElsImageRotationClass(els_request.ImageRotation);
-                                                    Quatalix.Galaxy.ElsImageRotationClass orig_180_rotate = new Quatalix.Galaxy.ElsImageRotationClass(this.ActiveProfile.ElsImageRotation);
+                                                    Quatalix.Galaxy.ElsImageRotationClass orig_180_rotate = new Quatalix.Galaxy.ElsImageRotationClass(ActiveProfile.ElsImageRotation);
                                                     merge_rotate.Add(orig_180_rotate.ImageRotation);
                                                     els_request.ImageRotation = merge_rotate.ElsLabelRotationString;
                                                 }
@@ -1851,7 +1851,7 @@ namespace Quatalix.Galaxy {
                                                                                 + ("this APO/FPO/DPO site due to technical limitations." 
                                                                                 + (System.Environment.NewLine 
                                                                                 + ("However other in-process tracking events will be reported while the package is in the United States." 
-                                                                                + (System.Environment.NewLine + (System.Environment.NewLine + "Would you like to continue printing the label?")))))), this.AppTitle, "APOFPO USPS Tracking");
+                                                                                + (System.Environment.NewLine + (System.Environment.NewLine + "Would you like to continue printing the label?")))))), AppTitle, "APOFPO USPS Tracking");
                                                             msgBox.Owner = this;
                                                             if ((msgBox.ShowDialog() != System.Windows.Forms.DialogResult.Yes))
                                                             {
@@ -1874,18 +1874,18 @@ namespace Quatalix.Galaxy {
                                                                                 + (orderrecord.ReferenceId.ToString() + " could not be printed and your account was not charged for the postage.")) 
                                                                                 + (System.Environment.NewLine + System.Environment.NewLine)) 
                                                                                 + ("Details:" 
-                                                                                + (System.Environment.NewLine + els_response.ErrorMessage))), this.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                                                                + (System.Environment.NewLine + els_response.ErrorMessage))), AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                                                     }
                                                     
                                                     // The funds prompt appears after any error message
                                                     // above and can refresh the balance in the
                                                     // background. The label itself is still not printed,
                                                     // and the method returns 1.
-                                                    if ((els_response.Status == 12503 && this.AppMode != "Jalvavia" && this.HideBuyPostageFeature == false) )
+                                                    if ((els_response.Status == 12503 && AppMode != "Jalvavia" && HideBuyPostageFeature == false) )
                                                     {
                                                         // insufficient funds, prompt user to purchase more postage
                                                         Quatalix.Galaxy.BuyPostage bank_funds = new Quatalix.Galaxy.BuyPostage(0, this.PostagePurchaseLimit,
-                                                                        this.OutboundAccount, this.ReturnLabelAccount);
+                                                                        OutboundAccount, ReturnLabelAccount);
                                                         bank_funds.Icon = this.Icon;
                                                         bank_funds.Owner = this;
                                                         if (((System.Windows.Forms.DialogResult.OK == bank_funds.ShowDialog()) 
@@ -1899,7 +1899,7 @@ namespace Quatalix.Galaxy {
                                                         // The placeholders in the terms URL are filled with
                                                         // the account number and web password before the
                                                         // page opens.
-                                                        this.OpenWebPage(Quatalix.Galaxy.ServiceUrls.WebSiteTermsAndConditionsUrl.Replace(
+                                                        this.OpenWebPage(Quatalix.Galaxy.Form1.ServiceUrls.WebSiteTermsAndConditionsUrl.Replace(
                                                                         "$AccountNumber", postage_account.AccountNumber).Replace("$Password", postage_account.WebPassword));
                                                     }
                                                     return 1;
@@ -1914,7 +1914,7 @@ namespace Quatalix.Galaxy {
                                                         System.Windows.Forms.Clipboard.SetText(els_response.TrackingNumber);
                                                     }
                                                     // write XML file for post-back and logging
-                                                    string xmlFile = this.XmlFolder + "\\" + this.DateTimeStampFileName() + ".xml";
+                                                    string xmlFile = XmlFolder + "\\" + this.DateTimeStampFileName() + ".xml";
                                                     // Each item in a multi-item order gets its own
                                                     // post-back file named from a time stamp. The 100 ms
                                                     // wait keeps the names apart. The list and grid are
@@ -1943,7 +1943,7 @@ namespace Quatalix.Galaxy {
                                                     // below.
                                                     if (els_request.Test == "NO")
                                                     {
-                                                        if (this.AppMode == "CNSBP" || this.AppMode == "CNSBPCAT")
+                                                        if (AppMode == "CNSBP" || AppMode == "CNSBPCAT")
                                                         {
                                                             PrintedLabelNeedManifest = true;
                                                         }
@@ -1953,26 +1953,26 @@ namespace Quatalix.Galaxy {
                                                         // at this point.
                                                         try
                                                         {
-                                                            this.PostageLog.AddNewPostagePrintRow(orderrecord, els_request, els_response, postage_account, xmlFile,
+                                                            PostageLog.AddNewPostagePrintRow(orderrecord, els_request, els_response, postage_account, xmlFile,
                                                                             print_sheet_printer);
                                                         }
                                                         catch (System.Exception xe)
                                                         {
                                                             this.Cursor = System.Windows.Forms.Cursors.Default;
-                                                            SYLATRO.Utilities.DetailMessageBox detailmsgbox = new SYLATRO.Utilities.DetailMessageBox(("An error occurred while saving the record to the postage log."), xe.Message, this.AppTitle);
+                                                            SYLATRO.Utilities.DetailMessageBox detailmsgbox = new SYLATRO.Utilities.DetailMessageBox(("An error occurred while saving the record to the postage log."), xe.Message, AppTitle);
                                                             detailmsgbox.Owner = this;
                                                             detailmsgbox.ShowDialog();
                                                         }
                                                     }
                                                     // update the batch print source database for the RawOrder
                                                     if ((orderrecord.StoreId.Length > 0) 
-                                                                && (this.DisableWebStorePostBack == false))
+                                                                && (DisableWebStorePostBack == false))
                                                     {
                                                         TalleRel.Plugins.Interfaces.PluginShipmentData shipment_data = new TalleRel.Plugins.Interfaces.PluginShipmentData();
                                                         shipment_data = this.GetPluginShipmentDataFromOrderRecord(orderrecord);
-                                                        if ((this.ActiveProfile.BatchPrintDataSourceType.Length > 0) 
-                                                                    && ((this.ActiveProfile.BatchPrintDataSourceType != Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None)) 
-                                                                    && (this.BatchPrintShipmentDataPlugin != null)))
+                                                        if ((ActiveProfile.BatchPrintDataSourceType.Length > 0) 
+                                                                    && ((ActiveProfile.BatchPrintDataSourceType != Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None)) 
+                                                                    && (BatchPrintShipmentDataPlugin != null)))
                                                         {
                                                             if ((orderrecord.ReplyPostage == false))
                                                             {
@@ -1982,25 +1982,25 @@ namespace Quatalix.Galaxy {
                                                                 // log.
                                                                 try
                                                                 {
-                                                                    shipment_data = this.BatchPrintShipmentDataPlugin.SetShipmentData(shipment_data);
+                                                                    shipment_data = BatchPrintShipmentDataPlugin.SetShipmentData(shipment_data);
                                                                 }
                                                                 catch (System.Exception ioe)
                                                                 {
                                                                     this.Cursor = System.Windows.Forms.Cursors.Default;
                                                                     SYLATRO.Utilities.DetailMessageBox detailmsgbox = new SYLATRO.Utilities.DetailMessageBox("An error occurred while updating the web store. The label for your order has been printed, but the order status and tracking number" 
-                                                                                        + (System.Environment.NewLine + "could not be automatically posted. You will need to manually update this order in your Web Store."), (ioe.InnerException != null && ioe.InnerException.Message.Length > 0) ? ioe.InnerException.Message : ioe.Message, this.AppTitle);
+                                                                                        + (System.Environment.NewLine + "could not be automatically posted. You will need to manually update this order in your Web Store."), (ioe.InnerException != null && ioe.InnerException.Message.Length > 0) ? ioe.InnerException.Message : ioe.Message, AppTitle);
                                                                     detailmsgbox.Owner = this;
                                                                     detailmsgbox.ShowDialog();
                                                                 }
                                                                 // update the post-back status of the postage log
                                                                 try
                                                                 {
-                                                                    this.PostageLog.UpdateWebStorePostBackStatus(shipment_data.ReferenceId, shipment_data.TrackingNumber, shipment_data.Status, shipment_data.ErrorMessage);
+                                                                    PostageLog.UpdateWebStorePostBackStatus(shipment_data.ReferenceId, shipment_data.TrackingNumber, shipment_data.Status, shipment_data.ErrorMessage);
                                                                 }
                                                                 catch (System.Exception py)
                                                                 {
                                                                     this.Cursor = System.Windows.Forms.Cursors.Default;
-                                                                    SYLATRO.Utilities.DetailMessageBox detailmsgbox = new SYLATRO.Utilities.DetailMessageBox(("The postage log could not be updated with the web store post-back status."), py.ToString(), this.AppTitle);
+                                                                    SYLATRO.Utilities.DetailMessageBox detailmsgbox = new SYLATRO.Utilities.DetailMessageBox(("The postage log could not be updated with the web store post-back status."), py.ToString(), AppTitle);
                                                                     detailmsgbox.Owner = this;
                                                                     detailmsgbox.ShowDialog();
                                                                 }
@@ -2036,13 +2036,13 @@ namespace Quatalix.Galaxy {
                                                                     shipment_data.ReferenceId = sibling;
                                                                     try
                                                                     {
-                                                                        this.BatchPrintShipmentDataPlugin.SetShipmentData(shipment_data);
+                                                                        BatchPrintShipmentDataPlugin.SetShipmentData(shipment_data);
                                                                     }
                                                                     catch (System.Exception ioe)
                                                                     {
                                                                         this.Cursor = System.Windows.Forms.Cursors.Default;
                                                                         SYLATRO.Utilities.DetailMessageBox detailmsgbox = new SYLATRO.Utilities.DetailMessageBox("An error occurred while updating the web store. The label for your order has been printed, but the order status and tracking number" 
-                                                                                    + (System.Environment.NewLine + "could not be automatically posted. You will need to manually update this order in your Web Store."), (ioe.InnerException != null && ioe.InnerException.Message.Length > 0) ? ioe.InnerException.Message : ioe.Message, this.AppTitle);
+                                                                                    + (System.Environment.NewLine + "could not be automatically posted. You will need to manually update this order in your Web Store."), (ioe.InnerException != null && ioe.InnerException.Message.Length > 0) ? ioe.InnerException.Message : ioe.Message, AppTitle);
                                                                         detailmsgbox.Owner = this;
                                                                         detailmsgbox.ShowDialog();
                                                                         break;
@@ -2051,20 +2051,20 @@ namespace Quatalix.Galaxy {
                                                             }
                                                         }
                                                         // OrderLookup update only to start with
-                                                        else if ((this.ActiveProfile.OrderLookupDataSourceType.Length > 0 
-                                                                    && ((this.ActiveProfile.OrderLookupDataSourceType != Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None)) 
-                                                                    && ((this.OrderLookupShipmentDataPlugin != null) 
+                                                        else if ((ActiveProfile.OrderLookupDataSourceType.Length > 0 
+                                                                    && ((ActiveProfile.OrderLookupDataSourceType != Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None)) 
+                                                                    && ((OrderLookupShipmentDataPlugin != null) 
                                                                     && (orderrecord.ReplyPostage == false)))))
                                                         {
                                                             try
                                                             {
-                                                                this.OrderLookupShipmentDataPlugin.SetShipmentData(shipment_data);
+                                                                OrderLookupShipmentDataPlugin.SetShipmentData(shipment_data);
                                                             }
                                                             catch (System.Exception oe)
                                                             {
                                                                 this.Cursor = System.Windows.Forms.Cursors.Default;
                                                                 SYLATRO.Utilities.DetailMessageBox detailmsgbox = new SYLATRO.Utilities.DetailMessageBox("An error occurred while updating the web store. The label for your order has been printed, but the order status and tracking number" 
-                                                                                    + (System.Environment.NewLine + "could not be automatically posted. You will need to manually update this order in your Web Store."), (oe.InnerException != null && oe.InnerException.Message.Length > 0) ? oe.InnerException.Message : oe.Message, this.AppTitle);
+                                                                                    + (System.Environment.NewLine + "could not be automatically posted. You will need to manually update this order in your Web Store."), (oe.InnerException != null && oe.InnerException.Message.Length > 0) ? oe.InnerException.Message : oe.Message, AppTitle);
                                                                 detailmsgbox.Owner = this;
                                                                 detailmsgbox.ShowDialog();
                                                             }
@@ -2073,15 +2073,15 @@ namespace Quatalix.Galaxy {
                                                     // A fixed balance of zero or more overrides the
                                                     // balance reported by the service. Jalvavia mode
                                                     // always reports zero balance and zero postage.
-                                                    if (this.FixedPostageBalance >= 0)
+                                                    if (FixedPostageBalance >= 0)
                                                     {
                                                         els_response.PostageBalance = FixedPostageBalance;
                                                     }
-                                                    else if (this.AppMode == "Jalvavia")
+                                                    else if (AppMode == "Jalvavia")
                                                     {
                                                         els_response.PostageBalance = 0;
                                                     }
-                                                    if (this.AppMode == "Jalvavia")
+                                                    if (AppMode == "Jalvavia")
                                                     {
                                                         els_response.FinalPostage = 0;
                                                     }
@@ -2090,13 +2090,13 @@ namespace Quatalix.Galaxy {
                                                         // The new balance goes to whichever loaded account
                                                         // matches the request's account id, compared against
                                                         // the trimmed account number.
-                                                        if ((els_request.AccountID == this.OutboundAccount.AccountNumber.Trim())) 
+                                                        if ((els_request.AccountID == OutboundAccount.AccountNumber.Trim())) 
                                                         {                                                            
-                                                            this.OutboundAccount.PostageBalance = els_response.PostageBalance;
+                                                            OutboundAccount.PostageBalance = els_response.PostageBalance;
                                                         }
-                                                        else if ((els_request.AccountID == this.ReturnLabelAccount.AccountNumber.Trim())) 
+                                                        else if ((els_request.AccountID == ReturnLabelAccount.AccountNumber.Trim())) 
                                                         {
-                                                            this.ReturnLabelAccount.PostageBalance = els_response.PostageBalance;
+                                                            ReturnLabelAccount.PostageBalance = els_response.PostageBalance;
                                                         }
                                                         this.UpdateBalanceText();
                                                     }
@@ -2142,7 +2142,7 @@ namespace Quatalix.Galaxy {
                                                         if (((this.elsLabelData.ImageFormat == "EPL2") 
                                                                     || (this.elsLabelData.ImageFormat == "ZPLII")))
                                                         {
-                                                            PrinterHelper.SendBytesToPrinter(this.ActiveProfile.ElsPrinterName, this.elsLabelData.ZebraStreamBytes);
+                                                            PrinterHelper.SendBytesToPrinter(ActiveProfile.ElsPrinterName, this.elsLabelData.ZebraStreamBytes);
                                                         }
                                                         else
                                                         {
@@ -2162,7 +2162,7 @@ namespace Quatalix.Galaxy {
                                                                     return 0;
                                                                 }
                                                             }
-                                                            pd1.DocumentName = this.AppTitle + " - order number " + orderrecord.ReferenceId;
+                                                            pd1.DocumentName = AppTitle + " - order number " + orderrecord.ReferenceId;
                                                             pd1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this._OnPrintElsLabel);
                                                             pd1.Print();
                                                         }
@@ -2188,43 +2188,43 @@ namespace Quatalix.Galaxy {
                                                         // a printer are configured. Its text uses the final,
                                                         // post-swap recipient fields.
                                                         if (((orderrecord.HoldForPickup == true) 
-                                                                    && ((this.ExpressMailHfpuPactNumber.Length > 0) 
-                                                                    && (this.ExpressMailHfpuPrinter.Length > 0))))
+                                                                    && ((ExpressMailHfpuPactNumber.Length > 0) 
+                                                                    && (ExpressMailHfpuPrinter.Length > 0))))
                                                         {
-                                                            this.ExpressMailHfpuReturnReceiptText1 = string.Empty;
+                                                            ExpressMailHfpuReturnReceiptText1 = string.Empty;
                                                             if ((els_request.ToName.Trim().Length > 0))
                                                             {
-                                                                this.ExpressMailHfpuReturnReceiptText1 = (this.ExpressMailHfpuReturnReceiptText1 + (els_request.ToName + System.Environment.NewLine));
+                                                                ExpressMailHfpuReturnReceiptText1 = (ExpressMailHfpuReturnReceiptText1 + (els_request.ToName + System.Environment.NewLine));
                                                             }
                                                             if ((els_request.ToCompany.Trim().Length > 0))
                                                             {
-                                                                this.ExpressMailHfpuReturnReceiptText1 = (this.ExpressMailHfpuReturnReceiptText1 + (els_request.ToCompany + System.Environment.NewLine));
+                                                                ExpressMailHfpuReturnReceiptText1 = (ExpressMailHfpuReturnReceiptText1 + (els_request.ToCompany + System.Environment.NewLine));
                                                             }
                                                             if ((els_request.ToAddress1.Trim().Length > 0))
                                                             {
-                                                                this.ExpressMailHfpuReturnReceiptText1 = (this.ExpressMailHfpuReturnReceiptText1 + (els_request.ToAddress1 + System.Environment.NewLine));
+                                                                ExpressMailHfpuReturnReceiptText1 = (ExpressMailHfpuReturnReceiptText1 + (els_request.ToAddress1 + System.Environment.NewLine));
                                                             }
                                                             if ((els_request.ToAddress2.Trim().Length > 0))
                                                             {
-                                                                this.ExpressMailHfpuReturnReceiptText1 = (this.ExpressMailHfpuReturnReceiptText1 + (els_request.ToAddress2 + System.Environment.NewLine));
+                                                                ExpressMailHfpuReturnReceiptText1 = (ExpressMailHfpuReturnReceiptText1 + (els_request.ToAddress2 + System.Environment.NewLine));
                                                             }
                                                             if ((els_request.ToAddress3.Trim().Length > 0))
                                                             {
-                                                                this.ExpressMailHfpuReturnReceiptText1 = (this.ExpressMailHfpuReturnReceiptText1 + (els_request.ToAddress3 + System.Environment.NewLine));
+                                                                ExpressMailHfpuReturnReceiptText1 = (ExpressMailHfpuReturnReceiptText1 + (els_request.ToAddress3 + System.Environment.NewLine));
                                                             }
                                                             if ((els_request.ToAddress4.Trim().Length > 0))
                                                             {
-                                                                this.ExpressMailHfpuReturnReceiptText1 = (this.ExpressMailHfpuReturnReceiptText1 + (els_request.ToAddress4 + System.Environment.NewLine));
+                                                                ExpressMailHfpuReturnReceiptText1 = (ExpressMailHfpuReturnReceiptText1 + (els_request.ToAddress4 + System.Environment.NewLine));
                                                             }
-                                                            this.ExpressMailHfpuReturnReceiptText1 = (this.ExpressMailHfpuReturnReceiptText1 + (els_request.ToCity + (" " + (els_request.ToState + (" " + els_request.ToPostalCode)))));
+                                                            ExpressMailHfpuReturnReceiptText1 = (ExpressMailHfpuReturnReceiptText1 + (els_request.ToCity + (" " + (els_request.ToState + (" " + els_request.ToPostalCode)))));
                                                             if ((els_request.ToZIP4.Trim().Length > 0))
                                                             {
-                                                                this.ExpressMailHfpuReturnReceiptText1 = (this.ExpressMailHfpuReturnReceiptText1 + ("-" + els_request.ToZIP4));
+                                                                ExpressMailHfpuReturnReceiptText1 = (ExpressMailHfpuReturnReceiptText1 + ("-" + els_request.ToZIP4));
                                                             }
-                                                            this.ExpressMailHfpuReturnReceiptText1 = (this.ExpressMailHfpuReturnReceiptText1 + System.Environment.NewLine);
-                                                            this.ExpressMailHfpuReturnReceiptText1 = (this.ExpressMailHfpuReturnReceiptText1 + System.Environment.NewLine);
-                                                            this.ExpressMailHfpuReturnReceiptText1 = (this.ExpressMailHfpuReturnReceiptText1 + ("PACT Eligibility #: " + this.ExpressMailHfpuPactNumber));
-                                                            this.ExpressMailHfpuReturnReceiptText2 = ("Article #: " + els_response.PIC);
+                                                            ExpressMailHfpuReturnReceiptText1 = (ExpressMailHfpuReturnReceiptText1 + System.Environment.NewLine);
+                                                            ExpressMailHfpuReturnReceiptText1 = (ExpressMailHfpuReturnReceiptText1 + System.Environment.NewLine);
+                                                            ExpressMailHfpuReturnReceiptText1 = (ExpressMailHfpuReturnReceiptText1 + ("PACT Eligibility #: " + ExpressMailHfpuPactNumber));
+                                                            ExpressMailHfpuReturnReceiptText2 = ("Article #: " + els_response.PIC);
                                                             try
                                                             {
                                                                 PrintExpressMailHfpu3811Label();
@@ -2234,7 +2234,7 @@ namespace Quatalix.Galaxy {
                                                                 System.Windows.Forms.MessageBox.Show((("The label for the Return Receipt (USPS form 3811) could not be printed."
                                                                                 + (System.Environment.NewLine 
                                                                                 + (System.Environment.NewLine + "Details:"))) 
-                                                                                + (System.Environment.NewLine + boe.Message)), this.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                                                                + (System.Environment.NewLine + boe.Message)), AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                                                                 // At this point the label has been printed and
                                                                 // charged, but a failed receipt still returns 2.
                                                                 return 2;

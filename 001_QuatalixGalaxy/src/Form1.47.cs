@@ -2,6 +2,7 @@ using System;
 using System.Data.OleDb;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;

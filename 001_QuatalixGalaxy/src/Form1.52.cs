@@ -44,7 +44,7 @@ namespace Quatalix.Galaxy
             {
                 ewsRequest.CertifiedIntermediary.PassPhrase = postageAcct.Password;
             }
-            ewsRequest.RequesterID = this.CheckPartnerId();
+            ewsRequest.RequesterID = CheckPartnerId();
             // The account number doubles as the request ID.
             ewsRequest.RequestID = postageAcct.AccountNumber;
             ewsRequest.RequestOptions = new EwsLabelService.TransactionListingsRequestOptions();
@@ -601,7 +601,7 @@ namespace Quatalix.Galaxy
             {
                 voidRequest.CertifiedIntermediary.PassPhrase = postageAcct.Password;
             }
-            voidRequest.RequesterID = this.CheckPartnerId();
+            voidRequest.RequesterID = CheckPartnerId();
             voidRequest.RequestID = postageAcct.AccountNumber;
             voidRequest.TrackingNumber = trackingNumber;
             this.SaveDebugFile(XmlHelper.GetXmlFromObject(voidRequest), Path.Combine(AppDataDirectory, "Void Label Request.xml"));
@@ -707,7 +707,7 @@ namespace Quatalix.Galaxy
             {
                 refundRequest.CertifiedIntermediary.PassPhrase = postageAcct.Password;
             }
-            refundRequest.RequesterID = this.CheckPartnerId();
+            refundRequest.RequesterID = CheckPartnerId();
             refundRequest.RequestID = postageAcct.AccountNumber;
             // These are TRANSACTION_ID values from the grid, not tracking numbers.
             refundRequest.PieceNumbers = pieceNumbers.ToArray();

@@ -247,7 +247,7 @@ namespace Quatalix.Galaxy
             }
 
             // RequestID repeats the account number rather than a unique per-call value.
-            scanRequest.RequesterID = this.CheckPartnerId();
+            scanRequest.RequesterID = CheckPartnerId();
             scanRequest.RequestID = postageAcct.AccountNumber;
 
             // Callers normally set the parameters already; this guard lets the image settings
@@ -577,7 +577,7 @@ namespace Quatalix.Galaxy
                 scanRequest.CertifiedIntermediary.PassPhrase = postageAcct.Password;
             }
 
-            scanRequest.RequesterID = this.CheckPartnerId();
+            scanRequest.RequesterID = CheckPartnerId();
             scanRequest.RequestID = postageAcct.AccountNumber;
 
             if (scanRequest.GetSCANRequestParameters == null)

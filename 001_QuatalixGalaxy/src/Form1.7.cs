@@ -88,7 +88,7 @@ namespace Quatalix.Galaxy
                     orderLookUpRecord.MailClass = mc;
                     orderLookUpRecord.PostmarkDate = this.PostmarkDatePicker.Value;
 
-                    if (this.AppMode == "MOM")
+                    if (AppMode == "MOM")
                     {
                         string lookupNum;
                         int LookupNumInt;
@@ -117,7 +117,7 @@ namespace Quatalix.Galaxy
 
                     // With client rules on and this serial number, only the first three characters
                     // of the order number are kept. For example, "12345" becomes "123".
-                    if (ActiveProfile.bClientRules && this.SerialNumber == "698606" && this.OrderNumberTB.Text.Length > 3)
+                    if (ActiveProfile.bClientRules && SerialNumber == "698606" && this.OrderNumberTB.Text.Length > 3)
                     {
                         this.OrderNumberTB.Text = this.OrderNumberTB.Text.Substring(0, 3);
                     }
@@ -141,7 +141,7 @@ namespace Quatalix.Galaxy
                     }
 
                     // XML/SPX
-                    if (ActiveProfile.OrderLookupDataSourceType.Length > 0 && ActiveProfile.OrderLookupDataSourceType != Helper.GetEnumDescription((ShippingDataInterfaceType)0) && this.OrderLookupShipmentDataPlugin != null)
+                    if (ActiveProfile.OrderLookupDataSourceType.Length > 0 && ActiveProfile.OrderLookupDataSourceType != Helper.GetEnumDescription((ShippingDataInterfaceType)0) && OrderLookupShipmentDataPlugin != null)
                     {
                         // bDoingDbLookup stays true while the source is read. The handlers that
                         // check it can then tell a lookup fill from a user edit. It is cleared
@@ -170,7 +170,7 @@ namespace Quatalix.Galaxy
 
                         // Diagnostic mode shows the raw status code returned by the plugin before
                         // it is interpreted.
-                        if (this.ActiveProfilePostBackOptions.bSourceDbDiag)
+                        if (ActiveProfilePostBackOptions.bSourceDbDiag)
                         {
                             MessageBox.Show("Plugin status code: " + data.Status.ToString(), AppTitle + " Diagnostics", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -188,7 +188,7 @@ namespace Quatalix.Galaxy
 
                         this.bDoingDbLookup = false;
                     }
-                    else if (this.AppMode == "ODBC" || this.AppMode == "MOM" || this.AppMode == "ELS" || this.AppMode == "Walmart" || this.AppMode == "CNSBP" || this.AppMode == "CNSBPCAT")
+                    else if (AppMode == "ODBC" || AppMode == "MOM" || AppMode == "ELS" || AppMode == "Walmart" || AppMode == "CNSBP" || AppMode == "CNSBPCAT")
                     {
                         //#2260 new: alternate DB table name for orderlookup
                         bool bIndividualOrderFile = false;
@@ -248,13 +248,13 @@ namespace Quatalix.Galaxy
                             return;
                         }
                     }
-                    else if (this.AppMode == "ShopGoodwill")
+                    else if (AppMode == "ShopGoodwill")
                     {
                         this.bDoingDbLookup = true;
                         retCode = this.GetShopGoodwillSourceData2(this.OrderNumberTB.Text.Trim());
                         this.bDoingDbLookup = false;
                     }
-                    else if (this.AppMode == "Fox Chapel")
+                    else if (AppMode == "Fox Chapel")
                     {
                         this.bDoingDbLookup = true;
                         retCode = this.GetFoxChapelSourceData(this.OrderNumberTB.Text.Trim());
@@ -269,7 +269,7 @@ namespace Quatalix.Galaxy
                         // current profile.
                         if (ActiveProfileNameInRubberStamp10)
                         {
-                            int index = this.ProfileCB.FindStringExact(this.orderLookUpRecord.RubberStamp10);
+                            int index = this.ProfileCB.FindStringExact(orderLookUpRecord.RubberStamp10);
                             if (index >= 0)
                             {
                                 this.ProfileCB.SelectedIndex = index;
@@ -278,7 +278,7 @@ namespace Quatalix.Galaxy
 
                         //if multi-order and vetero then verify that this is a prescription for the multi-order IEN
                         if (this.MultiItemProcessing && this.multiItemOrderProcessingForm.VA_Hospital_IEN.Length > 0 &&
-                            this.orderLookUpRecord.ReferenceId2 != this.multiItemOrderProcessingForm.VA_Hospital_IEN)
+                            orderLookUpRecord.ReferenceId2 != this.multiItemOrderProcessingForm.VA_Hospital_IEN)
                         {
                             //not the same, so this does NOT belong to this multi-order
                             MessageBox.Show("The patient prescription scanned does not belong to this patient’s multi-order and cannot be added.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -295,11 +295,11 @@ namespace Quatalix.Galaxy
                         }
 
                         //NEW #4425: new custom size CSBP
-                        if (this.orderLookUpRecord.PackageLength > 0 || this.orderLookUpRecord.PackageWidth > 0 || this.orderLookUpRecord.PackageHeight > 0)
+                        if (orderLookUpRecord.PackageLength > 0 || orderLookUpRecord.PackageWidth > 0 || orderLookUpRecord.PackageHeight > 0)
                         {
-                            this.MailpieceLengthTB.Text = this.orderLookUpRecord.PackageLength.ToString("f2");
-                            this.MailpieceWidthTB.Text = this.orderLookUpRecord.PackageWidth.ToString("f2");
-                            this.MailpieceHeightTB.Text = this.orderLookUpRecord.PackageHeight.ToString("f2");
+                            this.MailpieceLengthTB.Text = orderLookUpRecord.PackageLength.ToString("f2");
+                            this.MailpieceWidthTB.Text = orderLookUpRecord.PackageWidth.ToString("f2");
+                            this.MailpieceHeightTB.Text = orderLookUpRecord.PackageHeight.ToString("f2");
                         }
                         else
                         {
@@ -307,37 +307,37 @@ namespace Quatalix.Galaxy
                         }
 
                         //populate control data based on orders etc. GUI controls - do this first w/o events to avoid automatic population
-                        this.PhoneTB.Text = this.orderLookUpRecord.Phone;
-                        this.EmailTB.Text = this.orderLookUpRecord.Email;
-                        this.ReferenceID2TB.Text = this.orderLookUpRecord.ReferenceId2;
-                        this.ReferenceID3TB.Text = this.orderLookUpRecord.ReferenceId3;
-                        this.ReferenceID4TB.Text = this.orderLookUpRecord.ReferenceId4;
-                        this.DescriptionTB.Text = this.orderLookUpRecord.Description;
-                        this.GroupCodeTB.Text = this.orderLookUpRecord.GroupCode;
-                        this.RubberStamp1TB.Text = this.orderLookUpRecord.RubberStamp1;
-                        this.RubberStamp2TB.Text = this.orderLookUpRecord.RubberStamp2;
-                        this.RubberStamp3TB.Text = this.orderLookUpRecord.RubberStamp3;
-                        this.RubberStamp4TB.Text = this.orderLookUpRecord.RubberStamp4;
-                        this.RubberStamp5TB.Text = this.orderLookUpRecord.RubberStamp5;
-                        this.RubberStamp6TB.Text = this.orderLookUpRecord.RubberStamp6;
-                        this.RubberStamp7TB.Text = this.orderLookUpRecord.RubberStamp7;
-                        this.RubberStamp8TB.Text = this.orderLookUpRecord.RubberStamp8;
-                        this.RubberStamp9TB.Text = this.orderLookUpRecord.RubberStamp9;
-                        this.RubberStamp10TB.Text = this.orderLookUpRecord.RubberStamp10;
+                        this.PhoneTB.Text = orderLookUpRecord.Phone;
+                        this.EmailTB.Text = orderLookUpRecord.Email;
+                        this.ReferenceID2TB.Text = orderLookUpRecord.ReferenceId2;
+                        this.ReferenceID3TB.Text = orderLookUpRecord.ReferenceId3;
+                        this.ReferenceID4TB.Text = orderLookUpRecord.ReferenceId4;
+                        this.DescriptionTB.Text = orderLookUpRecord.Description;
+                        this.GroupCodeTB.Text = orderLookUpRecord.GroupCode;
+                        this.RubberStamp1TB.Text = orderLookUpRecord.RubberStamp1;
+                        this.RubberStamp2TB.Text = orderLookUpRecord.RubberStamp2;
+                        this.RubberStamp3TB.Text = orderLookUpRecord.RubberStamp3;
+                        this.RubberStamp4TB.Text = orderLookUpRecord.RubberStamp4;
+                        this.RubberStamp5TB.Text = orderLookUpRecord.RubberStamp5;
+                        this.RubberStamp6TB.Text = orderLookUpRecord.RubberStamp6;
+                        this.RubberStamp7TB.Text = orderLookUpRecord.RubberStamp7;
+                        this.RubberStamp8TB.Text = orderLookUpRecord.RubberStamp8;
+                        this.RubberStamp9TB.Text = orderLookUpRecord.RubberStamp9;
+                        this.RubberStamp10TB.Text = orderLookUpRecord.RubberStamp10;
 
                         // Changing the country selection can fire handlers that change the
                         // record's weight. The weight is saved here and put back after the change.
-                        WeightClass weight = this.orderLookUpRecord.Weight;
-                        this.CountryCB.SelectedIndex = this.CountryCB.FindStringExact(this.orderLookUpRecord.Country.CountryName);
+                        WeightClass weight = orderLookUpRecord.Weight;
+                        this.CountryCB.SelectedIndex = this.CountryCB.FindStringExact(orderLookUpRecord.Country.CountryName);
                         if (this.CountryCB.SelectedIndex < 0)
                         {
                             // A country name not found in the list falls back to the first entry.
                             this.CountryCB.SelectedIndex = 0;
                         }
-                        this.orderLookUpRecord.Weight = weight;
+                        orderLookUpRecord.Weight = weight;
                         // An empty country code is treated the same as "US" and takes the domestic
                         // path. All other countries go to the customs-only branch below.
-                        if (this.orderLookUpRecord.Country.CountryCode.Length == 0 || this.orderLookUpRecord.Country.CountryCode == "US")
+                        if (orderLookUpRecord.Country.CountryCode.Length == 0 || orderLookUpRecord.Country.CountryCode == "US")
                         {
                             bool domestic = true;
 
@@ -355,13 +355,13 @@ namespace Quatalix.Galaxy
                                 this.bDoingDbLookup = false;
                             }
 
-                            if (this.ActiveProfileCustomsOptions.bAutoFillLine1)
+                            if (ActiveProfileCustomsOptions.bAutoFillLine1)
                             {
-                                this.orderLookUpRecord.CustomsDataSet = Customs.FillLine1CustomsData(orderLookUpRecord.CustomsDataSet, orderLookUpRecord);
+                                orderLookUpRecord.CustomsDataSet = Customs.FillLine1CustomsData(orderLookUpRecord.CustomsDataSet, orderLookUpRecord);
                             }
                             if (ActiveProfileCustomsOptions.bSaveCustomsData)
                             {
-                                this.orderLookUpRecord.CustomsDataSet = Customs.FillSaveCustomsData(orderLookUpRecord.CustomsDataSet);
+                                orderLookUpRecord.CustomsDataSet = Customs.FillSaveCustomsData(orderLookUpRecord.CustomsDataSet);
                             }
                             // Always applied after the optional fills, so the quantity and country
                             // rules cover lines added by either fill.
@@ -421,11 +421,11 @@ namespace Quatalix.Galaxy
                             // Mail class automation by weight runs unless the source gave a mail
                             // class and the profile says to keep it. The same rule applies to
                             // tracking by mail class.
-                            if (!hasMailClassFromDatabase || !this.ActiveProfile.bUseDbMailClassValue)
+                            if (!hasMailClassFromDatabase || !ActiveProfile.bUseDbMailClassValue)
                             {
                                 orderLookUpRecord.DoMailClassByWeightAutomation();
                             }
-                            if (!hasTrackingFromDatabase || !this.ActiveProfile.bUseDbTrackingValue)
+                            if (!hasTrackingFromDatabase || !ActiveProfile.bUseDbTrackingValue)
                             {
                                 orderLookUpRecord.DoTrackingByMailClassAutomation();
                             }
@@ -500,7 +500,7 @@ namespace Quatalix.Galaxy
                             // For the GarteBex plugin, Certified Mail follows the source's mail
                             // class code. It is checked only when the box is enabled and unchecked
                             // otherwise.
-                            if (this.ActiveProfile.OrderLookupShipmentDataPlugin == "GarteBex")
+                            if (ActiveProfile.OrderLookupShipmentDataPlugin == "GarteBex")
                             {
                                 if (orderLookUpRecord.MailClassCode == "Certified Mail" && this.CertifiedMailCB.Enabled)
                                 {
@@ -559,7 +559,7 @@ namespace Quatalix.Galaxy
                             // Bypass skips Dial-A-Zip and marks all three status fields as
                             // bypassed. The zone is computed only from a 5-digit ZIP, so a ZIP+4
                             // or a blank ZIP leaves the zone unset.
-                            if (this.BypassAddressValidation)
+                            if (BypassAddressValidation)
                             {
                                 //automatically set address status to "Verification Bypassed"
                                 orderLookUpRecord.DazReturnCode = DazReturnCode.BypassVerification;
@@ -568,7 +568,7 @@ namespace Quatalix.Galaxy
 
                                 if (orderLookUpRecord.PostalCode.Length == 5)
                                 {
-                                    orderLookUpRecord.Zone = Quatalix.Galaxy.ZoneChart.GetZone(orderLookUpRecord.PostalCode, orderLookUpRecord.IsPriorityMail ||
+                                    orderLookUpRecord.Zone = Form1.ZoneChart.GetZone(orderLookUpRecord.PostalCode, orderLookUpRecord.IsPriorityMail ||
                                         orderLookUpRecord.IsFCPS);
                                 }
                             }
@@ -670,7 +670,7 @@ namespace Quatalix.Galaxy
                             SelectTrackingCbItem(orderLookUpRecord.Tracking);
 
                             //If the address wasn't 100% verified and we are in DAZzle mode, continue verification process
-                            if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.NotVerified && this.UsingDazzleMode())
+                            if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.NotVerified && UsingDazzleMode())
                             {
                                 startTime = DateTime.Now;
                                 orderLookUpRecord = Quatalix.Galaxy.Dial_a_Zip.VerifyAddress(orderLookUpRecord, true, ActiveProfile.bAllCaps, false);
@@ -680,7 +680,7 @@ namespace Quatalix.Galaxy
 
                                 if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.MultipleMatches)
                                 {
-                                    if (this.ActiveProfile.bZip4Warnings)
+                                    if (ActiveProfile.bZip4Warnings)
                                     {
                                         DialogResult dr = MessageBox.Show("The city, state, and ZIP code are valid, but street address has multiple possible matches." + Environment.NewLine + Environment.NewLine + "You can continue with this address or choose the best match by clicking the Dial-A-Zip button on the DAZzle toolbar to "
                                             + "see a list of possible matches.  Once you've found a good match, copy and paste it back into " + AppTitle + "." + Environment.NewLine + Environment.NewLine + "Click Yes open this address in DAZzle.  " + "Click No to continue with the address without attempting to improve the verification match."
@@ -723,7 +723,7 @@ namespace Quatalix.Galaxy
                             }
 
                             //NEW #4473: hatchery custom feature
-                            if (this.HatcheryCustomFeatures)
+                            if (HatcheryCustomFeatures)
                             {
                                 this.RubberStamp8TB.Text = "Zone " + orderLookUpRecord.Zone;
                             }
@@ -734,15 +734,15 @@ namespace Quatalix.Galaxy
                             {
                                 if (domestic)
                                 {
-                                    if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.Ambiguous && this.ActiveProfile.bZip4Warnings)
+                                    if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.Ambiguous && ActiveProfile.bZip4Warnings)
                                     {
                                         MessageBox.Show("The address could not be verified with a precise match:" + Environment.NewLine + Environment.NewLine + Helper.GetEnumDescription(ReadyStatus.Ambiguous) + ".", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     }
-                                    else if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.DefaultMatch && this.ActiveProfile.bZip4Warnings)
+                                    else if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.DefaultMatch && ActiveProfile.bZip4Warnings)
                                     {
                                         MessageBox.Show("A default match was found for this address.  You may be able to get a precise match with more information such as a suite or apartment number.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     }
-                                    else if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.NonDeliverable && this.ActiveProfile.bZip4Warnings)
+                                    else if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.NonDeliverable && ActiveProfile.bZip4Warnings)
                                     {
                                         MessageBox.Show("According to the USPS this street address is non-deliverable.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     }
@@ -750,7 +750,7 @@ namespace Quatalix.Galaxy
                                     {
                                         MessageBox.Show(Helper.GetEnumDescription(orderLookUpRecord.Status.Status), AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     }
-                                    else if (this.ActiveProfile.bZip4Warnings)
+                                    else if (ActiveProfile.bZip4Warnings)
                                     {
                                         MessageBox.Show("The address could not be verified with a precise match:" + Environment.NewLine + Environment.NewLine + Helper.GetEnumDescription(orderLookUpRecord.Status.Status) + ".", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     }
@@ -763,20 +763,20 @@ namespace Quatalix.Galaxy
                         {
                             // order lookup only found customs info so figure out the weight and mailclass
                             // customs info only allows for possible override of tracking
-                            if (this.myCustomsDataSource.Name.Length > 0 && myCustomsDataSource.DataMap.ReferenceID.Length > 0)
+                            if (myCustomsDataSource.Name.Length > 0 && myCustomsDataSource.DataMap.ReferenceID.Length > 0)
                             {
                                 this.bDoingDbLookup = true;
                                 this.OrderLookupReadCustomsDb();
                                 this.bDoingDbLookup = false;
                             }
 
-                            if (this.ActiveProfileCustomsOptions.bAutoFillLine1)
+                            if (ActiveProfileCustomsOptions.bAutoFillLine1)
                             {
-                                this.orderLookUpRecord.CustomsDataSet = Customs.FillLine1CustomsData(orderLookUpRecord.CustomsDataSet, orderLookUpRecord);
+                                orderLookUpRecord.CustomsDataSet = Customs.FillLine1CustomsData(orderLookUpRecord.CustomsDataSet, orderLookUpRecord);
                             }
                             if (ActiveProfileCustomsOptions.bSaveCustomsData)
                             {
-                                this.orderLookUpRecord.CustomsDataSet = Customs.FillSaveCustomsData(orderLookUpRecord.CustomsDataSet);
+                                orderLookUpRecord.CustomsDataSet = Customs.FillSaveCustomsData(orderLookUpRecord.CustomsDataSet);
                             }
                             orderLookUpRecord.CustomsDataSet = Customs.FixQuantityAndCountry(orderLookUpRecord.CustomsDataSet);
 
@@ -973,23 +973,23 @@ namespace Quatalix.Galaxy
                             }
                         }
 
-                        if (this.AppMode == "MOM")
+                        if (AppMode == "MOM")
                         {
                             // The MOM special fields can change tracking, oversize and COD. The
                             // tracking selection and both check boxes are synced again afterwards.
-                            this.MOM_Get_Special_Fields(this.orderLookUpRecord, this.SourceDataSourceOrderLookup);
+                            this.MOM_Get_Special_Fields(orderLookUpRecord, SourceDataSourceOrderLookup);
 
                             foreach (ServiceOptionClass trk in TrackingCB.Items)
                             {
-                                if (trk.ServiceOption == this.orderLookUpRecord.Tracking.ServiceOption)
+                                if (trk.ServiceOption == orderLookUpRecord.Tracking.ServiceOption)
                                 {
                                     this.TrackingCB.SelectedItem = trk;
                                     break;
                                 }
                             }
 
-                            this.OversizeCB.Checked = this.orderLookUpRecord.Oversize;
-                            this.CodCB.Checked = this.orderLookUpRecord.Cod;
+                            this.OversizeCB.Checked = orderLookUpRecord.Oversize;
+                            this.CodCB.Checked = orderLookUpRecord.Cod;
                         }
 
                         // The tracking list is rebuilt from this record's options before the
@@ -997,7 +997,7 @@ namespace Quatalix.Galaxy
                         PopulateTrackingCB(orderLookUpRecord.TrackingOptions);
                         UpdatePostageDisplay(); //may or may not be = to the one on the label
 
-                        if (this.ActiveProfilePostBackOptions.bSourceDbDiag)
+                        if (ActiveProfilePostBackOptions.bSourceDbDiag)
                         {
                             string mailClasses = string.Empty;
 
@@ -1008,12 +1008,12 @@ namespace Quatalix.Galaxy
 
                             string maps = string.Empty;
 
-                            foreach (MailClassAutomationObject mcao in this.SourceDataMailClassObjCollection)
+                            foreach (MailClassAutomationObject mcao in SourceDataMailClassObjCollection)
                             {
                                 maps = maps + mcao.Code + " = " + mcao.MailClass + Environment.NewLine;
                             }
 
-                            MessageBox.Show("Mail class code from database: " + this.orderLookUpRecord.MailClassCode + Environment.NewLine + Environment.NewLine
+                            MessageBox.Show("Mail class code from database: " + orderLookUpRecord.MailClassCode + Environment.NewLine + Environment.NewLine
                                 + "Mail class code list:" + Environment.NewLine + maps + Environment.NewLine + Environment.NewLine
                                  + "Mail classes in combobox:" + Environment.NewLine + mailClasses
                                  , "Galaxy Diagnostics",
@@ -1025,7 +1025,7 @@ namespace Quatalix.Galaxy
                         if (MultiItemProcessing)
                         {
                             multiItemOrderProcessingForm.BringToFront();
-                            multiItemOrderProcessingForm.AddItem(this.orderLookUpRecord);
+                            multiItemOrderProcessingForm.AddItem(orderLookUpRecord);
                             Focus();
                         }
 
@@ -1049,8 +1049,8 @@ namespace Quatalix.Galaxy
                         // clipboard is monitored. Plugin and other modes stay silent.
                         if (retCode == RetrieveShippingDataReturnCode.NoRecord)
                         {
-                            if ((this.AppMode == "ODBC" || this.AppMode == "MOM" || this.AppMode == "ELS" || this.AppMode == "Walmart" || this.AppMode == "CNSBP" ||
-                                this.AppMode == "CNSBPCAT"))
+                            if ((AppMode == "ODBC" || AppMode == "MOM" || AppMode == "ELS" || AppMode == "Walmart" || AppMode == "CNSBP" ||
+                                AppMode == "CNSBPCAT"))
                             {
                                 if (!ActiveProfile.bMonitorClipboard)
                                 {

@@ -34,7 +34,7 @@ namespace Quatalix.Galaxy
         private string IndivdualOrderFileExtension = string.Empty;
         private string previousCountry = string.Empty;
         private string CNSBPDateAdvance = string.Empty;
-        private int PostmarkDateMaxAdvance = 7;
+        private static int PostmarkDateMaxAdvance = 7;
         private decimal PostagePurchaseLimit = 500M;
         private decimal UspsInsuranceLimit = 5000M;
         private decimal QuatalixInsuranceLimit = 10000M;

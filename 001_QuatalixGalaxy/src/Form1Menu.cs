@@ -98,7 +98,7 @@ namespace Quatalix.Galaxy
             SaveOrdersGridSettings2();
             // The database connection is closed only for plain database sources, those with no
             // interface type or NONE; a plugin source keeps its own connection.
-            if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
+            if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
             {
                 SourceDataSourceBatchPrint.CloseDbConnection();
             }
@@ -115,7 +115,7 @@ namespace Quatalix.Galaxy
                 Load_Plugins2();
 
                 // reopen the batch print database, if any
-                if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
+                if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
                 {
                     SourceDataSourceBatchPrint.CloseDbConnection();
                     SourceDataSourceBatchPrint.Name = ActiveProfile.BatchPrintDSN;
@@ -732,7 +732,7 @@ namespace Quatalix.Galaxy
 
             if (MainTabControl.SelectedTab == tabOrderLookupPage)
             {
-                if (ActiveProfile.OrderLookupDataSourceType.Length == 0 || ActiveProfile.OrderLookupDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
+                if (ActiveProfile.OrderLookupDataSourceType.Length == 0 || ActiveProfile.OrderLookupDataSourceType == Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
                 {
                     // For a plain database source the Open File menu shows only when the driver
                     // type names a text or CSV file.
@@ -741,7 +741,7 @@ namespace Quatalix.Galaxy
             }
             else if (MainTabControl.SelectedTab == tabBatchPrintPage)
             {
-                if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == TalleRel.Common.Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
+                if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
                 {
                     showBrowseFileButton = SourceDataSourceBatchPrint.DbType.IndexOf("Text/CSV File") >= 0 || SourceDataSourceBatchPrint.DbType.IndexOf("Text Driver") >= 0;
                 }

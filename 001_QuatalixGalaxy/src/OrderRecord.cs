@@ -205,7 +205,7 @@ namespace Quatalix.Galaxy
         protected decimal m_finalpostage = 0.00M;
         protected decimal m_alternatepostage = 0.00M;
 
-        protected OpenAndDistributeContainerClass m_openanddistributecontainer = new OpenAndDistributeContainerClass(OpenAndDistributeContainer.None);
+        protected OpenAndDistributeContainerClass m_openanddistributecontainer = new OpenAndDistributeContainerClass(TalleRel.Common.OpenAndDistributeContainer.None);
         protected OpenAndDistributeMailClassEnclosedClass m_mailclassenclosed = new OpenAndDistributeMailClassEnclosedClass(OpenAndDistributeMailClassEnclosed.None);
         protected OpenAndDistributeMailpieceEnclosedClass m_mailpieceenclosed = new OpenAndDistributeMailpieceEnclosedClass(OpenAndDistributeMailpieceEnclosed.None);
 

@@ -1454,7 +1454,7 @@ namespace Quatalix.Galaxy
             fbBackup.Verbose = true;
             // Limbo transactions are skipped, so that the backup does not stop on them.
             fbBackup.Options = FbBackupFlags.IgnoreLimbo;
-            fbBackup.ServiceOutput += new ServiceOutputEventHandler(this.BackupServiceOutput);
+            fbBackup.ServiceOutput += this.BackupServiceOutput;
             fbBackup.Execute();
         }
         public event EventHandler<ServiceOutputEventArgs> BackupStatusUpdated;
@@ -1484,7 +1484,7 @@ namespace Quatalix.Galaxy
             fbRestore.Verbose = true;
             fbRestore.PageSize = 4096;
             fbRestore.Options = FbRestoreFlags.Replace | FbRestoreFlags.Create;
-            fbRestore.ServiceOutput += new ServiceOutputEventHandler(this.RestoreServiceOutput);
+            fbRestore.ServiceOutput += this.RestoreServiceOutput;
             // not closing the connection within the restoreclass and it fails
             _dbConnection.Close();
             // Lets the UI process pending messages after the close, before the restore takes over

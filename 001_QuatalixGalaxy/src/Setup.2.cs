@@ -75,7 +75,7 @@ namespace Quatalix.Galaxy
 			ReturnZipCodeTB.Enabled = Form1.ActiveProfile.ReturnLabelsUseAlternateAddress;
 
 			// this label displays a hard coded string representation
-			StandardPostCB.Text = new MailClass(MailService.StandardPost, DateTime.Now).ToString();
+			StandardPostCB.Text = new MailClass(MailService.StandardPost, DateTime.Now, string.Empty).ToString();
 			// The label text is set regardless of permission. Only Enabled depends on the account;
 			// the reseller block below can narrow it further.
 			StandardPostCB.Enabled = Form1.OutboundAccount.CanUseStandardPost;

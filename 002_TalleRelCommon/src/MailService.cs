@@ -1086,6 +1086,16 @@ namespace TalleRel.Common
         USPS_REGIONAL_RATE_BOX_A,
         USPS_REGIONAL_RATE_BOX_B,
         USPS_RETAIL_GROUND,
-        UnknownMailClass
+        UnknownMailClass,
+        EMail,
+        EMailPremium,
+        EconomyParcelPlus,
+        FlatRateBox,
+        LargeFlatRateBoardGameBox,
+        LargeFlatRateBox,
+        LargeFlatRateEnvelope,
+        MediumFlatRateBox,
+        RetailFlat,
+        RetailParcel
     }
 }
