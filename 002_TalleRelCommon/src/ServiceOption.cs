@@ -91,5 +91,7 @@ namespace TalleRel.Common
         eServiceOptionGroundTrackingAdult,
         eServiceOptionSignatureConfirmation,
         integratedTracking_10_14,
+        USPSUSPSTrackingRequired,
+        InsuranceAutomation,
     };
 }

@@ -763,10 +763,10 @@ namespace ShipTicketPlugin
         private void CreateTrackingServiceAutomationCollection()
         {
             _trackingOptionAutomationCollection = new ServiceOption_ObjectCollection("Tracking");  
-            ServiceOptionClass so = new ServiceOptionClass(ServiceOption.SIGNATURE_CONFIRMED);
+            ServiceOptionClass so = new ServiceOptionClass(ServiceOption.SignatureConfirmation);
             so.AutomationCode = "SignatureConfirmation";
             _trackingOptionAutomationCollection.Add(so);
-            so = new ServiceOptionClass(ServiceOption.DELIVERY_CONFIRMATION);
+            so = new ServiceOptionClass(ServiceOption.DeliveryConfirmation);
             so.AutomationCode = "DeliveryConfirmation";
             _trackingOptionAutomationCollection.Add(so);
         }

@@ -620,14 +620,14 @@ namespace DormeLia
                             serviceoption = new ServiceOptionClass(ServiceOption.USPSUSPSTrackingRequired);
                             serviceoption.AutomationCode = settingdataset.Fields[0].TrackingOptionCode;
                         }
-                        else if (settingdataset.Fields[0].TrackingOption == new ServiceOptionClass(ServiceOption.USPSDeliveryConfirmation).ToString())
+                        else if (settingdataset.Fields[0].TrackingOption == new ServiceOptionClass(ServiceOption.DeliveryConfirmation).ToString())
                         {
-                            serviceoption = new ServiceOptionClass(ServiceOption.USPSDeliveryConfirmation);
+                            serviceoption = new ServiceOptionClass(ServiceOption.DeliveryConfirmation);
                             serviceoption.AutomationCode = settingdataset.Fields[0].TrackingOptionCode;
                         }
-                        else if (settingdataset.Fields[0].TrackingOption == new ServiceOptionClass(ServiceOption.USPSSignatureConfirmation).ToString())
+                        else if (settingdataset.Fields[0].TrackingOption == new ServiceOptionClass(ServiceOption.SignatureConfirmation).ToString())
                         {
-                            serviceoption = new ServiceOptionClass(ServiceOption.USPSSignatureConfirmation);
+                            serviceoption = new ServiceOptionClass(ServiceOption.SignatureConfirmation);
                             serviceoption.AutomationCode = settingdataset.Fields[0].TrackingOptionCode;
                         }
                         else if (settingdataset.Fields[0].TrackingOption == new ServiceOptionClass(ServiceOption.InsuranceAutomation).ToString())
