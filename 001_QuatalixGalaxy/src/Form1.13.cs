@@ -147,9 +147,9 @@ namespace Quatalix.Galaxy
                 ActiveProfile.ServerEnvironment = ServiceUrls.EnvironmentName;
                                 
                 if (AppMode == "JALRELIA")
-                    ServiceUrls.UseJALRELIAProdServer();
+                    ServiceUrls.UseCNSBPProdServer();
                 else if (AppMode == "CNSBPCAT")
-                    ServiceUrls.UseJALRELIACatServer();
+                    ServiceUrls.UseCNSBPCatServer();
             }
             else
                 LoadServerEnvironment(selectedMenuItem.Text);

@@ -732,7 +732,7 @@ namespace Quatalix.Galaxy
                                 {
                                     // Only SendTo_USPS counts as accepted. Any other status leaves
                                     // the row's status code alone and just shows the message.
-                                    if ((int)refundItem.RefundStatus == (int)PostageLogClass.RefundStatusCommand.SendTo_USPS )
+                                    if ((int)refundItem.RefundStatus == (int)EwsLabelService.RefundStatus.SendTo_USPS )
                                     {
                                         dr.Cells["STATUS_CODE"].Value = (int)PostageTransactionStatus.RefundRequested;
                                         dr.Cells["REFUNDED_YN"].Value = "Y";

@@ -28,10 +28,10 @@ namespace Quatalix.Galaxy
         private static extern uint GetLastError();
 
         [DllImport("msvcrt.dll", CallingConvention = CallingConvention.Cdecl)]
-        private static extern uint _controlfp(uint newControl, uint mask);
+        private static extern int _controlfp(int newControl, int mask);
 
         // The address book database of AppData\ADDRESSBOOK.FDB
-        private AddressDatabaseClass AddressBook;
+        internal AddressDatabaseClass AddressBook;
         private GetCountryRulesByVersionService.CountryListingResponse CountryListingResponse;
         private List<EmsMigratedAcctClass> EmsMigratedAcctList = new List<EmsMigratedAcctClass>();
         private Size FormSizeSmall;
@@ -188,37 +188,37 @@ namespace Quatalix.Galaxy
             var classes = new List<KeyValuePair<bool, MailService>>
             {
                 new KeyValuePair<bool, MailService>(ActiveProfile.bShowNoMailClass, MailService.UnknownMailClass),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowFirstClassLetter, MailService.First_Class_Letter),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowFirstClassFlat, MailService.First_Class),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowFirstClassPackage, MailService.First_Class_Package),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowFirstClassPackageRetail, MailService.First_Class_Package_Retail),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowFirstClassLetter, MailService.FirstClassLetter),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowFirstClassFlat, MailService.FirstClass),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowFirstClassPackage, MailService.FirstClassPackage),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowFirstClassPackageRetail, MailService.FirstClassPackageRetail),
                 new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMail, MailService.PriorityMail),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailFlatRateEnvelope, MailService.Priority_Mail_Flat_Rate_Envelope),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailGiftCardFlatRateEnvelope, MailService.Priority_Mail_Gift_Card_Flat_Rate_Envelope),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailWindowFlatRateEnvelope, MailService.Priority_Mail_Window_Flat_Rate_Envelope),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailCardboardFlatRateEnvelope, MailService.Priority_Mail_Cardboard_Flat_Rate_Envelope),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailLegalFlatRateEnvelope, MailService.Priority_Mail_Legal_Flat_Rate_Envelope),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailFlatRatePaddedEnvelope, MailService.Priority_Mail_Padded_Flat_Rate_Envelope),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailSmallFlatRateBox, MailService.Priority_Mail_Small_Flat_Rate_Box),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailFlatRateBox, MailService.Priority_Mail_Medium_Flat_Rate_Box),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailLargeFlatRateBox, MailService.Priority_Mail_Large_Flat_Rate_Box),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailLargeFlatRateBoardGameBox, MailService.Priority_Mail_Large_Flat_Rate_BoardGame_Box),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailFlatRateRegBoxA, MailService.Priority_Mail_Regional_Rate_Box_A),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailFlatRateRegBoxB, MailService.Priority_Mail_Regional_Rate_Box_B),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowExpressMail, MailService.Express_Mail),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowExpressMailFlatRateEnvelope, MailService.Express_Mail_Flat_Rate_Envelope),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowExpressMailLegalFlatRateEnvelope, MailService.Express_Mail_Legal_Flat_Rate_Envelope),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailFlatRateEnvelope, MailService.PriorityMailFlatRateEnvelope),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailGiftCardFlatRateEnvelope, MailService.PriorityMailGiftCardFlatRateEnvelope),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailWindowFlatRateEnvelope, MailService.PriorityMailWindowFlatRateEnvelope),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailCardboardFlatRateEnvelope, MailService.PriorityMailCardboardFlatRateEnvelope),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailLegalFlatRateEnvelope, MailService.PriorityMailLegalFlatRateEnvelope),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailFlatRatePaddedEnvelope, MailService.PriorityMailPaddedFlatRateEnvelope),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailSmallFlatRateBox, MailService.PriorityMailSmallFlatRateBox),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailFlatRateBox, MailService.PriorityMailMediumFlatRateBox),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailLargeFlatRateBox, MailService.PriorityMailLargeFlatRateBox),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailLargeFlatRateBoardGameBox, MailService.PriorityMailLargeFlatRateBoardGameBox),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailFlatRateRegBoxA, MailService.PriorityMailRegionalRateBoxA),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowPriorityMailFlatRateRegBoxB, MailService.PriorityMailRegionalRateBoxB),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowExpressMail, MailService.ExpressMail),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowExpressMailFlatRateEnvelope, MailService.ExpressMailFlatRateEnvelope),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowExpressMailLegalFlatRateEnvelope, MailService.ExpressMailLegalFlatRateEnvelope),
                 new KeyValuePair<bool, MailService>(ActiveProfile.bShowExpressMailFlatRatePaddedEnvelope, MailService.Express_Mail_Padded_Flat_Rate_Envelope),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowExpressMailFlatRateBox, MailService.Express_Mail_Flat_Rate_Box),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowExpressMailFlatRateBox, MailService.ExpressMailFlatRateBox),
                 new KeyValuePair<bool, MailService>(ActiveProfile.bShowCriticalMailLetter, MailService.CriticalMailLetter),
                 new KeyValuePair<bool, MailService>(ActiveProfile.bShowCriticalMailFlat, MailService.CriticalMailFlat),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowParcelSelect, MailService.Parcel_Select_Ground),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowParcelPost, MailService.Standard_Post),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowMediaMail, MailService.Media_Mail),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowLibraryMail, MailService.Library_Mail),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowBoundPrintedFlat, MailService.Bound_Printed_Matter_Flat_Rate_Envelope),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowParcelSelect, MailService.ParcelSelectGround),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowParcelPost, MailService.StandardPost),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowMediaMail, MailService.MediaMail),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowLibraryMail, MailService.LibraryMail),
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowBoundPrintedFlat, MailService.BoundPrintedMatterFlatRateEnvelope),
                 new KeyValuePair<bool, MailService>(ActiveProfile.bShowBoundPrintedParcel, MailService.Bound_Printed_Matter_Parcel),
-                new KeyValuePair<bool, MailService>(ActiveProfile.bShowMetroPost, MailService.Metro_Post)
+                new KeyValuePair<bool, MailService>(ActiveProfile.bShowMetroPost, MailService.MetroPost)
             };
 
             foreach (KeyValuePair<bool, MailService> shown in classes)
@@ -449,6 +449,39 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
+        /// Mails the EMS-R label to the address on the order instead of printing it, through the
+        /// SMTP server of the program's mail settings. False when it could not be sent.
+        /// </summary>
+        private bool PsrEmailLabel(EwsLabelService.LabelRequest request, EwsLabelService.LabelRequestResponse response)
+        {
+            try
+            {
+                using (System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage())
+                using (System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient())
+                {
+                    mail.To.Add(EmailTB.Text.Trim());
+                    mail.Subject = AppTitle + " - return label " + response.TrackingNumber;
+                    mail.Body = "Your return label is attached." + Environment.NewLine + "Tracking number: " + response.TrackingNumber;
+                    if (response.Base64LabelImage != null)
+                    {
+                        MemoryStream image = new MemoryStream(Convert.FromBase64String(response.Base64LabelImage));
+                        mail.Attachments.Add(new System.Net.Mail.Attachment(image, "Label " + response.TrackingNumber + ".png"));
+                    }
+                    smtp.Send(mail);
+                }
+                PsrStatusLbl.Text = "Label e-mailed to " + EmailTB.Text.Trim();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                DetailMessageBox dmb = new DetailMessageBox("The label could not be e-mailed.", ex.Message, AppTitle);
+                dmb.Owner = this;
+                dmb.ShowDialog();
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Buys and prints the labels of the list through the label server, one after another.
         /// False when a label stopped the run (a step the user must take first); labels that were
         /// refused are left unprinted and the run goes on. In place of DAZzle (fromDazzleMode) the
@@ -622,6 +655,8 @@ namespace Quatalix.Galaxy
     /// </summary>
     public static class DazReturnCode
     {
+        // Codes below this one are verification faults
+        public const int Ambiguous = 22;
         public const int BypassVerification = 31;
     }
 

@@ -377,9 +377,9 @@ namespace Quatalix.Galaxy
 
                 List<string> serviceList = new List<string>();
                 if ((optionalServicesInt & 512) == 512)
-                    serviceList.Add(IsGapCaReturnLabel ? Helper.GetEnumDescription(InternationalReturnShipment.Option.DeliveryConfirmationOption) : new ServiceOptionClass(ServiceOption.DeliveryConfirmation).DisplayText);
+                    serviceList.Add(IsGapCaReturnLabel ? Helper.GetEnumDescription(Quatalix.Galaxy.QuatalixGlobalShippingService1.Option.DeliveryConfirmationOption) : new ServiceOptionClass(ServiceOption.DeliveryConfirmation).DisplayText);
                 if ((optionalServicesInt & 8192) == 8192)
-                    serviceList.Add(IsGapCaReturnLabel ? Helper.GetEnumDescription(InternationalReturnShipment.Option.SignatureOption) : new ServiceOptionClass(ServiceOption.SignatureConfirmation).DisplayText);
+                    serviceList.Add(IsGapCaReturnLabel ? Helper.GetEnumDescription(Quatalix.Galaxy.QuatalixGlobalShippingService1.Option.SignatureOption) : new ServiceOptionClass(ServiceOption.SignatureConfirmation).DisplayText);
                 if ((optionalServicesInt & 131072) == 131072)
                     serviceList.Add(new ServiceOptionClass(ServiceOption.REQUIRE_ADULT_SIGNATURE).DisplayText);
                 if ((optionalServicesInt & 262144) == 262144)

@@ -1695,6 +1695,9 @@ namespace Quatalix.Galaxy.QuatalixGlobalShippingService1 {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         DeliveryConfirmationOption = 0,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        SignatureOption = 1,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

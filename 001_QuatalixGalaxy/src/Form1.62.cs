@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Quatalix.Rates;
+using TalleRel.AddressBook;
+
+namespace Quatalix.Galaxy
+{
+    /// <summary>
+    /// The main window's load routine: reads the settings, opens the postage log and the address
+    /// book, loads the active profile and starts the account check.
+    /// </summary>
+    public partial class Form1 : Form
+    {
+        [DllImport("user32.dll")]
+        private static extern IntPtr SetClipboardViewer(IntPtr hWndNewViewer);
+
+        // Where no clipboard viewer can be registered, the clipboard is polled and a change is
+        // handed to WndProc as the message a viewer receives.
+        private Timer clipboardPollTimer;
+        private string lastClipboardText;
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+
+            // The mode comes from AppSettings.xml beside the program; the label server mode is the
+            // default.
+            AppMode = CheckAppSetting("AppMode");
+            if (AppMode.Length == 0)
+                AppMode = "ELS";
+
+            Directory.CreateDirectory(AppDataDirectory);
+            Directory.CreateDirectory(Path.Combine(AppDataDirectory, "Profiles"));
+
+            GetDAZzleDirectoryPaths();
+            ImportShopGoodwillSettings();
+            CleanUpDataMaps();
+
+            tbClass = new Trackerbird_4_0_1.TBClass();
+
+            string emsAccountsFile = Path.Combine(AppDataDirectory, "EMS Accounts.xml");
+            if (File.Exists(emsAccountsFile))
+            {
+                try
+                {
+                    using (TextReader reader = new StreamReader(emsAccountsFile))
+                        EmsMigratedAcctList = (List<EmsMigratedAcctClass>)new XmlSerializer(EmsMigratedAcctList.GetType()).Deserialize(reader);
+                }
+                catch
+                {
+                }
+            }
+
+            PostageLog = new PostageLogClass(AppDataDirectory);
+            PostageLog.Connect();
+            if (!GetPostageLogAcctBalanceUpdateStatus())
+                PostageLog.UpdateAcctBalanceColumn();
+            if (!GetPostageLogReturnLabelTypeUpdateStatus())
+                PostageLog.UpdateReturnLabelTypeColumn();
+            if (!GetPostageLogCodAmountUpdateStatus())
+                PostageLog.UpdateCodAmountColumn();
+
+            AddressBook = new AddressDatabaseClass();
+            AddressBook.Connect(Path.Combine(AppDataDirectory, "ADDRESSBOOK.FDB"));
+            SetUpAddressBookColumns();
+
+            // The rating engine prices from the country file of the last account check; a first
+            // start gets it from that check.
+            RateDll.InitializeRE2015();
+            string countryFile = Path.Combine(AppDataDirectory, "country.dat");
+            if (File.Exists(countryFile))
+                RateDll.LoadCountryFileAtPath(new StringBuilder(countryFile));
+            LoadCountryList();
+            CountryCB.DataSource = CountryListArray;
+
+            Point location = Location;
+            Size size = Size;
+            GetStartPositionAndSize(ref location, ref size);
+            if (size.Width > 0 && size.Height > 0)
+            {
+                Location = location;
+                Size = size;
+            }
+
+            PopulateProfileComboBox();
+            string profileName = GetActiveGalaxyProfileName();
+            if (profileName.Length == 0 && ProfilesCollection.Count > 0)
+                profileName = ProfilesCollection[0].ProfileName;
+            SwitchProfile(profileName);
+
+            if (AppMode == "CNSBP" || AppMode == "CNSBPCAT")
+            {
+                SetCNSBPdefaultMailClasses();
+                ManifestReminderTimer.Start();
+            }
+
+            if (UsingDazzleMode())
+            {
+                InitializeDefaultLayouts(string.Empty);
+                CheckDAZzleSenderInfo();
+                XMLPrintWatcher.Path = AppDataDirectory;
+                XMLPrintWatcher.EnableRaisingEvents = true;
+            }
+
+            AnalyticsReportAppStart();
+
+            try
+            {
+                SetClipboardViewer(Handle);
+            }
+            catch (Exception)
+            {
+                clipboardPollTimer = new Timer();
+                clipboardPollTimer.Interval = 500;
+                clipboardPollTimer.Tick += ClipboardPollTimer_Tick;
+                clipboardPollTimer.Start();
+            }
+
+            initialize_done = true;
+            bAppStarting = false;
+
+            CheckUspsPriceTimer.Start();
+            WebStorePostbackStatusCheckTimer.Start();
+            if (!AccountInfoWorker.IsBusy)
+                AccountInfoWorker.RunWorkerAsync();
+
+            Cursor.Current = Cursors.Default;
+        }
+
+        private void ClipboardPollTimer_Tick(object sender, EventArgs e)
+        {
+            string text = Clipboard.ContainsText() ? Clipboard.GetText() : null;
+            if (text == lastClipboardText)
+                return;
+
+            bool first = lastClipboardText == null && text != null && !initialize_done;
+            lastClipboardText = text;
+            if (!first)
+            {
+                Message m = Message.Create(Handle, 0x0308, IntPtr.Zero, IntPtr.Zero);
+                WndProc(ref m);
+            }
+        }
+    }
+}
