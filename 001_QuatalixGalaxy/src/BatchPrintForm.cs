@@ -21,6 +21,9 @@ namespace Quatalix.Galaxy
             InitializeComponent();
             MainForm = mainForm;
             Options = Form1.ActiveProfileBatchPrintOptions;
+            // The main window reuses this window while it is open
+            MainForm.bShippingListFormOpen = true;
+            FormClosed += (sender, e) => MainForm.bShippingListFormOpen = false;
         }
 
         private void BatchPrintForm_Load(object sender, EventArgs e)

@@ -82,7 +82,7 @@ namespace Quatalix.Galaxy
         private bool bUpdatingPostage;
         private bool bUpdatingGridCell;
         private bool bDoingDbLookup;
-        private bool bShippingListFormOpen;
+        internal bool bShippingListFormOpen;
         private bool bBatchPrintError;
         private bool bStopDaz;
         private bool bXmlWritten;

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Quatalix.Rates;
 using TalleRel.AddressBook;
+using TalleRel.Common;
 
 namespace Quatalix.Galaxy
 {
@@ -89,9 +90,26 @@ namespace Quatalix.Galaxy
             }
 
             PopulateProfileComboBox();
+            if (ProfilesCollection.Count == 0)
+            {
+                // A first start makes the first profile, with the profile's defaults
+                string safeName = CreateProfileSafeName();
+                Directory.CreateDirectory(Path.Combine(Path.Combine(AppDataDirectory, "Profiles"), safeName));
+                LoadGalaxyProfile(safeName);
+                ActiveProfile.ProfileName = "Default";
+                ActiveProfile.ProfileSafeName = safeName;
+                SaveGalaxyProfile();
+                PopulateProfileComboBox();
+            }
             string profileName = GetActiveGalaxyProfileName();
-            if (profileName.Length == 0 && ProfilesCollection.Count > 0)
-                profileName = ProfilesCollection[0].ProfileName;
+            if (profileName.Length == 0)
+            {
+                foreach (GsProfile profile in ProfilesCollection)
+                {
+                    profileName = profile.ProfileName;
+                    break;
+                }
+            }
             SwitchProfile(profileName);
 
             if (AppMode == "CNSBP" || AppMode == "CNSBPCAT")
