@@ -89,6 +89,14 @@ namespace Quatalix.Galaxy
                 Size = size;
             }
 
+            // One Server Environment menu item for each environment file beside Production
+            string environmentsFolder = Path.Combine(AppDataDirectory, "Environments");
+            if (Directory.Exists(environmentsFolder))
+            {
+                foreach (string environmentFile in Directory.GetFiles(environmentsFolder, "*.xml"))
+                    ServerEnvironmentMenuItem.MenuItems.Add(Path.GetFileNameWithoutExtension(environmentFile), ServerEnvironmentMenuitem_Click);
+            }
+
             PopulateProfileComboBox();
             if (ProfilesCollection.Count == 0)
             {
@@ -98,6 +106,7 @@ namespace Quatalix.Galaxy
                 LoadGalaxyProfile(safeName);
                 ActiveProfile.ProfileName = "Default";
                 ActiveProfile.ProfileSafeName = safeName;
+                ActiveProfile.ServerEnvironment = CheckAppSetting("ServerEnvironment");
                 SaveGalaxyProfile();
                 PopulateProfileComboBox();
             }

@@ -89,7 +89,16 @@ namespace Quatalix.Galaxy.CPMSService {
     public partial class CPMSAuthenticationServiceClient : System.ServiceModel.ClientBase<Quatalix.Galaxy.CPMSService.CPMSAuthenticationService>, Quatalix.Galaxy.CPMSService.CPMSAuthenticationService {
         
         public CPMSAuthenticationServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(binding, remoteAddress) {
+                base(ForAddress(binding, remoteAddress), remoteAddress) {
+        }
+        
+        // Transport security needs https: a plain http address (a server on this machine) is
+        // reached with the same binding without security.
+        private static System.ServiceModel.Channels.Binding ForAddress(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) {
+            if (remoteAddress.Uri.Scheme == System.Uri.UriSchemeHttp && binding is System.ServiceModel.WSHttpBinding) {
+                return new System.ServiceModel.WSHttpBinding(System.ServiceModel.SecurityMode.None);
+            }
+            return binding;
         }
         
         public Quatalix.Galaxy.CPMSService.PostageUserAuthData Authenticate(string username, string password, string crid, string permitNumber, string mid, string macAddress) {

@@ -1726,7 +1726,16 @@ namespace Quatalix.Galaxy.QuatalixGlobalShippingService1 {
     public partial class LabelServiceClient : System.ServiceModel.ClientBase<Quatalix.Galaxy.QuatalixGlobalShippingService1.ILabelService>, Quatalix.Galaxy.QuatalixGlobalShippingService1.ILabelService {
         
         public LabelServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(binding, remoteAddress) {
+                base(ForAddress(binding, remoteAddress), remoteAddress) {
+        }
+        
+        // Transport security needs https: a plain http address (a server on this machine) is
+        // reached with the same binding without security.
+        private static System.ServiceModel.Channels.Binding ForAddress(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) {
+            if (remoteAddress.Uri.Scheme == System.Uri.UriSchemeHttp && binding is System.ServiceModel.WSHttpBinding) {
+                return new System.ServiceModel.WSHttpBinding(System.ServiceModel.SecurityMode.None);
+            }
+            return binding;
         }
         
         public Quatalix.Galaxy.QuatalixGlobalShippingService1.Label CreateLabel(Quatalix.Galaxy.QuatalixGlobalShippingService1.CreateLabelRequest request) {
