@@ -130,7 +130,7 @@ namespace Quatalix.Galaxy
 			AIDColumn.DataPropertyName = "AID";
 			AIDColumn.Name = "AID";
 			AIDColumn.Visible = false;
-			AIDColumn.Width = 0;
+			AIDColumn.Width = AIDColumn.MinimumWidth;
 			AddressBookDataGridView.Columns.Add(AIDColumn);
 
 			// Hides AID and IDENTIFIER again by name. These two must stay hidden because the

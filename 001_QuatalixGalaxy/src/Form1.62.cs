@@ -36,8 +36,8 @@ namespace Quatalix.Galaxy
             if (AppMode.Length == 0)
                 AppMode = "ELS";
 
-            Directory.CreateDirectory(AppDataDirectory);
-            Directory.CreateDirectory(Path.Combine(AppDataDirectory, "Profiles"));
+            foreach (string folder in new[] { "Profiles", "Source Data Maps", "Batch Print Data Maps", "Post-Back Data Maps", "Customs Data Maps" })
+                Directory.CreateDirectory(Path.Combine(AppDataDirectory, folder));
 
             GetDAZzleDirectoryPaths();
             ImportShopGoodwillSettings();
@@ -58,17 +58,20 @@ namespace Quatalix.Galaxy
                 }
             }
 
+            // A log made by this version has the current columns; a log of an earlier version,
+            // which wrote its settings file beside it, has its columns brought up to date once.
+            bool existingLog = File.Exists(Path.Combine(AppDataDirectory, "TRANSACTIONLOG.FDB")) && File.Exists(Path.Combine(AppDataDirectory, "Settings.xml"));
             PostageLog = new PostageLogClass(AppDataDirectory);
             PostageLog.Connect();
-            if (!GetPostageLogAcctBalanceUpdateStatus())
+            if (existingLog && !GetPostageLogAcctBalanceUpdateStatus())
                 PostageLog.UpdateAcctBalanceColumn();
-            if (!GetPostageLogReturnLabelTypeUpdateStatus())
+            if (existingLog && !GetPostageLogReturnLabelTypeUpdateStatus())
                 PostageLog.UpdateReturnLabelTypeColumn();
-            if (!GetPostageLogCodAmountUpdateStatus())
+            if (existingLog && !GetPostageLogCodAmountUpdateStatus())
                 PostageLog.UpdateCodAmountColumn();
 
             AddressBook = new AddressDatabaseClass();
-            AddressBook.Connect(Path.Combine(AppDataDirectory, "ADDRESSBOOK.FDB"));
+            AddressBook.Connect(Path.Combine(AppDataDirectory, "ADDRESSBOOK.FDB").Replace('\\', Path.DirectorySeparatorChar));
             SetUpAddressBookColumns();
 
             // The rating engine prices from the country file of the last account check; a first
@@ -97,17 +100,20 @@ namespace Quatalix.Galaxy
                     ServerEnvironmentMenuItem.MenuItems.Add(Path.GetFileNameWithoutExtension(environmentFile), ServerEnvironmentMenuitem_Click);
             }
 
+            // Filling the profile lists switches no profile: the active one is switched to below
+            bProfileCbIndexChange = false;
             PopulateProfileComboBox();
             if (ProfilesCollection.Count == 0)
             {
                 // A first start makes the first profile, with the profile's defaults
                 string safeName = CreateProfileSafeName();
-                Directory.CreateDirectory(Path.Combine(Path.Combine(AppDataDirectory, "Profiles"), safeName));
+                string profileFolder = Path.Combine(Path.Combine(AppDataDirectory, "Profiles"), safeName);
+                Directory.CreateDirectory(profileFolder);
                 LoadGalaxyProfile(safeName);
                 ActiveProfile.ProfileName = "Default";
                 ActiveProfile.ProfileSafeName = safeName;
                 ActiveProfile.ServerEnvironment = CheckAppSetting("ServerEnvironment");
-                SaveGalaxyProfile();
+                Galaxy_Profile.WriteXml(Path.Combine(profileFolder, "Settings.xml"), System.Data.XmlWriteMode.IgnoreSchema);
                 PopulateProfileComboBox();
             }
             string profileName = GetActiveGalaxyProfileName();
@@ -120,6 +126,7 @@ namespace Quatalix.Galaxy
                 }
             }
             SwitchProfile(profileName);
+            bProfileCbIndexChange = true;
 
             if (AppMode == "CNSBP" || AppMode == "CNSBPCAT")
             {

@@ -3,6 +3,7 @@ using System.Data;
 using FirebirdSql.Data.FirebirdClient;
 using TalleRel.Common;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using FirebirdSql.Data.Services;
 using System.Text;
@@ -102,12 +103,45 @@ namespace Quatalix.Galaxy
             // Dialect 3 is the SQL dialect the statements in this class are written for.
             dbConnStringBuilder.Dialect = 3;
             dbConnStringBuilder.ServerType = FbServerType.Embedded;
+            SetClientLibrary(dbConnStringBuilder);
+            if (!File.Exists(dbConnStringBuilder.Database))
+                CreateDatabase(dbConnStringBuilder.ToString());
             _dbConnection = new FbConnection(dbConnStringBuilder.ToString());
             
             _dbConnection.Open();
 
             return _dbConnection.State;
         }
+        // The app setting FirebirdClientLibrary names the client library of the embedded engine,
+        // which takes the file name in the system's own path form
+        private static void SetClientLibrary(FbConnectionStringBuilder builder)
+        {
+            builder.Database = builder.Database.Replace('\\', Path.DirectorySeparatorChar);
+            string clientLibrary = System.Configuration.ConfigurationManager.AppSettings["FirebirdClientLibrary"];
+            if (!string.IsNullOrEmpty(clientLibrary))
+                builder.ClientLibrary = clientLibrary;
+        }
+
+        // Creates an empty postage log from the schema shipped in this assembly
+        private static void CreateDatabase(string connectionString)
+        {
+            FbConnection.CreateDatabase(connectionString);
+            string schema;
+            using (StreamReader reader = new StreamReader(typeof(PostageLogClass).Assembly.GetManifestResourceStream("Quatalix.Galaxy.TransactionLog.sql")))
+                schema = reader.ReadToEnd();
+
+            using (FbConnection connection = new FbConnection(connectionString))
+            {
+                connection.Open();
+                foreach (string statement in schema.Split(';'))
+                {
+                    string sql = string.Join("\n", statement.Split('\n').Where(line => !line.TrimStart().StartsWith("--")));
+                    if (sql.Trim().Length > 0)
+                        new FbCommand(sql, connection).ExecuteNonQuery();
+                }
+            }
+        }
+
         /// <summary>
         /// Throws if Connect was never called, because _dbConnection is still null.
         /// </summary>
@@ -1477,6 +1511,7 @@ namespace Quatalix.Galaxy
             dbConnStringBuilder.Pooling = false;
             dbConnStringBuilder.Dialect = 3;
             dbConnStringBuilder.ServerType = FbServerType.Embedded;
+            SetClientLibrary(dbConnStringBuilder);
 
             FbRestore fbRestore = new FbRestore();
             fbRestore.ConnectionString = dbConnStringBuilder.ToString();

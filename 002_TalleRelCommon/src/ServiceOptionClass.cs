@@ -7,7 +7,7 @@ namespace TalleRel.Common
        public class ServiceOptionClass
        {
            private ServiceOption _serviceoption;
-           private string _description;
+           private string _description = string.Empty;
            private decimal _fee;
            private bool _freeservice;
            private string _automationcode;
