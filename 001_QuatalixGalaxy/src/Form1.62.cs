@@ -29,6 +29,10 @@ namespace Quatalix.Galaxy
         private void Form1_Load(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
+            OutboundAccount = new PostageAccount();
+            ReturnLabelAccount = new PostageAccount();
+            orderLookUpRecord = new OrderRecord();
+            orderLookUpRecord.RecordType = OrderRecordType.Normal;
 
             // The mode comes from AppSettings.xml beside the program; the label server mode is the
             // default.
