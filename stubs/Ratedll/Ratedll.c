@@ -490,9 +490,20 @@ static int tag(const char *s, const char *e, const char *name, char *out, size_t
     return 1;
 }
 
+/* The program names its files in Windows form; here a backslash is a folder separator. */
+static FILE *open_file(const char *path)
+{
+    char local[4096];
+    size_t i;
+    if (!path || !*path) return NULL;
+    for (i = 0; path[i] && i < sizeof local - 1; i++) local[i] = path[i] == '\\' ? '/' : path[i];
+    local[i] = 0;
+    return fopen(local, "rb");
+}
+
 static char *read_file(const char *path)
 {
-    FILE *f = path && *path ? fopen(path, "rb") : NULL;
+    FILE *f = open_file(path);
     char *buf = NULL;
     long n;
     if (!f) return NULL;
@@ -506,7 +517,7 @@ static char *read_file(const char *path)
 
 static int record(const char *path)
 {
-    FILE *f = path && *path ? fopen(path, "rb") : NULL;
+    FILE *f = open_file(path);
     if (!f) return 0;
     fclose(f);
     if (nrecorded < 128) put(recorded[nrecorded++], path, sizeof recorded[0]);
