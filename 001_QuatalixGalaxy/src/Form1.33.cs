@@ -811,7 +811,7 @@ namespace Quatalix.Galaxy
 							if (!CheckReminder("No HFPU facility"))
 							{
 								DoNotRemindMeAgainDialog doNotRemindMeForm =
-									new DoNotRemindMeAgainDialog(this.Icon, "No Hold for Pickup facility found for this address. COD and Hold For Pickup will be turned off.", Form1.AppTitle, "No HFPU Facility");
+									new DoNotRemindMeAgainDialog(this.Icon, "No Hold for Pickup facility found for this address. COD and Hold For Pickup will be turned off.", Form1.AppTitle, "No HFPU facility");
 								doNotRemindMeForm.ShowDialog();
 							}
 						}

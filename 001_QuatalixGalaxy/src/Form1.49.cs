@@ -915,7 +915,7 @@ namespace Quatalix.Galaxy
         {
             if (!CheckReminder("EGS Stealth Required"))
             {
-                OkRemindMsgBox remindMsgBox = new OkRemindMsgBox(this.Icon, "Stealth Postage is required for Quatalix Global Service." + Environment.NewLine + Environment.NewLine + "Stealth Postage has been turned on.", AppTitle, "Quatalix Global Service Stealth Required");
+                OkRemindMsgBox remindMsgBox = new OkRemindMsgBox(this.Icon, "Stealth Postage is required for Quatalix Global Service." + Environment.NewLine + Environment.NewLine + "Stealth Postage has been turned on.", AppTitle, "EGS Stealth Required");
                 remindMsgBox.Owner = this;
                 DialogResult dResult = remindMsgBox.ShowDialog();
 

@@ -70,14 +70,13 @@ namespace Quatalix.Galaxy
         /// </summary>
         private bool DisplayEMSignatureRequired()
         {
-            // The key checked here differs from the title passed to the dialog. The reminder state
-            // is looked up by "Express Signature Required", not by the displayed caption.
+            // The reminder state is saved and looked up under "Express Signature Required".
             if (!CheckReminder("Express Signature Required"))
             {
                 OkRemindMsgBox msg = new OkRemindMsgBox(Icon, "Signature cannot be waived for Priority Mail Express shipments" + Environment.NewLine +
                                                               "when Adult Signature, COD, USPS Insurance," + Environment.NewLine +
                                                               "Hold for Pickup or Return Receipt has been selected." + Environment.NewLine +
-                                                              "Signature Required has been turned on.", AppTitle, "Priority Mail Express Signature Required");
+                                                              "Signature Required has been turned on.", AppTitle, "Express Signature Required");
                 msg.Owner = this;
                 DialogResult result = msg.ShowDialog();
 
