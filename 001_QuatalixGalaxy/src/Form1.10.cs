@@ -443,14 +443,14 @@ namespace Quatalix.Galaxy
                     case MailService.InternationalLetter:
                     case MailService.PriorityMailInternational:
                     case MailService.PriorityMailInternational_FlatRate:
-                    case MailService.PriorityMailInternationalFlatRateEnvelope:
+                    case MailService.PriorityMailIntlFlatRateEnvelope:
                     case MailService.PriorityMailInternationalSmallFlatRateBox:
                     case MailService.PriorityMailInternationalMediumFlatRateBox:
                     case MailService.PriorityMailInternationalLargeFlatRateBox:
                     case MailService.PriorityMailInternational_RegionalRateBoxA:
                     case MailService.PriorityMailInternational_RegionalRateBoxB:
                     case MailService.IPADeveloperBox:
-                    case MailService.FirstClassMailInternationalFlat:
+                    case MailService.FirstClassMailIntlFlat:
                     case MailService.USPSFirstClassMailInternational:
                     case MailService.USPS_FirstClassPackageInternational:
                         // The letter, Priority and First-Class international services share the

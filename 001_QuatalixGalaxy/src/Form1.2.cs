@@ -119,7 +119,7 @@ namespace Quatalix.Galaxy
             {
                 DiscountLevel = OutboundAccount.GetPMIRegionalRateBoxesDiscountRateLevel();
             }
-            else if (mailclass.MailService == Common.MailService.USPS_GXG_Package_Intl_Service)
+            else if (mailclass.MailService == Common.MailService.USPS_GXG_Package_International_Service)
             {
                 DiscountLevel = OutboundAccount.GetGXGDiscountLevel();
             }

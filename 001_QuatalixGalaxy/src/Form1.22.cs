@@ -386,7 +386,7 @@ public partial class Form1 : System.Windows.Forms.Form {
       MailClass.MailService == TalleRel.Common.MailService.PriorityApoFpoPreprinted ||
 
 
-      MailClass.MailService == TalleRel.Common.MailService.PriorityMailIntl ||
+      MailClass.MailService == TalleRel.Common.MailService.PriorityMailInternational ||
       MailClass.MailService == TalleRel.Common.MailService.PriorityMailIntlFlatRateEnvelope ||
       MailClass.MailService == TalleRel.Common.MailService.PriorityMailIntlLargeFRB ||
       MailClass.MailService == TalleRel.Common.MailService.PriorityMailIntlMediumFRB ||
@@ -655,7 +655,7 @@ public partial class Form1 : System.Windows.Forms.Form {
       return;
 
     bool b1 = ((mc.MailService == TalleRel.Common.MailService.OpenAndDistribute) ||
-      (mc.MailService == TalleRel.Common.MailService.PriorityMailIntl) ||
+      (mc.MailService == TalleRel.Common.MailService.PriorityMailInternational) ||
       (mc.MailService == TalleRel.Common.MailService.PriorityMailIntlFlatRateEnvelope) ||
       (mc.MailService == TalleRel.Common.MailService.PriorityMailIntlLargeFRB) ||
       (mc.MailService == TalleRel.Common.MailService.PriorityMailIntlMediumFRB) ||
@@ -670,8 +670,8 @@ public partial class Form1 : System.Windows.Forms.Form {
       (mc.MailService == TalleRel.Common.MailService.PriorityApoFpoPreprinted));
 
 
-    bool b2 = ((mc.MailService == TalleRel.Common.MailService.ExpressMailIntl) ||
-      (mc.MailService == TalleRel.Common.MailService.ExpressMailIntlFlatRateEnvelope));
+    bool b2 = ((mc.MailService == TalleRel.Common.MailService.ExpressMailInternational) ||
+      (mc.MailService == TalleRel.Common.MailService.ExpressMailInternationalFlatRateEnvelope));
 
 
     bool b3 = ((mc.MailService == TalleRel.Common.MailService.ExpressMail) ||

@@ -68,7 +68,7 @@ namespace Quatalix.Galaxy
             {
                 if (ordershipment.IsSelected == false) continue;
                 OrderRecord rec = (OrderRecord)ordershipment.SourceObject;
-                if ((rec.MailClass.MailService == MailService.FirstClassMailInternational || rec.MailClass.MailService == MailService.FirstClassPackageInternational) && rec.CustomsContentTypes.Count == 1 && rec.CustomsContentTypes[0].ContentType == CustomsContentTypeOption.Documents && rec.PostmarkDate >= Rates.RateDll.PostageRateJan2018 && !CheckReminder("FCI Docs Fraud Warning Dismissed"))
+                if ((rec.MailClass.MailService == MailService.FirstClassMailInternational || rec.MailClass.MailService == MailService.FirstClassPackageIntl) && rec.CustomsContentTypes.Count == 1 && rec.CustomsContentTypes[0].ContentType == CustomsContentTypeOption.Documents && rec.PostmarkDate >= Rates.RateDll.PostageRateJan2018 && !CheckReminder("FCI Docs Fraud Warning Dismissed"))
                 {
                     ContentDocFraudWarningForm form = new ContentDocFraudWarningForm();
                     form.Owner = this;

@@ -458,7 +458,7 @@ namespace Quatalix.Galaxy
                 }
                 if (ActiveProfile.bShowFirstClassMailIntl)
                 {
-                    mc = new MailClass(MailService.FirstClassMailIntl, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.FirstClassMailInternational, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
@@ -470,7 +470,7 @@ namespace Quatalix.Galaxy
             {
                 if (ActiveProfile.bShowPriorityMailIntl)
                 {
-                    mc = new MailClass(MailService.PriorityMailIntl, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.PriorityMailInternational, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
@@ -482,43 +482,43 @@ namespace Quatalix.Galaxy
                 }
                 if (ActiveProfile.bShowPriorityMailIntlLegalFlatRateEnvelope)
                 {
-                    mc = new MailClass(MailService.PriorityMailIntlLegalFlatRateEnvelope, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.PriorityMailInternationalLegalFlatRateEnvelope, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
                 if (ActiveProfile.bShowPriorityMailIntlPaddedFlatRateEnvelope)
                 {
-                    mc = new MailClass(MailService.PriorityMailIntlPaddedFlatRateEnvelope, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.PriorityMailInternationalPaddedFlatRateEnvelope, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
                 if (ActiveProfile.bShowPriorityMailIntlSmallFlatRateBox)
                 {
-                    mc = new MailClass(MailService.PriorityMailIntlSmallFlatRateBox, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.PriorityMailInternationalSmallFlatRateBox, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
                 if (ActiveProfile.bShowPriorityMailIntlFlatRateBox)
                 {
-                    mc = new MailClass(MailService.PriorityMailIntlFlatRateBox, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.PriorityMailInternationalFlatRateBox, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
                 if (ActiveProfile.bShowPriorityMailIntlLargeFlatRateBox)
                 {
-                    mc = new MailClass(MailService.PriorityMailIntlLargeFlatRateBox, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.PriorityMailInternationalLargeFlatRateBox, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
                 if (ActiveProfile.bShowPriorityMailIntlLargeFlatRateBoardGameBox)
                 {
-                    mc = new MailClass(MailService.PriorityMailIntlLargeFlatRateBoardGameBox, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.PriorityMailInternationalLargeFlatRateBoardGameBox, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
                 if (ActiveProfile.bShowPriorityMailIntlFlatRateDvdBox)
                 {
-                    mc = new MailClass(MailService.PriorityMailIntlFlatRateDvdBox, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.PriorityMailInternationalFlatRateDvdBox, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
@@ -533,13 +533,13 @@ namespace Quatalix.Galaxy
                 // profile. The level is read again for each box.
                 if (ActiveProfile.bShowPriorityMailIntlRegionalRateBoxA && OutboundAccount.GetPMIRegionalRateBoxesDiscountRateLevel() > 0)
                 {
-                    mc = new MailClass(MailService.PriorityMailIntlRegionalRateBoxA, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.PriorityMailInternational_RegionalRateBoxA, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
                 if (ActiveProfile.bShowPriorityMailIntlRegionalRateBoxB && OutboundAccount.GetPMIRegionalRateBoxesDiscountRateLevel() > 0)
                 {
-                    mc = new MailClass(MailService.PriorityMailIntlRegionalRateBoxB, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.PriorityMailInternational_RegionalRateBoxB, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
@@ -550,25 +550,25 @@ namespace Quatalix.Galaxy
             {
                 if (ActiveProfile.bShowExpressMailIntl)
                 {
-                    mc = new MailClass(MailService.ExpressMailIntl, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.ExpressMailInternational, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
                 if (ActiveProfile.bShowExpressMailIntlFlatRateEnvelope)
                 {
-                    mc = new MailClass(MailService.ExpressMailIntlFlatRateEnvelope, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.ExpressMailInternationalFlatRateEnvelope, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
                 if (ActiveProfile.bShowExpressMailIntlLegalFlatRateEnvelope)
                 {
-                    mc = new MailClass(MailService.ExpressMailIntlLegalFlatRateEnvelope, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.ExpressMailInternationalLegalFlatRateEnvelope, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }
                 if (ActiveProfile.bShowExpressMailIntlFlatRatePaddedEnvelope)
                 {
-                    mc = new MailClass(MailService.ExpressMailIntlFlatRatePaddedEnvelope, postmarkDate, currentCountry.CountryName);
+                    mc = new MailClass(MailService.ExpressMailInternationalFlatRatePaddedEnvelope, postmarkDate, currentCountry.CountryName);
                     if (IsAllowedMailClass(mc, true))
                         collection.Add(mc);
                 }

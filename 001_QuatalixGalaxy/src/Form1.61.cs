@@ -226,8 +226,9 @@ namespace Quatalix.Galaxy
                 if (!shown.Key)
                     continue;
 
+                // A class is offered when the rating engine has weights for it
                 MailClass mc = new MailClass(shown.Value, postmarkDate, country);
-                if (shown.Value == MailService.UnknownMailClass || IsAllowedMailClass(mc, false))
+                if (mc.Weights.Count > 0 && (shown.Value == MailService.UnknownMailClass || IsAllowedMailClass(mc, false)))
                     collection.Add(mc);
             }
         }

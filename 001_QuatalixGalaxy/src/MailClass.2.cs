@@ -147,9 +147,9 @@ namespace Quatalix.Galaxy
                 this._bInternational = false;
                 this._deliverytime = TalleRel.Common.DeliveryTime.TwoDays;
             }
-            else if (mailservice == MailService.ExpressMailIntl)
+            else if (mailservice == MailService.ExpressMailInternational)
             {
-                this._mailservice = TalleRel.Common.MailService.ExpressMailIntl;
+                this._mailservice = TalleRel.Common.MailService.ExpressMailInternational;
                 this._mailpieceshape = TalleRel.Common.MailPieceShape.Parcel;
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
@@ -157,9 +157,9 @@ namespace Quatalix.Galaxy
                 this._bInternational = true;
                 this._deliverytime = TalleRel.Common.DeliveryTime.ThreeToFiveDays;
             }
-            else if (mailservice == MailService.ExpressMailIntlFlatRateEnvelope)
+            else if (mailservice == MailService.ExpressMailInternationalFlatRateEnvelope)
             {
-                this._mailservice = TalleRel.Common.MailService.ExpressMailIntlFlatRateEnvelope;
+                this._mailservice = TalleRel.Common.MailService.ExpressMailInternationalFlatRateEnvelope;
                 this._mailpieceshape = TalleRel.Common.MailPieceShape.FlatRateEnvelope;
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
@@ -378,9 +378,9 @@ namespace Quatalix.Galaxy
                 this._bInternational = false;
                 this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
-            else if (mailservice == MailService.FirstClassMailIntlLetter)
+            else if (mailservice == MailService.FirstClassMailInternationalLetter)
             {
-                this._mailservice = TalleRel.Common.MailService.FirstClassMailIntlLetter;
+                this._mailservice = TalleRel.Common.MailService.FirstClassMailInternationalLetter;
                 this._mailpieceshape = TalleRel.Common.MailPieceShape.Letter;
                 // The four international first-class branches (letter, flat, parcel and package)
                 // set no delivery time, and they weigh in pounds rather than ounces.
@@ -646,9 +646,9 @@ namespace Quatalix.Galaxy
                 this._bInternational = false;
                 this._deliverytime = TalleRel.Common.DeliveryTime.OneToThreeDays;
             }
-            else if (mailservice == MailService.PriorityMailIntl)
+            else if (mailservice == MailService.PriorityMailInternational)
             {
-                this._mailservice = TalleRel.Common.MailService.PriorityMailIntl;
+                this._mailservice = TalleRel.Common.MailService.PriorityMailInternational;
                 this._mailpieceshape = TalleRel.Common.MailPieceShape.Parcel;
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
@@ -667,9 +667,9 @@ namespace Quatalix.Galaxy
                 this._bInternational = true;
                 this._deliverytime = TalleRel.Common.DeliveryTime.Four_Five_Day;
             }
-            else if (mailservice == MailService.PriorityMailIntlSmallFlatRateBox)
+            else if (mailservice == MailService.PriorityMailInternationalSmallFlatRateBox)
             {
-                this._mailservice = TalleRel.Common.MailService.PriorityMailIntlSmallFlatRateBox;
+                this._mailservice = TalleRel.Common.MailService.PriorityMailInternationalSmallFlatRateBox;
                 this._mailpieceshape = TalleRel.Common.MailPieceShape.SmallFlatRateBox;
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
@@ -677,9 +677,9 @@ namespace Quatalix.Galaxy
                 this._bInternational = true;
                 this._deliverytime = TalleRel.Common.DeliveryTime.Four_Five_Day;
             }
-            else if (mailservice == MailService.PriorityMailIntlMediumFlatRateBox)
+            else if (mailservice == MailService.PriorityMailInternationalMediumFlatRateBox)
             {
-                this._mailservice = TalleRel.Common.MailService.PriorityMailIntlMediumFlatRateBox;
+                this._mailservice = TalleRel.Common.MailService.PriorityMailInternationalMediumFlatRateBox;
                 this._mailpieceshape = TalleRel.Common.MailPieceShape.MediumFlatRateBox;
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
@@ -687,9 +687,9 @@ namespace Quatalix.Galaxy
                 this._bInternational = true;
                 this._deliverytime = TalleRel.Common.DeliveryTime.Four_Five_Day;
             }
-            else if (mailservice == MailService.PriorityMailIntlLargeFlatRateBox)
+            else if (mailservice == MailService.PriorityMailInternationalLargeFlatRateBox)
             {
-                this._mailservice = TalleRel.Common.MailService.PriorityMailIntlLargeFlatRateBox;
+                this._mailservice = TalleRel.Common.MailService.PriorityMailInternationalLargeFlatRateBox;
                 this._mailpieceshape = TalleRel.Common.MailPieceShape.LargeFlatRateBox;
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
@@ -697,9 +697,9 @@ namespace Quatalix.Galaxy
                 this._bInternational = true;
                 this._deliverytime = TalleRel.Common.DeliveryTime.Four_Five_Day;
             }
-            else if (mailservice == MailService.PriorityMailIntlDvdFlatRateBox)
+            else if (mailservice == MailService.PriorityMailInternationalDvdFlatRateBox)
             {
-                this._mailservice = TalleRel.Common.MailService.PriorityMailIntlDvdFlatRateBox;
+                this._mailservice = TalleRel.Common.MailService.PriorityMailInternationalDvdFlatRateBox;
                 this._mailpieceshape = TalleRel.Common.MailPieceShape.DvdFlatRateBox;
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
@@ -707,9 +707,9 @@ namespace Quatalix.Galaxy
                 this._bInternational = true;
                 this._deliverytime = TalleRel.Common.DeliveryTime.Four_Five_Day;
             }
-            else if (mailservice == MailService.PriorityMailIntlLargeVideoFlatRateBox)
+            else if (mailservice == MailService.PriorityMailInternationalLargeVideoFlatRateBox)
             {
-                this._mailservice = TalleRel.Common.MailService.PriorityMailIntlLargeVideoFlatRateBox;
+                this._mailservice = TalleRel.Common.MailService.PriorityMailInternationalLargeVideoFlatRateBox;
                 this._mailpieceshape = TalleRel.Common.MailPieceShape.LargeVideoFlatRateBox;
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
@@ -747,9 +747,9 @@ namespace Quatalix.Galaxy
                 this._bInternational = true;
                 this._deliverytime = TalleRel.Common.DeliveryTime.Four_Five_Day;
             }
-            else if (mailservice == MailService.PriorityMailIntlRegionalRateBoxA)
+            else if (mailservice == MailService.PriorityMailInternational_RegionalRateBoxA)
             {
-                this._mailservice = TalleRel.Common.MailService.PriorityMailIntlRegionalRateBoxA;
+                this._mailservice = TalleRel.Common.MailService.PriorityMailInternational_RegionalRateBoxA;
                 this._mailpieceshape = TalleRel.Common.MailPieceShape.RegionalRateBoxA;
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;
@@ -757,9 +757,9 @@ namespace Quatalix.Galaxy
                 this._bInternational = true;
                 this._deliverytime = TalleRel.Common.DeliveryTime.Four_Five_Day;
             }
-            else if (mailservice == MailService.PriorityMailIntlRegionalRateBoxB)
+            else if (mailservice == MailService.PriorityMailInternational_RegionalRateBoxB)
             {
-                this._mailservice = TalleRel.Common.MailService.PriorityMailIntlRegionalRateBoxB;
+                this._mailservice = TalleRel.Common.MailService.PriorityMailInternational_RegionalRateBoxB;
                 this._mailpieceshape = TalleRel.Common.MailPieceShape.RegionalRateBoxB;
                 this._description = displaytext;
                 this._weightunit = TalleRel.Common.WeightUnit.Ounces;

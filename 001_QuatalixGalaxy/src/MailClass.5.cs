@@ -268,7 +268,7 @@ namespace Quatalix.Galaxy
             {
                 return "INTLPRIORITY";
             }
-            else if (this._mailservice == MailService.PriorityMailInternationalFlatRateEnvelope)
+            else if (this._mailservice == MailService.PriorityMailIntlFlatRateEnvelope)
             {
                 return "INTLPRIORITY";
             }
@@ -567,7 +567,7 @@ namespace Quatalix.Galaxy
             {
                 return "INTLFIRST";
             }
-            else if (this._mailservice == MailService.InternationalFirstClassPackage)
+            else if (this._mailservice == MailService.IntlFirstClassPackage)
             {
                 return "INTLFIRST";
             }
@@ -749,7 +749,7 @@ namespace Quatalix.Galaxy
             {
                 return "PriorityMailInternational";
             }
-            else if (this._mailservice == MailService.PriorityMailInternationalFlatRateEnvelope)
+            else if (this._mailservice == MailService.PriorityMailIntlFlatRateEnvelope)
             {
                 return "PriorityMailInternational";
             }
@@ -1043,7 +1043,7 @@ namespace Quatalix.Galaxy
                 // All four International First Class entries collapse to one ELS code.
                 return "FirstClassMailInternational";
             }
-            else if (this._mailservice == MailService.InternationalFirstClassPackage)
+            else if (this._mailservice == MailService.IntlFirstClassPackage)
             {
                 return "FirstClassMailInternational";
             }

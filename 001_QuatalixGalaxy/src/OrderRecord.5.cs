@@ -559,14 +559,14 @@ namespace Quatalix.Galaxy
                 if (MailClass != null && Country != null && Country.CountryInfo != null)
                 {
                     if (MailClass.MailService == MailService.PriorityMailInternational ||
-                        MailClass.MailService == MailService.PriorityMailInternationalFlatRateEnvelope ||
+                        MailClass.MailService == MailService.PriorityMailIntlFlatRateEnvelope ||
                         MailClass.MailService == MailService.PriorityMailInternationalSmallFlatRateBox ||
                         MailClass.MailService == MailService.PriorityMailInternationalMediumFlatRateBox ||
                         MailClass.MailService == MailService.PriorityMailInternationalLargeFlatRateBox ||
                         MailClass.MailService == MailService.PriorityMailInternationalFlatRateLegalEnvelope ||
                         MailClass.MailService == MailService.PriorityMailInternationalFlatRatePaddedEnvelope ||
                         MailClass.MailService == MailService.PriorityMailInternationalGiftCardFlatRateEnvelope ||
-                        MailClass.MailService == MailService.PriorityMailInternationalSmallFlatRateEnvelope ||
+                        MailClass.MailService == MailService.PriorityMailIntlSmallFlatRateEnvelope ||
                         MailClass.MailService == MailService.PriorityMailInternationalWindowFlatRateEnvelope ||
                         MailClass.MailService == MailService.PMFirstClassInternational ||
                         MailClass.MailService == MailService.PriorityMailInternationalLargeFlatRateBoardGameBox ||
@@ -694,11 +694,11 @@ namespace Quatalix.Galaxy
             {
                 StatusCustoms = new ReadyStatusClass(ReadyStatus.FirstClassNonDoc);
             }
-            else if (m_mailclass.MailService == MailService.FirstClassPackageInternational && !GetPostageAccount().ResellerRetailAccount && HasNonDocCustomsTypes())
+            else if (m_mailclass.MailService == MailService.FirstClassPackageIntl && !GetPostageAccount().ResellerRetailAccount && HasNonDocCustomsTypes())
             {
                 StatusCustoms = new ReadyStatusClass(ReadyStatus.FirstClassNonDoc);
             }
-            else if (m_mailclass.MailService == MailService.FirstClassPackageInternational &&
+            else if (m_mailclass.MailService == MailService.FirstClassPackageIntl &&
                 m_weight != null && m_weight.OunceTenths > 160 && IsOnlyDocCustomsType())
             {
                 StatusCustoms = new ReadyStatusClass(ReadyStatus.FirstClassParcelDocOver15oz);
@@ -706,9 +706,9 @@ namespace Quatalix.Galaxy
             else if (m_value > 400M && m_customsformtype.FormType == CustomsFormTypeOption.CN22 &&
                 (m_mailclass.MailService == MailService.FirstClassMailInternationalLetter ||
                 m_mailclass.MailService == MailService.FirstClassMailInternationalLargeEnvelope ||
-                m_mailclass.MailService == MailService.FirstClassPackageInternational ||
+                m_mailclass.MailService == MailService.FirstClassPackageIntl ||
                 m_mailclass.MailService == MailService.FirstClassMailInternational ||
-                m_mailclass.MailService == MailService.PriorityMailInternationalFlatRateEnvelope ||
+                m_mailclass.MailService == MailService.PriorityMailIntlFlatRateEnvelope ||
                 m_mailclass.MailService == MailService.PriorityMailInternationalSmallFlatRateBox ||
                 m_mailclass.MailService == MailService.PriorityMailInternationalFlatRateLegalEnvelope ||
                 m_mailclass.MailService == MailService.PriorityMailInternationalFlatRatePaddedEnvelope))
@@ -716,7 +716,7 @@ namespace Quatalix.Galaxy
                 StatusCustoms = new ReadyStatusClass(ReadyStatus.ValueOverLimitForm);
             }
             else if (m_weight != null &&
-            (m_mailclass.MailService != MailService.FirstClassPackageInternational || m_weight.OunceTenths != 159) &&
+            (m_mailclass.MailService != MailService.FirstClassPackageIntl || m_weight.OunceTenths != 159) &&
             m_weight.OunceTenths < (customsWeight * 10))
             {
                 StatusCustoms = new ReadyStatusClass(ReadyStatus.WeightTooLow);

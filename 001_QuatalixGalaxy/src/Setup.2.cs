@@ -1092,7 +1092,7 @@ namespace Quatalix.Galaxy
 					mc=new MailClass(MailService.PriorityMailInternational);
 					IntlPriorityMailCB.Enabled=Form1.IsAllowedMailClass(mc,true);
 
-					mc=new MailClass(MailService.PriorityMailInternationalFlatRateEnvelope);
+					mc=new MailClass(MailService.PriorityMailIntlFlatRateEnvelope);
 					IntlPriorityMailFRenvCB.Enabled=Form1.IsAllowedMailClass(mc,true);
 
 					mc=new MailClass(MailService.PriorityMailInternationalLegalFlatRateEnvelope);
@@ -1124,7 +1124,7 @@ namespace Quatalix.Galaxy
 					mc=new MailClass(MailService.PriorityMailIntlFlatRateRegionalRateBoxB);
 					IntlPriorityMailRegBFlatBoxCB.Enabled = (Form1.OutboundAccount.GetPMIRegionalRateBoxesDiscountRateLevel() > 0) && Form1.IsAllowedMailClass(mc,true);
 
-					mc=new MailClass(MailService.ExpressMailIntl);
+					mc=new MailClass(MailService.ExpressMailInternational);
 					IntlExpressMailCB.Enabled=Form1.IsAllowedMailClass(mc,true);
 
 					mc=new MailClass(MailService.ExpressMailInternationalFlatRateEnvelope);
@@ -2007,12 +2007,12 @@ namespace Quatalix.Galaxy
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.GPSmartSaverPriority));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.QuatalixGlobalService));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.Quatalix_GlobalService_SmartSaver));
-				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.FirstClassMailInternationalFlat));
+				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.FirstClassMailIntlFlat));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.PriorityMailInternational));
-				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.PriorityMailInternationalFlatRateEnvelope));
+				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.PriorityMailIntlFlatRateEnvelope));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.PriorityMailInternationalLegalFlatRateEnvelope));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.PriorityMailInternationalFlatRateBox));
-				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.ExpressMailIntl));
+				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.ExpressMailInternational));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.ExpressMailInternationalFlatRateEnvelope));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.ExpressMailInternationalLegalFlatRateEnvelope));
 				DefaultMailClassComboBox.Items.Add(new MailClass(MailService.ExpressMailInternationalFlatRatePaddedEnvelope));
