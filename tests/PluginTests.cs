@@ -147,7 +147,7 @@ namespace Galaxy.Tests
         {
             string plugins = Path.Combine(Application.StartupPath, "Plugins");
             Directory.CreateDirectory(plugins);
-            foreach (string dll in Directory.GetFiles(Path.Combine(Root, "001_QuatalixGalaxy", "bin", "Debug", "net48", "Plugins"), "*.dll"))
+            foreach (string dll in Directory.GetFiles(Path.Combine(Root, "001_QuatalixGalaxy", "bin", "Debug", "net48", "Plugins")))
             {
                 string target = Path.Combine(plugins, Path.GetFileName(dll));
                 if (File.Exists(target) && File.ReadAllBytes(target).SequenceEqual(File.ReadAllBytes(dll)))
