@@ -129,6 +129,9 @@ namespace Quatalix.Galaxy
                     break;
                 }
             }
+            // Switching reads the outgoing profile's account: at the start there is none yet
+            if (ActiveProfile == null)
+                ActiveProfile = Galaxy_Profile.Fields.NewFieldsRow();
             SwitchProfile(profileName);
             bProfileCbIndexChange = true;
 
