@@ -1,0 +1,402 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using Quatalix.Galaxy;
+using TalleRel.Common;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+[assembly: TestFramework("Galaxy.Tests.GalaxyTestFramework", "Galaxy.Tests")]
+
+namespace Galaxy.Tests
+{
+    /// <summary>
+    /// Under Mono, System.Web's HttpRuntime, which a SOAP call or FirebirdClient's first connection
+    /// starts, puts the web configuration system in place of the client one. In a program's own
+    /// AppDomain that one still serves the .exe.config's appSettings; in the test runner's
+    /// AppDomain it serves none, and the postage log and the address book read
+    /// FirebirdClientLibrary on every connect and restore. So before any test runs, HttpRuntime
+    /// is started once and the client configuration system put back (xunit makes this framework
+    /// in the test assembly's AppDomain before it runs a test).
+    /// </summary>
+    public class GalaxyTestFramework : XunitTestFramework
+    {
+        public GalaxyTestFramework(IMessageSink messageSink) : base(messageSink)
+        {
+            Type httpRuntime = Type.GetType("System.Web.HttpRuntime, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
+            FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            if (httpRuntime == null || system == null)
+                return;
+            RuntimeHelpers.RunClassConstructor(httpRuntime.TypeHandle);
+            if (system.GetValue(null).GetType().Name != "ClientConfigurationSystem")
+                system.SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+        }
+    }
+
+    /// <summary>
+    /// The dialog forms whose results the program computes with, driven as their callers drive
+    /// them but never shown: the controls are set and the Load and OK handlers the dialog would
+    /// run are invoked. They read and write Form1's statics, so they run one at a time in the
+    /// "Form1 statics" collection. Each body runs on its own thread with a time limit, so a
+    /// message box the code under test opens fails the test instead of hanging the run.
+    /// </summary>
+    [Collection("Form1 statics")]
+    public class DialogFormTests : IDisposable
+    {
+        private readonly string appDataDirectory = Form1.AppDataDirectory;
+
+        public void Dispose()
+        {
+            Form1.AppDataDirectory = appDataDirectory;
+        }
+
+        private static string Repo(string relative) =>
+            Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(DialogFormTests).Assembly.Location), "../../../..", relative));
+
+        private static string TempFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "galaxy-dialogs-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        private static void Within(int seconds, Action body)
+        {
+            Exception failure = null;
+            var thread = new Thread(() => { try { body(); } catch (Exception ex) { failure = ex; } });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(seconds)), "did not finish within " + seconds + " s (a dialog left open?)");
+            if (failure != null)
+                throw new Exception(failure.Message, failure);
+        }
+
+        // The dialogs' own controls and handlers, as the user and the dialog reach them.
+        private static T Control<T>(Form form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        private static void Run(Form form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        private static object[] Items(ComboBox combo)
+        {
+            var items = new object[combo.Items.Count];
+            combo.Items.CopyTo(items, 0);
+            return items;
+        }
+
+        private static GalaxyProfile.FieldsRow NewProfile(string safeName)
+        {
+            DataTable fields = new GalaxyProfile().Tables["Fields"];
+            var row = (GalaxyProfile.FieldsRow)fields.NewRow();
+            row.ProfileName = safeName;
+            row.ProfileSafeName = safeName;
+            fields.Rows.Add(row);
+            return row;
+        }
+
+        /// <summary>The vendor's services stand-in on a free loopback port, with one account.</summary>
+        private sealed class StandIn : IDisposable
+        {
+            private readonly Process process;
+            public readonly int Port;
+
+            public StandIn(string folder)
+            {
+                string data = Path.Combine(folder, "server");
+                Directory.CreateDirectory(data);
+                File.WriteAllText(Path.Combine(data, "accounts.xml"),
+                    "<Accounts><Account AccountID=\"2500000\" PassPhrase=\"blue river stone\" Balance=\"87.25\" " +
+                    "Email=\"shipper@example.com\" Password=\"login-pw\" /></Accounts>");
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                process = Process.Start(new ProcessStartInfo("mono",
+                    "\"" + Repo("stubs/ServiceStandIn/bin/Debug/net48/ServiceStandIn.exe") + "\" --port " + Port + " --data \"" + data + "\"")
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+                var started = new ManualResetEventSlim();
+                process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) started.Set(); };
+                process.BeginOutputReadLine();
+                process.BeginErrorReadLine();
+                if (!started.Wait(TimeSpan.FromSeconds(20)))
+                {
+                    Dispose();
+                    throw new Exception("The stand-in server did not start on port " + Port + ".");
+                }
+            }
+
+            public void Dispose()
+            {
+                if (!process.HasExited)
+                    process.Kill();
+                process.WaitForExit(5000);
+                process.Dispose();
+            }
+        }
+
+        // ---- account setup ----
+
+        [Fact]
+        public void AccountDialogChecksTheAccountWithTheLabelServerAndSavesItToTheProfile()
+        {
+            string dir = TempFolder();
+            try
+            {
+                using (var server = new StandIn(dir))
+                {
+                    Form1.AppDataDirectory = dir;
+                    Form1.AppMode = "ELS";
+                    Form1.AppVersion = typeof(Form1).Assembly.GetName().Version;
+                    Form1.FixedPostageBalance = -1;
+                    Directory.CreateDirectory(Path.Combine(dir, "Environments"));
+                    var urls = new ServiceUrlsClass();
+                    urls.LabelServerUrl = "http://127.0.0.1:" + server.Port + "/LabelService/EwsLabelService.asmx";
+                    urls.AccountInformationUrl = "http://127.0.0.1:" + server.Port + "/LabelService/AccountInformationService.asmx";
+                    urls.WriteXml(Path.Combine(dir, "Environments", "Local.xml"));
+                    Form1.ActiveProfile = NewProfile("Shipping");
+                    Form1.ActiveProfile.ServerEnvironment = "Local";
+
+                    Within(60, () =>
+                    {
+                        // Account menu: the dialog opens on the profile's server and account
+                        var form = new ElsAccountForm(false);
+                        Run(form, "ElsAccountForm_Load");
+                        Assert.Equal("Local", Control<ComboBox>(form, "EnvironmentCB").Text);
+                        Assert.True(Control<RadioButton>(form, "PassPhraseLoginRB").Checked);
+                        Control<TextBox>(form, "AccountNumberTB").Text = " 2500000 ";
+                        Control<TextBox>(form, "PassPhraseTB").Text = "blue river stone";
+                        Run(form, "OkButton_Click");
+
+                        Assert.Equal(DialogResult.OK, form.DialogResult);
+                        Assert.Equal(0, form.accountStatusResponse.Status);
+                        Assert.Equal(87.25m, form.accountStatusResponse.CertifiedIntermediary.PostageBalance);
+                        Assert.Equal("2500000", Form1.ActiveProfile.ElsAccountNumber);
+                        Assert.Equal("blue river stone", Form1.ActiveProfile.ElsPassPhrase);
+                        Assert.False(Form1.ActiveProfile.ElsUserEmailPasswordLogin);
+
+                        // the profile file Form1 loads the next time has the account
+                        var saved = new GalaxyProfile();
+                        saved.ReadXml(Path.Combine(dir, "Profiles", "Shipping", "Settings.xml"), XmlReadMode.IgnoreSchema);
+                        var savedRow = (GalaxyProfile.FieldsRow)saved.Tables["Fields"].Rows[0];
+                        Assert.Equal("2500000", savedRow.ElsAccountNumber);
+                        Assert.Equal("Local", savedRow.ServerEnvironment);
+
+                        // a user name and password login gets a token from the account service first
+                        form = new ElsAccountForm(false);
+                        Run(form, "ElsAccountForm_Load");
+                        Assert.Equal("2500000", Control<TextBox>(form, "AccountNumberTB").Text);
+                        Control<RadioButton>(form, "EmailLoginRB").Checked = true;
+                        Control<TextBox>(form, "UserLoginEmailTB").Text = "shipper@example.com";
+                        Control<TextBox>(form, "UserLoginPasswordTB").Text = "login-pw";
+                        Run(form, "OkButton_Click");
+
+                        Assert.Equal(DialogResult.OK, form.DialogResult);
+                        Assert.Equal(0, form.accountStatusResponse.Status);
+                        Assert.True(Form1.ActiveProfile.ElsUserEmailPasswordLogin);
+                        Assert.Equal("shipper@example.com", Form1.ActiveProfile.ElsUserLoginEmail);
+                        Assert.Equal("login-pw", Form1.ActiveProfile.ElsUserLoginPassword);
+                    });
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // ---- post-back map ----
+
+        [Fact]
+        public void PostBackMapIsSavedBesideOthersAndLoadedByNameWithItsCredentials()
+        {
+            string dir = TempFolder();
+            try
+            {
+                Form1.AppDataDirectory = dir;
+                Within(30, () =>
+                {
+                    // what PostBackMapForm's OK leaves in Form1.myPostBackDataSource and saves
+                    var other = new PostBackDataSource();
+                    other.Name = "Archive";
+                    other.DataMap.Table = "archive";
+                    other.DataMap.ReferenceID = "archive:ref";
+                    other.Save();
+
+                    var source = new PostBackDataSource();
+                    source.Name = "Shop Orders";
+                    source.DbType = "MySQL";
+                    source.Username = "clerk";
+                    source.Password = "pw-2024";
+                    source.DbConnectionString = "DSN=shop;UID=clerk;PWD=pw-2024";
+                    source.DataMap.Table = "orders";
+                    source.DataMap.ReferenceID = "orders:order_no";
+                    source.DataMap.TrackingNumber = "orders:tracking";
+                    source.DataMap.Postage = "orders:postage";
+                    source.DataMap.PostmarkDate = "orders:shipped";
+                    source.DataMap.PostmarkDateFormat = "yyyy-MM-dd";
+                    source.DataMap.bPounds = true;
+                    source.Save();
+
+                    string file = Path.Combine(dir, "Post-Back Data Maps", "Data Map 002", "Data Map.xml");
+                    Assert.True(File.Exists(file));
+                    string xml = File.ReadAllText(file);
+                    Assert.Contains("DSN=shop;UID=$USERID;PWD=$PASSWORD", xml);
+                    Assert.DoesNotContain("pw-2024", xml);
+
+                    // Form1's load: the profile names the map, the data source finds and reads it
+                    var loaded = new PostBackDataSource();
+                    loaded.Name = "Shop Orders";
+                    loaded.Load();
+                    Assert.Equal("ODBC", loaded.Type);
+                    Assert.Equal("clerk", loaded.Username);
+                    Assert.Equal("pw-2024", loaded.Password);
+                    Assert.Equal("DSN=shop;UID=clerk;PWD=pw-2024", loaded.DbConnectionString);
+                    Assert.Equal("orders", loaded.DataMap.Table);
+                    Assert.Equal("orders:tracking", loaded.DataMap.TrackingNumber);
+                    Assert.Equal("yyyy-MM-dd", loaded.DataMap.PostmarkDateFormat);
+                    Assert.True(loaded.DataMap.bPounds);
+
+                    var archive = new PostBackDataSource();
+                    archive.Name = "Archive";
+                    archive.Load();
+                    Assert.Equal("archive:ref", archive.DataMap.ReferenceID);
+                    Assert.Equal(string.Empty, archive.DataMap.TrackingNumber);
+                });
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // ---- postage log backup and restore ----
+
+        [Fact]
+        public void PostageLogBackupBringsBackARowDeletedAfterIt()
+        {
+            string dir = TempFolder();
+            try
+            {
+                Form1.AppDataDirectory = dir;
+                Assert.Equal("libfbclient.so.2", ConfigurationManager.AppSettings["FirebirdClientLibrary"]);
+                Within(60, () =>
+                {
+                    // as Form1's load opens it: an empty log is created from the schema
+                    Form1.PostageLog = new PostageLogClass(Form1.AppDataDirectory);
+                    Assert.Equal(ConnectionState.Open, Form1.PostageLog.Connect());
+                    Assert.True(File.Exists(Path.Combine(dir, "TRANSACTIONLOG.FDB")));
+                    Form1.PostageLog.GetAllRows();
+
+                    var purchase = new Quatalix.Galaxy.EwsLabelService.RecreditRequestResponse();
+                    purchase.CertifiedIntermediary = new Quatalix.Galaxy.EwsLabelService.CertifiedIntermediary();
+                    purchase.CertifiedIntermediary.AccountID = "2500000";
+                    purchase.CertifiedIntermediary.PostageBalance = 125.50m;
+                    purchase.CertifiedIntermediary.SerialNumber = 2500000;
+                    Form1.PostageLog.AddNewPostagePurchaseRow(40m, purchase);
+                    Assert.Equal(1, Form1.PostageLog.GetPostageLogRecordCount());
+
+                    // the dialog's Backup: the log goes to the file, its progress lines to the dialog
+                    string backup = Path.Combine(dir, "Postage Log.fbk");
+                    int lines = 0;
+                    EventHandler<FirebirdSql.Data.Services.ServiceOutputEventArgs> shown = (s, e) => lines++;
+                    Form1.PostageLog.BackupStatusUpdated += shown;
+                    Form1.PostageLog.BackupDataBase(backup);
+                    Form1.PostageLog.BackupStatusUpdated -= shown;
+                    Assert.True(new FileInfo(backup).Length > 0);
+                    Assert.True(lines > 0);
+
+                    Form1.PostageLog.DeleteOldRecords(DateTime.Now.AddDays(1));
+                    Assert.Equal(0, Form1.PostageLog.GetPostageLogRecordCount());
+
+                    // the dialog's Restore, then the main window reads the log again
+                    lines = 0;
+                    Form1.PostageLog.RestoreStatusUpdated += shown;
+                    Form1.PostageLog.RestoreDataBase(backup);
+                    Form1.PostageLog.RestoreStatusUpdated -= shown;
+                    Assert.True(lines > 0);
+                    Assert.Equal(ConnectionState.Open, Form1.PostageLog.DatabaseConnection.State);
+                    Form1.PostageLog.GetAllRows();
+                    DataRow row = Assert.Single(Form1.PostageLog.PostageLogDataTable.Select());
+                    Assert.Equal(40m, Convert.ToDecimal(row["POSTAGE_AMOUNT"]));
+                    Assert.Equal(125.50m, Convert.ToDecimal(row["ACCT_BALANCE"]));
+                    Assert.Equal("Postage Purchase", row["MAILCLASS"].ToString().Trim());
+                    Form1.PostageLog.Disconnect();
+                });
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        // ---- batch print preferences ----
+
+        [Fact]
+        public void BatchPrintPreferencesSetTheGridColumnsAndTheOrderDefaults()
+        {
+            Within(30, () =>
+            {
+                Form1.ActiveProfileBatchPrintGridOptions2 = (Batch_Print_Grid_Options.FieldsRow)new Batch_Print_Grid_Options().Tables["Fields"].NewRow();
+                Form1.ActiveProfileBatchPrintGridOptions2.Table.Rows.Add(Form1.ActiveProfileBatchPrintGridOptions2);
+                Form1.DomesticMailClasses = new MailClasses_ObjectCollection("Domestic Mail Classes");
+                Form1.DomesticMailClasses.Add(new MailClass(MailService.PriorityMail, "Priority Mail"));
+                Form1.DomesticMailClasses.Add(new MailClass(MailService.MediaMail, "Media Mail"));
+                Form1.InternationalMailClasses = new MailClasses_ObjectCollection("International Mail Classes");
+                Form1.InternationalMailClasses.Add(new MailClass(MailService.PriorityMailInternational, "Priority Mail International"));
+
+                var form = new BatchPrintPrefsForm();
+                Run(form, "BatchPrintPrefsForm_Load");
+                CheckedListBox columns = Control<CheckedListBox>(form, "ColumnsCLB");
+                int weight = columns.Items.IndexOf("ShowWeightColumn");
+                int dimensions = columns.Items.IndexOf("ShowDimensionsColumns");
+                Assert.True(columns.GetItemChecked(weight));            // a new profile shows weight
+                Assert.False(columns.GetItemChecked(dimensions));       // and hides the dimensions
+                Assert.Equal(new object[] { "", "Priority Mail", "Media Mail" }, Items(Control<ComboBox>(form, "MailClassCB")));
+
+                columns.SetItemChecked(weight, false);
+                columns.SetItemChecked(dimensions, true);
+                Control<ComboBox>(form, "MailClassCB").SelectedItem = "Media Mail";
+                Control<ComboBox>(form, "IntlMailClassCB").SelectedItem = "Priority Mail International";
+                Control<NumericUpDown>(form, "WeightNUD").Value = 2.5m;
+                Control<NumericUpDown>(form, "IntlWeightNUD").Value = 16m;
+                Control<TextBox>(form, "LengthTB").Text = " 12 ";
+                Control<TextBox>(form, "WidthTB").Text = "9";
+                Control<TextBox>(form, "HeightTB").Text = "";
+                Run(form, "OkButton_Click");
+
+                // what SetupOrdersGridColumns and the batch order defaults read
+                Batch_Print_Grid_Options.FieldsRow options = Form1.ActiveProfileBatchPrintGridOptions2;
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.False(options.ShowWeightColumn);
+                Assert.True(options.ShowDimensionsColumns);
+                Assert.True(options.ShowMailClassColumn);
+                Assert.Equal("Media Mail", options.MailClassDefault);
+                Assert.Equal("Priority Mail International", options.MailClassIntlDefault);
+                Assert.Equal(25, options.WeightDefault);                // tenths of an ounce
+                Assert.Equal(160, options.WeightIntlDefault);
+                Assert.Equal("12", options.LengthDefault);
+                Assert.Equal("9", options.WidthDefault);
+                Assert.Equal("", options.HeightDefault);
+
+                // opened again, the dialog shows what was saved
+                form = new BatchPrintPrefsForm();
+                Run(form, "BatchPrintPrefsForm_Load");
+                columns = Control<CheckedListBox>(form, "ColumnsCLB");
+                Assert.False(columns.GetItemChecked(columns.Items.IndexOf("ShowWeightColumn")));
+                Assert.Equal("Media Mail", Control<ComboBox>(form, "MailClassCB").SelectedItem);
+                Assert.Equal(2.5m, Control<NumericUpDown>(form, "WeightNUD").Value);
+            });
+        }
+    }
+}
