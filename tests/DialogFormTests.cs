@@ -293,7 +293,7 @@ namespace Galaxy.Tests
                 Within(60, () =>
                 {
                     // as Form1's load opens it: an empty log is created from the schema
-                    Form1.PostageLog = new PostageLogClass(Form1.AppDataDirectory);
+                    Form1.PostageLog = new PostageLogClass(Path.Combine(Form1.AppDataDirectory, "TRANSACTIONLOG.FDB"));
                     Assert.Equal(ConnectionState.Open, Form1.PostageLog.Connect());
                     Assert.True(File.Exists(Path.Combine(dir, "TRANSACTIONLOG.FDB")));
                     Form1.PostageLog.GetAllRows();
