@@ -1,0 +1,289 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Quatalix.Galaxy;
+using Xunit;
+
+namespace Galaxy.Tests
+{
+    // The program runs in an application domain of its own, but its rating engine and its
+    // single-instance mutex belong to the process, so these tests run alone.
+    [CollectionDefinition("Program start", DisableParallelization = true)]
+    public class ProgramStartCollection
+    {
+    }
+
+    [Collection("Program start")]
+    public class ProgramStartTests
+    {
+        private static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ProgramStartTests).Assembly.Location), "../../../.."));
+
+        /// <summary>What the started program showed, handed back from its application domain.</summary>
+        [Serializable]
+        public class StartResult
+        {
+            public bool Finished, Loaded, SecondInstanceReturned;
+            public string ProfileName, ProfileComboText, StatusText, OpenWindows;
+            public double LoadSeconds;
+            public List<string> Errors = new List<string>(), Dialogs = new List<string>();
+        }
+
+        /// <summary>
+        /// Watches the program from inside its application domain: a timer on the thread that runs
+        /// Program.Main looks at the main window once its load and account check are done, starts
+        /// the program a second time, and closes it.
+        /// </summary>
+        public class ProgramWatch : MarshalByRefObject
+        {
+            private readonly StartResult Result = new StartResult();
+            private readonly Stopwatch watch = new Stopwatch();
+
+            public StartResult GetResult() => Result;
+
+            public void Begin(string appDataDirectory)
+            {
+                Form1.AppDataDirectory = appDataDirectory;
+                Application.ThreadException += (s, e) => Result.Errors.Add(e.Exception.ToString());
+                watch.Start();
+                var timer = new System.Windows.Forms.Timer { Interval = 20 };
+                timer.Tick += (s, e) =>
+                {
+                    // A dialog waits for a user: note what it says and dismiss it
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        Result.Dialogs.Add(Describe(dialog));
+                        dialog.DialogResult = DialogResult.Cancel;
+                    }
+                    Form1 form = Application.OpenForms.OfType<Form1>().FirstOrDefault();
+                    if (form == null)
+                        return;
+                    ToolStripItem status = form.Controls.OfType<StatusStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).First(i => i.Name == "MainStatusLBL2");
+                    if (!(form.initialize_done && status.Text.StartsWith("Account balance")) && Result.Errors.Count == 0 && watch.Elapsed < TimeSpan.FromSeconds(20))
+                        return;
+                    timer.Stop();
+                    Result.LoadSeconds = watch.Elapsed.TotalSeconds;
+                    Result.Loaded = form.initialize_done;
+                    Result.ProfileName = Form1.ActiveProfile?.ProfileName;
+                    Result.ProfileComboText = form.Controls.Find("ProfileCB", true).Single().Text;
+                    Result.StatusText = status.Text;
+
+                    var second = new Thread(() => new SingleInstanceApplication().Run(new string[0]));
+                    second.SetApartmentState(ApartmentState.STA);
+                    second.Start();
+                    Result.SecondInstanceReturned = second.Join(TimeSpan.FromSeconds(10));
+                    form.Close();
+                    // A window left half loaded may refuse to close
+                    if (!form.IsDisposed)
+                        Application.ExitThread();
+                };
+                timer.Start();
+            }
+
+            // A window that stopped the program: what it says, and closed
+            public void CloseWindows()
+            {
+                Result.OpenWindows = string.Join("\n", Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).Select(Describe));
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    f.BeginInvoke((Action)(() => { if (f.Modal) f.DialogResult = DialogResult.Cancel; else Application.ExitThread(); }));
+            }
+
+            private static string Describe(Form form)
+            {
+                var texts = new List<string> { form.GetType().Name + " '" + form.Text + "'" };
+                var controls = new Stack<Control>(form.Controls.Cast<Control>());
+                while (controls.Count > 0)
+                {
+                    Control c = controls.Pop();
+                    if (!(c is Button) && c.Text.Length > 0) texts.Add(c.Text);
+                    foreach (Control child in c.Controls) controls.Push(child);
+                }
+                return string.Join(" | ", texts);
+            }
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        // The stand-in server on a free port with a copy of its sample data; returns once it listens.
+        private static Process StartServer(string dir, int port, List<string> log)
+        {
+            string data = Path.Combine(dir, "serverdata");
+            Directory.CreateDirectory(data);
+            foreach (string file in Directory.GetFiles(Path.Combine(Root, "stubs/ServiceStandIn/data")))
+                File.Copy(file, Path.Combine(data, Path.GetFileName(file)));
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Root, "stubs/ServiceStandIn/bin/Debug/net48/ServiceStandIn.exe") + "\" --port " + port + " --data \"" + data + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            Process server = Process.Start(start);
+            server.OutputDataReceived += (s, e) => { if (e.Data != null) lock (log) log.Add(e.Data); };
+            server.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (log) log.Add(e.Data); };
+            server.BeginOutputReadLine();
+            server.BeginErrorReadLine();
+            var wait = Stopwatch.StartNew();
+            while (true)
+            {
+                lock (log)
+                    if (log.Any(l => l.Contains("listening"))) return server;
+                if (server.HasExited || wait.Elapsed > TimeSpan.FromSeconds(20))
+                    throw new Exception("stand-in server did not start: " + string.Join("\n", log));
+                Thread.Sleep(50);
+            }
+        }
+
+        // The data folder as the program leaves it: an environment file for the stand-in on the
+        // port, a profile with the stand-in's sample account, and the settings naming it as current.
+        private static string WriteDataFolder(string dir, int port)
+        {
+            string appData = Path.Combine(dir, "ApplicationData");
+            Directory.CreateDirectory(Path.Combine(appData, "Environments"));
+            File.WriteAllText(Path.Combine(appData, "Environments/Local.xml"),
+                File.ReadAllText(Path.Combine(Root, "001_QuatalixGalaxy/Environments/Local.xml")).Replace("127.0.0.1:8085", "127.0.0.1:" + port));
+
+            string profileFolder = Path.Combine(appData, "Profiles/Profile 001");
+            Directory.CreateDirectory(profileFolder);
+            DataSet profile = new GalaxyProfile();
+            DataRow row = profile.Tables["Fields"].NewRow();
+            row["ProfileName"] = "Shipping Desk";
+            row["ProfileSafeName"] = "Profile 001";
+            row["ElsAccountNumber"] = "2500000";
+            row["ElsPassPhrase"] = "test pass phrase";
+            row["ElsPOZipCode"] = "10001";
+            row["ServerEnvironment"] = "Local";
+            profile.Tables["Fields"].Rows.Add(row);
+            profile.WriteXml(Path.Combine(profileFolder, "Settings.xml"), XmlWriteMode.IgnoreSchema);
+
+            DataSet settings = new GalaxySettings();
+            DataRow settingsRow = settings.Tables["Fields"].NewRow();
+            settingsRow["CurrentProfileName"] = "Shipping Desk";
+            settings.Tables["Fields"].Rows.Add(settingsRow);
+            settings.WriteXml(Path.Combine(appData, "Settings.xml"), XmlWriteMode.IgnoreSchema);
+            return appData;
+        }
+
+        // One run of the program, from start to close: Quatalix.Galaxy.exe's Main run on an STA
+        // thread in an application domain of its own, with the program's configuration file. (In
+        // the test host's domain System.Web is loaded; the Firebird client, finding it, starts the
+        // web runtime, whose configuration then knows only the entry program's settings, so the
+        // second database opened would miss FirebirdClientLibrary.)
+        private static StartResult RunProgram(string appData)
+        {
+            string bin = Path.GetDirectoryName(typeof(ProgramStartTests).Assembly.Location);
+            string exe = Path.Combine(bin, "Quatalix.Galaxy.exe");
+            AppDomain domain = AppDomain.CreateDomain("Quatalix.Galaxy", null, new AppDomainSetup
+            {
+                ApplicationBase = bin,
+                ConfigurationFile = exe + ".config",
+            });
+            try
+            {
+                var watch = (ProgramWatch)domain.CreateInstanceAndUnwrap(typeof(ProgramWatch).Assembly.FullName, typeof(ProgramWatch).FullName);
+                var main = new Thread(() =>
+                {
+                    watch.Begin(appData);
+                    domain.ExecuteAssembly(exe, new string[0]);
+                });
+                main.SetApartmentState(ApartmentState.STA);
+                main.Start();
+                bool finished = main.Join(TimeSpan.FromSeconds(40));
+                if (!finished)
+                {
+                    watch.CloseWindows();
+                    main.Join(TimeSpan.FromSeconds(10));
+                }
+                StartResult result = watch.GetResult();
+                result.Finished = finished;
+                return result;
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void AssertStarted(StartResult result, List<string> serverLog)
+        {
+            string log;
+            lock (serverLog) log = string.Join("\n", serverLog);
+            Assert.True(result.Finished, "the program did not end; open windows:\n" + result.OpenWindows + "\nerrors:\n" + string.Join("\n", result.Errors));
+            Assert.True(result.Dialogs.Count == 0, "dialogs shown:\n" + string.Join("\n", result.Dialogs));
+            Assert.True(result.Errors.Count == 0, string.Join("\n", result.Errors) + "\nserver:\n" + log);
+            Assert.True(result.Loaded);
+            Assert.Equal("Shipping Desk", result.ProfileName);
+            Assert.Equal("Shipping Desk", result.ProfileComboText);
+            // The account check reached the stand-in: the sample account's balance
+            Assert.Equal("Account balance: $100.00", result.StatusText);
+            Assert.Contains("POST /LabelService/EwsLabelService.asmx", log);
+        }
+
+        [Fact]
+        public void StartingTheProgramLoadsTheActiveProfileAndChecksItsAccount()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var serverLog = new List<string>();
+            int port = FreePort();
+            Process server = StartServer(dir, port, serverLog);
+            try
+            {
+                string appData = WriteDataFolder(dir, port);
+                StartResult result = RunProgram(appData);
+                AssertStarted(result, serverLog);
+                Assert.True(result.SecondInstanceReturned);
+
+                // Closing saved the settings, naming the profile as current, and the profile
+                DataSet saved = new GalaxySettings();
+                saved.ReadXml(Path.Combine(appData, "Settings1.xml"), XmlReadMode.IgnoreSchema);
+                Assert.Equal("Shipping Desk", saved.Tables["Fields"].Rows[0]["CurrentProfileName"]);
+                DataSet savedProfile = new GalaxyProfile();
+                savedProfile.ReadXml(Path.Combine(appData, "Profiles/Profile 001/Settings.xml"), XmlReadMode.IgnoreSchema);
+                Assert.Equal("2500000", savedProfile.Tables["Fields"].Rows[0]["ElsReturnLabelAccountNumber"]);
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void TheProgramStartsAgainOverThePostageLogAndSettingsItLeft()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var serverLog = new List<string>();
+            int port = FreePort();
+            Process server = StartServer(dir, port, serverLog);
+            try
+            {
+                string appData = WriteDataFolder(dir, port);
+                AssertStarted(RunProgram(appData), serverLog);
+                Assert.True(File.Exists(Path.Combine(appData, "TRANSACTIONLOG.FDB")));
+
+                // The second start opens the postage log and address book the first one made, and
+                // reads the settings it saved
+                AssertStarted(RunProgram(appData), serverLog);
+            }
+            finally
+            {
+                server.Kill();
+                server.WaitForExit();
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
