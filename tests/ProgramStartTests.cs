@@ -52,6 +52,8 @@ namespace Galaxy.Tests
                 Form1.AppDataDirectory = appDataDirectory;
                 Application.ThreadException += (s, e) => Result.Errors.Add(e.Exception.ToString());
                 watch.Start();
+                System.ComponentModel.BackgroundWorker postback = null;
+                bool postbackChecked = false;
                 var timer = new System.Windows.Forms.Timer { Interval = 20 };
                 timer.Tick += (s, e) =>
                 {
@@ -65,7 +67,13 @@ namespace Galaxy.Tests
                     if (form == null)
                         return;
                     ToolStripItem status = form.Controls.OfType<StatusStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).First(i => i.Name == "MainStatusLBL2");
-                    if (!(form.initialize_done && status.Text.StartsWith("Account balance")) && Result.Errors.Count == 0 && watch.Elapsed < TimeSpan.FromSeconds(20))
+                    // The account check ends by starting the web store post-back check: closed once that is back
+                    if (postback == null)
+                    {
+                        postback = (System.ComponentModel.BackgroundWorker)typeof(Form1).GetField("WebStorePostbackStatusWorker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                        postback.RunWorkerCompleted += (o, a) => postbackChecked = true;
+                    }
+                    if (!(form.initialize_done && status.Text.StartsWith("Account balance") && postbackChecked) && Result.Errors.Count == 0 && watch.Elapsed < TimeSpan.FromSeconds(20))
                         return;
                     timer.Stop();
                     Result.LoadSeconds = watch.Elapsed.TotalSeconds;
@@ -171,6 +179,8 @@ namespace Galaxy.Tests
             DataSet settings = new GalaxySettings();
             DataRow settingsRow = settings.Tables["Fields"].NewRow();
             settingsRow["CurrentProfileName"] = "Shipping Desk";
+            // The user has already dismissed the price-change notice that a start shows until then
+            settingsRow["Jan2020ReminderDismissed"] = true;
             settings.Tables["Fields"].Rows.Add(settingsRow);
             settings.WriteXml(Path.Combine(appData, "Settings.xml"), XmlWriteMode.IgnoreSchema);
             return appData;
