@@ -20,9 +20,10 @@ namespace ServiceStandIn
 
         // ---- web store ----
 
+        // The plug-in passes on the fourth child, the code that the host compares (WebStoreNotFound, ...)
         static SoapFault WsFault(string code, string message) =>
-            new SoapFault(message, new XElement(Dc + "WebStoreFault", new XElement(Dc + "Code", code), new XElement(Dc + "Status", 400),
-                new XElement(Dc + "Source", "WebStoreService"), new XElement(Dc + "Message", message)));
+            new SoapFault(message, new XElement(Dc + "WebStoreFault", new XElement(Dc + "Message", message), new XElement(Dc + "Status", 400),
+                new XElement(Dc + "Source", "WebStoreService"), new XElement(Dc + "Code", code)));
 
         XElement PendingItem(WebOrderState s) => E("PendingSalesItem", E("LastFailureReason", s.FailureReason), E("MarketplaceOrderId", s.OrderId),
             E("PostbackStatus", s.Postback), E("TrackingNumber", s.Tracking));
