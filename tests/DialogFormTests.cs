@@ -1,10 +1,7 @@
 using System;
 using System.Configuration;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -59,9 +56,6 @@ namespace Galaxy.Tests
             Form1.AppDataDirectory = appDataDirectory;
         }
 
-        private static string Repo(string relative) =>
-            Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(DialogFormTests).Assembly.Location), "../../../..", relative));
-
         private static string TempFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "galaxy-dialogs-" + Guid.NewGuid().ToString("N"));
@@ -105,44 +99,15 @@ namespace Galaxy.Tests
             return row;
         }
 
-        /// <summary>The vendor's services stand-in on a free loopback port, with one account.</summary>
-        private sealed class StandIn : IDisposable
+        /// <summary>The vendor's services stand-in with one account.</summary>
+        private static StandInServer StandIn(string folder)
         {
-            private readonly Process process;
-            public readonly int Port;
-
-            public StandIn(string folder)
-            {
-                string data = Path.Combine(folder, "server");
-                Directory.CreateDirectory(data);
-                File.WriteAllText(Path.Combine(data, "accounts.xml"),
-                    "<Accounts><Account AccountID=\"2500000\" PassPhrase=\"blue river stone\" Balance=\"87.25\" " +
-                    "Email=\"shipper@example.com\" Password=\"login-pw\" /></Accounts>");
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                process = Process.Start(new ProcessStartInfo("mono",
-                    "\"" + Repo("stubs/ServiceStandIn/bin/Debug/net48/ServiceStandIn.exe") + "\" --port " + Port + " --data \"" + data + "\"")
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-                var started = new ManualResetEventSlim();
-                process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening")) started.Set(); };
-                process.BeginOutputReadLine();
-                process.BeginErrorReadLine();
-                if (!started.Wait(TimeSpan.FromSeconds(20)))
-                {
-                    Dispose();
-                    throw new Exception("The stand-in server did not start on port " + Port + ".");
-                }
-            }
-
-            public void Dispose()
-            {
-                if (!process.HasExited)
-                    process.Kill();
-                process.WaitForExit(5000);
-                process.Dispose();
-            }
+            string data = Path.Combine(folder, "server");
+            Directory.CreateDirectory(data);
+            File.WriteAllText(Path.Combine(data, "accounts.xml"),
+                "<Accounts><Account AccountID=\"2500000\" PassPhrase=\"blue river stone\" Balance=\"87.25\" " +
+                "Email=\"shipper@example.com\" Password=\"login-pw\" /></Accounts>");
+            return new StandInServer("ServiceStandIn", data);
         }
 
         // ---- account setup ----
@@ -153,7 +118,7 @@ namespace Galaxy.Tests
             string dir = TempFolder();
             try
             {
-                using (var server = new StandIn(dir))
+                using (var server = StandIn(dir))
                 {
                     Form1.AppDataDirectory = dir;
                     Form1.AppMode = "ELS";
@@ -161,8 +126,8 @@ namespace Galaxy.Tests
                     Form1.FixedPostageBalance = -1;
                     Directory.CreateDirectory(Path.Combine(dir, "Environments"));
                     var urls = new ServiceUrlsClass();
-                    urls.LabelServerUrl = "http://127.0.0.1:" + server.Port + "/LabelService/EwsLabelService.asmx";
-                    urls.AccountInformationUrl = "http://127.0.0.1:" + server.Port + "/LabelService/AccountInformationService.asmx";
+                    urls.LabelServerUrl = server.Url("LabelService/EwsLabelService.asmx");
+                    urls.AccountInformationUrl = server.Url("LabelService/AccountInformationService.asmx");
                     urls.WriteXml(Path.Combine(dir, "Environments", "Local.xml"));
                     Form1.ActiveProfile = NewProfile("Shipping");
                     Form1.ActiveProfile.ServerEnvironment = "Local";

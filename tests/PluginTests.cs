@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Quatalix.Galaxy;
@@ -56,15 +52,14 @@ namespace Galaxy.Tests
         public void ShipTicketLooksUpATicketAndPostsTheTrackingNumberBack()
         {
             string data = CopyOf(Path.Combine(Root, "stubs", "ServiceStandIn", "data"));
-            int port = FreePort();
-            using (Serve(Path.Combine(Root, "stubs", "ServiceStandIn", "bin", "Debug", "net48", "ServiceStandIn.exe"), port, data))
+            using (var server = new StandInServer("ServiceStandIn", data))
             {
                 string appData = NewFolder();
                 string settings = Path.Combine(appData, "Profiles", "Campus", "Plugin Settings", "ShipTicket");
                 Directory.CreateDirectory(settings);
                 File.WriteAllText(Path.Combine(settings, "ShipTicket.xml"), "<ShipRequestSettings xmlns=\"http://tempuri.org/ShipRequestSettings.xsd\"><Fields>"
                     + "<OrganizationID>ORG-1</OrganizationID><UseSenderReturnAddress>true</UseSenderReturnAddress><UseSenderEmailAddress>false</UseSenderEmailAddress></Fields></ShipRequestSettings>");
-                Form1.ServiceUrls.ShipTicketUrl = "http://127.0.0.1:" + port + "/";
+                Form1.ServiceUrls.ShipTicketUrl = server.Url("");
                 LoadPlugins("ShipTicket", "Campus", appData);
                 Assert.True(Form1.ActiveProfilePostBackOptions.bAutoPostBack);
 
@@ -112,15 +107,14 @@ namespace Galaxy.Tests
         {
             string orders = Path.Combine(NewFolder(), "orders.xml");
             File.Copy(Path.Combine(Root, "stubs", "GarteBexServer", "data", "orders.xml"), orders);
-            int port = FreePort();
-            using (Serve(Path.Combine(Root, "stubs", "GarteBexServer", "bin", "Debug", "net48", "GarteBexServer.exe"), port, orders))
+            using (var server = new StandInServer("GarteBexServer", orders))
             {
                 string appData = NewFolder();
                 string settings = Path.Combine(appData, "Profiles", "Pharmacy", "Plugin Settings");
                 CopyFolder(Path.Combine(Root, "stubs", "GarteBexServer", "sample", "Plugin Settings"), settings);
                 string settingsFile = Path.Combine(settings, "GarteBex", "GarteBex.xml");
                 XDocument gartebex = XDocument.Load(settingsFile);
-                gartebex.Descendants().Single(e => e.Name.LocalName == "ServerPort").Value = port.ToString();
+                gartebex.Descendants().Single(e => e.Name.LocalName == "ServerPort").Value = server.Port.ToString();
                 gartebex.Save(settingsFile);
                 LoadPlugins("GarteBex", "Pharmacy", appData);
 
@@ -191,60 +185,6 @@ namespace Galaxy.Tests
                 typeof(Form1).GetMethod("Load_Plugins2", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
             Assert.Equal(plugin, Form1.OrderLookupShipmentDataPlugin.ToString());
             Assert.Equal(plugin, Form1.PostBackShipmentDataPlugin.ToString());
-        }
-
-        sealed class Server : IDisposable
-        {
-            public Process Process;
-            public void Dispose()
-            {
-                if (!Process.HasExited)
-                    Process.Kill();
-                Process.WaitForExit();
-                Process.Dispose();
-            }
-        }
-
-        /// <summary>Starts a stand-in server on the port and waits until it takes connections.</summary>
-        static Server Serve(string exe, int port, string data)
-        {
-            var info = new ProcessStartInfo("mono", "\"" + exe + "\" --port " + port + " --data \"" + data + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            var server = new Server { Process = Process.Start(info) };
-            server.Process.OutputDataReceived += (s, e) => { };
-            server.Process.ErrorDataReceived += (s, e) => { };
-            server.Process.BeginOutputReadLine();
-            server.Process.BeginErrorReadLine();
-            for (int i = 0; i < 200 && !server.Process.HasExited; i++)
-            {
-                try
-                {
-                    using (var client = new TcpClient())
-                    {
-                        client.Connect(IPAddress.Loopback, port);
-                        return server;
-                    }
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(50);
-                }
-            }
-            server.Dispose();
-            throw new Exception("The stand-in server " + exe + " did not start on port " + port);
-        }
-
-        static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         string NewFolder()

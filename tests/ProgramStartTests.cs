@@ -4,8 +4,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Quatalix.Galaxy;
@@ -116,44 +114,6 @@ namespace Galaxy.Tests
             }
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        // The stand-in server on a free port with a copy of its sample data; returns once it listens.
-        private static Process StartServer(string dir, int port, List<string> log)
-        {
-            string data = Path.Combine(dir, "serverdata");
-            Directory.CreateDirectory(data);
-            foreach (string file in Directory.GetFiles(Path.Combine(Root, "stubs/ServiceStandIn/data")))
-                File.Copy(file, Path.Combine(data, Path.GetFileName(file)));
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Root, "stubs/ServiceStandIn/bin/Debug/net48/ServiceStandIn.exe") + "\" --port " + port + " --data \"" + data + "\"")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-            };
-            Process server = Process.Start(start);
-            server.OutputDataReceived += (s, e) => { if (e.Data != null) lock (log) log.Add(e.Data); };
-            server.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (log) log.Add(e.Data); };
-            server.BeginOutputReadLine();
-            server.BeginErrorReadLine();
-            var wait = Stopwatch.StartNew();
-            while (true)
-            {
-                lock (log)
-                    if (log.Any(l => l.Contains("listening"))) return server;
-                if (server.HasExited || wait.Elapsed > TimeSpan.FromSeconds(20))
-                    throw new Exception("stand-in server did not start: " + string.Join("\n", log));
-                Thread.Sleep(50);
-            }
-        }
-
         // The data folder as the program leaves it: an environment file for the stand-in on the
         // port, a profile with the stand-in's sample account, and the settings naming it as current.
         private static string WriteDataFolder(string dir, int port)
@@ -245,28 +205,26 @@ namespace Galaxy.Tests
         public void StartingTheProgramLoadsTheActiveProfileAndChecksItsAccount()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            var serverLog = new List<string>();
-            int port = FreePort();
-            Process server = StartServer(dir, port, serverLog);
             try
             {
-                string appData = WriteDataFolder(dir, port);
-                StartResult result = RunProgram(appData);
-                AssertStarted(result, serverLog);
-                Assert.True(result.SecondInstanceReturned);
+                using (var server = new StandInServer("ServiceStandIn", StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"))))
+                {
+                    string appData = WriteDataFolder(dir, server.Port);
+                    StartResult result = RunProgram(appData);
+                    AssertStarted(result, server.Output);
+                    Assert.True(result.SecondInstanceReturned);
 
-                // Closing saved the settings, naming the profile as current, and the profile
-                DataSet saved = new GalaxySettings();
-                saved.ReadXml(Path.Combine(appData, "Settings1.xml"), XmlReadMode.IgnoreSchema);
-                Assert.Equal("Shipping Desk", saved.Tables["Fields"].Rows[0]["CurrentProfileName"]);
-                DataSet savedProfile = new GalaxyProfile();
-                savedProfile.ReadXml(Path.Combine(appData, "Profiles/Profile 001/Settings.xml"), XmlReadMode.IgnoreSchema);
-                Assert.Equal("2500000", savedProfile.Tables["Fields"].Rows[0]["ElsReturnLabelAccountNumber"]);
+                    // Closing saved the settings, naming the profile as current, and the profile
+                    DataSet saved = new GalaxySettings();
+                    saved.ReadXml(Path.Combine(appData, "Settings1.xml"), XmlReadMode.IgnoreSchema);
+                    Assert.Equal("Shipping Desk", saved.Tables["Fields"].Rows[0]["CurrentProfileName"]);
+                    DataSet savedProfile = new GalaxyProfile();
+                    savedProfile.ReadXml(Path.Combine(appData, "Profiles/Profile 001/Settings.xml"), XmlReadMode.IgnoreSchema);
+                    Assert.Equal("2500000", savedProfile.Tables["Fields"].Rows[0]["ElsReturnLabelAccountNumber"]);
+                }
             }
             finally
             {
-                server.Kill();
-                server.WaitForExit();
                 Directory.Delete(dir, true);
             }
         }
@@ -275,23 +233,21 @@ namespace Galaxy.Tests
         public void TheProgramStartsAgainOverThePostageLogAndSettingsItLeft()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            var serverLog = new List<string>();
-            int port = FreePort();
-            Process server = StartServer(dir, port, serverLog);
             try
             {
-                string appData = WriteDataFolder(dir, port);
-                AssertStarted(RunProgram(appData), serverLog);
-                Assert.True(File.Exists(Path.Combine(appData, "TRANSACTIONLOG.FDB")));
+                using (var server = new StandInServer("ServiceStandIn", StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"))))
+                {
+                    string appData = WriteDataFolder(dir, server.Port);
+                    AssertStarted(RunProgram(appData), server.Output);
+                    Assert.True(File.Exists(Path.Combine(appData, "TRANSACTIONLOG.FDB")));
 
-                // The second start opens the postage log and address book the first one made, and
-                // reads the settings it saved
-                AssertStarted(RunProgram(appData), serverLog);
+                    // The second start opens the postage log and address book the first one made, and
+                    // reads the settings it saved
+                    AssertStarted(RunProgram(appData), server.Output);
+                }
             }
             finally
             {
-                server.Kill();
-                server.WaitForExit();
                 Directory.Delete(dir, true);
             }
         }

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using Quatalix.Galaxy;
 using Quatalix.Galaxy.EwsLabelService;
 using TalleRel.Common;
@@ -28,48 +24,24 @@ namespace Galaxy.Tests
         private const string Account = "2500000";
         private const string PassPhrase = "test pass phrase";
 
-        private static string Repo(string relative) =>
-            Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ServiceStandInTests).Assembly.Location), "../../../..", relative));
-
-        /// <summary>The stand-in server on a free loopback port with a temp copy of its data folder.</summary>
+        /// <summary>The stand-in server with a temp copy of its sample data; the folder goes with it.</summary>
         private sealed class StandIn : IDisposable
         {
-            public readonly int Port;
             public readonly string Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            private readonly Process process;
+            private readonly StandInServer server;
 
             public StandIn()
             {
-                string data = Path.Combine(Folder, "data");
-                Directory.CreateDirectory(data);
-                foreach (string f in Directory.GetFiles(Repo("stubs/ServiceStandIn/data")))
-                    File.Copy(f, Path.Combine(data, Path.GetFileName(f)));
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-                process = Process.Start(new ProcessStartInfo("mono",
-                    "\"" + Repo("stubs/ServiceStandIn/bin/Debug/net48/ServiceStandIn.exe") + "\" --port " + Port + " --data \"" + data + "\"")
-                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-                process.OutputDataReceived += (s, e) => { };
-                process.ErrorDataReceived += (s, e) => { };
-                process.BeginOutputReadLine();
-                process.BeginErrorReadLine();
-                for (int i = 0; i < 100 && !process.HasExited; i++)
-                {
-                    try { using (new TcpClient("127.0.0.1", Port)) return; }
-                    catch (SocketException) { Thread.Sleep(100); }
-                }
-                Dispose();
-                throw new Exception("The stand-in server did not start on port " + Port + ".");
+                server = new StandInServer("ServiceStandIn", StandInServer.CopySampleData("ServiceStandIn", Path.Combine(Folder, "data")));
             }
 
-            public string Url(string path) => "http://127.0.0.1:" + Port + "/" + path;
+            public int Port => server.Port;
+
+            public string Url(string path) => server.Url(path);
 
             public void Dispose()
             {
-                try { if (!process.HasExited) { process.Kill(); process.WaitForExit(5000); } } catch (InvalidOperationException) { }
-                process.Dispose();
+                server.Dispose();
                 try { Directory.Delete(Folder, true); } catch (IOException) { }
             }
         }
@@ -159,7 +131,7 @@ namespace Galaxy.Tests
         private static IPluginInterface WebStore(StandIn server, string storeId, string storeName)
         {
             string local = Path.Combine(server.Folder, "Local.xml");
-            File.WriteAllText(local, File.ReadAllText(Repo("001_QuatalixGalaxy/Environments/Local.xml")).Replace("127.0.0.1:8085", "127.0.0.1:" + server.Port));
+            File.WriteAllText(local, File.ReadAllText(Path.Combine(StandInServer.Root, "001_QuatalixGalaxy/Environments/Local.xml")).Replace("127.0.0.1:8085", "127.0.0.1:" + server.Port));
             var urls = new ServiceUrlsClass();
             urls.LoadFromXml(local);
             string webPassword = AccountStatus(LabelService(server), Account, PassPhrase).CertifiedIntermediary.ReferenceID;
