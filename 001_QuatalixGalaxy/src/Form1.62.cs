@@ -64,8 +64,9 @@ namespace Quatalix.Galaxy
 
             // A log made by this version has the current columns; a log of an earlier version,
             // which wrote its settings file beside it, has its columns brought up to date once.
-            bool existingLog = File.Exists(Path.Combine(AppDataDirectory, "TRANSACTIONLOG.FDB")) && File.Exists(Path.Combine(AppDataDirectory, "Settings.xml"));
-            PostageLog = new PostageLogClass(Path.Combine(AppDataDirectory, "TRANSACTIONLOG.FDB"));
+            string logFile = Path.Combine(AppDataDirectory, "TRANSACTIONLOG.FDB");
+            bool existingLog = File.Exists(logFile) && File.Exists(Path.Combine(AppDataDirectory, "Settings.xml"));
+            PostageLog = new PostageLogClass(logFile);
             PostageLog.Connect();
             if (existingLog && !GetPostageLogAcctBalanceUpdateStatus())
                 PostageLog.UpdateAcctBalanceColumn();
