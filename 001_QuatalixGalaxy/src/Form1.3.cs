@@ -63,6 +63,10 @@ namespace Quatalix.Galaxy
                         || orderLookUpRecord.Status.Status == ReadyStatus.WEIGHT_IS_ZERO // try to prevent bad weight
                         || orderLookUpRecord.Status.Status == ReadyStatus.WEIGHT_TOO_HEAVY // try to prevent bad weight
                         || orderLookUpRecord.Status.Status == ReadyStatus.Ready
+                        // what address verification sets for a found address, or when it is bypassed
+                        || orderLookUpRecord.Status.Status == ReadyStatus.Address_and_plus4
+                        || orderLookUpRecord.Status.Status == ReadyStatus.Address_verified_correct
+                        || orderLookUpRecord.Status.Status == ReadyStatus.BypassVerification
 
                         || (orderLookUpRecord.Country.CountryCode.Length > 0
                         && orderLookUpRecord.Country.CountryCode != "US"

@@ -396,7 +396,7 @@ namespace Quatalix.Galaxy
         /// </summary>
         private bool OrderLookupPrintLabel()
         {
-            if (CopyAddressIntoOrderLookUpRecord(true) != 0)
+            if (CopyAddressIntoOrderLookUpRecord(true) == 0)
                 return false;
 
             orderLookUpRecord.ReferenceId = ActiveProfile.bUseParameterizedQuery ? OrderNumberTB.Text : Utilities.CleanSqlParameter(OrderNumberTB.Text);
@@ -599,7 +599,7 @@ namespace Quatalix.Galaxy
         /// </summary>
         private void VerifyIntlAddress()
         {
-            if (CopyAddressIntoOrderLookUpRecord(false) != 0)
+            if (CopyAddressIntoOrderLookUpRecord(false) == 0)
                 return;
 
             VerifyIntlAddressBatch(orderLookUpRecord);
@@ -636,7 +636,7 @@ namespace Quatalix.Galaxy
         /// </summary>
         private void VerifyEGSAddress(OrderRecord order)
         {
-            if (order == orderLookUpRecord && CopyAddressIntoOrderLookUpRecord(false) != 0)
+            if (order == orderLookUpRecord && CopyAddressIntoOrderLookUpRecord(false) == 0)
                 return;
 
             VerifyEGSAddressBatch(order);
