@@ -27,10 +27,10 @@ namespace Galaxy.Tests
         [Serializable]
         public class StartResult
         {
-            public bool Finished, Loaded, SecondInstanceReturned;
-            public string ProfileName, ProfileComboText, StatusText, OpenWindows;
+            public bool Finished, Loaded, SecondInstanceReturned, PrintEnabled;
+            public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText;
             public double LoadSeconds;
-            public List<string> Errors = new List<string>(), Dialogs = new List<string>();
+            public List<string> Errors = new List<string>(), Dialogs = new List<string>(), LabelDialogs = new List<string>();
         }
 
         /// <summary>
@@ -42,8 +42,28 @@ namespace Galaxy.Tests
         {
             private readonly StartResult Result = new StartResult();
             private readonly Stopwatch watch = new Stopwatch();
+            private bool printLabel, busy;
 
             public StartResult GetResult() => Result;
+
+            // Once the window is up, a user enters an address, verifies it and prints its label
+            public void PrintOneLabel() => printLabel = true;
+
+            private void EnterVerifyAndPrint(Form1 form)
+            {
+                T Find<T>(string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+                Find<TextBox>("AddressTB").Text = "John Doe" + Environment.NewLine + "1000 4th Ave";
+                Find<TextBox>("CityTB").Text = "Seattle";
+                Find<TextBox>("StateTB").Text = "WA";
+                Find<TextBox>("ZipCodeTB").Text = "98101";
+                Find<Button>("VerifyAddressBtn").PerformClick();
+                ComboBox mailClass = Find<ComboBox>("MailClassCB");
+                mailClass.SelectedItem = mailClass.Items.Cast<MailClass>().First(m => m.MailService == TalleRel.Common.MailService.PriorityMail);
+                Result.PostageText = Find<Label>("PostageLabel").Text;
+                Button print = Find<Button>("PrintButton");
+                Result.PrintEnabled = print.Enabled;
+                print.PerformClick();
+            }
 
             public void Begin(string appDataDirectory)
             {
@@ -52,17 +72,23 @@ namespace Galaxy.Tests
                 watch.Start();
                 System.ComponentModel.BackgroundWorker postback = null;
                 bool postbackChecked = false;
+                // A dialog waits for a user: note what it says and dismiss it (a timer of its own, as a
+                // timer's tick does not come again while a dialog opened in it waits)
+                var dialogs = new System.Windows.Forms.Timer { Interval = 20 };
+                dialogs.Tick += (s, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        (busy ? Result.LabelDialogs : Result.Dialogs).Add(Describe(dialog));
+                        dialog.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                dialogs.Start();
                 var timer = new System.Windows.Forms.Timer { Interval = 20 };
                 timer.Tick += (s, e) =>
                 {
-                    // A dialog waits for a user: note what it says and dismiss it
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    {
-                        Result.Dialogs.Add(Describe(dialog));
-                        dialog.DialogResult = DialogResult.Cancel;
-                    }
                     Form1 form = Application.OpenForms.OfType<Form1>().FirstOrDefault();
-                    if (form == null)
+                    if (form == null || busy)
                         return;
                     ToolStripItem status = form.Controls.OfType<StatusStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).First(i => i.Name == "MainStatusLBL2");
                     // The account check ends by starting the web store post-back check: closed once that is back
@@ -79,6 +105,12 @@ namespace Galaxy.Tests
                     Result.ProfileName = Form1.ActiveProfile?.ProfileName;
                     Result.ProfileComboText = form.Controls.Find("ProfileCB", true).Single().Text;
                     Result.StatusText = status.Text;
+                    if (printLabel && Result.Errors.Count == 0)
+                    {
+                        busy = true;
+                        EnterVerifyAndPrint(form);
+                        busy = false;
+                    }
 
                     var second = new Thread(() => new SingleInstanceApplication().Run(new string[0]));
                     second.SetApartmentState(ApartmentState.STA);
@@ -116,7 +148,7 @@ namespace Galaxy.Tests
 
         // The data folder as the program leaves it: an environment file for the stand-in on the
         // port, a profile with the stand-in's sample account, and the settings naming it as current.
-        private static string WriteDataFolder(string dir, int port)
+        private static string WriteDataFolder(string dir, int port, bool printer = false)
         {
             string appData = Path.Combine(dir, "ApplicationData");
             Directory.CreateDirectory(Path.Combine(appData, "Environments"));
@@ -133,6 +165,12 @@ namespace Galaxy.Tests
             row["ElsPassPhrase"] = "test pass phrase";
             row["ElsPOZipCode"] = "10001";
             row["ServerEnvironment"] = "Local";
+            if (printer)
+            {
+                // the printer that .ci/run adds, and labels that are paid for
+                row["ElsPrinterName"] = "PDF";
+                row["bTestPrint"] = false;
+            }
             profile.Tables["Fields"].Rows.Add(row);
             profile.WriteXml(Path.Combine(profileFolder, "Settings.xml"), XmlWriteMode.IgnoreSchema);
 
@@ -151,7 +189,7 @@ namespace Galaxy.Tests
         // the test host's domain System.Web is loaded; the Firebird client, finding it, starts the
         // web runtime, whose configuration then knows only the entry program's settings, so the
         // second database opened would miss FirebirdClientLibrary.)
-        private static StartResult RunProgram(string appData)
+        private static StartResult RunProgram(string appData, bool printOneLabel = false)
         {
             string bin = Path.GetDirectoryName(typeof(ProgramStartTests).Assembly.Location);
             string exe = Path.Combine(bin, "Quatalix.Galaxy.exe");
@@ -163,6 +201,8 @@ namespace Galaxy.Tests
             try
             {
                 var watch = (ProgramWatch)domain.CreateInstanceAndUnwrap(typeof(ProgramWatch).Assembly.FullName, typeof(ProgramWatch).FullName);
+                if (printOneLabel)
+                    watch.PrintOneLabel();
                 var main = new Thread(() =>
                 {
                     watch.Begin(appData);
@@ -244,6 +284,31 @@ namespace Galaxy.Tests
                     // The second start opens the postage log and address book the first one made, and
                     // reads the settings it saved
                     AssertStarted(RunProgram(appData), server.Output);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void AUserVerifiesAnAddressAndPrintsItsLabel()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try
+            {
+                string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
+                using (var server = new StandInServer("ServiceStandIn", serverData))
+                {
+                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, true), true);
+                    AssertStarted(result, server.Output);
+                    // The verified address is priced, and the label is bought from the account
+                    Assert.NotEqual("$0.00", result.PostageText);
+                    Assert.True(result.PrintEnabled);
+                    Assert.DoesNotContain(result.LabelDialogs, d => d.Contains("could not be printed") || d.Contains("select a printer"));
+                    var account = System.Xml.Linq.XDocument.Load(Path.Combine(serverData, "state.xml")).Descendants("AccountState").Single();
+                    Assert.True(decimal.Parse(account.Attribute("Balance").Value, System.Globalization.CultureInfo.InvariantCulture) < 100m, string.Join("\n", result.LabelDialogs));
                 }
             }
             finally
