@@ -24,8 +24,8 @@ namespace Quatalix.Galaxy
             int maxSize = 24;
             bool bDoneWithElsPrintQueue = false;
 
-            // Batch printing runs only on NT-family Windows.
-            if (System.Environment.OSVersion.Platform != PlatformID.Win32NT)
+            // Batch printing runs only on NT-family Windows, or on Unix under Mono.
+            if (System.Environment.OSVersion.Platform != PlatformID.Win32NT && System.Environment.OSVersion.Platform != PlatformID.Unix)
                 return;
 
             // migrating users will not have stealth post on and if they check their quatalix rates hey will get caught off gaurd when the stealth post is applied and pay more.
@@ -496,7 +496,12 @@ namespace Quatalix.Galaxy
                           rec.Status == new ReadyStatusClass(ReadyStatus.AddressHasBeenObjectNotified) ||
                           rec.Status == new ReadyStatusClass(ReadyStatus.AddressHasBeenObjectNotifiedCR) ||
                           rec.Status == new ReadyStatusClass(ReadyStatus.PMExpressInsuranceFeeNotSupported) ||
-                          rec.Status == new ReadyStatusClass(ReadyStatus.ZPSPackageWontFitInMailbox))
+                          rec.Status == new ReadyStatusClass(ReadyStatus.ZPSPackageWontFitInMailbox) ||
+                          // what address verification sets for a found address, or when it is bypassed
+                          rec.Status == new ReadyStatusClass(ReadyStatus.Address_and_plus4) ||
+                          rec.Status == new ReadyStatusClass(ReadyStatus.Address_verified_correct) ||
+                          rec.Status == new ReadyStatusClass(ReadyStatus.GoodAddress) ||
+                          rec.Status == new ReadyStatusClass(ReadyStatus.GoodForInt))
                     {
                         // Consolidator mail classes may print with zero final postage. Every other
                         // class needs a positive amount.
