@@ -74,6 +74,8 @@ namespace Quatalix.Galaxy
                 PostageLog.UpdateReturnLabelTypeColumn();
             if (existingLog && !GetPostageLogCodAmountUpdateStatus())
                 PostageLog.UpdateCodAmountColumn();
+            // The postage log tab shows the log, and each printed label is added to it.
+            RefreshPostageLogData();
 
             AddressBook = new AddressDatabaseClass();
             AddressBook.Connect(Path.Combine(AppDataDirectory, "ADDRESSBOOK.FDB").Replace('\\', Path.DirectorySeparatorChar));
