@@ -28,6 +28,7 @@ namespace Galaxy.Tests
         public class StartResult
         {
             public bool Finished, Loaded, SecondInstanceReturned, PrintEnabled;
+            public int PostageLogRows;
             public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText;
             public double LoadSeconds;
             public List<string> Errors = new List<string>(), Dialogs = new List<string>(), LabelDialogs = new List<string>();
@@ -63,6 +64,7 @@ namespace Galaxy.Tests
                 Button print = Find<Button>("PrintButton");
                 Result.PrintEnabled = print.Enabled;
                 print.PerformClick();
+                Result.PostageLogRows = Find<DataGridView>("PostageLogDataGridView").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
             }
 
             public void Begin(string appDataDirectory)
@@ -135,6 +137,9 @@ namespace Galaxy.Tests
             private static string Describe(Form form)
             {
                 var texts = new List<string> { form.GetType().Name + " '" + form.Text + "'" };
+                // Mono's message box draws its text itself
+                object message = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form);
+                if (message != null) texts.Add(message.ToString());
                 var controls = new Stack<Control>(form.Controls.Cast<Control>());
                 while (controls.Count > 0)
                 {
@@ -306,9 +311,12 @@ namespace Galaxy.Tests
                     // The verified address is priced, and the label is bought from the account
                     Assert.NotEqual("$0.00", result.PostageText);
                     Assert.True(result.PrintEnabled);
-                    Assert.DoesNotContain(result.LabelDialogs, d => d.Contains("could not be printed") || d.Contains("select a printer"));
+                    // with no message on the way but the verification's notice
+                    Assert.All(result.LabelDialogs, d => Assert.Contains("verified with a precise match", d));
                     var account = System.Xml.Linq.XDocument.Load(Path.Combine(serverData, "state.xml")).Descendants("AccountState").Single();
                     Assert.True(decimal.Parse(account.Attribute("Balance").Value, System.Globalization.CultureInfo.InvariantCulture) < 100m, string.Join("\n", result.LabelDialogs));
+                    // and logged in the postage log
+                    Assert.Equal(1, result.PostageLogRows);
                 }
             }
             finally
