@@ -436,6 +436,9 @@ namespace Quatalix.Galaxy
             else
             {
                 printed = PrintElsLabel(orderLookUpRecord, orderLookUpRecord.ReplyPostage ? ReturnLabelAccount : OutboundAccount) == 0;
+                // As after a batch print: the record the label wrote is posted back at once.
+                if (printed && ActiveProfilePostBackOptions.bAutoPostBack)
+                    Postback.DoAutoPostback();
             }
 
             if (!printed)

@@ -13,8 +13,9 @@ namespace Quatalix.Galaxy
 {
     /// <summary>
     /// Posts the label records waiting in the profile's "Post-Back Records" folder back to the
-    /// post-back database (Form1.myPostBackDataSource and its DbMapPostBack). A posted file moves
-    /// to the Done folder. The dialog shows the waiting files and posts them on request;
+    /// post-back plug-in (Form1.PostBackShipmentDataPlugin) when the profile names one, or else to
+    /// the post-back database (Form1.myPostBackDataSource and its DbMapPostBack). A posted file
+    /// moves to the Done folder. The dialog shows the waiting files and posts them on request;
     /// DoAutoPostback does the same without a window.
     /// </summary>
     public partial class Postback : Form
@@ -47,8 +48,8 @@ namespace Quatalix.Galaxy
             {
                 RecordsLB.Items.Add(Path.GetFileName(file));
             }
-            DataSourceLBL.Text = (Form1.ActiveProfile.PostBackDSN.Length > 0) ? Form1.ActiveProfile.PostBackDSN : "(none)";
-            PostBackButton.Enabled = RecordsLB.Items.Count > 0 && Form1.ActiveProfile.PostBackDSN.Length > 0;
+            DataSourceLBL.Text = (Form1.PostBackShipmentDataPlugin != null) ? Form1.PostBackShipmentDataPlugin.ToString() : (Form1.ActiveProfile.PostBackDSN.Length > 0) ? Form1.ActiveProfile.PostBackDSN : "(none)";
+            PostBackButton.Enabled = RecordsLB.Items.Count > 0 && (Form1.PostBackShipmentDataPlugin != null || Form1.ActiveProfile.PostBackDSN.Length > 0);
         }
 
         private void PostBackButton_Click(object sender, EventArgs e)
@@ -92,7 +93,8 @@ namespace Quatalix.Galaxy
         public static int DoAutoPostback()
         {
             PostBackDataSource source = Form1.myPostBackDataSource;
-            if (source == null || Form1.ActiveProfile.PostBackDSN.Length == 0)
+            bool plugin = Form1.PostBackShipmentDataPlugin != null;
+            if (!plugin && (source == null || Form1.ActiveProfile.PostBackDSN.Length == 0))
             {
                 return 0;
             }
@@ -102,12 +104,12 @@ namespace Quatalix.Galaxy
                 return 0;
             }
 
-            if (source.GetDbConnectionState() != ConnectionState.Open)
+            if (!plugin && source.GetDbConnectionState() != ConnectionState.Open)
             {
                 source.OpenDbConnection();
             }
             // The data source has already told the user why it could not connect.
-            if (source.GetDbConnectionState() != ConnectionState.Open)
+            if (!plugin && source.GetDbConnectionState() != ConnectionState.Open)
             {
                 return 0;
             }
@@ -127,14 +129,14 @@ namespace Quatalix.Galaxy
                     }
                     File.Move(file, doneFile);
                 }
-                catch (Exception ex) when (ex is DbException || ex is XmlException || ex is IOException || ex is ArgumentException || ex is InvalidOperationException)
+                catch (Exception ex) when (plugin || ex is DbException || ex is XmlException || ex is IOException || ex is ArgumentException || ex is InvalidOperationException)
                 {
                     MessageBox.Show("The record " + Path.GetFileName(file) + " could not be posted back. It stays for the next post-back." + Environment.NewLine + Environment.NewLine + ex.Message, Form1.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
                 }
             }
 
-            if (Form1.ActiveProfile.bCloseDatabase)
+            if (!plugin && Form1.ActiveProfile.bCloseDatabase)
             {
                 source.CloseDbConnection();
             }
@@ -165,11 +167,32 @@ namespace Quatalix.Galaxy
                 {
                     continue;
                 }
-                WriteRecord(source, record);
+                if (Form1.PostBackShipmentDataPlugin != null)
+                {
+                    PostToPlugin(record);
+                }
+                else
+                {
+                    WriteRecord(source, record);
+                }
                 record.PostedBack = true;
                 posted++;
             }
             return posted;
+        }
+
+        /// <summary>
+        /// Hands the record's order number, tracking number, postage and postmark date to the
+        /// post-back plug-in, the fields the plug-ins' SetShipmentData read.
+        /// </summary>
+        private static void PostToPlugin(DAZzle_Record record)
+        {
+            TalleRel.Plugins.Interfaces.PluginShipmentData data = new TalleRel.Plugins.Interfaces.PluginShipmentData();
+            data.ReferenceId = record.ReferenceID;
+            data.TrackingNumber = record.PIC;
+            data.Postage = record.FinalPostage.ToString("f2");
+            data.OrderDateTime = record.PostmarkDate.ToString("yyyy-MM-dd");
+            Form1.PostBackShipmentDataPlugin.SetShipmentData(data);
         }
 
         /// <summary>
