@@ -43,28 +43,49 @@ namespace Galaxy.Tests
         {
             private readonly StartResult Result = new StartResult();
             private readonly Stopwatch watch = new Stopwatch();
-            private bool printLabel, busy;
+            private string job;
+            private bool busy;
 
             public StartResult GetResult() => Result;
 
-            // Once the window is up, a user enters an address, verifies it and prints its label
-            public void PrintOneLabel() => printLabel = true;
+            // What a user does once the window is up: "label" or "batch"
+            public void Do(string userJob) => job = userJob;
 
+            private static T Find<T>(Form1 form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+
+            private static MailClass PriorityMail(ComboBox mailClasses) => mailClasses.Items.Cast<MailClass>().First(m => m.MailService == TalleRel.Common.MailService.PriorityMail);
+
+            // enters an address, verifies it and prints its label
             private void EnterVerifyAndPrint(Form1 form)
             {
-                T Find<T>(string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+                T Find<T>(string name) where T : Control => ProgramWatch.Find<T>(form, name);
                 Find<TextBox>("AddressTB").Text = "John Doe" + Environment.NewLine + "1000 4th Ave";
                 Find<TextBox>("CityTB").Text = "Seattle";
                 Find<TextBox>("StateTB").Text = "WA";
                 Find<TextBox>("ZipCodeTB").Text = "98101";
                 Find<Button>("VerifyAddressBtn").PerformClick();
                 ComboBox mailClass = Find<ComboBox>("MailClassCB");
-                mailClass.SelectedItem = mailClass.Items.Cast<MailClass>().First(m => m.MailService == TalleRel.Common.MailService.PriorityMail);
+                mailClass.SelectedItem = PriorityMail(mailClass);
                 Result.PostageText = Find<Label>("PostageLabel").Text;
                 Button print = Find<Button>("PrintButton");
                 Result.PrintEnabled = print.Enabled;
                 print.PerformClick();
                 Result.PostageLogRows = Find<DataGridView>("PostageLogDataGridView").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            }
+
+            // retrieves the web store's orders on the Batch Print tab, verifies them, gives them the
+            // mail class in the grid and prints them
+            private void RetrieveVerifyAndBatchPrint(Form1 form)
+            {
+                Find<TabControl>(form, "MainTabControl").SelectedTab = Find<TabPage>(form, "tabBatchPrintPage");
+                Find<Button>(form, "BatchPrintRetrieveButton").PerformClick();
+                var grid = Find<Xceed.Grid.GridControl>(form, "OrdersGrid");
+                foreach (Xceed.Grid.DataRow row in grid.DataRows)
+                    row.IsSelected = true;
+                Find<Button>(form, "VerifyAddressButton").PerformClick();
+                foreach (Xceed.Grid.DataRow row in grid.DataRows)
+                    ((OrderRecord)row.SourceObject).MailClass = PriorityMail(Find<ComboBox>(form, "MailClassCB"));
+                Find<Button>(form, "BatchPrintButton").PerformClick();
             }
 
             public void Begin(string appDataDirectory)
@@ -107,10 +128,13 @@ namespace Galaxy.Tests
                     Result.ProfileName = Form1.ActiveProfile?.ProfileName;
                     Result.ProfileComboText = form.Controls.Find("ProfileCB", true).Single().Text;
                     Result.StatusText = status.Text;
-                    if (printLabel && Result.Errors.Count == 0)
+                    if (job != null && Result.Errors.Count == 0)
                     {
                         busy = true;
-                        EnterVerifyAndPrint(form);
+                        if (job == "label")
+                            EnterVerifyAndPrint(form);
+                        else
+                            RetrieveVerifyAndBatchPrint(form);
                         busy = false;
                     }
 
@@ -175,6 +199,10 @@ namespace Galaxy.Tests
                 // the printer that .ci/run adds, and labels that are paid for
                 row["ElsPrinterName"] = "PDF";
                 row["bTestPrint"] = false;
+                // the stand-in's web store as the batch print source
+                row["BatchPrintDataSourceType"] = row["BatchPrintShipmentDataPlugin"] = "Web Store";
+                row["BatchPrintPluginDataConnectionName"] = "Test Shop";
+                row["BatchPrintPluginDataConnectionID"] = "101";
             }
             profile.Tables["Fields"].Rows.Add(row);
             profile.WriteXml(Path.Combine(profileFolder, "Settings.xml"), XmlWriteMode.IgnoreSchema);
@@ -194,7 +222,7 @@ namespace Galaxy.Tests
         // the test host's domain System.Web is loaded; the Firebird client, finding it, starts the
         // web runtime, whose configuration then knows only the entry program's settings, so the
         // second database opened would miss FirebirdClientLibrary.)
-        private static StartResult RunProgram(string appData, bool printOneLabel = false)
+        private static StartResult RunProgram(string appData, string userJob = null)
         {
             string bin = Path.GetDirectoryName(typeof(ProgramStartTests).Assembly.Location);
             string exe = Path.Combine(bin, "Quatalix.Galaxy.exe");
@@ -206,8 +234,7 @@ namespace Galaxy.Tests
             try
             {
                 var watch = (ProgramWatch)domain.CreateInstanceAndUnwrap(typeof(ProgramWatch).Assembly.FullName, typeof(ProgramWatch).FullName);
-                if (printOneLabel)
-                    watch.PrintOneLabel();
+                watch.Do(userJob);
                 var main = new Thread(() =>
                 {
                     watch.Begin(appData);
@@ -306,7 +333,7 @@ namespace Galaxy.Tests
                 string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
                 using (var server = new StandInServer("ServiceStandIn", serverData))
                 {
-                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, true), true);
+                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, true), "label");
                     AssertStarted(result, server.Output);
                     // The verified address is priced, and the label is bought from the account
                     Assert.NotEqual("$0.00", result.PostageText);
@@ -317,6 +344,33 @@ namespace Galaxy.Tests
                     Assert.True(decimal.Parse(account.Attribute("Balance").Value, System.Globalization.CultureInfo.InvariantCulture) < 100m, string.Join("\n", result.LabelDialogs));
                     // and logged in the postage log
                     Assert.Equal(1, result.PostageLogRows);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void AUserPrintsTheWebStoresOrdersOnTheBatchPrintTab()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try
+            {
+                string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
+                using (var server = new StandInServer("ServiceStandIn", serverData))
+                {
+                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, true), "batch");
+                    AssertStarted(result, server.Output);
+                    // The order whose address was found is printed and its tracking number posted
+                    // back to the store; the other one's address is not found, and it waits
+                    Assert.True(File.Exists(Path.Combine(serverData, "state.xml")), string.Join("\n", result.LabelDialogs) + "\n" + string.Join("\n", server.Output));
+                    var orders = System.Xml.Linq.XDocument.Load(Path.Combine(serverData, "state.xml")).Descendants("WebOrderState").ToList();
+                    Assert.True(orders.Count == 1, string.Join("\n", result.LabelDialogs));
+                    Assert.Equal("A-1001", orders[0].Attribute("OrderId").Value);
+                    Assert.Equal("Success", orders[0].Attribute("Postback").Value);
+                    Assert.NotEmpty(orders[0].Attribute("Tracking").Value);
                 }
             }
             finally
