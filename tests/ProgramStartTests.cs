@@ -29,7 +29,7 @@ namespace Galaxy.Tests
         {
             public bool Finished, Loaded, SecondInstanceReturned, PrintEnabled;
             public int PostageLogRows;
-            public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText;
+            public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText, Address;
             public double LoadSeconds;
             public List<string> Errors = new List<string>(), Dialogs = new List<string>(), LabelDialogs = new List<string>();
         }
@@ -48,7 +48,7 @@ namespace Galaxy.Tests
 
             public StartResult GetResult() => Result;
 
-            // What a user does once the window is up: "label" or "batch"
+            // What a user does once the window is up: "label", "lookup" or "batch"
             public void Do(string userJob) => job = userJob;
 
             private static T Find<T>(Form1 form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
@@ -71,6 +71,19 @@ namespace Galaxy.Tests
                 Result.PrintEnabled = print.Enabled;
                 print.PerformClick();
                 Result.PostageLogRows = Find<DataGridView>("PostageLogDataGridView").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+            }
+
+            // looks a ticket up through the order lookup plug-in and prints its label
+            private void LookUpAndPrint(Form1 form)
+            {
+                // typed into the order number box, which has the focus, and Retrieve Order pressed
+                form.ActiveControl = Find<TextBox>(form, "OrderNumberTB");
+                form.ActiveControl.Text = "T-5001";
+                Find<Button>(form, "ProcessButton").PerformClick();
+                Result.Address = Find<TextBox>(form, "AddressTB").Text.Trim().Replace("\r", "") + "|" + Find<TextBox>(form, "CityTB").Text;
+                ComboBox mailClass = Find<ComboBox>(form, "MailClassCB");
+                mailClass.SelectedItem = PriorityMail(mailClass);
+                Find<Button>(form, "PrintButton").PerformClick();
             }
 
             // retrieves the web store's orders on the Batch Print tab, verifies them, gives them the
@@ -133,6 +146,8 @@ namespace Galaxy.Tests
                         busy = true;
                         if (job == "label")
                             EnterVerifyAndPrint(form);
+                        else if (job == "lookup")
+                            LookUpAndPrint(form);
                         else
                             RetrieveVerifyAndBatchPrint(form);
                         busy = false;
@@ -203,6 +218,12 @@ namespace Galaxy.Tests
                 row["BatchPrintDataSourceType"] = row["BatchPrintShipmentDataPlugin"] = "Web Store";
                 row["BatchPrintPluginDataConnectionName"] = "Test Shop";
                 row["BatchPrintPluginDataConnectionID"] = "101";
+                // and ShipTicket, at the stand-in, as the order lookup and post-back source
+                row["OrderLookupDataSourceType"] = row["OrderLookupShipmentDataPlugin"] = row["PostBackShipmentDataPlugin"] = "ShipTicket";
+                string plugin = Path.Combine(profileFolder, "Plugin Settings/ShipTicket");
+                Directory.CreateDirectory(plugin);
+                File.WriteAllText(Path.Combine(plugin, "ShipTicket.xml"), "<ShipRequestSettings xmlns=\"http://tempuri.org/ShipRequestSettings.xsd\"><Fields>"
+                    + "<OrganizationID>ORG-1</OrganizationID><UseSenderReturnAddress>true</UseSenderReturnAddress><UseSenderEmailAddress>false</UseSenderEmailAddress></Fields></ShipRequestSettings>");
             }
             profile.Tables["Fields"].Rows.Add(row);
             profile.WriteXml(Path.Combine(profileFolder, "Settings.xml"), XmlWriteMode.IgnoreSchema);
@@ -371,6 +392,30 @@ namespace Galaxy.Tests
                     Assert.Equal("A-1001", orders[0].Attribute("OrderId").Value);
                     Assert.Equal("Success", orders[0].Attribute("Postback").Value);
                     Assert.NotEmpty(orders[0].Attribute("Tracking").Value);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void AUserLooksATicketUpThroughShipTicketAndItsTrackingNumberIsPostedBack()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try
+            {
+                string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
+                using (var server = new StandInServer("ServiceStandIn", serverData))
+                {
+                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, true), "lookup");
+                    AssertStarted(result, server.Output);
+                    Assert.Equal("Eve Student\n12 College Ave|Boston", result.Address);
+                    Assert.True(File.Exists(Path.Combine(serverData, "state.xml")), string.Join("\n", result.LabelDialogs) + "\n" + string.Join("\n", server.Output));
+                    var update = System.Xml.Linq.XDocument.Load(Path.Combine(serverData, "state.xml")).Descendants("TicketField").Single(f => (string)f.Attribute("Name") == "TrackingNumber");
+                    Assert.Equal("T-5001", (string)update.Attribute("PId"));
+                    Assert.NotEmpty((string)update.Attribute("Value"));
                 }
             }
             finally
