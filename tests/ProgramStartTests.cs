@@ -192,7 +192,7 @@ namespace Galaxy.Tests
 
         // The data folder as the program leaves it: an environment file for the stand-in on the
         // port, a profile with the stand-in's sample account, and the settings naming it as current.
-        private static string WriteDataFolder(string dir, int port, bool printer = false)
+        private static string WriteDataFolder(string dir, int port, string userJob = null)
         {
             string appData = Path.Combine(dir, "ApplicationData");
             Directory.CreateDirectory(Path.Combine(appData, "Environments"));
@@ -209,16 +209,22 @@ namespace Galaxy.Tests
             row["ElsPassPhrase"] = "test pass phrase";
             row["ElsPOZipCode"] = "10001";
             row["ServerEnvironment"] = "Local";
-            if (printer)
+            if (userJob != null)
             {
                 // the printer that .ci/run adds, and labels that are paid for
                 row["ElsPrinterName"] = "PDF";
                 row["bTestPrint"] = false;
+            }
+            if (userJob == "batch")
+            {
                 // the stand-in's web store as the batch print source
                 row["BatchPrintDataSourceType"] = row["BatchPrintShipmentDataPlugin"] = "Web Store";
                 row["BatchPrintPluginDataConnectionName"] = "Test Shop";
                 row["BatchPrintPluginDataConnectionID"] = "101";
-                // and ShipTicket, at the stand-in, as the order lookup and post-back source
+            }
+            if (userJob == "lookup")
+            {
+                // ShipTicket, at the stand-in, as the order lookup and post-back source
                 row["OrderLookupDataSourceType"] = row["OrderLookupShipmentDataPlugin"] = row["PostBackShipmentDataPlugin"] = "ShipTicket";
                 string plugin = Path.Combine(profileFolder, "Plugin Settings/ShipTicket");
                 Directory.CreateDirectory(plugin);
@@ -354,7 +360,7 @@ namespace Galaxy.Tests
                 string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
                 using (var server = new StandInServer("ServiceStandIn", serverData))
                 {
-                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, true), "label");
+                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, "label"), "label");
                     AssertStarted(result, server.Output);
                     // The verified address is priced, and the label is bought from the account
                     Assert.NotEqual("$0.00", result.PostageText);
@@ -382,7 +388,7 @@ namespace Galaxy.Tests
                 string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
                 using (var server = new StandInServer("ServiceStandIn", serverData))
                 {
-                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, true), "batch");
+                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, "batch"), "batch");
                     AssertStarted(result, server.Output);
                     // The order whose address was found is printed and its tracking number posted
                     // back to the store; the other one's address is not found, and it waits
@@ -409,7 +415,7 @@ namespace Galaxy.Tests
                 string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
                 using (var server = new StandInServer("ServiceStandIn", serverData))
                 {
-                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, true), "lookup");
+                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, "lookup"), "lookup");
                     AssertStarted(result, server.Output);
                     Assert.Equal("Eve Student\n12 College Ave|Boston", result.Address);
                     Assert.True(File.Exists(Path.Combine(serverData, "state.xml")), string.Join("\n", result.LabelDialogs) + "\n" + string.Join("\n", server.Output));
