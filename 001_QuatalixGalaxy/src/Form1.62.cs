@@ -120,6 +120,13 @@ namespace Quatalix.Galaxy
                 ActiveProfile.ProfileSafeName = safeName;
                 ActiveProfile.ServerEnvironment = CheckAppSetting("ServerEnvironment");
                 Galaxy_Profile.WriteXml(Path.Combine(profileFolder, "Settings.xml"), System.Data.XmlWriteMode.IgnoreSchema);
+                // Its post-back and customs options are saved under its name, as a new profile's are
+                LoadPostBackOptions(safeName);
+                ActiveProfilePostBackOptions.ProfileSafeName = safeName;
+                SaveGalaxyProfilePostBackOptions();
+                LoadCustomsOptions(safeName);
+                ActiveProfileCustomsOptions.ProfileSafeName = safeName;
+                SaveGalaxyProfileCustomsOptions();
                 PopulateProfileComboBox();
             }
             string profileName = GetActiveGalaxyProfileName();
