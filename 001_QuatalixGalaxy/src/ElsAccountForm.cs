@@ -21,7 +21,8 @@ namespace Quatalix.Galaxy
         public EwsLabelService.AccountStatusResponse accountStatusResponse = null;
 
         // Opened from Preferences the form is not Form1's AccountSetupForm, so it does not mark
-        // that one as open.
+        // that one as open. There it is the Return Account button's form, and edits the profile's
+        // return label account.
         private bool FromPreferences = false;
 
         public ElsAccountForm(bool fromPreferences)
@@ -40,6 +41,17 @@ namespace Quatalix.Galaxy
             Text = Form1.AppTitle + " Account";
             FillEnvironmentList(EnvironmentCB, Form1.ActiveProfile.ServerEnvironment);
 
+            if (FromPreferences)
+            {
+                AccountNumberTB.Text = Form1.ActiveProfile.ElsReturnLabelAccountNumber;
+                PassPhraseTB.Text = Form1.ActiveProfile.ElsReturnLabelPassPhrase;
+                UserLoginEmailTB.Text = Form1.ActiveProfile.ElsReturnLabelUserLoginEmail;
+                UserLoginPasswordTB.Text = Form1.ActiveProfile.ElsReturnLabelUserLoginPassword;
+                EmailLoginRB.Checked = Form1.ActiveProfile.ElsReturnLabelUserEmailPasswordLogin;
+                PassPhraseLoginRB.Checked = !Form1.ActiveProfile.ElsReturnLabelUserEmailPasswordLogin;
+                EnableLoginControls();
+                return;
+            }
             AccountNumberTB.Text = Form1.ActiveProfile.ElsAccountNumber;
             PassPhraseTB.Text = Form1.ActiveProfile.ElsPassPhrase;
             UserLoginEmailTB.Text = Form1.ActiveProfile.ElsUserLoginEmail;
@@ -112,6 +124,24 @@ namespace Quatalix.Galaxy
                 return;
             }
 
+            // The live account is the one the account check that follows reads and prints with
+            PostageAccount liveAccount = FromPreferences ? Form1.ReturnLabelAccount : Form1.OutboundAccount;
+            liveAccount.AccountNumber = account.AccountNumber;
+            liveAccount.Password = account.Password;
+            liveAccount.UserEmailPasswordLogin = account.UserEmailPasswordLogin;
+            liveAccount.UserLoginEmail = account.UserLoginEmail;
+            liveAccount.UserLoginPassword = account.UserLoginPassword;
+            if (FromPreferences)
+            {
+                Form1.ActiveProfile.ElsReturnLabelAccountNumber = account.AccountNumber;
+                Form1.ActiveProfile.ElsReturnLabelPassPhrase = account.Password;
+                Form1.ActiveProfile.ElsReturnLabelUserEmailPasswordLogin = account.UserEmailPasswordLogin;
+                Form1.ActiveProfile.ElsReturnLabelUserLoginEmail = account.UserLoginEmail;
+                Form1.ActiveProfile.ElsReturnLabelUserLoginPassword = account.UserLoginPassword;
+                SaveProfile();
+                DialogResult = DialogResult.OK;
+                return;
+            }
             Form1.ActiveProfile.ElsAccountNumber = account.AccountNumber;
             Form1.ActiveProfile.ElsPassPhrase = account.Password;
             Form1.ActiveProfile.ElsUserEmailPasswordLogin = account.UserEmailPasswordLogin;
