@@ -40,6 +40,8 @@ namespace Quatalix.Galaxy
             this.UserLoginEmailTB = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.UserLoginPasswordTB = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.ZipCodeTB = new System.Windows.Forms.TextBox();
             this.OkButton = new System.Windows.Forms.Button();
             this.CanclButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -152,10 +154,27 @@ namespace Quatalix.Galaxy
             this.UserLoginPasswordTB.TabIndex = 11;
             this.UserLoginPasswordTB.UseSystemPasswordChar = true;
             // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(12, 211);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(53, 13);
+            this.label6.TabIndex = 14;
+            this.label6.Text = "ZIP code:";
+            // 
+            // ZipCodeTB
+            // 
+            this.ZipCodeTB.Location = new System.Drawing.Point(130, 208);
+            this.ZipCodeTB.MaxLength = 10;
+            this.ZipCodeTB.Name = "ZipCodeTB";
+            this.ZipCodeTB.Size = new System.Drawing.Size(80, 20);
+            this.ZipCodeTB.TabIndex = 15;
+            // 
             // OkButton
             // 
             this.OkButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.OkButton.Location = new System.Drawing.Point(192, 220);
+            this.OkButton.Location = new System.Drawing.Point(192, 246);
             this.OkButton.Name = "OkButton";
             this.OkButton.Size = new System.Drawing.Size(77, 24);
             this.OkButton.TabIndex = 12;
@@ -167,7 +186,7 @@ namespace Quatalix.Galaxy
             // 
             this.CanclButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.CanclButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.CanclButton.Location = new System.Drawing.Point(273, 220);
+            this.CanclButton.Location = new System.Drawing.Point(273, 246);
             this.CanclButton.Name = "CanclButton";
             this.CanclButton.Size = new System.Drawing.Size(77, 24);
             this.CanclButton.TabIndex = 13;
@@ -180,9 +199,11 @@ namespace Quatalix.Galaxy
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.CanclButton;
-            this.ClientSize = new System.Drawing.Size(362, 256);
+            this.ClientSize = new System.Drawing.Size(362, 282);
             this.Controls.Add(this.CanclButton);
             this.Controls.Add(this.OkButton);
+            this.Controls.Add(this.ZipCodeTB);
+            this.Controls.Add(this.label6);
             this.Controls.Add(this.UserLoginPasswordTB);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.UserLoginEmailTB);
@@ -223,6 +244,8 @@ namespace Quatalix.Galaxy
         private System.Windows.Forms.TextBox UserLoginEmailTB;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox UserLoginPasswordTB;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.TextBox ZipCodeTB;
         private System.Windows.Forms.Button OkButton;
         private System.Windows.Forms.Button CanclButton;
     }

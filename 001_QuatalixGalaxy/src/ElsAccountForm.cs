@@ -49,6 +49,7 @@ namespace Quatalix.Galaxy
                 UserLoginPasswordTB.Text = Form1.ActiveProfile.ElsReturnLabelUserLoginPassword;
                 EmailLoginRB.Checked = Form1.ActiveProfile.ElsReturnLabelUserEmailPasswordLogin;
                 PassPhraseLoginRB.Checked = !Form1.ActiveProfile.ElsReturnLabelUserEmailPasswordLogin;
+                ZipCodeTB.Text = Form1.ActiveProfile.ElsReturnLabelPOZipCode;
                 EnableLoginControls();
                 return;
             }
@@ -58,6 +59,8 @@ namespace Quatalix.Galaxy
             UserLoginPasswordTB.Text = Form1.ActiveProfile.ElsUserLoginPassword;
             EmailLoginRB.Checked = Form1.ActiveProfile.ElsUserEmailPasswordLogin;
             PassPhraseLoginRB.Checked = !Form1.ActiveProfile.ElsUserEmailPasswordLogin;
+            // The ZIP code the zone chart is fetched for
+            ZipCodeTB.Text = Form1.ActiveProfile.ElsPOZipCode;
             EnableLoginControls();
         }
 
@@ -131,6 +134,7 @@ namespace Quatalix.Galaxy
             liveAccount.UserEmailPasswordLogin = account.UserEmailPasswordLogin;
             liveAccount.UserLoginEmail = account.UserLoginEmail;
             liveAccount.UserLoginPassword = account.UserLoginPassword;
+            liveAccount.MailingZipCode = ZipCodeTB.Text.Trim();
             if (FromPreferences)
             {
                 Form1.ActiveProfile.ElsReturnLabelAccountNumber = account.AccountNumber;
@@ -138,6 +142,7 @@ namespace Quatalix.Galaxy
                 Form1.ActiveProfile.ElsReturnLabelUserEmailPasswordLogin = account.UserEmailPasswordLogin;
                 Form1.ActiveProfile.ElsReturnLabelUserLoginEmail = account.UserLoginEmail;
                 Form1.ActiveProfile.ElsReturnLabelUserLoginPassword = account.UserLoginPassword;
+                Form1.ActiveProfile.ElsReturnLabelPOZipCode = ZipCodeTB.Text.Trim();
                 SaveProfile();
                 DialogResult = DialogResult.OK;
                 return;
@@ -147,6 +152,7 @@ namespace Quatalix.Galaxy
             Form1.ActiveProfile.ElsUserEmailPasswordLogin = account.UserEmailPasswordLogin;
             Form1.ActiveProfile.ElsUserLoginEmail = account.UserLoginEmail;
             Form1.ActiveProfile.ElsUserLoginPassword = account.UserLoginPassword;
+            Form1.ActiveProfile.ElsPOZipCode = ZipCodeTB.Text.Trim();
             Form1.ActiveProfile.ServerEnvironment = environment;
             SaveProfile();
 
