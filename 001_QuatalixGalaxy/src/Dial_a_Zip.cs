@@ -1057,7 +1057,9 @@ namespace Quatalix.Galaxy
 		{
 			Type type = value.GetType();
 			System.Reflection.FieldInfo fieldInfo = type.GetField(Enum.GetName(type, value));
-			return ((System.ComponentModel.DescriptionAttribute)fieldInfo.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false)[0]).Description;
+			// A member without a description reads as its name, as Helper.GetEnumDescription reads it
+			object[] descriptions = fieldInfo.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false);
+			return descriptions.Length > 0 ? ((System.ComponentModel.DescriptionAttribute)descriptions[0]).Description : Enum.GetName(type, value);
 		}
 	}
 }
