@@ -79,6 +79,7 @@ namespace Quatalix.Galaxy
             AddressBook = new AddressDatabaseClass();
             AddressBook.Connect(Path.Combine(AppDataDirectory, "ADDRESSBOOK.FDB").Replace('\\', Path.DirectorySeparatorChar));
             SetUpAddressBookColumns();
+            LoadAddressBooks();
 
             // The rating engine prices from the country file of the last account check; a first
             // start gets it from that check.
