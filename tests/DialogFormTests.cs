@@ -131,6 +131,7 @@ namespace Galaxy.Tests
                     urls.WriteXml(Path.Combine(dir, "Environments", "Local.xml"));
                     Form1.ActiveProfile = NewProfile("Shipping");
                     Form1.ActiveProfile.ServerEnvironment = "Local";
+                    Form1.OutboundAccount = new PostageAccount();
 
                     Within(60, () =>
                     {
