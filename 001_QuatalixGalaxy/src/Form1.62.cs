@@ -74,6 +74,7 @@ namespace Quatalix.Galaxy
                 PostageLog.UpdateReturnLabelTypeColumn();
             if (existingLog && !GetPostageLogCodAmountUpdateStatus())
                 PostageLog.UpdateCodAmountColumn();
+            RefreshPostageLogData();
 
             AddressBook = new AddressDatabaseClass();
             AddressBook.Connect(Path.Combine(AppDataDirectory, "ADDRESSBOOK.FDB").Replace('\\', Path.DirectorySeparatorChar));
