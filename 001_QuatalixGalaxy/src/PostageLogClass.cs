@@ -576,7 +576,7 @@ namespace Quatalix.Galaxy
                 return "Undelivered";
             else if ((int)row["STATUS_CODE"] == (int)PostageTransactionStatus.NotFound)
                 return "Not Found";
-            else if ((int)row["STATUS_CODE"] == (int)PostageTransactionStatus.Return )
+            else if ((int)row["STATUS_CODE"] == (int)PostageTransactionStatus.RefundRequested )
             {
                 // In the CNSBP app modes a returned label is shown as a void request instead of a
                 // refund request.
