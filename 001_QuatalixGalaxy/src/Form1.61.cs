@@ -399,7 +399,9 @@ namespace Quatalix.Galaxy
             if (CopyAddressIntoOrderLookUpRecord(true) == 0)
                 return false;
 
-            orderLookUpRecord.ReferenceId = ActiveProfile.bUseParameterizedQuery ? OrderNumberTB.Text : Utilities.CleanSqlParameter(OrderNumberTB.Text);
+            // The grey placeholder caption is no order number
+            string orderNumber = OrderNumberTB.Text == orderNumberCaption ? string.Empty : OrderNumberTB.Text;
+            orderLookUpRecord.ReferenceId = ActiveProfile.bUseParameterizedQuery ? orderNumber : Utilities.CleanSqlParameter(orderNumber);
             orderLookUpRecord.Email = EmailTB.Text.Trim();
             orderLookUpRecord.Phone = Utilities.CleanNumberString(PhoneTB.Text.Replace(".", string.Empty));
             orderLookUpRecord.ReferenceId2 = ReferenceID2TB.Text.Trim();
