@@ -427,17 +427,21 @@ namespace Quatalix.Galaxy
             if (orderLookUpRecord.MailClass.International)
                 orderLookUpRecord = PrepareOrderRecordCustoms(orderLookUpRecord);
 
-            bool printed;
-            if (UsingDazzleMode())
+            // Print Many Copies asks for LabelPrintQuantity labels of the same order
+            bool printed = true;
+            for (int copy = 0; copy < LabelPrintQuantity && printed; copy++)
             {
-                OrdersList orders = new OrdersList();
-                orders.Add(orderLookUpRecord);
-                string jobFile = Path.Combine(AppDataDirectory, "Print Job 1.xml");
-                printed = PrintOrderList(orders, jobFile) ? SendXmlFilesToDAZzle(new[] { jobFile }) : PrintElsOrderList(orders, true);
-            }
-            else
-            {
-                printed = PrintElsLabel(orderLookUpRecord, orderLookUpRecord.ReplyPostage ? ReturnLabelAccount : OutboundAccount) == 0;
+                if (UsingDazzleMode())
+                {
+                    OrdersList orders = new OrdersList();
+                    orders.Add(orderLookUpRecord);
+                    string jobFile = Path.Combine(AppDataDirectory, "Print Job 1.xml");
+                    printed = PrintOrderList(orders, jobFile) ? SendXmlFilesToDAZzle(new[] { jobFile }) : PrintElsOrderList(orders, true);
+                }
+                else
+                {
+                    printed = PrintElsLabel(orderLookUpRecord, orderLookUpRecord.ReplyPostage ? ReturnLabelAccount : OutboundAccount) == 0;
+                }
             }
 
             if (!printed)
