@@ -48,7 +48,6 @@ namespace Quatalix.Galaxy
             if (!decimal.TryParse(AmountTB.Text.Replace("$", "").Trim(), out amount) || amount <= 0)
             {
                 MessageBox.Show("Please enter the amount to collect on delivery.", Form1.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                DialogResult = DialogResult.None;
                 return;
             }
             decimal uspsca;
@@ -75,6 +74,7 @@ namespace Quatalix.Galaxy
             cod.ReturnCity = ReturnCityTB.Text.Trim();
             cod.ReturnState = ReturnStateTB.Text.Trim();
             cod.ReturnZIP = ReturnZIPTB.Text.Trim();
+            DialogResult = DialogResult.OK;
         }
     }
 }

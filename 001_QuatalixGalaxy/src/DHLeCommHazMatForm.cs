@@ -42,8 +42,9 @@ namespace Quatalix.Galaxy
             if (HazMatCode.Length == 0 || HazMatPhone.Length == 0)
             {
                 MessageBox.Show("Please enter the hazardous material code and an emergency phone number.", Form1.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                DialogResult = DialogResult.None;
+                return;
             }
+            DialogResult = DialogResult.OK;
         }
     }
 }

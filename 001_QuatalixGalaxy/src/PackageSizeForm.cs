@@ -36,12 +36,12 @@ namespace Quatalix.Galaxy
                 || length < 0 || width < 0 || height < 0)
             {
                 MessageBox.Show("Please enter the length, width and height in inches.", Form1.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                DialogResult = DialogResult.None;
                 return;
             }
             PackageLength = Math.Round(length, 2);
             PackageWidth = Math.Round(width, 2);
             PackageHeight = Math.Round(height, 2);
+            DialogResult = DialogResult.OK;
         }
     }
 }

@@ -44,8 +44,9 @@ namespace Quatalix.Galaxy
             if (SpecialContentsType == SpecialContentType.None)
             {
                 MessageBox.Show("Please select the kind of special contents.", Form1.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                DialogResult = DialogResult.None;
+                return;
             }
+            DialogResult = DialogResult.OK;
         }
     }
 }

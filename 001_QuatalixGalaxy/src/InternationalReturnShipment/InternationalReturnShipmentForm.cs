@@ -108,13 +108,11 @@ namespace InternationalReturnShipment
             if (!decimal.TryParse(InsuranceValueTB.Text.Replace("$", "").Trim(), out packageValue) || packageValue < 0)
             {
                 MessageBox.Show("Please enter the value of the package.", Form1.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                DialogResult = DialogResult.None;
                 return;
             }
             if ((NotifyShipmentCB.Checked || NotifyExceptionCB.Checked || NotifyDeliveryCB.Checked) && NotificationEmailTB.Text.Trim().Length == 0)
             {
                 MessageBox.Show("Please enter the email address for the notices.", Form1.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                DialogResult = DialogResult.None;
                 return;
             }
 
@@ -127,6 +125,7 @@ namespace InternationalReturnShipment
             Shipment.NotificationOnDelivery = NotifyDeliveryCB.Checked;
             Shipment.NonDeliveryOption = (NonDeliveryCB.SelectedIndex == 1) ? NonDeliveryOption.Abandon : NonDeliveryOption.ReturnToSender;
             Shipment.ShowPrintDialog = ShowDialogCB.Checked;
+            DialogResult = DialogResult.OK;
         }
     }
 }
