@@ -325,7 +325,10 @@ namespace ServiceStandIn
                 E("MessageID", "0"), E("DateAdvance", 7), E("PurchaseLimit", a.PurchaseLimit), E("DestinationConfirm", false), E("DisableParcelSelect", false),
                 E("InsuranceAgreement", true), E("IsQuatalixParcelInsuranceAllowed", true), E("InsuranceChartID", 0), E("AllowStealthForCOD", true),
                 E("CanDoCOD", true), E("CanUseStandardPost", true), E("IsApplyRateShop", false), E("IsConsolidator", false), E("ScanBasedPayment", false),
-                E("ScanBasedPaymentAverageWeightOz", new XAttribute(Xsi + "nil", true)), E("ScanBasedPaymentUseCommercialConstruct", false));
+                E("ScanBasedPaymentAverageWeightOz", new XAttribute(Xsi + "nil", true)), E("ScanBasedPaymentUseCommercialConstruct", false),
+                a.CanadaReturns ? E("ShipmentCarriers", E("CanadaPost", E("ReturnLabels", E("Prepaid", "true"), E("ScanBasedPayment", "false")))) : null,
+                a.ConsolidatorServices.Trim().Length > 0 ? E("InternationalConsolidator", E("ConsolidatorType", "International"), E("ConsolidatorServices",
+                    a.ConsolidatorServices.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(code => E("ConsolidatorService", E("ServiceCode", code), E("Service", code))))) : null);
         }
 
         /// <summary>countries.xml is the country.dat text; its plist version (a whole number) is the server version.</summary>

@@ -33,6 +33,10 @@ namespace ServiceStandIn
         [XmlAttribute] public string CRID = "";
         [XmlAttribute] public string MID = "";
         [XmlAttribute] public string Permit = "";
+        /// <summary>Canada Post prepaid return labels are active for the account.</summary>
+        [XmlAttribute] public bool CanadaReturns;
+        /// <summary>The service codes (ISAL, IPA, COMMERCIALEPACKET) of the account's international consolidator, space separated.</summary>
+        [XmlAttribute] public string ConsolidatorServices = "";
     }
 
     [XmlRoot("Accounts")]
