@@ -1116,9 +1116,6 @@ namespace Quatalix.Galaxy
                 {
                     dbCommand.Parameters.Add("@insurance_type", 0); // US returns will be null Insurance type until US returns is live
                 }
-                dbCommand.Parameters.Add("@rubberstamp1", string.Empty);
-                dbCommand.Parameters.Add("@rubberstamp2", string.Empty);
-                dbCommand.Parameters.Add("@rubberstamp3", string.Empty);
                 dbCommand.Parameters.Add("@transaction_id", label.Id);
                 dbCommand.Parameters.Add("@transaction_datetime", label.TransactionDateTime.ToString("MM/dd/yyyy HH:mm:ss"));
                 // returnLabelType is only ever "CPP" or "FPP" here, so only the mode checks can
