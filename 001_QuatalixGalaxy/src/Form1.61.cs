@@ -399,7 +399,9 @@ namespace Quatalix.Galaxy
             if (CopyAddressIntoOrderLookUpRecord(true) == 0)
                 return false;
 
-            orderLookUpRecord.ReferenceId = ActiveProfile.bUseParameterizedQuery ? OrderNumberTB.Text : Utilities.CleanSqlParameter(OrderNumberTB.Text);
+            // The grey placeholder caption is no order number
+            string orderNumber = OrderNumberTB.Text == orderNumberCaption ? string.Empty : OrderNumberTB.Text;
+            orderLookUpRecord.ReferenceId = ActiveProfile.bUseParameterizedQuery ? orderNumber : Utilities.CleanSqlParameter(orderNumber);
             orderLookUpRecord.Email = EmailTB.Text.Trim();
             orderLookUpRecord.Phone = Utilities.CleanNumberString(PhoneTB.Text.Replace(".", string.Empty));
             orderLookUpRecord.ReferenceId2 = ReferenceID2TB.Text.Trim();
@@ -425,20 +427,24 @@ namespace Quatalix.Galaxy
             if (orderLookUpRecord.MailClass.International)
                 orderLookUpRecord = PrepareOrderRecordCustoms(orderLookUpRecord);
 
-            bool printed;
-            if (UsingDazzleMode())
+            // Print Many Copies asks for LabelPrintQuantity labels of the same order
+            bool printed = true;
+            for (int copy = 0; copy < LabelPrintQuantity && printed; copy++)
             {
-                OrdersList orders = new OrdersList();
-                orders.Add(orderLookUpRecord);
-                string jobFile = Path.Combine(AppDataDirectory, "Print Job 1.xml");
-                printed = PrintOrderList(orders, jobFile) ? SendXmlFilesToDAZzle(new[] { jobFile }) : PrintElsOrderList(orders, true);
-            }
-            else
-            {
-                printed = PrintElsLabel(orderLookUpRecord, orderLookUpRecord.ReplyPostage ? ReturnLabelAccount : OutboundAccount) == 0;
-                // As after a batch print: the record the label wrote is posted back at once.
-                if (printed && ActiveProfilePostBackOptions.bAutoPostBack)
-                    Postback.DoAutoPostback();
+                if (UsingDazzleMode())
+                {
+                    OrdersList orders = new OrdersList();
+                    orders.Add(orderLookUpRecord);
+                    string jobFile = Path.Combine(AppDataDirectory, "Print Job 1.xml");
+                    printed = PrintOrderList(orders, jobFile) ? SendXmlFilesToDAZzle(new[] { jobFile }) : PrintElsOrderList(orders, true);
+                }
+                else
+                {
+                    printed = PrintElsLabel(orderLookUpRecord, orderLookUpRecord.ReplyPostage ? ReturnLabelAccount : OutboundAccount) == 0;
+                    // As after a batch print: the record the label wrote is posted back at once.
+                    if (printed && ActiveProfilePostBackOptions.bAutoPostBack)
+                        Postback.DoAutoPostback();
+                }
             }
 
             if (!printed)
