@@ -367,7 +367,7 @@ namespace Galaxy.Tests
                     Assert.True(result.PrintEnabled);
                     // with no message on the way but the verification's notice
                     Assert.All(result.LabelDialogs, d => Assert.Contains("verified with a precise match", d));
-                    var account = System.Xml.Linq.XDocument.Load(Path.Combine(serverData, "state.xml")).Descendants("AccountState").Single();
+                    var account = System.Xml.Linq.XDocument.Load(Path.Combine(serverData, "state.xml")).Descendants("AccountState").Single(a => a.Attribute("AccountID").Value == "2500000");
                     Assert.True(decimal.Parse(account.Attribute("Balance").Value, System.Globalization.CultureInfo.InvariantCulture) < 100m, string.Join("\n", result.LabelDialogs));
                     // and logged in the postage log
                     Assert.Equal(1, result.PostageLogRows);
