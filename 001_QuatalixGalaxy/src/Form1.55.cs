@@ -104,7 +104,7 @@ namespace Quatalix.Galaxy
                         }
                         // Makes the clicked row current, so the menu handlers' fallback on
                         // CurrentCell and the detail pane refer to the same row.
-                        this.PostageLogDataGridView.CurrentCell = this.PostageLogDataGridView.Rows[hti.RowIndex].Cells[this.PostageLogDataGridView.FirstDisplayedCell.ColumnIndex];
+                        this.PostageLogDataGridView.CurrentCell = this.PostageLogDataGridView.Rows[hti.RowIndex].Cells[this.PostageLogDataGridView.FirstDisplayedScrollingColumnIndex];
                         this.ShowPostageLogItemDetail(hti.RowIndex);
 
                         // Cancel is offered only for sale rows (TRANSACTION_TYPE 1) linked to a
