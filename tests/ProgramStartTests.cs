@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Quatalix.Galaxy;
 using Xunit;
 
@@ -58,19 +59,18 @@ namespace Galaxy.Tests
             // enters an address, verifies it and prints its label
             private void EnterVerifyAndPrint(Form1 form)
             {
-                T Find<T>(string name) where T : Control => ProgramWatch.Find<T>(form, name);
-                Find<TextBox>("AddressTB").Text = "John Doe" + Environment.NewLine + "1000 4th Ave";
-                Find<TextBox>("CityTB").Text = "Seattle";
-                Find<TextBox>("StateTB").Text = "WA";
-                Find<TextBox>("ZipCodeTB").Text = "98101";
-                Find<Button>("VerifyAddressBtn").PerformClick();
-                ComboBox mailClass = Find<ComboBox>("MailClassCB");
+                Find<TextBox>(form, "AddressTB").Text = "John Doe" + Environment.NewLine + "1000 4th Ave";
+                Find<TextBox>(form, "CityTB").Text = "Seattle";
+                Find<TextBox>(form, "StateTB").Text = "WA";
+                Find<TextBox>(form, "ZipCodeTB").Text = "98101";
+                Find<Button>(form, "VerifyAddressBtn").PerformClick();
+                ComboBox mailClass = Find<ComboBox>(form, "MailClassCB");
                 mailClass.SelectedItem = PriorityMail(mailClass);
-                Result.PostageText = Find<Label>("PostageLabel").Text;
-                Button print = Find<Button>("PrintButton");
+                Result.PostageText = Find<Label>(form, "PostageLabel").Text;
+                Button print = Find<Button>(form, "PrintButton");
                 Result.PrintEnabled = print.Enabled;
                 print.PerformClick();
-                Result.PostageLogRows = Find<DataGridView>("PostageLogDataGridView").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
+                Result.PostageLogRows = Find<DataGridView>(form, "PostageLogDataGridView").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow);
             }
 
             // looks a ticket up through the order lookup plug-in and prints its label
@@ -351,8 +351,9 @@ namespace Galaxy.Tests
             }
         }
 
-        [Fact]
-        public void AUserVerifiesAnAddressAndPrintsItsLabel()
+        // A user's job in the started program, against the stand-in: what the program showed, and
+        // the stand-in's state after it
+        private static StartResult RunUserJob(string userJob, out XDocument state)
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             try
@@ -360,74 +361,56 @@ namespace Galaxy.Tests
                 string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
                 using (var server = new StandInServer("ServiceStandIn", serverData))
                 {
-                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, "label"), "label");
+                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, userJob), userJob);
                     AssertStarted(result, server.Output);
-                    // The verified address is priced, and the label is bought from the account
-                    Assert.NotEqual("$0.00", result.PostageText);
-                    Assert.True(result.PrintEnabled);
-                    // with no message on the way but the verification's notice
-                    Assert.All(result.LabelDialogs, d => Assert.Contains("verified with a precise match", d));
-                    var account = System.Xml.Linq.XDocument.Load(Path.Combine(serverData, "state.xml")).Descendants("AccountState").Single(a => a.Attribute("AccountID").Value == "2500000");
-                    Assert.True(decimal.Parse(account.Attribute("Balance").Value, System.Globalization.CultureInfo.InvariantCulture) < 100m, string.Join("\n", result.LabelDialogs));
-                    // and logged in the postage log
-                    Assert.Equal(1, result.PostageLogRows);
+                    string stateFile = Path.Combine(serverData, "state.xml");
+                    Assert.True(File.Exists(stateFile), string.Join("\n", result.LabelDialogs) + "\n" + string.Join("\n", server.Output));
+                    state = XDocument.Load(stateFile);
+                    return result;
                 }
             }
             finally
             {
                 Directory.Delete(dir, true);
             }
+        }
+
+        [Fact]
+        public void AUserVerifiesAnAddressAndPrintsItsLabel()
+        {
+            StartResult result = RunUserJob("label", out XDocument state);
+            // The verified address is priced, and the label is bought from the account
+            Assert.NotEqual("$0.00", result.PostageText);
+            Assert.True(result.PrintEnabled);
+            // with no message on the way but the verification's notice
+            Assert.All(result.LabelDialogs, d => Assert.Contains("verified with a precise match", d));
+            var account = state.Descendants("AccountState").Single(a => a.Attribute("AccountID").Value == "2500000");
+            Assert.True(decimal.Parse(account.Attribute("Balance").Value, System.Globalization.CultureInfo.InvariantCulture) < 100m, string.Join("\n", result.LabelDialogs));
+            // and logged in the postage log
+            Assert.Equal(1, result.PostageLogRows);
         }
 
         [Fact]
         public void AUserPrintsTheWebStoresOrdersOnTheBatchPrintTab()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            try
-            {
-                string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
-                using (var server = new StandInServer("ServiceStandIn", serverData))
-                {
-                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, "batch"), "batch");
-                    AssertStarted(result, server.Output);
-                    // The order whose address was found is printed and its tracking number posted
-                    // back to the store; the other one's address is not found, and it waits
-                    Assert.True(File.Exists(Path.Combine(serverData, "state.xml")), string.Join("\n", result.LabelDialogs) + "\n" + string.Join("\n", server.Output));
-                    var orders = System.Xml.Linq.XDocument.Load(Path.Combine(serverData, "state.xml")).Descendants("WebOrderState").ToList();
-                    Assert.True(orders.Count == 1, string.Join("\n", result.LabelDialogs));
-                    Assert.Equal("A-1001", orders[0].Attribute("OrderId").Value);
-                    Assert.Equal("Success", orders[0].Attribute("Postback").Value);
-                    Assert.NotEmpty(orders[0].Attribute("Tracking").Value);
-                }
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
+            StartResult result = RunUserJob("batch", out XDocument state);
+            // The order whose address was found is printed and its tracking number posted back to
+            // the store; the other one's address is not found, and it waits
+            var orders = state.Descendants("WebOrderState").ToList();
+            Assert.True(orders.Count == 1, string.Join("\n", result.LabelDialogs));
+            Assert.Equal("A-1001", orders[0].Attribute("OrderId").Value);
+            Assert.Equal("Success", orders[0].Attribute("Postback").Value);
+            Assert.NotEmpty(orders[0].Attribute("Tracking").Value);
         }
 
         [Fact]
         public void AUserLooksATicketUpThroughShipTicketAndItsTrackingNumberIsPostedBack()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            try
-            {
-                string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
-                using (var server = new StandInServer("ServiceStandIn", serverData))
-                {
-                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port, "lookup"), "lookup");
-                    AssertStarted(result, server.Output);
-                    Assert.Equal("Eve Student\n12 College Ave|Boston", result.Address);
-                    Assert.True(File.Exists(Path.Combine(serverData, "state.xml")), string.Join("\n", result.LabelDialogs) + "\n" + string.Join("\n", server.Output));
-                    var update = System.Xml.Linq.XDocument.Load(Path.Combine(serverData, "state.xml")).Descendants("TicketField").Single(f => (string)f.Attribute("Name") == "TrackingNumber");
-                    Assert.Equal("T-5001", (string)update.Attribute("PId"));
-                    Assert.NotEmpty((string)update.Attribute("Value"));
-                }
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
+            StartResult result = RunUserJob("lookup", out XDocument state);
+            Assert.Equal("Eve Student\n12 College Ave|Boston", result.Address);
+            var update = state.Descendants("TicketField").Single(f => (string)f.Attribute("Name") == "TrackingNumber");
+            Assert.Equal("T-5001", (string)update.Attribute("PId"));
+            Assert.NotEmpty((string)update.Attribute("Value"));
         }
     }
 }
