@@ -104,14 +104,17 @@ namespace Quatalix.Galaxy
                 return 0;
             }
 
-            if (!plugin && source.GetDbConnectionState() != ConnectionState.Open)
+            if (!plugin)
             {
-                source.OpenDbConnection();
-            }
-            // The data source has already told the user why it could not connect.
-            if (!plugin && source.GetDbConnectionState() != ConnectionState.Open)
-            {
-                return 0;
+                if (source.GetDbConnectionState() != ConnectionState.Open)
+                {
+                    source.OpenDbConnection();
+                }
+                // The data source has already told the user why it could not connect.
+                if (source.GetDbConnectionState() != ConnectionState.Open)
+                {
+                    return 0;
+                }
             }
 
             string doneFolder = Path.Combine(RecordsFolder, "Done");
