@@ -246,6 +246,82 @@ namespace Galaxy.Tests
             }
         }
 
+        // ---- order lookup map ----
+
+        [Fact]
+        public void OrderLookupMapListsTheOdbcTablesAndColumnsAndTheSavedMapFindsTheOrder()
+        {
+            string dir = TempFolder();
+            try
+            {
+                Form1.AppDataDirectory = dir;
+                string database = Path.Combine(dir, "shop.db");
+                // the user's ODBC data source, as unixODBC's odbcinst would write it
+                File.WriteAllText(Path.Combine(dir, "odbc.ini"), "[GalaxyTestShop]\nDriver=SQLite3\nDatabase=" + database + "\n");
+                Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(dir, "odbc.ini"));
+                var sqlite = new System.Data.Odbc.OdbcConnection("DSN=GalaxyTestShop");
+                sqlite.Open();
+                foreach (string sql in new[] {
+                    "CREATE TABLE orders (order_no TEXT, ship_name TEXT, street TEXT, town TEXT, st TEXT, zip TEXT)",
+                    "INSERT INTO orders VALUES ('S-100', 'Mary Major', '1000 4th Ave', 'Seattle', 'WA', '98101')",
+                    "CREATE VIEW open_orders AS SELECT * FROM orders" })
+                    new System.Data.Odbc.OdbcCommand(sql, sqlite).ExecuteNonQuery();
+                sqlite.Close();
+                Form1.ActiveProfile = NewProfile("Shop");
+                Form1.ActiveProfilePostBackOptions = (Post_Back_Options.FieldsRow)new Post_Back_Options().Tables["Fields"].NewRow();
+
+                Within(30, () =>
+                {
+                    // what Data Source... hands the map form: an ODBC connection chosen in NewOLEdbWizard
+                    var source = new SourceDataSource();
+                    source.Name = "GalaxyTestShop";
+                    source.Type = "ODBC";
+                    source.DbType = "SQLite3";
+                    source.DbConnectionString = "DSN=GalaxyTestShop";
+                    var form = new SourceMapForm4(source, false);
+                    Run(form, "SourceMapForm4_Load");
+                    ComboBox tables = Control<ComboBox>(form, "TableCB");
+                    Assert.Equal(new object[] { "orders", "open_orders" }, Items(tables));
+
+                    tables.SelectedItem = "orders";
+                    Run(form, "TableCB_SelectedIndexChanged");
+                    DataGridView grid = Control<DataGridView>(form, "MapGrid");
+                    var columns = ((DataGridViewComboBoxColumn)grid.Columns[1]).Items;
+                    Assert.True(columns.Contains("ship_name") && columns.Contains("zip"));
+                    foreach (DataGridViewRow row in grid.Rows)
+                    {
+                        switch ((string)row.Cells[0].Value)
+                        {
+                            case "ReferenceID": row.Cells[1].Value = "order_no"; break;
+                            case "LastName": row.Cells[1].Value = "ship_name"; break;
+                            case "City": row.Cells[1].Value = "town"; break;
+                            case "ZipCode": row.Cells[1].Value = "zip"; break;
+                        }
+                    }
+                    Run(form, "OkButton_Click");
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                    Assert.Equal("GalaxyTestShop", Form1.ActiveProfile.SourceDSN);
+                    source.CloseDbConnection();
+
+                    // the order lookup loads the map by the profile's name and reads the order
+                    var lookup = new SourceDataSource();
+                    lookup.Name = Form1.ActiveProfile.SourceDSN;
+                    lookup.Load();
+                    Assert.Equal("orders:ship_name", lookup.DataMap.LastName);
+                    lookup.OpenDbConnection();
+                    DataTable found = lookup.GetSelectData("S-100", lookup.BuildSelectStatement());
+                    lookup.CloseDbConnection();
+                    Assert.Equal("Mary Major", found.Rows[0]["ship_name"]);
+                    Assert.Equal("Seattle", found.Rows[0]["town"]);
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ODBCINI", null);
+                Directory.Delete(dir, true);
+            }
+        }
+
         // ---- postage log backup and restore ----
 
         [Fact]

@@ -65,9 +65,22 @@ namespace Quatalix.Galaxy
                 return names.ToArray();
             }
 
-            DataTable tables = connection.GetSchema("Tables");
-            // ODBC names the schema column TABLE_SCHEM, OLE DB names it TABLE_SCHEMA.
-            string schemaColumn = tables.Columns.Contains("TABLE_SCHEMA") ? "TABLE_SCHEMA" : "TABLE_SCHEM";
+            DataTable tables;
+            if (connection is System.Data.Odbc.OdbcConnection)
+            {
+                CRODBCHelper odbc = new CRODBCHelper();
+                odbc.ConnectString = connection.ConnectionString;
+                if (!odbc.BuildTablesDataTable())
+                {
+                    throw new DataException(odbc.ErrorMessage);
+                }
+                tables = odbc.TablesDataTable;
+            }
+            else
+            {
+                tables = connection.GetSchema("Tables");
+            }
+            string schemaColumn = "TABLE_SCHEMA";
             foreach (DataRow row in tables.Rows)
             {
                 string type = tables.Columns.Contains("TABLE_TYPE") ? row["TABLE_TYPE"].ToString() : "TABLE";

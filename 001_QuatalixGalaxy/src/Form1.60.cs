@@ -22,8 +22,8 @@ namespace Quatalix.Galaxy
         /// <summary> batch print options of the order lookup source (Shipping List Settings.xml) </summary>
         public static Batch_Print_Options Galaxy_Profile_BatchPrintOptions = new Batch_Print_Options();
 
-        /// <summary> row 0 of Galaxy_Profile_BatchPrintOptions </summary>
-        public static Batch_Print_Options.FieldsRow ActiveProfileBatchPrintOptions;
+        /// <summary> row 0 of Galaxy_Profile_BatchPrintOptions; a new row, added when saved, until a source's options are loaded </summary>
+        public static Batch_Print_Options.FieldsRow ActiveProfileBatchPrintOptions = Galaxy_Profile_BatchPrintOptions.Fields.NewFieldsRow();
 
         /// <summary> batch print grid options of the profile (Grid Settings 2.xml) </summary>
         public Batch_Print_Grid_Options Galaxy_Profile_BatchPrintGridOptions = new Batch_Print_Grid_Options();

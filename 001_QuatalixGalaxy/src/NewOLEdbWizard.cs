@@ -34,7 +34,8 @@ namespace Quatalix.Galaxy
         {
             InitializeComponent();
             DataMapsFolder = dataMapsFolder;
-            FileRB.Enabled = bAllowFiles;
+            // Files are opened through the Jet and ACE OLE DB providers, which only Windows has.
+            FileRB.Enabled = bAllowFiles && Environment.OSVersion.Platform == PlatformID.Win32NT;
             Text = bPostBack ? "Post-Back Data Source" : "Source Data Source";
         }
 
