@@ -30,7 +30,7 @@ namespace Galaxy.Tests
         {
             public bool Finished, Loaded, SecondInstanceReturned, PrintEnabled;
             public int PostageLogRows;
-            public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText, Address;
+            public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText, Address, MailClass;
             public double LoadSeconds;
             public List<string> Errors = new List<string>(), Dialogs = new List<string>(), LabelDialogs = new List<string>();
         }
@@ -64,8 +64,8 @@ namespace Galaxy.Tests
                 Find<TextBox>(form, "StateTB").Text = "WA";
                 Find<TextBox>(form, "ZipCodeTB").Text = "98101";
                 Find<Button>(form, "VerifyAddressBtn").PerformClick();
-                ComboBox mailClass = Find<ComboBox>(form, "MailClassCB");
-                mailClass.SelectedItem = PriorityMail(mailClass);
+                // the mail class a new profile starts with
+                Result.MailClass = Find<ComboBox>(form, "MailClassCB").Text;
                 Result.PostageText = Find<Label>(form, "PostageLabel").Text;
                 Button print = Find<Button>(form, "PrintButton");
                 Result.PrintEnabled = print.Enabled;
@@ -379,7 +379,9 @@ namespace Galaxy.Tests
         public void AUserVerifiesAnAddressAndPrintsItsLabel()
         {
             StartResult result = RunUserJob("label", out XDocument state);
-            // The verified address is priced, and the label is bought from the account
+            // The verified address is priced in the class a new profile starts with, and the label
+            // is bought from the account
+            Assert.StartsWith("First-Class Package Service", result.MailClass);
             Assert.NotEqual("$0.00", result.PostageText);
             Assert.True(result.PrintEnabled);
             // with no message on the way but the verification's notice

@@ -622,6 +622,10 @@ namespace Quatalix.Galaxy
             {
                 return "First";
             }
+            else if (this._mailservice == MailService.FirstClassPackage)
+            {
+                return "First";
+            }
             else if (this._mailservice == MailService.PriorityMail)
             {
                 return "Priority";
