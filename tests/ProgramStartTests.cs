@@ -49,7 +49,8 @@ namespace Galaxy.Tests
 
             public StartResult GetResult() => Result;
 
-            // What a user does once the window is up: "label", "lookup" or "batch"
+            // What a user does once the window is up: "label", "lookup", "batch", or "passphrase" (a
+            // new Pass Phrase for the expired one, in the dialog the start opens)
             public void Do(string userJob) => job = userJob;
 
             private static T Find<T>(Form1 form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
@@ -115,6 +116,13 @@ namespace Galaxy.Tests
                 {
                     foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                     {
+                        if (job == "passphrase" && dialog is ElsChangePassPhraseForm)
+                        {
+                            foreach (string box in new[] { "NewPassPhraseTB", "ConfirmPassPhraseTB" })
+                                dialog.Controls.Find(box, true).Single().Text = "new river phrase";
+                            ((Button)dialog.Controls.Find("OkButton", true).Single()).PerformClick();
+                            continue;
+                        }
                         (busy ? Result.LabelDialogs : Result.Dialogs).Add(Describe(dialog));
                         dialog.DialogResult = DialogResult.Cancel;
                     }
@@ -141,7 +149,7 @@ namespace Galaxy.Tests
                     Result.ProfileName = Form1.ActiveProfile?.ProfileName;
                     Result.ProfileComboText = form.Controls.Find("ProfileCB", true).Single().Text;
                     Result.StatusText = status.Text;
-                    if (job != null && Result.Errors.Count == 0)
+                    if (job != null && job != "passphrase" && Result.Errors.Count == 0)
                     {
                         busy = true;
                         if (job == "label")
@@ -359,6 +367,11 @@ namespace Galaxy.Tests
             try
             {
                 string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
+                if (userJob == "passphrase")
+                {
+                    string accounts = Path.Combine(serverData, "accounts.xml");
+                    File.WriteAllText(accounts, File.ReadAllText(accounts).Replace("AccountID=\"2500000\"", "AccountID=\"2500000\" PassPhraseExpired=\"true\""));
+                }
                 using (var server = new StandInServer("ServiceStandIn", serverData))
                 {
                     StartResult result = RunProgram(WriteDataFolder(dir, server.Port, userJob), userJob);
@@ -390,6 +403,16 @@ namespace Galaxy.Tests
             Assert.True(decimal.Parse(account.Attribute("Balance").Value, System.Globalization.CultureInfo.InvariantCulture) < 100m, string.Join("\n", result.LabelDialogs));
             // and logged in the postage log
             Assert.Equal(1, result.PostageLogRows);
+        }
+
+        [Fact]
+        public void AUserWhosePassPhraseExpiredChangesItWhenTheProgramStarts()
+        {
+            // The start shows the account's balance, checked again with the new Pass Phrase
+            RunUserJob("passphrase", out XDocument state);
+            var account = state.Descendants("AccountState").Single(a => a.Attribute("AccountID").Value == "2500000");
+            Assert.Equal("new river phrase", account.Attribute("PassPhrase").Value);
+            Assert.Equal("false", account.Attribute("PassPhraseExpired").Value);
         }
 
         [Fact]

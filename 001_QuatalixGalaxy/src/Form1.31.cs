@@ -98,10 +98,10 @@ namespace Quatalix.Galaxy
 					}
 				}
 
-				// A Status of 0 means the account check succeeded. Any other status shows a
-				// message and then brings up account setup, either by focusing the open form or by
-				// opening a new modal one.
-				if (accountStatusResponse == null || accountStatusResponse.Status != 0)
+				// A Status of 0 means the account check succeeded, and 2011 that it succeeded with a
+				// Pass Phrase to change. Any other status shows a message and then brings up account
+				// setup, either by focusing the open form or by opening a new modal one.
+				if (accountStatusResponse == null || (accountStatusResponse.Status != 0 && accountStatusResponse.Status != 2011))
 				{
 					// The server has returned an informational message, not a processing error.
 					if (accountStatusResponse.Status == 1001)
@@ -171,6 +171,7 @@ namespace Quatalix.Galaxy
 						if (DialogResult.OK == cpf.ShowDialog())
 						{
 							ActiveProfile.ElsPassPhrase = cpf.NewPassPhrase;
+							OutboundAccount.Password = cpf.NewPassPhrase;
 							accountStatusResponse =  CheckAccountStatus(OutboundAccount);
 						}
 					}
