@@ -678,10 +678,11 @@ namespace Quatalix.Galaxy
                     sr.AccountID = CheckForEmsMigratedAccount(mig_acct);
 
                     #region retrieve password for this account, if needed
-                    // The account starts as a blank PostageAccount and is filled only when a
-                    // profile has the same number. When no profile matches, the blank object
-                    // reaches the credential check below as is.
+                    // The account starts with the logged number and takes its credentials from a
+                    // profile with the same number. When no profile matches, the credential check
+                    // below asks for them.
                     PostageAccount pa = new PostageAccount();
+                    pa.AccountNumber = mig_acct;
                     foreach (PostageAccount _pa in pas)
                     {
                         if (mig_acct == _pa.AccountNumber)

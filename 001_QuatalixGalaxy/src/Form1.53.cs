@@ -94,9 +94,10 @@ namespace Quatalix.Galaxy
                             // mapped and the original number are matched when collecting tracking
                             // IDs below.
                             String acctNum = this.CheckForEmsMigratedAccount(pacct);
-                            // If no profile account matches, this stays a blank account and goes
-                            // on to the credential check below.
+                            // If no profile account matches, this keeps only the logged number and
+                            // goes on to the credential check below.
                             PostageAccount activeAccount = new PostageAccount();
+                            activeAccount.AccountNumber = acctNum;
                             foreach (PostageAccount acct in accts)
                             {
                                 if (acct.AccountNumber == acctNum)
@@ -448,6 +449,7 @@ namespace Quatalix.Galaxy
                     {
                         String acctNum = this.CheckForEmsMigratedAccount(pacct);
                         PostageAccount activeAccount = new PostageAccount();
+                        activeAccount.AccountNumber = acctNum;
                         // The outbound account is copied whole, which gives the send step its
                         // from-address fields; other accounts get only the credential fields
                         // copied below.
