@@ -164,7 +164,7 @@ namespace Galaxy.Tests
                 Assert.Equal("60601", order.ToPostalCode);
                 Assert.Equal("Priority FlatRateBox", order.MailClass);
                 Assert.Equal("Book (Qty 2), Pen", order.Description);
-                Assert.Equal(1.5m, decimal.Parse(order.Weight));
+                Assert.Equal("24", order.Weight);
 
                 order.TrackingNumber = "9405125000000001234567";
                 PluginShipmentData posted = plugin.SetShipmentData(order);
