@@ -322,6 +322,55 @@ namespace Galaxy.Tests
             }
         }
 
+        // ---- Mail Order Manager setup ----
+
+        [Fact]
+        public void MomSetupBuildsTheLookupBatchAndPostBackMapsOfItsDataSourceAndReplacesEarlierOnes()
+        {
+            string dir = TempFolder();
+            try
+            {
+                Form1.AppDataDirectory = dir;
+                Form1.ActiveProfile = NewProfile("Mail Order");
+                Form1.OutboundAccount = new PostageAccount();
+                Form1.ActiveProfilePostBackOptions = (Post_Back_Options.FieldsRow)new Post_Back_Options().Tables["Fields"].NewRow();
+                Within(30, () =>
+                {
+                    // what the wizard's OK leaves for CreateMomSettings3: a data source name and
+                    // an older version, whose orders are keyed by "orderno"; run twice, as a
+                    // second setup of the same source does
+                    for (int run = 0; run < 2; run++)
+                    {
+                        var wizard = new MomSetupWizard();
+                        wizard.DataSourceName = "MOM Orders";
+                        wizard.MomType = 0;
+                        Form1.CreateMomSettings3(wizard);
+                    }
+
+                    Assert.Equal("MOM Orders", Form1.ActiveProfile.SourceDSN);
+                    Assert.Equal("MOM Orders", Form1.ActiveProfile.BatchPrintDSN);
+                    Assert.Equal("MOM Orders", Form1.ActiveProfile.PostBackDSN);
+                    Assert.True(Form1.ActiveProfilePostBackOptions.bAutoPostBack);
+                    Assert.Single(Directory.GetDirectories(Path.Combine(dir, "Source Data Maps")));
+                    Assert.Single(Directory.GetDirectories(Path.Combine(dir, "Batch Print Data Maps")));
+
+                    var lookup = new SourceDataSource();
+                    lookup.Name = "MOM Orders";
+                    lookup.Load();
+                    Assert.Equal("orderno", lookup.DataMap.ReferenceID);
+                    Assert.EndsWith("FROM endshare WHERE orderno=$ORDERNUMBER", lookup.DataMap.SelectStatement);
+                    var postBack = new PostBackDataSource();
+                    postBack.Name = "MOM Orders";
+                    postBack.Load();
+                    Assert.StartsWith("UPDATE endshare SET ship_via='$MailClass'", postBack.DataMap.SqlStatement);
+                });
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
         // ---- postage log backup and restore ----
 
         [Fact]
