@@ -302,7 +302,12 @@ namespace ServiceStandIn
             int status; string error;
             Account a = AuthCi(c.Param, out status, out error);
             if (a == null) return Result(c, E("Status", status), E("ErrorMessage", error));
+            // The account's printed DHL labels (the label request names the DHLGM service code) not yet on a manifest.
+            List<Txn> pieces = S.State.Transactions.Where(t => t.AccountID == a.AccountID && t.Kind == "Label" && t.Status == "Printed" && t.ScanForm.Length == 0
+                && t.MailClass.StartsWith("DHLGM", StringComparison.OrdinalIgnoreCase)).ToList();
+            if (pieces.Count == 0) return Result(c, E("Status", 60510), E("ErrorMessage", "There are no DHL mail pieces to manifest."), E("ManifestID", 0));
             int id = S.State.NextManifest++;
+            foreach (Txn t in pieces) t.ScanForm = "DHL" + id;
             S.Save();
             return Result(c, E("Status", 0), E("ManifestID", id));
         }
@@ -323,11 +328,13 @@ namespace ServiceStandIn
             return Result(c, E("Status", 0), E("Token", S.NewToken(a)), E("AccountNumber", int.Parse(a.AccountID, Inv)), E("AccountType", a.AccountType),
                 E("AccountLevel", a.Level), E("AccountMeterType", a.MeterKind), E("MeterType", a.MeterType), E("IsAccountMigrated", false),
                 E("MessageID", "0"), E("DateAdvance", 7), E("PurchaseLimit", a.PurchaseLimit), E("DestinationConfirm", false), E("DisableParcelSelect", false),
-                E("InsuranceAgreement", true), E("IsQuatalixParcelInsuranceAllowed", true), E("InsuranceChartID", 0), E("AllowStealthForCOD", true),
+                E("InsuranceAgreement", a.InsuranceAgreement), E("IsQuatalixParcelInsuranceAllowed", true), E("InsuranceChartID", 0), E("AllowStealthForCOD", true),
                 E("CanDoCOD", true), E("CanUseStandardPost", true), E("IsApplyRateShop", false), E("IsConsolidator", false), E("ScanBasedPayment", false),
                 E("ScanBasedPaymentAverageWeightOz", new XAttribute(Xsi + "nil", true)), E("ScanBasedPaymentUseCommercialConstruct", false),
+                a.Reseller.Length > 0 ? E("Reseller", E("CompanyName", a.Reseller), E("ResellerMailClasses",
+                    a.ResellerMailClasses.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(m => E("ResellerMailClass", m)))) : null,
                 a.CanadaReturns ? E("ShipmentCarriers", E("CanadaPost", E("ReturnLabels", E("Prepaid", "true"), E("ScanBasedPayment", "false")))) : null,
-                a.ConsolidatorServices.Trim().Length > 0 ? E("InternationalConsolidator", E("ConsolidatorType", "International"), E("ConsolidatorServices",
+                a.ConsolidatorServices.Trim().Length > 0 ? E("InternationalConsolidator", E("ConsolidatorType", a.ConsolidatorType), E("ConsolidatorServices",
                     a.ConsolidatorServices.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(code => E("ConsolidatorService", E("ServiceCode", code), E("Service", code))))) : null);
         }
 

@@ -37,6 +37,14 @@ namespace ServiceStandIn
         [XmlAttribute] public bool CanadaReturns;
         /// <summary>The service codes (ISAL, IPA, COMMERCIALEPACKET) of the account's international consolidator, space separated.</summary>
         [XmlAttribute] public string ConsolidatorServices = "";
+        /// <summary>The international consolidator's type (DHL for DHL eCommerce, with its manifest request).</summary>
+        [XmlAttribute] public string ConsolidatorType = "International";
+        /// <summary>The Quatalix insurance agreement has been accepted for the account.</summary>
+        [XmlAttribute] public bool InsuranceAgreement = true;
+        /// <summary>The reseller's company name, for a reseller account.</summary>
+        [XmlAttribute] public string Reseller = "";
+        /// <summary>The mail classes (label request names) the reseller allows, space separated.</summary>
+        [XmlAttribute] public string ResellerMailClasses = "";
     }
 
     [XmlRoot("Accounts")]
