@@ -591,7 +591,7 @@ namespace Quatalix.Galaxy
 					// given, with null treated as empty.
 					refValue = QueryParam.Trim();
 					paramCount = 1;
-					text = string.Concat(new String[] { "SELECT ", SelectFields, " FROM ", Utilities.BracketSqlTerm(this.DbType, this.DataMap.Table), " WHERE ", Utilities.BracketSqlTerm(this.DbType, this.DataMap.ReferenceID), "=?" });
+					text = string.Concat(new String[] { "SELECT ", SelectFields, " FROM ", Utilities.BracketSqlTerm(this.DbType, this.DataMap.Table), " WHERE ", Utilities.BracketSqlTerm(this.DbType, this.DataMap.ReferenceID.Replace(this.DataMap.Table + ":", string.Empty)), "=?" });
 				}
 				else
 				{

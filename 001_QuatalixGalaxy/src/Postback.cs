@@ -269,7 +269,8 @@ namespace Quatalix.Galaxy
         private static void AddParameter(DbCommand command, object value)
         {
             DbParameter parameter = command.CreateParameter();
-            parameter.Value = value ?? DBNull.Value;
+            // Amounts and weights go as doubles: the SQLite ODBC driver fails decimal (SQL_C_NUMERIC) parameters.
+            parameter.Value = (value is decimal) ? (object)decimal.ToDouble((decimal)value) : value ?? DBNull.Value;
             command.Parameters.Add(parameter);
         }
 
