@@ -249,7 +249,7 @@ namespace Galaxy.Tests
         // ---- order lookup map ----
 
         [Fact]
-        public void OrderLookupMapListsTheOdbcTablesAndColumnsAndTheSavedMapFindsTheOrder()
+        public void OdbcMapsListTheTablesAndColumnsFindTheOrderAndTakeItsPostBack()
         {
             string dir = TempFolder();
             try
@@ -262,8 +262,8 @@ namespace Galaxy.Tests
                 var sqlite = new System.Data.Odbc.OdbcConnection("DSN=GalaxyTestShop");
                 sqlite.Open();
                 foreach (string sql in new[] {
-                    "CREATE TABLE orders (order_no TEXT, ship_name TEXT, street TEXT, town TEXT, st TEXT, zip TEXT)",
-                    "INSERT INTO orders VALUES ('S-100', 'Mary Major', '1000 4th Ave', 'Seattle', 'WA', '98101')",
+                    "CREATE TABLE orders (order_no TEXT, ship_name TEXT, street TEXT, town TEXT, st TEXT, zip TEXT, tracking TEXT, postage REAL)",
+                    "INSERT INTO orders VALUES ('S-100', 'Mary Major', '1000 4th Ave', 'Seattle', 'WA', '98101', NULL, NULL)",
                     "CREATE VIEW open_orders AS SELECT * FROM orders" })
                     new System.Data.Odbc.OdbcCommand(sql, sqlite).ExecuteNonQuery();
                 sqlite.Close();
@@ -313,6 +313,36 @@ namespace Galaxy.Tests
                     lookup.CloseDbConnection();
                     Assert.Equal("Mary Major", found.Rows[0]["ship_name"]);
                     Assert.Equal("Seattle", found.Rows[0]["town"]);
+
+                    // the post-back map on the same table: the record a printed label leaves is
+                    // written to the order's row
+                    var postBack = new PostBackDataSource();
+                    postBack.Name = "GalaxyTestShop";
+                    postBack.Type = "ODBC";
+                    postBack.DbType = "SQLite3";
+                    postBack.DbConnectionString = "DSN=GalaxyTestShop";
+                    postBack.DataMap.Table = "orders";
+                    postBack.DataMap.ReferenceID = "orders:order_no";
+                    postBack.DataMap.TrackingNumber = "orders:tracking";
+                    postBack.DataMap.Postage = "orders:postage";
+                    Form1.myPostBackDataSource = postBack;
+                    Form1.ActiveProfile.PostBackDSN = postBack.Name;
+                    Form1.PostBackShipmentDataPlugin = null;
+                    Form1.XmlFolder = string.Empty;
+                    string records = Path.Combine(dir, "Profiles", Form1.ActiveProfile.ProfileSafeName, "Post-Back Records");
+                    Directory.CreateDirectory(records);
+                    File.WriteAllText(Path.Combine(records, "S-100.xml"), "<DAZzle><Package><ReferenceID>S-100</ReferenceID>"
+                        + "<PIC>9400100000000000000017</PIC><FinalPostage>5.05</FinalPostage><Status>Success</Status></Package></DAZzle>");
+                    Assert.Equal(1, Postback.DoAutoPostback());
+                    postBack.CloseDbConnection();
+                    using (var check = new System.Data.Odbc.OdbcConnection("DSN=GalaxyTestShop"))
+                    {
+                        check.Open();
+                        var row = new System.Data.Odbc.OdbcCommand("SELECT tracking, postage FROM orders WHERE order_no = 'S-100'", check).ExecuteReader();
+                        Assert.True(row.Read());
+                        Assert.Equal("9400100000000000000017", row.GetString(0));
+                        Assert.Equal(5.05, row.GetDouble(1), 2);
+                    }
                 });
             }
             finally
