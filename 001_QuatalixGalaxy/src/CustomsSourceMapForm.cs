@@ -54,13 +54,16 @@ namespace Quatalix.Galaxy
             TableCB.Items.Clear();
             if (Source.Name.Length > 0)
             {
-                if (Source.GetDbConnectionState() != ConnectionState.Open)
+                // The customs data source checks its map's table when it opens, so the ODBC tables
+                // of a map with no table yet are listed through the data source name.
+                bool noTable = Source.Type == "ODBC" && Source.DataMap.Table.Length == 0;
+                if (!noTable && Source.GetDbConnectionState() != ConnectionState.Open)
                 {
                     Source.OpenDbConnection();
                 }
                 try
                 {
-                    TableCB.Items.AddRange(DataMapFormHelper.GetTableNames(Connection));
+                    TableCB.Items.AddRange(DataMapFormHelper.GetTableNames(noTable ? new System.Data.Odbc.OdbcConnection(Source.DbConnectionString) : Connection));
                 }
                 catch (Exception ex)
                 {
@@ -81,6 +84,11 @@ namespace Quatalix.Galaxy
 
         private void TableCB_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (TableCB.Text.Length > 0 && Source.GetDbConnectionState() != ConnectionState.Open)
+            {
+                Source.DataMap.Table = TableCB.Text;
+                Source.OpenDbConnection();
+            }
             FillGrid(TableCB.Text);
         }
 

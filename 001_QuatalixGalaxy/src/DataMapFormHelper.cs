@@ -60,7 +60,8 @@ namespace Quatalix.Galaxy
         public static string[] GetTableNames(DbConnection connection)
         {
             List<string> names = new List<string>();
-            if (connection == null || connection.State != ConnectionState.Open)
+            // ODBC lists the tables through the connection string, open or not.
+            if (connection == null || (connection.State != ConnectionState.Open && !(connection is System.Data.Odbc.OdbcConnection)))
             {
                 return names.ToArray();
             }
