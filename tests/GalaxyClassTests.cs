@@ -70,6 +70,14 @@ namespace Galaxy.Tests
             Assert.Equal("1 lb 1 oz", ((WeightClass)firstClassIntl.Weights[16]).DisplayText);
             Assert.Equal("4 lb", ((WeightClass)firstClassIntl.Weights[63]).DisplayText);
 
+            // the shapes the mail classes are made with reach the rating engine and the label
+            // request under the names those give them
+            var smallBox = new MailClass(MailService.PriorityMailSmallFlatRateBox, DateTime.Today, string.Empty);
+            Assert.Equal((int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_FRSB, smallBox.GetRateDllMailpieceShape());
+            Assert.Equal("SmallFlatRateBox", smallBox.GetElsMailpieceShapeString());
+            Assert.Equal((int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_RECTPARCEL, priority.GetRateDllMailpieceShape());
+            Assert.Equal("Parcel", priority.GetElsMailpieceShapeString());
+
             // "No Mail Class" is nothing the engine rates: no weights
             Assert.Empty(new MailClass(MailService.UnknownMailClass, DateTime.Today, string.Empty).Weights);
         }
