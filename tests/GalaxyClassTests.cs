@@ -78,6 +78,14 @@ namespace Galaxy.Tests
             Assert.Equal((int)RateService.SP_RATE_SHAPE_TYPE.SP_SHAPE_RECTPARCEL, priority.GetRateDllMailpieceShape());
             Assert.Equal("Parcel", priority.GetElsMailpieceShapeString());
 
+            // the international list's First-Class Mail flat is the constructor's, rated and sent
+            // to the label server as First-Class Mail International
+            var flatIntl = new MailClass(MailService.FirstClassMailFlatIntl, DateTime.Today, "CANADA");
+            Assert.True(flatIntl.International);
+            Assert.NotEmpty(flatIntl.Weights);
+            Assert.Equal("FirstClassMailInternational", flatIntl.GetElsMailClassString());
+            Assert.Equal("Flat", flatIntl.GetElsMailpieceShapeString());
+
             // "No Mail Class" is nothing the engine rates: no weights
             Assert.Empty(new MailClass(MailService.UnknownMailClass, DateTime.Today, string.Empty).Weights);
         }

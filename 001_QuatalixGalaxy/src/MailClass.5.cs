@@ -733,7 +733,7 @@ namespace Quatalix.Galaxy
                 // entries below.
                 return "FirstClassPackageInternationalService";
             }
-            else if (this._mailservice == MailService.FirstClassMailInternational)
+            else if (this._mailservice == MailService.FirstClassMailInternational || this._mailservice == MailService.FirstClassMailInternationalLetter)
             {
                 return "FirstClassMailInternational";
             }

@@ -155,6 +155,8 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_EXPRESS_INTERNATIONAL;
 				case MailService.PRIORITYMAILEXPRESSINTERNATIONALFLATRATEBOX:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_EXPRESS_INTERNATIONAL;
+				case MailService.FirstClassMailInternationalLetter:
+				case MailService.First_Class_Mail_International_Large_Env_Flat:
 				case MailService.FirstClassMailInternational:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRSTINTERNATIONAL;
 				// The low-value parcel post service uses the Priority one-price code, not the

@@ -351,16 +351,12 @@ namespace TalleRel.Common
         FirstClassLargeEnvelopeService,
         FirstClassMail,
         FirstClassMailFlat,
-        FirstClassMailFlatIntl,
         FirstClassMailFlats,
-        FirstClassMailInternational,
-        FirstClassMailInternationalLargeEnvelope,
         FirstClassMailInternationalLetter,
         FirstClassMailInternationalPostcard,
         FirstClassMailIntlFlat,
         FirstClassMailIntlParcel,
         FirstClassMailLetter,
-        FirstClassMailLetterIntl,
         FirstClassMailParcel,
         FirstClassPackageInternationalService,
         FirstClassPackageInternationalService_GXG,
@@ -1070,6 +1066,12 @@ namespace TalleRel.Common
         LargeFlatRateEnvelope,
         MediumFlatRateBox,
         RetailFlat,
-        RetailParcel
+        RetailParcel,
+        // The names the mail class lists and the label request give the First-Class Mail
+        // International services the MailClass constructor makes
+        FirstClassMailLetterIntl = FirstClassMailInternationalLetter,
+        FirstClassMailFlatIntl = First_Class_Mail_International_Large_Env_Flat,
+        FirstClassMailInternationalLargeEnvelope = First_Class_Mail_International_Large_Env_Flat,
+        FirstClassMailInternational = First_Class_Mail_International_Package
     }
 }
