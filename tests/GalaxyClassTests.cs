@@ -79,12 +79,18 @@ namespace Galaxy.Tests
             Assert.Equal("Parcel", priority.GetElsMailpieceShapeString());
 
             // the international list's First-Class Mail flat is the constructor's, rated and sent
-            // to the label server as First-Class Mail International
+            // to the label server as First-Class Mail International,
             var flatIntl = new MailClass(MailService.FirstClassMailFlatIntl, DateTime.Today, "CANADA");
             Assert.True(flatIntl.International);
             Assert.NotEmpty(flatIntl.Weights);
             Assert.Equal("FirstClassMailInternational", flatIntl.GetElsMailClassString());
             Assert.Equal("Flat", flatIntl.GetElsMailpieceShapeString());
+            // and so is its flat rate box of Priority Mail International
+            var boxIntl = new MailClass(MailService.PriorityMailInternationalFlatRateBox, DateTime.Today, "CANADA");
+            Assert.True(boxIntl.International);
+            Assert.NotEmpty(boxIntl.Weights);
+            Assert.Equal("PriorityMailInternational", boxIntl.GetElsMailClassString());
+            Assert.Equal("MediumFlatRateBox", boxIntl.GetElsMailpieceShapeString());
 
             // "No Mail Class" is nothing the engine rates: no weights
             Assert.Empty(new MailClass(MailService.UnknownMailClass, DateTime.Today, string.Empty).Weights);

@@ -745,7 +745,14 @@ namespace Quatalix.Galaxy
             {
                 return "FirstClassMailInternational";
             }
-            else if (this._mailservice == MailService.PriorityMailInternational)
+            else if (this._mailservice == MailService.PriorityMailInternational
+                || this._mailservice == MailService.PriorityMailInternationalLargeFlatRateBoardGameBox
+                || this._mailservice == MailService.PriorityMailInternationalDvdFlatRateBox
+                || this._mailservice == MailService.PriorityMailInternationalLargeVideoFlatRateBox
+                || this._mailservice == MailService.Priority_Mail_International_Legal_Flat_Rate_Envelope_1
+                || this._mailservice == MailService.Priority_Mail_International_Padded_Flat_Rate_Envelope_1
+                || this._mailservice == MailService.PriorityMailInternational_RegionalRateBoxA
+                || this._mailservice == MailService.PriorityMailInternational_RegionalRateBoxB)
             {
                 return "PriorityMailInternational";
             }

@@ -134,6 +134,17 @@ namespace Quatalix.Galaxy
 				case MailService.PARCEL_DISPATCH_PM:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_BOUND_PRINTED_MATTER;
 				case MailService.PriorityMailInternational:
+				case MailService.PriorityMailInternationalSmallFlatRateBox:
+				case MailService.PriorityMailInternationalMediumFlatRateBox:
+				case MailService.PriorityMailInternationalLargeFlatRateBox:
+				case MailService.PriorityMailInternationalLargeFlatRateBoardGameBox:
+				case MailService.PriorityMailInternationalDvdFlatRateBox:
+				case MailService.PriorityMailInternationalLargeVideoFlatRateBox:
+				case MailService.Priority_Mail_International_Flat_Rate_Envelope_1:
+				case MailService.Priority_Mail_International_Legal_Flat_Rate_Envelope_1:
+				case MailService.Priority_Mail_International_Padded_Flat_Rate_Envelope_1:
+				case MailService.PriorityMailInternational_RegionalRateBoxA:
+				case MailService.PriorityMailInternational_RegionalRateBoxB:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_INTERNATIONAL;
 				case MailService.FirstClassPackageInternationalService:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FCP_INTERNATIONAL;
