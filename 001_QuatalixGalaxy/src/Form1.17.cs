@@ -111,10 +111,9 @@ namespace Quatalix.Galaxy
 							RegistryKey myRegistryKeyVPM = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Envelope Manager\VPM");
 							if (myRegistryKeyVPM != null)
 							{
-								// This assumes the Server value exists whenever the VPM key does.
-								// If the value is missing, GetValue returns null and ToString
-								// throws.
-								regKeyServer = myRegistryKeyVPM.GetValue("Server").ToString();
+								// The VPM key can be there without a Server value (the DAZzle sender
+								// check creates it), which counts as no server.
+								regKeyServer = myRegistryKeyVPM.GetValue("Server", string.Empty).ToString();
 							}
 							if (regKeyServer.Length > 0)
 							{
