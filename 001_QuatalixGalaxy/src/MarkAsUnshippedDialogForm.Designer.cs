@@ -48,7 +48,7 @@ namespace Quatalix.Galaxy
             // 
             this.MessageLabel.Location = new System.Drawing.Point(56, 12);
             this.MessageLabel.Name = "MessageLabel";
-            this.MessageLabel.Size = new System.Drawing.Size(336, 70);
+            this.MessageLabel.Size = new System.Drawing.Size(292, 70);
             this.MessageLabel.TabIndex = 1;
             this.MessageLabel.Text = "The selected records will be marked as unshipped in the web store, and the shipment data will be removed from the web store orders.\r\n\r\nWould you like to continue?";
             // 

@@ -272,8 +272,8 @@ namespace Xceed.Grid
             if (list != null && !list.IsReadOnly && !list.IsFixedSize && row.index < list.Count && ReferenceEquals(list[row.index], row.SourceObject))
             {
                 list.RemoveAt(row.index);
-                if (!(list is IBindingList))
-                    RebuildRows();
+                // Also for a binding list, which may hold back its ListChanged (OrdersList in BeginInit).
+                RebuildRows();
                 return;
             }
             dataRows.Remove(row);
