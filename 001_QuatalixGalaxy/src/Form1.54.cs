@@ -739,6 +739,7 @@ namespace Quatalix.Galaxy
                 }
             }
 
+            this.Orders.EndInit();
             this.OrdersGrid.SelectedRows.Clear();
             this.OrdersGrid.SelectedRows.Add((Row)this.OrdersGrid.DataRows[rows[0]]);
             this.OrdersGrid.CurrentRow = (Row)this.OrdersGrid.DataRows[rows[0]];
