@@ -11,7 +11,6 @@ namespace TalleRel.Common
         ApoFpo,
         Batch,
         BatchProcess,
-        GalaxyBatchPrint,
         GalaxyOrder,
         GalaxyPlugin,
         INTERNATIONAL,
@@ -24,6 +23,8 @@ namespace TalleRel.Common
         Outbound,
         SingleOrder,
         UseFromMail,
-        ePostageChart
+        ePostageChart,
+        // the name OrderRecord gives the batch print records
+        GalaxyBatchPrint = BatchPrint
     };
 }
