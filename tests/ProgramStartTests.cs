@@ -87,8 +87,8 @@ namespace Galaxy.Tests
                 Find<Button>(form, "PrintButton").PerformClick();
             }
 
-            // retrieves the web store's orders on the Batch Print tab, verifies them, gives them the
-            // mail class in the grid and prints them
+            // retrieves the web store's orders on the Batch Print tab, verifies them and prints them
+            // in the mail classes the store gives
             private void RetrieveVerifyAndBatchPrint(Form1 form)
             {
                 Find<TabControl>(form, "MainTabControl").SelectedTab = Find<TabPage>(form, "tabBatchPrintPage");
@@ -97,8 +97,6 @@ namespace Galaxy.Tests
                 foreach (Xceed.Grid.DataRow row in grid.DataRows)
                     row.IsSelected = true;
                 Find<Button>(form, "VerifyAddressButton").PerformClick();
-                foreach (Xceed.Grid.DataRow row in grid.DataRows)
-                    ((OrderRecord)row.SourceObject).MailClass = PriorityMail(Find<ComboBox>(form, "MailClassCB"));
                 Find<Button>(form, "BatchPrintButton").PerformClick();
             }
 
@@ -367,6 +365,12 @@ namespace Galaxy.Tests
             try
             {
                 string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
+                if (userJob == "batch")
+                {
+                    // the store's first order in plain Priority Mail, a class a new profile offers
+                    string store = Path.Combine(serverData, "webstore.xml");
+                    File.WriteAllText(store, File.ReadAllText(store).Replace(" PackageType=\"FlatRateBox\"", ""));
+                }
                 if (userJob == "passphrase")
                 {
                     string accounts = Path.Combine(serverData, "accounts.xml");
@@ -426,6 +430,9 @@ namespace Galaxy.Tests
             Assert.Equal("A-1001", orders[0].Attribute("OrderId").Value);
             Assert.Equal("Success", orders[0].Attribute("Postback").Value);
             Assert.NotEmpty(orders[0].Attribute("Tracking").Value);
+            // in the store's mail class
+            var label = state.Descendants("Txn").Single(t => t.Attribute("Tracking")?.Value == orders[0].Attribute("Tracking").Value);
+            Assert.Equal("Priority", label.Attribute("MailClass").Value);
         }
 
         [Fact]
