@@ -54,13 +54,12 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// The user tables and views of an open connection, "schema.table" where the database
-        /// names a schema.
+        /// The user tables and views of an open connection, or of any ODBC connection, which lists
+        /// them through its connection string; "schema.table" where the database names a schema.
         /// </summary>
         public static string[] GetTableNames(DbConnection connection)
         {
             List<string> names = new List<string>();
-            // ODBC lists the tables through the connection string, open or not.
             if (connection == null || (connection.State != ConnectionState.Open && !(connection is System.Data.Odbc.OdbcConnection)))
             {
                 return names.ToArray();
