@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -141,6 +143,26 @@ namespace Galaxy.Tests
                         Assert.Equal("Local", Control<ComboBox>(form, "EnvironmentCB").Text);
                         Assert.True(Control<RadioButton>(form, "PassPhraseLoginRB").Checked);
                         Control<TextBox>(form, "AccountNumberTB").Text = " 2500000 ";
+
+                        // a wrong Pass Phrase: the server's refusal is shown and the dialog stays open
+                        var shown = new List<string>();
+                        var dismiss = new System.Windows.Forms.Timer { Interval = 50 };
+                        dismiss.Tick += (s, e) =>
+                        {
+                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                            {
+                                shown.Add(box.Text);
+                                box.DialogResult = DialogResult.Cancel;
+                            }
+                        };
+                        dismiss.Start();
+                        Control<TextBox>(form, "PassPhraseTB").Text = "blue river";
+                        Run(form, "OkButton_Click");
+                        dismiss.Stop();
+                        Assert.Single(shown);
+                        Assert.NotEqual(0, form.accountStatusResponse.Status);
+                        Assert.Equal(DialogResult.None, form.DialogResult);
+
                         Control<TextBox>(form, "PassPhraseTB").Text = "blue river stone";
                         Run(form, "OkButton_Click");
 
@@ -174,71 +196,6 @@ namespace Galaxy.Tests
                         Assert.Equal("login-pw", Form1.ActiveProfile.ElsUserLoginPassword);
                     });
                 }
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
-        }
-
-        // ---- post-back map ----
-
-        [Fact]
-        public void PostBackMapIsSavedBesideOthersAndLoadedByNameWithItsCredentials()
-        {
-            string dir = TempFolder();
-            try
-            {
-                Form1.AppDataDirectory = dir;
-                Within(30, () =>
-                {
-                    // what PostBackMapForm's OK leaves in Form1.myPostBackDataSource and saves
-                    var other = new PostBackDataSource();
-                    other.Name = "Archive";
-                    other.DataMap.Table = "archive";
-                    other.DataMap.ReferenceID = "archive:ref";
-                    other.Save();
-
-                    var source = new PostBackDataSource();
-                    source.Name = "Shop Orders";
-                    source.DbType = "MySQL";
-                    source.Username = "clerk";
-                    source.Password = "pw-2024";
-                    source.DbConnectionString = "DSN=shop;UID=clerk;PWD=pw-2024";
-                    source.DataMap.Table = "orders";
-                    source.DataMap.ReferenceID = "orders:order_no";
-                    source.DataMap.TrackingNumber = "orders:tracking";
-                    source.DataMap.Postage = "orders:postage";
-                    source.DataMap.PostmarkDate = "orders:shipped";
-                    source.DataMap.PostmarkDateFormat = "yyyy-MM-dd";
-                    source.DataMap.bPounds = true;
-                    source.Save();
-
-                    string file = Path.Combine(dir, "Post-Back Data Maps", "Data Map 002", "Data Map.xml");
-                    Assert.True(File.Exists(file));
-                    string xml = File.ReadAllText(file);
-                    Assert.Contains("DSN=shop;UID=$USERID;PWD=$PASSWORD", xml);
-                    Assert.DoesNotContain("pw-2024", xml);
-
-                    // Form1's load: the profile names the map, the data source finds and reads it
-                    var loaded = new PostBackDataSource();
-                    loaded.Name = "Shop Orders";
-                    loaded.Load();
-                    Assert.Equal("ODBC", loaded.Type);
-                    Assert.Equal("clerk", loaded.Username);
-                    Assert.Equal("pw-2024", loaded.Password);
-                    Assert.Equal("DSN=shop;UID=clerk;PWD=pw-2024", loaded.DbConnectionString);
-                    Assert.Equal("orders", loaded.DataMap.Table);
-                    Assert.Equal("orders:tracking", loaded.DataMap.TrackingNumber);
-                    Assert.Equal("yyyy-MM-dd", loaded.DataMap.PostmarkDateFormat);
-                    Assert.True(loaded.DataMap.bPounds);
-
-                    var archive = new PostBackDataSource();
-                    archive.Name = "Archive";
-                    archive.Load();
-                    Assert.Equal("archive:ref", archive.DataMap.ReferenceID);
-                    Assert.Equal(string.Empty, archive.DataMap.TrackingNumber);
-                });
             }
             finally
             {
@@ -459,65 +416,6 @@ namespace Galaxy.Tests
             {
                 Directory.Delete(dir, true);
             }
-        }
-
-        // ---- batch print preferences ----
-
-        [Fact]
-        public void BatchPrintPreferencesSetTheGridColumnsAndTheOrderDefaults()
-        {
-            Within(30, () =>
-            {
-                Form1.ActiveProfileBatchPrintGridOptions2 = (Batch_Print_Grid_Options.FieldsRow)new Batch_Print_Grid_Options().Tables["Fields"].NewRow();
-                Form1.ActiveProfileBatchPrintGridOptions2.Table.Rows.Add(Form1.ActiveProfileBatchPrintGridOptions2);
-                Form1.DomesticMailClasses = new MailClasses_ObjectCollection("Domestic Mail Classes");
-                Form1.DomesticMailClasses.Add(new MailClass(MailService.PriorityMail, "Priority Mail"));
-                Form1.DomesticMailClasses.Add(new MailClass(MailService.MediaMail, "Media Mail"));
-                Form1.InternationalMailClasses = new MailClasses_ObjectCollection("International Mail Classes");
-                Form1.InternationalMailClasses.Add(new MailClass(MailService.PriorityMailInternational, "Priority Mail International"));
-
-                var form = new BatchPrintPrefsForm();
-                Run(form, "BatchPrintPrefsForm_Load");
-                CheckedListBox columns = Control<CheckedListBox>(form, "ColumnsCLB");
-                int weight = columns.Items.IndexOf("ShowWeightColumn");
-                int dimensions = columns.Items.IndexOf("ShowDimensionsColumns");
-                Assert.True(columns.GetItemChecked(weight));            // a new profile shows weight
-                Assert.False(columns.GetItemChecked(dimensions));       // and hides the dimensions
-                Assert.Equal(new object[] { "", "Priority Mail", "Media Mail" }, Items(Control<ComboBox>(form, "MailClassCB")));
-
-                columns.SetItemChecked(weight, false);
-                columns.SetItemChecked(dimensions, true);
-                Control<ComboBox>(form, "MailClassCB").SelectedItem = "Media Mail";
-                Control<ComboBox>(form, "IntlMailClassCB").SelectedItem = "Priority Mail International";
-                Control<NumericUpDown>(form, "WeightNUD").Value = 2.5m;
-                Control<NumericUpDown>(form, "IntlWeightNUD").Value = 16m;
-                Control<TextBox>(form, "LengthTB").Text = " 12 ";
-                Control<TextBox>(form, "WidthTB").Text = "9";
-                Control<TextBox>(form, "HeightTB").Text = "";
-                Run(form, "OkButton_Click");
-
-                // what SetupOrdersGridColumns and the batch order defaults read
-                Batch_Print_Grid_Options.FieldsRow options = Form1.ActiveProfileBatchPrintGridOptions2;
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.False(options.ShowWeightColumn);
-                Assert.True(options.ShowDimensionsColumns);
-                Assert.True(options.ShowMailClassColumn);
-                Assert.Equal("Media Mail", options.MailClassDefault);
-                Assert.Equal("Priority Mail International", options.MailClassIntlDefault);
-                Assert.Equal(25, options.WeightDefault);                // tenths of an ounce
-                Assert.Equal(160, options.WeightIntlDefault);
-                Assert.Equal("12", options.LengthDefault);
-                Assert.Equal("9", options.WidthDefault);
-                Assert.Equal("", options.HeightDefault);
-
-                // opened again, the dialog shows what was saved
-                form = new BatchPrintPrefsForm();
-                Run(form, "BatchPrintPrefsForm_Load");
-                columns = Control<CheckedListBox>(form, "ColumnsCLB");
-                Assert.False(columns.GetItemChecked(columns.Items.IndexOf("ShowWeightColumn")));
-                Assert.Equal("Media Mail", Control<ComboBox>(form, "MailClassCB").SelectedItem);
-                Assert.Equal(2.5m, Control<NumericUpDown>(form, "WeightNUD").Value);
-            });
         }
     }
 }

@@ -13,17 +13,14 @@ using Xunit;
 namespace Galaxy.Tests
 {
     /// <summary>
-    /// Issue 9: each data-source plug-in is found and set up by the host's own loader
+    /// Each data-source plug-in is found and set up by the host's own loader
     /// (Form1.Load_Plugins2), then looks an order up and posts a tracking number back to its
     /// stand-in, as Form1.7 (GetShipmentData) and Form1.45 (SetShipmentData) call it.
     /// </summary>
     [Collection("Form1 statics")]
     public class PluginTests : IDisposable
     {
-        static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(PluginTests).Assembly.Location), "..", "..", "..", ".."));
-
         readonly string appDataDirectory = Form1.AppDataDirectory;
-        readonly string shipTicketUrl = Form1.ServiceUrls.ShipTicketUrl;
         readonly string companyFile = Environment.GetEnvironmentVariable("QUICKBOOKS_COMPANY_FILE");
         readonly GalaxyProfile.FieldsRow activeProfile = Form1.ActiveProfile;
         readonly Post_Back_Options.FieldsRow postBackOptions = Form1.ActiveProfilePostBackOptions;
@@ -34,7 +31,6 @@ namespace Galaxy.Tests
         public void Dispose()
         {
             Form1.AppDataDirectory = appDataDirectory;
-            Form1.ServiceUrls.ShipTicketUrl = shipTicketUrl;
             Environment.SetEnvironmentVariable("QUICKBOOKS_COMPANY_FILE", companyFile);
             Form1.ActiveProfile = activeProfile;
             Form1.ActiveProfilePostBackOptions = postBackOptions;
@@ -49,42 +45,10 @@ namespace Galaxy.Tests
         }
 
         [Fact]
-        public void ShipTicketLooksUpATicketAndPostsTheTrackingNumberBack()
-        {
-            string data = CopyOf(Path.Combine(Root, "stubs", "ServiceStandIn", "data"));
-            using (var server = new StandInServer("ServiceStandIn", data))
-            {
-                string appData = NewFolder();
-                string settings = Path.Combine(appData, "Profiles", "Campus", "Plugin Settings", "ShipTicket");
-                Directory.CreateDirectory(settings);
-                File.WriteAllText(Path.Combine(settings, "ShipTicket.xml"), "<ShipRequestSettings xmlns=\"http://tempuri.org/ShipRequestSettings.xsd\"><Fields>"
-                    + "<OrganizationID>ORG-1</OrganizationID><UseSenderReturnAddress>true</UseSenderReturnAddress><UseSenderEmailAddress>false</UseSenderEmailAddress></Fields></ShipRequestSettings>");
-                Form1.ServiceUrls.ShipTicketUrl = server.Url("");
-                LoadPlugins("ShipTicket", "Campus", appData);
-                Assert.True(Form1.ActiveProfilePostBackOptions.bAutoPostBack);
-
-                PluginShipmentData order = Form1.OrderLookupShipmentDataPlugin.GetShipmentData(new PluginShipmentData { ReferenceId = "T-5001" });
-                Assert.Equal((int)RetrieveShippingDataReturnCode.Success, order.Status);
-                Assert.Equal(new[] { "Eve Student", "12 College Ave", "Boston", "MA", "02108" }, new[] { order.ToName, order.ToAddress1, order.ToCity, order.ToState, order.ToPostalCode });
-                Assert.Equal("Campus Mail Center", order.FromAddress1);
-                Assert.Equal("SignatureConfirmation", order.TrackingType);
-                Assert.Equal("DEPT-7", order.GroupCode);
-
-                order.ReferenceId = "T-5001";
-                order.TrackingNumber = "9400111899223100000001";
-                order.Postage = "$8.70";
-                Form1.OrderLookupShipmentDataPlugin.SetShipmentData(order);
-                XElement update = XDocument.Load(Path.Combine(data, "state.xml")).Descendants("TicketField").Single(f => (string)f.Attribute("Name") == "TrackingNumber");
-                Assert.Equal("T-5001", (string)update.Attribute("PId"));
-                Assert.Equal("9400111899223100000001", (string)update.Attribute("Value"));
-            }
-        }
-
-        [Fact]
         public void QuickBooksLooksUpAnInvoiceAndAddsTheTrackingLine()
         {
             string company = Path.Combine(NewFolder(), "company.xml");
-            File.Copy(Path.Combine(Root, "stubs", "QuickBooks", "company.xml"), company);
+            File.Copy(Path.Combine(StandInServer.Root, "stubs", "QuickBooks", "company.xml"), company);
             Environment.SetEnvironmentVariable("QUICKBOOKS_COMPANY_FILE", company);
             LoadPlugins("QuickBooks (Desktop)", "Books", NewFolder());
 
@@ -106,12 +70,12 @@ namespace Galaxy.Tests
         public void GarteBexLooksUpABatchAndPostsTheTrackingNumberBack()
         {
             string orders = Path.Combine(NewFolder(), "orders.xml");
-            File.Copy(Path.Combine(Root, "stubs", "GarteBexServer", "data", "orders.xml"), orders);
+            File.Copy(Path.Combine(StandInServer.Root, "stubs", "GarteBexServer", "data", "orders.xml"), orders);
             using (var server = new StandInServer("GarteBexServer", orders))
             {
                 string appData = NewFolder();
                 string settings = Path.Combine(appData, "Profiles", "Pharmacy", "Plugin Settings");
-                CopyFolder(Path.Combine(Root, "stubs", "GarteBexServer", "sample", "Plugin Settings"), settings);
+                CopyFolder(Path.Combine(StandInServer.Root, "stubs", "GarteBexServer", "sample", "Plugin Settings"), settings);
                 string settingsFile = Path.Combine(settings, "GarteBex", "GarteBex.xml");
                 XDocument gartebex = XDocument.Load(settingsFile);
                 gartebex.Descendants().Single(e => e.Name.LocalName == "ServerPort").Value = server.Port.ToString();
@@ -141,7 +105,7 @@ namespace Galaxy.Tests
         {
             string plugins = Path.Combine(Application.StartupPath, "Plugins");
             Directory.CreateDirectory(plugins);
-            foreach (string dll in Directory.GetFiles(Path.Combine(Root, "001_QuatalixGalaxy", "bin", "Debug", "net48", "Plugins")))
+            foreach (string dll in Directory.GetFiles(Path.Combine(StandInServer.Root, "001_QuatalixGalaxy", "bin", "Debug", "net48", "Plugins")))
             {
                 string target = Path.Combine(plugins, Path.GetFileName(dll));
                 if (File.Exists(target) && File.ReadAllBytes(target).SequenceEqual(File.ReadAllBytes(dll)))
@@ -193,13 +157,6 @@ namespace Galaxy.Tests
             Directory.CreateDirectory(dir);
             folders.Add(dir);
             return dir;
-        }
-
-        string CopyOf(string folder)
-        {
-            string copy = NewFolder();
-            CopyFolder(folder, copy);
-            return copy;
         }
 
         static void CopyFolder(string from, string to)

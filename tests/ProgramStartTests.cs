@@ -22,8 +22,6 @@ namespace Galaxy.Tests
     [Collection("Program start")]
     public class ProgramStartTests
     {
-        private static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ProgramStartTests).Assembly.Location), "../../../.."));
-
         /// <summary>What the started program showed, handed back from its application domain.</summary>
         [Serializable]
         public class StartResult
@@ -203,7 +201,7 @@ namespace Galaxy.Tests
             string appData = Path.Combine(dir, "ApplicationData");
             Directory.CreateDirectory(Path.Combine(appData, "Environments"));
             File.WriteAllText(Path.Combine(appData, "Environments/Local.xml"),
-                File.ReadAllText(Path.Combine(Root, "001_QuatalixGalaxy/Environments/Local.xml")).Replace("127.0.0.1:8085", "127.0.0.1:" + port));
+                File.ReadAllText(Path.Combine(StandInServer.Root, "001_QuatalixGalaxy/Environments/Local.xml")).Replace("127.0.0.1:8085", "127.0.0.1:" + port));
 
             string profileFolder = Path.Combine(appData, "Profiles/Profile 001");
             Directory.CreateDirectory(profileFolder);
@@ -217,7 +215,7 @@ namespace Galaxy.Tests
             row["ServerEnvironment"] = "Local";
             if (userJob != null)
             {
-                // the printer that .ci/run adds, and labels that are paid for
+                // the PDF printer that the README sets up, and labels that are paid for
                 row["ElsPrinterName"] = "PDF";
                 row["bTestPrint"] = false;
             }

@@ -24,11 +24,6 @@ namespace Quatalix.Galaxy
         /// </summary>
         public static PostageAccount OutboundAccount;
         /// <summary>
-        /// A negative value disables the cap, and 0 triggers the heavy parcel-post rule below. It
-        /// is read on every call, so changing it affects all later tier choices.
-        /// </summary>
-
-        /// <summary>
         /// Returns the discount tier for one piece. The service is tested first, then shape and
         /// open-and-distribute where the service has several tiers. Every result passes through the
         /// account-wide cap below.

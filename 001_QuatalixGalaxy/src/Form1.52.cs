@@ -78,7 +78,7 @@ namespace Quatalix.Galaxy
                                         dr.Cells["TRACKING_ID"].Value.ToString().Trim() == ewsTransaction.PIC.Trim())
                                     {
                                         // Any transaction the server returns marks the row
-                                        // COMPLETED, whatever its status description says.
+                                        // NoStatusInformation, whatever its status description says.
                                         int status = (int)PostageTransactionStatus.NoStatusInformation;
 
                                         // A Status object with an empty description falls through

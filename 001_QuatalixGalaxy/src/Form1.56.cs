@@ -504,11 +504,6 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// Number of copies the print handler should produce; it is 1 except during a many-copies
-        /// print.
-        /// </summary>
-
-        /// <summary>
         /// Shows a summary of the current order in a dialog and, on OK, prints the chosen number of
         /// copies, optionally as return labels, then puts quantity and return flag back.
         /// </summary>

@@ -67,6 +67,10 @@ namespace Quatalix.Galaxy
         /// A value of -1 here means no fixed balance has been set.
         /// </summary>
         public static decimal FixedPostageBalance = -1;
+        /// <summary>
+        /// A negative value disables the cap, and 0 triggers the heavy parcel-post rule of
+        /// GetDiscountLevel. It is read on every call, so changing it affects all later tier choices.
+        /// </summary>
         public static int MaxDiscountLevel = -1;
 
         public static bool ExpressMailHfpu = false;

@@ -372,7 +372,7 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// Selects the mail class that the chosen EMS-R product's return class names.
+        /// Enables the EMS-R label button once a product is chosen.
         /// </summary>
         private void PsrProductCB_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -380,8 +380,8 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// MOM orders carry their shipping options in the order table: COD amount, oversize and
-        /// tracking, read through the order-lookup data map's MOM fields.
+        /// MOM orders: where the order-lookup data map has the MOM fields, the order's box ID goes
+        /// into rubber stamp 10, unless the order already has one.
         /// </summary>
         private void MOM_Get_Special_Fields(OrderRecord order, SourceDataSource source)
         {

@@ -45,6 +45,10 @@ namespace Quatalix.Galaxy
         private XmlDocument ExpressMailCommitmentResponse = new XmlDocument();
         private string ExpressMailCommitmentInfo = string.Empty;
         private bool StealthSelected = true;
+        /// <summary>
+        /// Number of copies the print handler should produce; it is 1 except during a many-copies
+        /// print.
+        /// </summary>
         private int LabelPrintQuantity = 1;
         private string orderNumberCaption = "Order Number";
         private string addressStreetCaption = "Name" + Environment.NewLine + "Company" + Environment.NewLine + "Street Address";

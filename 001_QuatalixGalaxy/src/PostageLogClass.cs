@@ -559,7 +559,7 @@ namespace Quatalix.Galaxy
         /// </summary>
         private string GetStatusString(DataRow row)
         {
-            // An empty status is written back into the row as Unknown, so the integer casts below
+            // An empty status is written back into the row as NoStatusInformation, so the integer casts below
             // do not fail on DBNull. This changes the cached row only, not the database.
             if (row["STATUS_CODE"].ToString().Length == 0)
                 row["STATUS_CODE"] = (int)PostageTransactionStatus.NoStatusInformation;
@@ -578,8 +578,7 @@ namespace Quatalix.Galaxy
                 return "Not Found";
             else if ((int)row["STATUS_CODE"] == (int)PostageTransactionStatus.RefundRequested )
             {
-                // In the CNSBP app modes a returned label is shown as a void request instead of a
-                // refund request.
+                // In the CNSBP app modes a refund request is shown as a void request.
                 if (Form1.AppMode == "CNSBP" ||
                     Form1.AppMode == "CNSBPCAT")
                     return "Void Requested";

@@ -573,7 +573,7 @@ namespace Quatalix.Galaxy
 			}
 
 
-			// Each data source list starts with the designer-tags entry. This guarantees index 0
+			// Each data source list starts with the DatabaseOrFile entry. This guarantees index 0
 			// exists for the fallbacks after the plugin scan.
 			OrderLookupDataSourceTypeCB.Items.Clear();
 			OrderLookupDataSourceTypeCB.Items.Add( Helper.GetEnumDescription( ShippingDataInterfaceType.DatabaseOrFile ) );
@@ -628,7 +628,7 @@ namespace Quatalix.Galaxy
 			}
 
 			// The stored plugin is matched by the item's display text. An unknown or empty name
-			// returns -1, and the designer-tags entry at index 0 is selected instead.
+			// returns -1, and the DatabaseOrFile entry at index 0 is selected instead.
 			OrderLookupDataSourceTypeCB.SelectedIndex = OrderLookupDataSourceTypeCB.FindStringExact(Form1.ActiveProfile.OrderLookupShipmentDataPlugin);
 			if(OrderLookupDataSourceTypeCB.SelectedIndex<0)
 				OrderLookupDataSourceTypeCB.SelectedIndex = 0;

@@ -19,8 +19,6 @@ namespace TalleRel.Common
         [Description("")]
         NoStatusInformation = 5,
         [Description("Not Found")]
-        NotFound = 6,
-        [Description("Returned")]
-        Return = 7
+        NotFound = 6
     }
 }

@@ -44,13 +44,7 @@ namespace Xceed.Editors
     {
         public ButtonType(ButtonBackgroundImageType backgroundImageType, ButtonImageType imageType)
         {
-            BackgroundImageType = backgroundImageType;
-            ImageType = imageType;
         }
-
-        public ButtonBackgroundImageType BackgroundImageType { get; }
-
-        public ButtonImageType ImageType { get; }
     }
 
     // The callers give these by number only.

@@ -9,8 +9,8 @@
 //------------------------------------------------------------------------------
 
 // 
-// Client proxy in the form wsdl.exe writes, made from the calls the program makes (no WSDL
-// was available).
+// Client proxy of the account information web service (SOAP): the operations the program calls and the
+// types they carry.
 // The delegates and enums of this service are in AccountInformationService.cs.
 // 
 #pragma warning disable 1591

@@ -9,8 +9,8 @@
 //------------------------------------------------------------------------------
 
 // 
-// Client proxy in the form wsdl.exe writes, made from the calls the program makes (no WSDL
-// was available).
+// Client proxy of the country rules web service (SOAP): the operations the program calls and the
+// types they carry.
 // 
 #pragma warning disable 1591
 

@@ -8,8 +8,8 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
-// Client proxy in the form svcutil writes, made from the calls the program makes (no WSDL
-// was available).
+// Client proxy of the global shipping web service (WCF): the operations the program calls and the
+// types they carry.
 
 namespace Quatalix.Galaxy.QuatalixGlobalShippingService1 {
     using System.Runtime.Serialization;

@@ -1,7 +1,6 @@
 namespace QBFC13Lib
 {
-	// The rest of the QBFC13 types the plug-in uses, with the members it calls. The type library's
-	// Guids and DispIds for these are not in the tree, so they are declared as plain interfaces
+	// The rest of the QBFC13 types the plug-in uses, with the members it calls, as plain interfaces
 	// (no [ComImport]); the interfaces in QBFC13.cs derive from IQBBase and IBasicPropertyType here.
 
 	public interface IQBBase

@@ -114,18 +114,6 @@ namespace WebStorePlugin.WebStoreService {
     [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_IWebStoreService", Namespace="http://www.postage-vendor.example/WebStoreService/")]
     public partial class WebStoreService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private System.Threading.SendOrPostCallback GetWebStoreListOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetSellerTransactionsOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback CompleteSalesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback RevertSalesOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback GetPostbackRetryStatusOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback DeletePendingPostbackOperationCompleted;
-        
         private string clientVersionField;
         
         /// <remarks/>
@@ -146,24 +134,6 @@ namespace WebStorePlugin.WebStoreService {
         }
         
         /// <remarks/>
-        public event GetWebStoreListCompletedEventHandler GetWebStoreListCompleted;
-        
-        /// <remarks/>
-        public event GetSellerTransactionsCompletedEventHandler GetSellerTransactionsCompleted;
-        
-        /// <remarks/>
-        public event CompleteSalesCompletedEventHandler CompleteSalesCompleted;
-        
-        /// <remarks/>
-        public event RevertSalesCompletedEventHandler RevertSalesCompleted;
-        
-        /// <remarks/>
-        public event GetPostbackRetryStatusCompletedEventHandler GetPostbackRetryStatusCompleted;
-        
-        /// <remarks/>
-        public event DeletePendingPostbackCompletedEventHandler DeletePendingPostbackCompleted;
-        
-        /// <remarks/>
         protected override System.Net.WebRequest GetWebRequest(System.Uri uri) {
             System.Net.WebRequest request = base.GetWebRequest(uri);
             if ((this.ClientVersion != null)) {
@@ -182,54 +152,12 @@ namespace WebStorePlugin.WebStoreService {
         }
         
         /// <remarks/>
-        public void GetWebStoreListAsync(GetWebStoreListRequest request) {
-            this.GetWebStoreListAsync(request, null);
-        }
-        
-        /// <remarks/>
-        public void GetWebStoreListAsync(GetWebStoreListRequest request, object userState) {
-            if ((this.GetWebStoreListOperationCompleted == null)) {
-                this.GetWebStoreListOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetWebStoreListOperationCompleted);
-            }
-            this.InvokeAsync("GetWebStoreList", new object[] {
-                        request}, this.GetWebStoreListOperationCompleted, userState);
-        }
-        
-        private void OnGetWebStoreListOperationCompleted(object arg) {
-            if ((this.GetWebStoreListCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetWebStoreListCompleted(this, new GetWebStoreListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.postage-vendor.example/WebStoreService/IWebStoreService/GetSellerTransactions", RequestNamespace="http://www.postage-vendor.example/WebStoreService/", ResponseNamespace="http://www.postage-vendor.example/WebStoreService/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public GetSellerTransactions GetSellerTransactions([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] GetSellerTransactionsRequest request) {
             object[] results = this.Invoke("GetSellerTransactions", new object[] {
                         request});
             return ((GetSellerTransactions)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void GetSellerTransactionsAsync(GetSellerTransactionsRequest request) {
-            this.GetSellerTransactionsAsync(request, null);
-        }
-        
-        /// <remarks/>
-        public void GetSellerTransactionsAsync(GetSellerTransactionsRequest request, object userState) {
-            if ((this.GetSellerTransactionsOperationCompleted == null)) {
-                this.GetSellerTransactionsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetSellerTransactionsOperationCompleted);
-            }
-            this.InvokeAsync("GetSellerTransactions", new object[] {
-                        request}, this.GetSellerTransactionsOperationCompleted, userState);
-        }
-        
-        private void OnGetSellerTransactionsOperationCompleted(object arg) {
-            if ((this.GetSellerTransactionsCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSellerTransactionsCompleted(this, new GetSellerTransactionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -242,54 +170,12 @@ namespace WebStorePlugin.WebStoreService {
         }
         
         /// <remarks/>
-        public void CompleteSalesAsync(CompleteSalesRequest request) {
-            this.CompleteSalesAsync(request, null);
-        }
-        
-        /// <remarks/>
-        public void CompleteSalesAsync(CompleteSalesRequest request, object userState) {
-            if ((this.CompleteSalesOperationCompleted == null)) {
-                this.CompleteSalesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCompleteSalesOperationCompleted);
-            }
-            this.InvokeAsync("CompleteSales", new object[] {
-                        request}, this.CompleteSalesOperationCompleted, userState);
-        }
-        
-        private void OnCompleteSalesOperationCompleted(object arg) {
-            if ((this.CompleteSalesCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.CompleteSalesCompleted(this, new CompleteSalesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.postage-vendor.example/WebStoreService/IWebStoreService/RevertSales", RequestNamespace="http://www.postage-vendor.example/WebStoreService/", ResponseNamespace="http://www.postage-vendor.example/WebStoreService/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public RevertSales RevertSales([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] RevertSalesRequest request) {
             object[] results = this.Invoke("RevertSales", new object[] {
                         request});
             return ((RevertSales)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void RevertSalesAsync(RevertSalesRequest request) {
-            this.RevertSalesAsync(request, null);
-        }
-        
-        /// <remarks/>
-        public void RevertSalesAsync(RevertSalesRequest request, object userState) {
-            if ((this.RevertSalesOperationCompleted == null)) {
-                this.RevertSalesOperationCompleted = new System.Threading.SendOrPostCallback(this.OnRevertSalesOperationCompleted);
-            }
-            this.InvokeAsync("RevertSales", new object[] {
-                        request}, this.RevertSalesOperationCompleted, userState);
-        }
-        
-        private void OnRevertSalesOperationCompleted(object arg) {
-            if ((this.RevertSalesCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.RevertSalesCompleted(this, new RevertSalesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
         }
         
         /// <remarks/>
@@ -302,59 +188,12 @@ namespace WebStorePlugin.WebStoreService {
         }
         
         /// <remarks/>
-        public void GetPostbackRetryStatusAsync(GetPostbackRetryStatusRequest request) {
-            this.GetPostbackRetryStatusAsync(request, null);
-        }
-        
-        /// <remarks/>
-        public void GetPostbackRetryStatusAsync(GetPostbackRetryStatusRequest request, object userState) {
-            if ((this.GetPostbackRetryStatusOperationCompleted == null)) {
-                this.GetPostbackRetryStatusOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetPostbackRetryStatusOperationCompleted);
-            }
-            this.InvokeAsync("GetPostbackRetryStatus", new object[] {
-                        request}, this.GetPostbackRetryStatusOperationCompleted, userState);
-        }
-        
-        private void OnGetPostbackRetryStatusOperationCompleted(object arg) {
-            if ((this.GetPostbackRetryStatusCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPostbackRetryStatusCompleted(this, new GetPostbackRetryStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.postage-vendor.example/WebStoreService/IWebStoreService/DeletePendingPostback", RequestNamespace="http://www.postage-vendor.example/WebStoreService/", ResponseNamespace="http://www.postage-vendor.example/WebStoreService/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
         public DeletePendingPostback DeletePendingPostback([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] DeletePendingPostbackRequest request) {
             object[] results = this.Invoke("DeletePendingPostback", new object[] {
                         request});
             return ((DeletePendingPostback)(results[0]));
-        }
-        
-        /// <remarks/>
-        public void DeletePendingPostbackAsync(DeletePendingPostbackRequest request) {
-            this.DeletePendingPostbackAsync(request, null);
-        }
-        
-        /// <remarks/>
-        public void DeletePendingPostbackAsync(DeletePendingPostbackRequest request, object userState) {
-            if ((this.DeletePendingPostbackOperationCompleted == null)) {
-                this.DeletePendingPostbackOperationCompleted = new System.Threading.SendOrPostCallback(this.OnDeletePendingPostbackOperationCompleted);
-            }
-            this.InvokeAsync("DeletePendingPostback", new object[] {
-                        request}, this.DeletePendingPostbackOperationCompleted, userState);
-        }
-        
-        private void OnDeletePendingPostbackOperationCompleted(object arg) {
-            if ((this.DeletePendingPostbackCompleted != null)) {
-                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeletePendingPostbackCompleted(this, new DeletePendingPostbackCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
-            }
-        }
-        
-        /// <remarks/>
-        public new void CancelAsync(object userState) {
-            base.CancelAsync(userState);
         }
     }
     
