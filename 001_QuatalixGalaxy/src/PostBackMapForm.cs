@@ -39,15 +39,15 @@ namespace Quatalix.Galaxy
 
         private void PostBackMapForm_Load(object sender, EventArgs e)
         {
-            PoundsCB.Checked = Source.DataMap.bPounds;
-            PostmarkDateFormatTB.Text = Source.DataMap.PostmarkDateFormat;
-            TransactionDateTimeFormatTB.Text = Source.DataMap.TransactionDateTimeFormat;
-            SqlStatementTB.Text = Source.DataMap.SqlStatement;
             ShowDataSource();
         }
 
         private void ShowDataSource()
         {
+            PoundsCB.Checked = Source.DataMap.bPounds;
+            PostmarkDateFormatTB.Text = Source.DataMap.PostmarkDateFormat;
+            TransactionDateTimeFormatTB.Text = Source.DataMap.TransactionDateTimeFormat;
+            SqlStatementTB.Text = Source.DataMap.SqlStatement;
             DataSourceLBL.Text = (Source.Name.Length > 0) ? Source.Name + " (" + Source.Type + ")" : "(none)";
 
             TableCB.Items.Clear();
@@ -107,7 +107,9 @@ namespace Quatalix.Galaxy
             if (wizard.ShowDialog() == DialogResult.OK && wizard.DataSourceName.Trim().Length > 0)
             {
                 Source.CloseDbConnection();
-                Source.Name = wizard.DataSourceName;
+                // Each data source has its own map: the one saved under its name, or a new one.
+                Source.DataMap = new DbMapPostBack { Name = wizard.DataSourceName };
+                Source.Load();
                 Source.Type = wizard.DataSourceType;
                 Source.DbPath = wizard.DatabasePath;
                 Source.DbName = wizard.DatabaseName;

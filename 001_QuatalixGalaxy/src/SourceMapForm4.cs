@@ -35,8 +35,6 @@ namespace Quatalix.Galaxy
 
         private void SourceMapForm4_Load(object sender, EventArgs e)
         {
-            PoundsCB.Checked = Source.DataMap.bPounds;
-            SelectStatementTB.Text = Source.SelectStatement;
             ShowDataSource();
         }
 
@@ -45,6 +43,8 @@ namespace Quatalix.Galaxy
         /// </summary>
         private void ShowDataSource()
         {
+            PoundsCB.Checked = Source.DataMap.bPounds;
+            SelectStatementTB.Text = Source.SelectStatement;
             DataSourceLBL.Text = (Source.Name.Length > 0) ? Source.Name + " (" + Source.Type + ")" : "(none)";
 
             TableCB.Items.Clear();
@@ -119,7 +119,9 @@ namespace Quatalix.Galaxy
             if (wizard.ShowDialog() == DialogResult.OK && wizard.DataSourceName.Trim().Length > 0)
             {
                 Source.CloseDbConnection();
-                Source.Name = wizard.DataSourceName;
+                // Each data source has its own map: the one saved under its name, or a new one.
+                Source.DataMap = new DbMap { Name = wizard.DataSourceName, bBatchPrintMap = bBatchPrint };
+                Source.Load();
                 Source.Type = wizard.DataSourceType;
                 Source.DbPath = wizard.DatabasePath;
                 Source.DbName = wizard.DatabaseName;
