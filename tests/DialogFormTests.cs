@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -81,6 +82,29 @@ namespace Galaxy.Tests
 
         private static void Run(Form form, string handler) =>
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+
+        /// <summary>
+        /// Answers each modal dialog that the code under test opens, outside the timer's tick, so
+        /// a dialog the answer opens is answered too.
+        /// </summary>
+        private static System.Windows.Forms.Timer Answer(Action<Form> answer)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Tag == null).ToArray())
+                {
+                    dialog.Tag = timer;
+                    dialog.BeginInvoke((Action)(() => answer(dialog)));
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        // Mono's message box draws its text itself
+        private static string MessageText(Form box) =>
+            (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box);
 
         private static object[] Items(ComboBox combo)
         {
@@ -349,6 +373,33 @@ namespace Galaxy.Tests
             {
                 Environment.SetEnvironmentVariable("ODBCINI", null);
                 Directory.Delete(dir, true);
+            }
+        }
+
+        // ---- address import ----
+
+        [Fact]
+        public void AddressImportReadsAnExcelWorkbookWithTheWorkbookReader()
+        {
+            string file = Path.Combine(TempFolder(), "addresses.xlsx");
+            File.WriteAllBytes(file, new byte[] { 0x50, 0x4B, 3, 4 });
+            try
+            {
+                Within(30, () =>
+                {
+                    string message = null;
+                    var answer = Answer(box => { message = MessageText(box); box.DialogResult = DialogResult.OK; });
+                    var form = new ImportAddressesForm();
+                    Control<TextBox>(form, "FileTB").Text = file;
+                    Run(form, "ImportButton_Click");
+                    answer.Stop();
+                    // under Mono, without OLE DB, the reader says so (the CSV reader gave "Input array is longer ...")
+                    Assert.Contains("OLE DB", message);
+                });
+            }
+            finally
+            {
+                Directory.Delete(Path.GetDirectoryName(file), true);
             }
         }
 

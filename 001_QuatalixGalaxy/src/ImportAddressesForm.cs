@@ -8,7 +8,8 @@ using TalleRel.AddressBook;
 namespace Quatalix.Galaxy
 {
     /// <summary>
-    /// Imports the addresses of a CSV or text file into the open book of the address book (Form1's
+    /// Imports the addresses of a CSV or text file, or of an Excel workbook's Sheet1 (read through
+    /// OLE DB, which only Windows has), into the open book of the address book (Form1's
     /// AddressBook). The file's first line names the columns; names such as "First Name", "Zip"
     /// or "Phone" are matched to the book's fields. The imported addresses also go into the table
     /// the main window shows.
@@ -50,7 +51,7 @@ namespace Quatalix.Galaxy
         private void BrowseButton_Click(object sender, EventArgs e)
         {
             OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = "CSV and text files (*.csv;*.txt)|*.csv;*.txt|All files (*.*)|*.*";
+            dialog.Filter = "CSV and text files (*.csv;*.txt)|*.csv;*.txt|Excel workbooks (*.xls;*.xlsx)|*.xls;*.xlsx|All files (*.*)|*.*";
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 FileTB.Text = dialog.FileName;
@@ -74,7 +75,10 @@ namespace Quatalix.Galaxy
             int imported = 0;
             try
             {
-                DataTable addresses = ReadAddressesClass.ReadFromCSVTextFile(FileTB.Text.Trim(), delimiters[DelimiterCB.SelectedIndex]);
+                string extension = Path.GetExtension(FileTB.Text.Trim()).ToLower();
+                DataTable addresses = (extension == ".xls" || extension == ".xlsx")
+                    ? ReadAddressesClass.ReadFromExcelFile(FileTB.Text.Trim(), extension == ".xlsx")
+                    : ReadAddressesClass.ReadFromCSVTextFile(FileTB.Text.Trim(), delimiters[DelimiterCB.SelectedIndex]);
 
                 // The file's column for each field, or none.
                 Dictionary<string, DataColumn> columns = new Dictionary<string, DataColumn>();

@@ -49,6 +49,10 @@ namespace TalleRel.AddressBook
         
         public static DataTable ReadFromExcelFile(string fileName, bool is2007Format)
         {
+            // Mono has no OLE DB: its OleDbConnection throws, and again when finalized, which ends the process.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                throw new PlatformNotSupportedException("Excel workbooks are read through the OLE DB providers of Windows (ACE, Jet), which this system does not have.");
+
              string conStr = null;
             
             if (is2007Format)
