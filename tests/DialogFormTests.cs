@@ -281,9 +281,15 @@ namespace Galaxy.Tests
                 Form1.AppDataDirectory = dir;
                 string database = Path.Combine(dir, "shop.db");
                 // the user's ODBC data source, as unixODBC's odbcinst would write it
-                File.WriteAllText(Path.Combine(dir, "odbc.ini"), "[GalaxyTestShop]\nDriver=SQLite3\nDatabase=" + database + "\n");
+                File.WriteAllText(Path.Combine(dir, "odbc.ini"), "[GalaxyTestShop]\nDriver=SQLite3\nDatabase=" + database + "\n"
+                    + "[GalaxyTestShop2]\nDriver=SQLite3\nDatabase=" + Path.Combine(dir, "shop2.db") + "\n");
                 Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(dir, "odbc.ini"));
-                var sqlite = new System.Data.Odbc.OdbcConnection("DSN=GalaxyTestShop");
+                var sqlite = new System.Data.Odbc.OdbcConnection("DSN=GalaxyTestShop2");
+                sqlite.Open();
+                foreach (string sql in new[] { "CREATE TABLE sales (ref TEXT, buyer TEXT)", "INSERT INTO sales VALUES ('R-7', 'Ruth Ames')" })
+                    new System.Data.Odbc.OdbcCommand(sql, sqlite).ExecuteNonQuery();
+                sqlite.Close();
+                sqlite = new System.Data.Odbc.OdbcConnection("DSN=GalaxyTestShop");
                 sqlite.Open();
                 foreach (string sql in new[] {
                     "CREATE TABLE orders (order_no TEXT, ship_name TEXT, street TEXT, town TEXT, st TEXT, zip TEXT, tracking TEXT, postage REAL)",
@@ -331,12 +337,57 @@ namespace Galaxy.Tests
                     var lookup = new SourceDataSource();
                     lookup.Name = Form1.ActiveProfile.SourceDSN;
                     lookup.Load();
-                    Assert.Equal("orders:ship_name", lookup.DataMap.LastName);
+                    Assert.Equal("ship_name", lookup.DataMap.LastName);
                     lookup.OpenDbConnection();
                     DataTable found = lookup.GetSelectData("S-100", lookup.BuildSelectStatement());
-                    lookup.CloseDbConnection();
                     Assert.Equal("Mary Major", found.Rows[0]["ship_name"]);
                     Assert.Equal("Seattle", found.Rows[0]["town"]);
+                    // File > Open File... points the map at another file of the same columns by its Table alone
+                    lookup.DataMap.Table = "open_orders";
+                    found = lookup.GetSelectData("S-100", lookup.BuildSelectStatement());
+                    lookup.CloseDbConnection();
+                    Assert.Equal("Mary Major", found.Rows[0]["ship_name"]);
+
+                    // Data Source... in the map form: another data source gets a map of its own beside
+                    // the first; choosing the first again (its name exists: "Use this name anyway?" Yes)
+                    // brings back its table and columns
+                    string dsn = "GalaxyTestShop2";
+                    var answer = Answer(dialog =>
+                    {
+                        if (dialog is NewOLEdbWizard)
+                        {
+                            Control<ComboBox>(dialog, "DsnCB").Text = dsn;
+                            Run(dialog, "OkButton_Click");
+                        }
+                        else
+                            dialog.DialogResult = DialogResult.Yes;
+                    });
+                    form = new SourceMapForm4(source, false);
+                    Run(form, "SourceMapForm4_Load");
+                    Run(form, "DataSourceButton_Click");
+                    tables = Control<ComboBox>(form, "TableCB");
+                    Assert.Equal(new object[] { "sales" }, Items(tables));
+                    tables.SelectedItem = "sales";
+                    Run(form, "TableCB_SelectedIndexChanged");
+                    grid = Control<DataGridView>(form, "MapGrid");
+                    grid.Rows[0].Cells[1].Value = "ref";
+                    grid.Rows[5].Cells[1].Value = "buyer";
+                    Run(form, "OkButton_Click");
+                    Assert.Equal("GalaxyTestShop2", Form1.ActiveProfile.SourceDSN);
+                    dsn = "GalaxyTestShop";
+                    Run(form, "DataSourceButton_Click");
+                    answer.Stop();
+                    source.CloseDbConnection();
+                    Assert.Equal("orders", Control<ComboBox>(form, "TableCB").SelectedItem);
+                    Assert.Equal("order_no", grid.Rows[0].Cells[1].Value);
+                    Assert.Equal(2, Directory.GetDirectories(Path.Combine(dir, "Source Data Maps")).Length);
+                    var second = new SourceDataSource();
+                    second.Name = "GalaxyTestShop2";
+                    second.Load();
+                    second.OpenDbConnection();
+                    found = second.GetSelectData("R-7", second.BuildSelectStatement());
+                    second.CloseDbConnection();
+                    Assert.Equal("Ruth Ames", found.Rows[0]["buyer"]);
 
                     // the post-back map on the same table: the record a printed label leaves is
                     // written to the order's row

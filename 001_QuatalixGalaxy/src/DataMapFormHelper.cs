@@ -11,7 +11,8 @@ namespace Quatalix.Galaxy
     /// <summary>
     /// What the source, post-back and customs map forms share: the tables and columns of an open
     /// connection, and the grid that pairs each field of a map with a column of its table. Map
-    /// fields hold "Table:Column", the form the data sources strip again before they query.
+    /// fields hold the column name alone, beside the map's Table, so File > Open File... can point
+    /// the map at another file by its Table only.
     /// </summary>
     internal static class DataMapFormHelper
     {
@@ -143,10 +144,9 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// Writes the grid back into the map's fields as "Table:Column", or plain column names
-        /// when there is no table (spreadsheets read through Excel).
+        /// Writes the grid's columns back into the map's fields.
         /// </summary>
-        public static void ReadMapGrid(DataGridView grid, object map, string table)
+        public static void ReadMapGrid(DataGridView grid, object map)
         {
             grid.EndEdit();
             foreach (DataGridViewRow row in grid.Rows)
@@ -155,9 +155,7 @@ namespace Quatalix.Galaxy
                 {
                     continue;
                 }
-                string column = Convert.ToString(row.Cells[1].Value);
-                string value = (column.Length == 0) ? string.Empty : ((table.Length > 0) ? table + ":" + column : column);
-                map.GetType().GetField((string)row.Cells[0].Value).SetValue(map, value);
+                map.GetType().GetField((string)row.Cells[0].Value).SetValue(map, Convert.ToString(row.Cells[1].Value));
             }
         }
     }

@@ -732,7 +732,7 @@ namespace Quatalix.Galaxy
 
             if (MainTabControl.SelectedTab == tabOrderLookupPage)
             {
-                if (ActiveProfile.OrderLookupDataSourceType.Length == 0 || ActiveProfile.OrderLookupDataSourceType == Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
+                if (ActiveProfile.OrderLookupDataSourceType.Length == 0 || ActiveProfile.OrderLookupDataSourceType == Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.DatabaseOrFile))
                 {
                     // For a plain database source the Open File menu shows only when the driver
                     // type names a text or CSV file.
@@ -741,7 +741,7 @@ namespace Quatalix.Galaxy
             }
             else if (MainTabControl.SelectedTab == tabBatchPrintPage)
             {
-                if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.None))
+                if (ActiveProfile.BatchPrintDataSourceType.Length == 0 || ActiveProfile.BatchPrintDataSourceType == Helper.GetEnumDescription(TalleRel.Common.ShippingDataInterfaceType.DatabaseOrFile))
                 {
                     showBrowseFileButton = SourceDataSourceBatchPrint.DbType.IndexOf("Text/CSV File") >= 0 || SourceDataSourceBatchPrint.DbType.IndexOf("Text Driver") >= 0;
                 }

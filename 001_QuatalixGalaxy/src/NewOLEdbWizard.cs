@@ -17,7 +17,7 @@ namespace Quatalix.Galaxy
         public string DataSourceType = string.Empty;
         public string DatabasePath = string.Empty;
         public string DatabaseName = string.Empty;
-        /// <summary>The ODBC driver, or the kind of file ("Microsoft Access", "Microsoft Excel", "Text").</summary>
+        /// <summary>The ODBC driver, or the kind of file ("Microsoft Access", "Microsoft Excel", "Text/CSV File").</summary>
         public string DataBaseType = string.Empty;
         public string ConnectionString = string.Empty;
         public string Username = string.Empty;
@@ -125,7 +125,7 @@ namespace Quatalix.Galaxy
                 if (extension == ".csv" || extension == ".txt")
                 {
                     // A text file is a table of the folder it is in.
-                    DataBaseType = "Text";
+                    DataBaseType = "Text/CSV File";
                     ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DatabasePath + ";Extended Properties=\"text;HDR=Yes;FMT=Delimited\"";
                 }
                 else if (extension == ".xls" || extension == ".xlsx")
