@@ -169,19 +169,10 @@ namespace Galaxy.Tests
 
                         // a wrong Pass Phrase: the server's refusal is shown and the dialog stays open
                         var shown = new List<string>();
-                        var dismiss = new System.Windows.Forms.Timer { Interval = 50 };
-                        dismiss.Tick += (s, e) =>
-                        {
-                            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                            {
-                                shown.Add(box.Text);
-                                box.DialogResult = DialogResult.Cancel;
-                            }
-                        };
-                        dismiss.Start();
+                        var answer = Answer(box => { shown.Add(MessageText(box)); box.DialogResult = DialogResult.OK; });
                         Control<TextBox>(form, "PassPhraseTB").Text = "blue river";
                         Run(form, "OkButton_Click");
-                        dismiss.Stop();
+                        answer.Stop();
                         Assert.Single(shown);
                         Assert.NotEqual(0, form.accountStatusResponse.Status);
                         Assert.Equal(DialogResult.None, form.DialogResult);

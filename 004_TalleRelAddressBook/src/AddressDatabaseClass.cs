@@ -44,10 +44,6 @@ namespace TalleRel.AddressBook
 
                 _dbConnection.Open();
 
-                // A book made when the schema put AID first gets AID at position 15, where the Ship To search reads it.
-                if (Convert.ToInt32(new FbCommand("SELECT RDB$FIELD_POSITION FROM RDB$RELATION_FIELDS WHERE RDB$RELATION_NAME = 'ADDRESSES' AND RDB$FIELD_NAME = 'AID'", _dbConnection).ExecuteScalar()) == 0)
-                    new FbCommand("ALTER TABLE ADDRESSES ALTER AID POSITION 16", _dbConnection).ExecuteNonQuery();
-
                 return _dbConnection.State;
             }
             catch
