@@ -836,23 +836,18 @@ namespace Quatalix.Galaxy
             DisplayGridColumns();
         }
         /// <summary>
-        /// Hides every listed column and then shows the checked ones; header text with spaces
-        /// removed must match the column name, or the lookup throws and the error box is shown.
+        /// Shows the listed columns that are checked and hides the other listed ones, found by
+        /// the header text the list shows.
         /// </summary>
         private void DisplayGridColumns()
         {
             try
             {
                 chkGridColumns.Visible = false;
-                foreach (string columnName in chkGridColumns.Items)
+                foreach (DataGridViewColumn col in AddressBookDataGridView.Columns)
                 {
-                    if (!columnName.ToUpper().Equals("SHOW ALL FIELDS"))
-                        AddressBookDataGridView.Columns[columnName.Replace(" ", "")].Visible = false;
-                }
-                foreach (string columnName in chkGridColumns.CheckedItems)
-                {
-                    if (!columnName.ToUpper().Equals("SHOW ALL FIELDS"))
-                        AddressBookDataGridView.Columns[columnName.Replace(" ", "")].Visible = true;
+                    if (chkGridColumns.Items.Contains(col.HeaderText.Trim()))
+                        col.Visible = chkGridColumns.CheckedItems.Contains(col.HeaderText.Trim());
                 }
                 // With no columns checked the row headers are hidden and the address details
                 // cleared.
