@@ -28,7 +28,7 @@ namespace Galaxy.Tests
         [Serializable]
         public class StartResult
         {
-            public bool Finished, Loaded, SecondInstanceReturned, PrintEnabled;
+            public bool Finished, Loaded, SecondInstanceReturned, SecondProcessEnded, PrintEnabled;
             public int PostageLogRows;
             public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText, Address, MailClass;
             public double LoadSeconds;
@@ -163,6 +163,11 @@ namespace Galaxy.Tests
                     second.SetApartmentState(ApartmentState.STA);
                     second.Start();
                     Result.SecondInstanceReturned = second.Join(TimeSpan.FromSeconds(10));
+                    // and in a process of its own
+                    Process process = Process.Start(new ProcessStartInfo(typeof(Form1).Assembly.Location) { UseShellExecute = false });
+                    Result.SecondProcessEnded = process.WaitForExit(10000) && process.ExitCode == 0;
+                    if (!process.HasExited)
+                        process.Kill();
                     form.Close();
                     // A window left half loaded may refuse to close
                     if (!form.IsDisposed)
@@ -318,6 +323,7 @@ namespace Galaxy.Tests
                     StartResult result = RunProgram(appData);
                     AssertStarted(result, server.Output);
                     Assert.True(result.SecondInstanceReturned);
+                    Assert.True(result.SecondProcessEnded);
 
                     // Closing saved the settings, naming the profile as current, and the profile
                     DataSet saved = new GalaxySettings();

@@ -1,12 +1,14 @@
 using System;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 
 namespace Quatalix.Galaxy
 {
     /// <summary>
-    /// Runs the main window once per user session: a second start finds the session's mutex taken
-    /// and ends without opening another window.
+    /// Runs the main window once per user session: a second start finds the session's mutex taken,
+    /// or in another process (where Mono's named mutex does not reach) the lock on the user's
+    /// instance file, and ends without opening another window.
     /// </summary>
     public class SingleInstanceApplication
     {
@@ -19,7 +21,19 @@ namespace Quatalix.Galaxy
                     return;
 
                 Application.SetCompatibleTextRenderingDefault(false);
-                Application.Run(new Form1());
+                using (FileStream instanceFile = new FileStream(Path.Combine(Path.GetTempPath(), Application.ProductName + ".instance"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+                {
+                    try
+                    {
+                        instanceFile.Lock(0, 1);
+                    }
+                    catch (IOException)
+                    {
+                        instanceMutex.ReleaseMutex();
+                        return;
+                    }
+                    Application.Run(new Form1());
+                }
                 instanceMutex.ReleaseMutex();
             }
         }
