@@ -21,7 +21,7 @@ namespace Quatalix.Galaxy
                     return;
 
                 Application.SetCompatibleTextRenderingDefault(false);
-                using (FileStream instanceFile = new FileStream(Path.Combine(Path.GetTempPath(), Application.ProductName + ".instance"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+                using (FileStream instanceFile = new FileStream(Path.Combine(Path.GetTempPath(), typeof(Form1).Assembly.GetName().Name + ".instance"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
                 {
                     try
                     {
