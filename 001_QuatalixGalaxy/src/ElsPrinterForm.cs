@@ -67,7 +67,6 @@ namespace Quatalix.Galaxy
             if (LabelPrinterCB.SelectedIndex < 0)
             {
                 MessageBox.Show("Please select a label printer.", Form1.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                DialogResult = DialogResult.None;
                 return;
             }
             Form1.ActiveProfile.ElsPrinterName = LabelPrinterCB.Text;
@@ -78,6 +77,7 @@ namespace Quatalix.Galaxy
             Form1.ActiveProfile.ElsImageFormat = ImageFormatCB.Text;
             Form1.ActiveProfile.ElsLabelSize = ((ElsLabelSizeClass)LabelSizeCB.SelectedItem).ElsLabelSizeString;
             Form1.ActiveProfile.ElsImageRotation = ((ElsImageRotationClass)RotationCB.SelectedItem).ElsLabelRotationString;
+            DialogResult = DialogResult.OK;
         }
     }
 }

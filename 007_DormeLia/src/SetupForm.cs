@@ -86,7 +86,6 @@ namespace DormeLia
             if (!IPAddress.TryParse(ServerAddressTB.Text.Trim(), out address) || !int.TryParse(ServerPortTB.Text.Trim(), out port))
             {
                 MessageBox.Show("Please enter the IP address and port number of the GarteBex server.", Form1.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                DialogResult = DialogResult.None;
                 return;
             }
 
@@ -127,12 +126,12 @@ namespace DormeLia
             catch (Exception ex)
             {
                 MessageBox.Show("Unable to save the code mappings." + Environment.NewLine + Environment.NewLine + "Details:" + Environment.NewLine + ex.ToString(), Form1.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                DialogResult = DialogResult.None;
                 return;
             }
 
             ServerAddress = ServerAddressTB.Text.Trim();
             ServerPort = ServerPortTB.Text.Trim();
+            DialogResult = DialogResult.OK;
         }
 
         /// <summary>
