@@ -549,7 +549,7 @@ public partial class Form1 : System.Windows.Forms.Form {
       // International consolidator classes and DHL international classes clear the tracking
       // selection and disable the box.
       if ((mail.International && mail.ConsolidatorMailClass) || IsDHLGMIntlMailclass(mail)) {
-        TrackingCB.SelectedItem = null;
+        TrackingCB.SelectedIndex = -1;
         bTrackingVisible = false;
       }
       else if (mail.MailService == TalleRel.Common.MailService.ConsolidatorPmExpress ||
