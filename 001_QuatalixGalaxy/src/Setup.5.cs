@@ -248,13 +248,13 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// The folder controls are usable only when the split-files option is selected. The
-        /// comparison is against that option's description text, so it must match the combo item
-        /// text exactly.
+        /// The folder controls are usable only when the store-in-default-folder option is
+        /// selected, as when the dialog loads. The comparison is against that option's description
+        /// text, so it must match the combo item text exactly.
         /// </summary>
         private void CanadaReturnPdfOptionCB_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (CanadaReturnPdfOptionCB.Text == Helper.GetEnumDescription(InternationalReturnsPdfOption.SplitPDFFiles))
+            if (CanadaReturnPdfOptionCB.Text == Helper.GetEnumDescription(InternationalReturnsPdfOption.CreateAndStoreInDefaultFolder))
             {
                 CanadaReturnPdfDirTB.Enabled = true;
                 CanadaReturnPdfDirButton.Enabled = true;
