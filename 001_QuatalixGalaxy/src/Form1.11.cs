@@ -78,7 +78,8 @@ namespace Quatalix.Galaxy
 			}
 
 			// Returns false whenever no file was found or it held no rows. The active row is then
-			// a new empty row.
+			// a new row with the defaults, naming the profile so that it is saved.
+			ActiveProfilePostBackOptions.ProfileSafeName = ProfileSafeName;
 			return false;
 		}
 
@@ -118,6 +119,7 @@ namespace Quatalix.Galaxy
 				Galaxy_Profile_CustomsOptions.Fields.AddFieldsRow(ActiveProfileCustomsOptions);
 			}
 
+			ActiveProfileCustomsOptions.ProfileSafeName = ProfileSafeName;
 			return false;
 		}
 

@@ -122,13 +122,10 @@ namespace Quatalix.Galaxy
                 ActiveProfile.ProfileSafeName = safeName;
                 ActiveProfile.ServerEnvironment = CheckAppSetting("ServerEnvironment");
                 Galaxy_Profile.WriteXml(Path.Combine(profileFolder, "Settings.xml"), System.Data.XmlWriteMode.IgnoreSchema);
-                // and its post-back and customs options, as a new profile has them: options that
-                // name no profile are never saved
+                // and its post-back and customs options, as a new profile has them
                 LoadPostBackOptions(safeName);
-                ActiveProfilePostBackOptions.ProfileSafeName = safeName;
                 SaveGalaxyProfilePostBackOptions();
                 LoadCustomsOptions(safeName);
-                ActiveProfileCustomsOptions.ProfileSafeName = safeName;
                 SaveGalaxyProfileCustomsOptions();
                 PopulateProfileComboBox();
             }
