@@ -332,6 +332,8 @@ namespace Galaxy.Tests
                     DataSet savedProfile = new GalaxyProfile();
                     savedProfile.ReadXml(Path.Combine(appData, "Profiles/Profile 001/Settings.xml"), XmlReadMode.IgnoreSchema);
                     Assert.Equal("2500000", savedProfile.Tables["Fields"].Rows[0]["ElsReturnLabelAccountNumber"]);
+                    // and its post-back options, which the profile had no file of
+                    Assert.True(File.Exists(Path.Combine(appData, "Profiles/Profile 001/Post-Back Options/Settings.xml")));
                 }
             }
             finally
