@@ -602,7 +602,7 @@ namespace Quatalix.Galaxy
             // label25
             // 
             this.label25.AutoSize = true;
-            this.label25.Location = new System.Drawing.Point(557, 15);
+            this.label25.Location = new System.Drawing.Point(550, 15);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(94, 13);
             this.label25.Text = "Rubber stamp 1:";
@@ -619,7 +619,7 @@ namespace Quatalix.Galaxy
             // label26
             // 
             this.label26.AutoSize = true;
-            this.label26.Location = new System.Drawing.Point(557, 41);
+            this.label26.Location = new System.Drawing.Point(550, 41);
             this.label26.Name = "label26";
             this.label26.Size = new System.Drawing.Size(94, 13);
             this.label26.Text = "Rubber stamp 2:";
@@ -636,7 +636,7 @@ namespace Quatalix.Galaxy
             // label27
             // 
             this.label27.AutoSize = true;
-            this.label27.Location = new System.Drawing.Point(557, 67);
+            this.label27.Location = new System.Drawing.Point(550, 67);
             this.label27.Name = "label27";
             this.label27.Size = new System.Drawing.Size(94, 13);
             this.label27.Text = "Rubber stamp 3:";
@@ -653,7 +653,7 @@ namespace Quatalix.Galaxy
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(557, 93);
+            this.label28.Location = new System.Drawing.Point(550, 93);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(94, 13);
             this.label28.Text = "Rubber stamp 4:";
@@ -670,7 +670,7 @@ namespace Quatalix.Galaxy
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(557, 119);
+            this.label29.Location = new System.Drawing.Point(550, 119);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(94, 13);
             this.label29.Text = "Rubber stamp 5:";
@@ -687,7 +687,7 @@ namespace Quatalix.Galaxy
             // label30
             // 
             this.label30.AutoSize = true;
-            this.label30.Location = new System.Drawing.Point(557, 145);
+            this.label30.Location = new System.Drawing.Point(550, 145);
             this.label30.Name = "label30";
             this.label30.Size = new System.Drawing.Size(94, 13);
             this.label30.Text = "Rubber stamp 6:";
@@ -704,7 +704,7 @@ namespace Quatalix.Galaxy
             // label31
             // 
             this.label31.AutoSize = true;
-            this.label31.Location = new System.Drawing.Point(557, 171);
+            this.label31.Location = new System.Drawing.Point(550, 171);
             this.label31.Name = "label31";
             this.label31.Size = new System.Drawing.Size(94, 13);
             this.label31.Text = "Rubber stamp 7:";
@@ -721,7 +721,7 @@ namespace Quatalix.Galaxy
             // label32
             // 
             this.label32.AutoSize = true;
-            this.label32.Location = new System.Drawing.Point(557, 197);
+            this.label32.Location = new System.Drawing.Point(550, 197);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(94, 13);
             this.label32.Text = "Rubber stamp 8:";
@@ -738,7 +738,7 @@ namespace Quatalix.Galaxy
             // label33
             // 
             this.label33.AutoSize = true;
-            this.label33.Location = new System.Drawing.Point(557, 223);
+            this.label33.Location = new System.Drawing.Point(550, 223);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(94, 13);
             this.label33.Text = "Rubber stamp 9:";
@@ -755,7 +755,7 @@ namespace Quatalix.Galaxy
             // label34
             // 
             this.label34.AutoSize = true;
-            this.label34.Location = new System.Drawing.Point(557, 249);
+            this.label34.Location = new System.Drawing.Point(550, 249);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(100, 13);
             this.label34.Text = "Rubber stamp 10:";
