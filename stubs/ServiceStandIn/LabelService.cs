@@ -112,16 +112,19 @@ namespace ServiceStandIn
             int zone = intl ? 9 : Math.Max(1, Store.Zone(fromZip, toZip));
             var servicesOn = (C(r, "Services")?.Elements() ?? Enumerable.Empty<XElement>())
                 .Where(x => Store.Eq(x.Value, "ON") || Store.Eq(x.Value, "QUATALIX")).Select(x => x.Name.LocalName).ToList();
-            decimal postage = S.Price(mailClass, V(r, "MailpieceShape"), weight, zone, servicesOn);
+            DateTime now = DateTime.Now;
+            int advance; int.TryParse(V(r, "DateAdvance"), out advance);
+            DateTime postmark = now.Date.AddDays(advance);
+            // A consolidator label is sent without postage (IncludePostage FALSE): the consolidator bills the piece.
+            decimal? price = Store.Eq(V(r, "IncludePostage"), "FALSE") ? 0m : Rating.Postage(S, r, country, zone, fromZip, postmark, out problem);
+            if (price == null) return Result(c, E("Status", 2010), E("ErrorMessage", problem));
+            decimal postage = price.Value;
             bool test = Store.Eq(V(r, "Test"), "YES");
             if (!test && a.Balance < postage)
                 return Result(c, E("Status", 12503), E("ErrorMessage", "Insufficient funds: the postage of $" + Money(postage) + " is more than the account balance of $" + Money(a.Balance) + "."), E("PostageBalance", a.Balance));
 
             string tracking = S.NewTracking(Store.TrackingPrefix(mailClass), a.AccountID);
             long id = S.NextId();
-            DateTime now = DateTime.Now;
-            int advance; int.TryParse(V(r, "DateAdvance"), out advance);
-            DateTime postmark = now.Date.AddDays(advance);
             if (!test)
             {
                 a.Balance -= postage;
@@ -385,7 +388,7 @@ namespace ServiceStandIn
             XElement r = c.Param, from = C(r, "FromAddress"), to = C(r, "ToAddress");
             decimal weight = Dec(V(C(r, "PhysicalAttribute"), "Weight"));
             if (weight <= 0) throw GsFault(c, "InvalidWeight", "The weight must be greater than zero.");
-            decimal price = S.Price("GlobalShipping", null, (double)weight * 16, 1, new string[0]);
+            decimal price = S.Price("GlobalShipping", (double)weight);
             if (a.Balance < price) throw GsFault(c, "InsufficientFunds", "Insufficient funds: the postage of $" + Money(price) + " is more than the account balance of $" + Money(a.Balance) + ".");
             string tracking = S.NewTracking("9490", a.AccountID);
             long id = S.NextId();
@@ -400,7 +403,7 @@ namespace ServiceStandIn
             text.AddRange(lines(from).Where(l => !string.IsNullOrWhiteSpace(l)));
             text.AddRange(new[] { "", "TO:" });
             text.AddRange(lines(to).Where(l => !string.IsNullOrWhiteSpace(l)));
-            text.AddRange(new[] { "", "Weight: " + weight.ToString("0.##", Inv), "Postage: $" + Money(price), "Date: " + now.ToString("MM/dd/yyyy", Inv), "", "Tracking: " + tracking });
+            text.AddRange(new[] { "", "Weight: " + weight.ToString("0.##", Inv) + " oz", "Postage: $" + Money(price), "Date: " + now.ToString("MM/dd/yyyy", Inv), "", "Tracking: " + tracking });
             return GsResult(c, A("Base64LabelImage", Convert.ToBase64String(Drawing.Pdf(text))), A("FinalPostage", A("Amount", price)), A("Id", id),
                 A("PostageBalance", A("Amount", a.Balance)), A("TrackingNumber", tracking), A("TransactionDateTime", now));
         }

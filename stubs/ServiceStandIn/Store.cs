@@ -229,31 +229,15 @@ namespace ServiceStandIn
         }
 
         /// <summary>
-        /// Postage from rates.xml: the first Rate whose MailClass (and Shape, when the rate names
-        /// one) matches, else the MailClass="*" rate. A Shape rate is flat; others add PerPound for
-        /// each pound after the first and PerZone for each zone after the first (zone 9 abroad).
-        /// Each Service whose option is ON in the request adds its Fee.
+        /// Price of a service that is not the rating engine's (GlobalShipping) from its Rate in
+        /// rates.xml: Base + PerPound for each pound after the first, the weight in ounces.
         /// </summary>
-        public decimal Price(string mailClass, string shape, double weightOz, int zone, IEnumerable<string> servicesOn)
+        public decimal Price(string mailClass, double weightOz)
         {
-            XElement rates = ReadXml("rates.xml") ?? new XElement("Rates");
-            var list = rates.Elements("Rate").ToList();
-            XElement rate = list.FirstOrDefault(r => Eq((string)r.Attribute("MailClass"), mailClass) && r.Attribute("Shape") != null && Eq((string)r.Attribute("Shape"), shape))
-                ?? list.FirstOrDefault(r => Eq((string)r.Attribute("MailClass"), mailClass) && r.Attribute("Shape") == null)
-                ?? list.FirstOrDefault(r => (string)r.Attribute("MailClass") == "*");
-            decimal price = rate == null ? 5m : (decimal?)rate.Attribute("Base") ?? 0m;
-            if (rate != null && rate.Attribute("Shape") == null)
-            {
-                int pounds = Math.Max(1, (int)Math.Ceiling(weightOz / 16.0));
-                price += ((decimal?)rate.Attribute("PerPound") ?? 0m) * (pounds - 1);
-                price += ((decimal?)rate.Attribute("PerZone") ?? 0m) * Math.Max(0, zone - 1);
-            }
-            foreach (string s in servicesOn)
-            {
-                XElement fee = rates.Elements("Service").FirstOrDefault(x => Eq((string)x.Attribute("Name"), s));
-                if (fee != null) price += (decimal?)fee.Attribute("Fee") ?? 0m;
-            }
-            return decimal.Round(price, 2);
+            XElement rate = (ReadXml("rates.xml") ?? new XElement("Rates")).Elements("Rate").FirstOrDefault(r => Eq((string)r.Attribute("MailClass"), mailClass));
+            if (rate == null) return 0m;
+            int pounds = Math.Max(1, (int)Math.Ceiling(weightOz / 16.0));
+            return decimal.Round(((decimal?)rate.Attribute("Base") ?? 0m) + ((decimal?)rate.Attribute("PerPound") ?? 0m) * (pounds - 1), 2);
         }
 
         public static bool Eq(string a, string b) => string.Equals(a ?? "", b ?? "", StringComparison.OrdinalIgnoreCase);
