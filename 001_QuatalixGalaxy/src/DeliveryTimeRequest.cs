@@ -64,7 +64,8 @@ namespace Quatalix.Galaxy
 		public static string GetCommitmentTime(string mailClass)
 		{
 			/** Set Endpoint URL **/
-			string endpoint = "https://labelserver.example/LabelService/CommitmentsService.asmx/GetDeliveryTimeXML";
+			string endpoint = System.Configuration.ConfigurationManager.AppSettings["Quatalix.Galaxy.DeliveryTimeRequest.CommitmentsService"]
+				?? "https://labelserver.example/LabelService/CommitmentsService.asmx/GetDeliveryTimeXML";
 
 			DeliveryTimeRequest dtRequest = new DeliveryTimeRequest();
 			dtRequest.MailClass = mailClass;

@@ -85,14 +85,30 @@ namespace ServiceStandIn
             }
         }
 
+        /// <summary>
+        /// The page as PNG with its resolution in a pHYs chunk after the header (Mono saves none),
+        /// so a reader sizes the image as the label size asked for, 4x6 inches at any dpi.
+        /// </summary>
         public byte[] Png()
         {
+            byte[] png;
             using (var ms = new MemoryStream())
             {
                 Bitmap.Save(ms, ImageFormat.Png);
-                return ms.ToArray();
+                png = ms.ToArray();
             }
+            uint ppm = (uint)Math.Round(Dpi / 0.0254);
+            byte[] chunk = Be(9).Concat(Encoding.ASCII.GetBytes("pHYs")).Concat(Be(ppm)).Concat(Be(ppm)).Concat(new byte[] { 1 }).ToArray();
+            uint crc = 0xffffffff;
+            for (int i = 4; i < chunk.Length; i++)
+            {
+                crc ^= chunk[i];
+                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? 0xedb88320 ^ (crc >> 1) : crc >> 1;
+            }
+            return png.Take(33).Concat(chunk).Concat(Be(~crc)).Concat(png.Skip(33)).ToArray();
         }
+
+        static byte[] Be(uint v) => new[] { (byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v };
 
         public void Dispose() { G.Dispose(); Bitmap.Dispose(); }
     }

@@ -283,7 +283,7 @@ namespace ServiceStandIn
             List<Txn> pieces = S.State.Transactions.Where(t => t.AccountID == a.AccountID && t.Kind == "Label" && t.Status == "Printed" && t.ScanForm.Length == 0
                 && (pics.Count > 0 ? pics.Contains(t.Tracking)
                     : (zip.Length < 5 || t.FromZip.Length < 5 || t.FromZip.Substring(0, 5) == zip.Substring(0, 5)) && (costCenter.Length == 0 || t.CostCenter == costCenter))).ToList();
-            if (pieces.Count == 0) return Result(c, E("ErrorMessage", "There are no pieces for a SCAN form: every matching label is already on one, voided or refunded."));
+            if (pieces.Count == 0) return Result(c, E("ErrorMessage", "No shipments were added to the SCAN form. Every matching label is already on one, voided or refunded."));
             string[] form = MakeScanForm(a, pieces, from, V(p, "ImageResolution"));
             return Result(c, E("SubmissionID", form[0]), E("SCANForm", form[1]));
         }

@@ -1,8 +1,9 @@
 // Stand-in for the vendor's web services for this project: the web store (WebStoreService.svc,
 // orders from webstore.xml), seller web services (sgworders.xml), the hold-for-pickup facility
-// finder (facilities.xml), and the plain HTTP calls: address verification (zips.txt), zone charts,
-// the international zone chart file, the ELS status/refund/SCAN requests, delivery estimates, the
-// version check, and ShipTicket's campus API (tickets.xml).
+// finder (facilities.xml), and the plain HTTP calls: address verification (zips.txt; international
+// addresses against countries.xml), zone charts, the international zone chart file, the ELS
+// status/refund/SCAN requests, delivery estimates, Priority Mail Express commitments (zips.txt,
+// facilities.xml), the version check, and ShipTicket's campus API (tickets.xml).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -182,6 +183,7 @@ namespace ServiceStandIn
                 return Els(m.Success ? m.Groups[1].Value : "", After(query, "XMLInput="));
             }
             if (p.EndsWith("/getdeliverytimexml")) return DeliveryTime(body);
+            if (p.EndsWith("/shippingapi.dll") && query.Contains("API=ExpressMailCommitment")) return ExpressMailCommitment(After(query, "XML="));
             if (p.EndsWith("/vcservice.asmx/checkversion")) return AppVersionCheck(body);
             int campus = p.IndexOf("/api/campus");
             if (campus >= 0) return ShipTicket(request, Uri.UnescapeDataString(path.Substring(campus + "/api/campus".Length).Trim('/')), query);
@@ -198,7 +200,10 @@ namespace ServiceStandIn
         {
             XElement q = XElement.Parse(input.Replace("&", "&amp;").Replace("&amp;amp;", "&amp;").Replace("&amp;lt;", "&lt;").Replace("&amp;gt;", "&gt;")
                 .Replace("&amp;apos;", "&apos;").Replace("&amp;quot;", "&quot;"));
-            string street = (V(q, "ADDRESS1") ?? "").Trim().ToUpperInvariant(), extra = (V(q, "ADDRESS0") ?? "").Trim().ToUpperInvariant();
+            if (q.Name.LocalName == "AddressValidateRequest") return VerifyIntlAddress(C(q, "Address"));
+            string delivery = (V(q, "ADDRESS1") ?? "").Trim().ToUpperInvariant(), extra = (V(q, "ADDRESS0") ?? "").Trim().ToUpperInvariant();
+            // The line above the delivery line holds the house number when the delivery line is a unit ("5 Elm St" / "Apt 2").
+            string street = Regex.IsMatch(delivery, @"^\d") || !Regex.IsMatch(extra, @"^\d") ? delivery : extra;
             string last = (V(q, "ADDRESS2") ?? "").Trim().ToUpperInvariant();
             var response = new XElement("Dial-A-ZIP_Response");
             Match m = Regex.Match(last, @"^(.*?)[\s,]+([A-Z]{2})(?:\s+(\d{5})(?:-?(\d{4}))?)?$");
@@ -213,7 +218,7 @@ namespace ServiceStandIn
             {
                 int hash = street.Aggregate(17, (h, ch) => unchecked(h * 31 + ch)) & 0x7fffffff;
                 Match number = Regex.Match(street, @"^\d+");
-                response.Add(new XElement("AddrLine1", street), new XElement("AddrLine2", extra), new XElement("City", hit[1].ToUpperInvariant()),
+                response.Add(new XElement("AddrLine1", delivery), new XElement("AddrLine2", extra), new XElement("City", hit[1].ToUpperInvariant()),
                     new XElement("State", hit[2].ToUpperInvariant()), new XElement("ZIP5", hit[0]), new XElement("Plus4", (hash % 9000 + 1000).ToString(Inv)),
                     new XElement("DPDigits", number.Success ? number.Value.PadLeft(2, '0').Substring(number.Value.PadLeft(2, '0').Length - 2) : "99"),
                     new XElement("CRT", "C" + (hash % 90 + 1).ToString("D3", Inv)), new XElement("AddrExists", number.Success ? "TRUE" : "FALSE"),
@@ -222,6 +227,21 @@ namespace ServiceStandIn
             var reply = Xml(response);
             reply.Headers["Quatalix-DAZ-Version"] = "DAZ2.0";
             return reply;
+        }
+
+        /// <summary>
+        /// International check of an AddressValidateRequest: status OK with the Address when the
+        /// country is one of countries.xml and the street, city and postal code are given, else
+        /// ZERO_RESULTS; the status node is what the program's reader looks at first.
+        /// </summary>
+        Reply VerifyIntlAddress(XElement a)
+        {
+            string country = (V(a, "Country") ?? "").Trim();
+            XElement list = S.ReadXml("countries.xml");
+            bool known = list != null && list.Descendants("item").Any(i => country.Length > 0 && (Store.Eq(V(i, "CountryCode"), country) || Store.Eq(V(i, "CountryName"), country)));
+            bool found = known && new[] { "Address1", "City", "Zip5" }.All(n => !string.IsNullOrWhiteSpace(V(a, n)));
+            return Xml(new XElement("AddressValidateResponse", new XElement("status", found ? "OK" : "ZERO_RESULTS"),
+                found ? new XElement("Address", a.Elements().Select(e => new XElement(e.Name.LocalName, e.Value.Trim().ToUpperInvariant()))) : null));
         }
 
         /// <summary>Zone lines "low high zone" over 5-digit ZIP ranges, one range per run of 3-digit prefixes with the same zone.</summary>
@@ -291,6 +311,30 @@ namespace ServiceStandIn
             int days = zone == 0 ? 0 : Store.Eq(mailClass, "Express") ? (zone <= 4 ? 1 : 2) : Store.Eq(mailClass, "Priority") ? (zone <= 2 ? 1 : zone <= 5 ? 2 : 3) : 0;
             XNamespace ns = "www.labelservice.example/LabelService";
             return Xml(new XElement(ns + "DeliveryTimeResponse", new XElement(ns + "Status", days > 0 ? "0" : "1"), new XElement(ns + "DeliveryTimeDays", days)));
+        }
+
+        /// <summary>
+        /// Priority Mail Express commitment from the origin to the destination ZIP: the destination's
+        /// city from zips.txt, 1-Day by noon within zone 4, else 2-Day by 3 PM (the days of
+        /// DeliveryTime), dropped off by 5 PM at the facilities.xml post office nearest the origin;
+        /// an Error when a ZIP is unknown.
+        /// </summary>
+        Reply ExpressMailCommitment(string input)
+        {
+            XElement r = XElement.Parse(input);
+            string from = (V(r, "OriginZIP") ?? "").Trim(), to = (V(r, "DestinationZIP") ?? "").Trim();
+            string[] dest = S.Zips().FirstOrDefault(z => z[0] == to);
+            var office = (S.ReadXml("facilities.xml") ?? new XElement("Facilities")).Elements("Facility")
+                .OrderBy(f => Store.Zone(from, (string)f.Attribute("Zip"))).FirstOrDefault();
+            int zone = Store.Zone(from, to);
+            if (dest == null || office == null || zone == 0)
+                return Xml(new XElement("Error", new XElement("Number", "-2147219080"), new XElement("Description", "No commitment for ZIP " + from + " to " + to + ".")));
+            Func<string, string> at = n => (string)office.Attribute(n);
+            return Xml(new XElement("ExpressMailCommitmentResponse", new XElement("OriginZIP", from), new XElement("DestinationZIP", to),
+                new XElement("Date", V(r, "Date")), new XElement("DestinationCity", dest[1].ToUpperInvariant()), new XElement("DestinationState", dest[2]),
+                new XElement("Commitment", new XElement("CommitmentName", zone <= 4 ? "1-Day" : "2-Day"), new XElement("CommitmentTime", zone <= 4 ? "12:00 PM" : "3:00 PM"),
+                    new XElement("Location", new XElement("CutOff", "5:00 PM"), new XElement("Facility", at("Name")), new XElement("Street", at("Address1")),
+                        new XElement("City", at("City")), new XElement("State", at("State")), new XElement("Zip", at("Zip"))))));
         }
 
         /// <summary>The form-post version check: the current version is version.xml's Number when newer, else the caller's.</summary>
