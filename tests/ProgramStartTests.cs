@@ -405,6 +405,8 @@ namespace Galaxy.Tests
             Assert.All(result.LabelDialogs, d => Assert.Contains("verified with a precise match", d));
             var account = state.Descendants("AccountState").Single(a => a.Attribute("AccountID").Value == "2500000");
             Assert.True(decimal.Parse(account.Attribute("Balance").Value, System.Globalization.CultureInfo.InvariantCulture) < 100m, string.Join("\n", result.LabelDialogs));
+            // at the price the window showed
+            Assert.Equal(result.PostageText, "$" + decimal.Parse(state.Descendants("Txn").Single().Attribute("Postage").Value, System.Globalization.CultureInfo.InvariantCulture).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
             // and logged in the postage log
             Assert.Equal(1, result.PostageLogRows);
         }
@@ -423,13 +425,13 @@ namespace Galaxy.Tests
         public void AUserPrintsTheWebStoresOrdersOnTheBatchPrintTab()
         {
             StartResult result = RunUserJob("batch", out XDocument state);
-            // The order whose address was found is printed and its tracking number posted back to
-            // the store; the other one's address is not found, and it waits
+            // Both orders' addresses are found (A-1002's street and unit on two lines), they are
+            // printed and their tracking numbers posted back to the store
             var orders = state.Descendants("WebOrderState").ToList();
-            Assert.True(orders.Count == 1, string.Join("\n", result.LabelDialogs));
+            Assert.True(orders.Count == 2, string.Join("\n", result.LabelDialogs));
             Assert.Equal("A-1001", orders[0].Attribute("OrderId").Value);
-            Assert.Equal("Success", orders[0].Attribute("Postback").Value);
-            Assert.NotEmpty(orders[0].Attribute("Tracking").Value);
+            Assert.All(orders, o => Assert.Equal("Success", o.Attribute("Postback").Value));
+            Assert.All(orders, o => Assert.NotEmpty(o.Attribute("Tracking").Value));
             // in the store's mail class
             var label = state.Descendants("Txn").Single(t => t.Attribute("Tracking")?.Value == orders[0].Attribute("Tracking").Value);
             Assert.Equal("Priority", label.Attribute("MailClass").Value);
