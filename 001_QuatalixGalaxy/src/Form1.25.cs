@@ -64,8 +64,10 @@ namespace Quatalix.Galaxy
 					System.IO.MemoryStream    ms = new MemoryStream(labelBytes);
 					bitmap = (System.Drawing.Bitmap)System.Drawing.Image.FromStream(ms);
 
+					// At the label's size in inches, from the image's resolution, in the page's
+					// hundredths of an inch (Mono draws an image at one unit a pixel).
 					grfx.DrawImage(bitmap,
-						0.0f, 0.0f,
+						new RectangleF(0.0f, 0.0f, bitmap.Width * 100f / bitmap.HorizontalResolution, bitmap.Height * 100f / bitmap.VerticalResolution),
 						new RectangleF(0, 0, bitmap.Width, bitmap.Height),
 						GraphicsUnit.Pixel);
 
