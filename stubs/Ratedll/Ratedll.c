@@ -354,7 +354,7 @@ EXPORT int GetIntlRate2018(char *countryName, int mailClass, int shape, int *wei
     }
     price = (mailClass == 30 || mailClass == 28) && flat_rate(mailClass == 30 ? 2 : 3, shape, 0)
           ? 4 * flat_rate(mailClass == 30 ? 2 : 3, shape, 0) : row_price(r, *weight, zone);
-    *postage = finish(price, postmarkDate, *rateClassification);
+    *postage = finish(price, postmarkDate, 0);   /* one price abroad, whatever the commercial level */
     put(stealthText, "", 1);
     return NO_ERRORS;
 }
