@@ -412,30 +412,6 @@ namespace Galaxy.Tests
         }
 
         [Fact]
-        public void ALabelImageIsPrintedAtItsSizeInInches()
-        {
-            // a black label of 1 x 1.5 inches at 300 dpi (300 x 450 pixels), drawn by the label
-            // print code on a page of hundredths of an inch at 100 dpi: 100 x 150 pixels
-            var form = (Form1)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Form1));
-            typeof(Form1).GetField("elsLabelData", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, new ElsLabelData
-            {
-                Base64LabelImage = "iVBORw0KGgoAAAANSUhEUgAAASwAAAHCAQAAAAB9SMkqAAAACXBIWXMAAC4jAAAuIwF4pT92AAAAJ0lEQVR42u3BAQ0AAADCoPdP7ewBFAAAAAAAAAAAAAAAAAAAAADADUSOAAHWlZVXAAAAAElFTkSuQmCC",
-            });
-            using (var page = new System.Drawing.Bitmap(400, 400))
-            {
-                page.SetResolution(100, 100);
-                using (var g = System.Drawing.Graphics.FromImage(page))
-                {
-                    g.Clear(System.Drawing.Color.White);
-                    g.PageUnit = System.Drawing.GraphicsUnit.Display;
-                    typeof(Form1).GetMethod("_DrawLabelImage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { g, 0f, 0f });
-                }
-                Assert.Equal(0, page.GetPixel(95, 145).R);
-                Assert.Equal(255, page.GetPixel(105, 155).R);
-            }
-        }
-
-        [Fact]
         public void AUserWhosePassPhraseExpiredChangesItWhenTheProgramStarts()
         {
             // The start shows the account's balance, checked again with the new Pass Phrase

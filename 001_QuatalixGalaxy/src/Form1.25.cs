@@ -64,12 +64,15 @@ namespace Quatalix.Galaxy
 					System.IO.MemoryStream    ms = new MemoryStream(labelBytes);
 					bitmap = (System.Drawing.Bitmap)System.Drawing.Image.FromStream(ms);
 
-					// At the label's size in inches, from the image's resolution, in the page's
-					// hundredths of an inch (Mono draws an image at one unit a pixel).
+					// At the label's size from the image's resolution, in points (Mono draws an
+					// image at one page unit a pixel, and prints a hundredth of an inch as a point).
+					GraphicsUnit pageUnit = grfx.PageUnit;
+					grfx.PageUnit = GraphicsUnit.Point;
 					grfx.DrawImage(bitmap,
-						new RectangleF(0.0f, 0.0f, bitmap.Width * 100f / bitmap.HorizontalResolution, bitmap.Height * 100f / bitmap.VerticalResolution),
+						new RectangleF(0.0f, 0.0f, bitmap.Width * 72f / bitmap.HorizontalResolution, bitmap.Height * 72f / bitmap.VerticalResolution),
 						new RectangleF(0, 0, bitmap.Width, bitmap.Height),
 						GraphicsUnit.Pixel);
+					grfx.PageUnit = pageUnit;
 
 					bitmap.Dispose();
 					bitmap = null;
