@@ -247,6 +247,10 @@ namespace Quatalix.Galaxy
                 }
             }
 
+            // A checked Reply Postage box makes the order a reply, also one looked up since.
+            if (ReplyPostageChkB.Checked)
+                orderLookUpRecord.ReplyPostage = true;
+
             // Some client rules print a paired reply label for certain serials, but only when the
             // current record is not already a reply.
             if (ActiveProfile.bClientRules && SerialNumber == "535661" && orderLookUpRecord.ReplyPostage == false)

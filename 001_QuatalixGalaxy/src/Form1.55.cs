@@ -472,6 +472,7 @@ namespace Quatalix.Galaxy
 
         private void ReplyPostageChkB_CheckedChanged(object sender, EventArgs e)
         {
+            orderLookUpRecord.ReplyPostage = ReplyPostageChkB.Checked;
         }
 
         private void DeliverBy1030CB_CheckedChanged(object sender, EventArgs e)
