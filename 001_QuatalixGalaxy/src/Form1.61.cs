@@ -423,6 +423,7 @@ namespace Quatalix.Galaxy
                 orderLookUpRecord.MailClass = (MailClass)MailClassCB.SelectedItem;
             if (TrackingCB.SelectedItem != null)
                 orderLookUpRecord.Tracking = (ServiceOptionClass)TrackingCB.SelectedItem;
+            orderLookUpRecord.OpenAndDistribute = OpenAndDistributeCB.Checked && OpenAndDistributeCB.Enabled;
             OrderLookupGetWeight();
             if (orderLookUpRecord.MailClass.International)
                 orderLookUpRecord = PrepareOrderRecordCustoms(orderLookUpRecord);
