@@ -426,7 +426,12 @@ namespace Quatalix.Galaxy
             orderLookUpRecord.OpenAndDistribute = OpenAndDistributeCB.Checked && OpenAndDistributeCB.Enabled;
             OrderLookupGetWeight();
             if (orderLookUpRecord.MailClass.International)
+            {
+                // The profile's saved customs lines, when the order brought none of its own
+                if (ActiveProfileCustomsOptions.bSaveCustomsData && orderLookUpRecord.CustomsDataSet.CustomsDataTable.Rows.Count == 0)
+                    OrderLookupFillCustomsWithSavedData();
                 orderLookUpRecord = PrepareOrderRecordCustoms(orderLookUpRecord);
+            }
 
             // Print Many Copies asks for LabelPrintQuantity labels of the same order
             bool printed = true;
