@@ -281,6 +281,8 @@ namespace Quatalix.Galaxy
             OrderRecord order = new OrderRecord();
             order.RecordType = OrderRecordType.Normal;
             order.PostmarkDate = PostmarkDatePicker.Value;
+            // The mail class chosen before the lookup stays, unless the source's class code sets one
+            order.MailClass = orderLookUpRecord.MailClass;
             order.ReferenceId = column(source.DataMap.ReferenceID) ?? orderNumber;
             order.ReferenceId2 = column(source.DataMap.ReferenceID2) ?? string.Empty;
             order.ReferenceId3 = column(source.DataMap.ReferenceID3) ?? string.Empty;
