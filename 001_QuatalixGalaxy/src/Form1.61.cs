@@ -401,8 +401,8 @@ namespace Quatalix.Galaxy
             if (CopyAddressIntoOrderLookUpRecord(true) == 0)
                 return false;
 
-            // The grey placeholder caption is no order number
-            string orderNumber = OrderNumberTB.Text == orderNumberCaption ? string.Empty : OrderNumberTB.Text;
+            // The grey placeholder caption is no order number; the scanned "print" command keeps the looked-up one
+            string orderNumber = OrderNumberTB.Text == orderNumberCaption ? string.Empty : OrderNumberTB.Text.Trim().ToLower() == "print" ? orderLookUpRecord.ReferenceId : OrderNumberTB.Text;
             orderLookUpRecord.ReferenceId = ActiveProfile.bUseParameterizedQuery ? orderNumber : Utilities.CleanSqlParameter(orderNumber);
             orderLookUpRecord.Email = EmailTB.Text.Trim();
             orderLookUpRecord.Phone = Utilities.CleanNumberString(PhoneTB.Text.Replace(".", string.Empty));
