@@ -255,6 +255,10 @@ namespace Quatalix.Galaxy
 			
 			System.Text.StringBuilder	sb = new System.Text.StringBuilder(1000);
 
+			// Reference ID 2 holds the patient of a multi-item order, which each item must match
+			if (DataMap.ReferenceID2.Length > 0)
+				sb.Append(Utilities.BracketSqlTerm(DbType, DataMap.ReferenceID2) + ",");
+
 			if (DataMap.FirstName.Length > 0)
 				sb.Append(Utilities.BracketSqlTerm(DbType, DataMap.FirstName) + ",");
 
