@@ -26,16 +26,18 @@ namespace TalleRel.Common
         CN72,
         Chickens,
         Erp,
-        Haz,
         IPostParcelOptionalCN,
         IPostParcelOptionalVOD,
         LiveAnimalsDayOldPoultry,
         Livestock,
-        dangerous_corrosive,
-        dangerous_lithiumbatteries,
-        dangerous_other,
-        dangerous_radioactive,
-        dangerous_toxicinfectioussubstances,
-        dhl_ecommerce_hazmat,
+        // The special contents dialogs' dangerous goods and DHL hazardous materials are the
+        // label request's hazardous materials.
+        Haz = HazMat,
+        dangerous_corrosive = HazMat,
+        dangerous_lithiumbatteries = HazMat,
+        dangerous_other = HazMat,
+        dangerous_radioactive = HazMat,
+        dangerous_toxicinfectioussubstances = HazMat,
+        dhl_ecommerce_hazmat = HazMat,
     }
 }
