@@ -33,6 +33,8 @@ namespace Galaxy.Tests
             public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText, Address, MailClass;
             public double LoadSeconds;
             public List<string> Errors = new List<string>(), Dialogs = new List<string>(), LabelDialogs = new List<string>();
+            // each label request as the program cached it, and the postage log's rows (order number | type | outbound or return)
+            public List<string> Requests = new List<string>(), LoggedRows = new List<string>();
         }
 
         /// <summary>
@@ -49,21 +51,41 @@ namespace Galaxy.Tests
 
             public StartResult GetResult() => Result;
 
-            // What a user does once the window is up: "label", "lookup", "batch", or "passphrase" (a
-            // new Pass Phrase for the expired one, in the dialog the start opens)
+            // What a user does once the window is up: "label", "lookup", "dblookup", "options", "batch",
+            // or "passphrase" (a new Pass Phrase for the expired one, in the dialog the start opens)
             public void Do(string userJob) => job = userJob;
 
             private static T Find<T>(Form1 form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
             private static MailClass PriorityMail(ComboBox mailClasses) => mailClasses.Items.Cast<MailClass>().First(m => m.MailService == TalleRel.Common.MailService.PriorityMail);
 
+            private static void EnterAddress(Form1 form, string nameAndStreet, string city, string state, string zip)
+            {
+                Find<TextBox>(form, "AddressTB").Text = nameAndStreet.Replace("|", Environment.NewLine);
+                Find<TextBox>(form, "CityTB").Text = city;
+                Find<TextBox>(form, "StateTB").Text = state;
+                Find<TextBox>(form, "ZipCodeTB").Text = zip;
+            }
+
+            // prints the label, and keeps what the program sent and logged
+            private void Print(Form1 form)
+            {
+                Find<Button>(form, "PrintButton").PerformClick();
+                Keep(form);
+            }
+
+            private void Keep(Form1 form)
+            {
+                string request = Path.Combine(Form1.AppDataDirectory, "ELS Label Request.xml");
+                Result.Requests.Add(File.Exists(request) ? File.ReadAllText(request) : string.Empty);
+                Result.LoggedRows = Find<DataGridView>(form, "PostageLogDataGridView").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["REFERENCE_ID1"].Value + " | " + r.Cells["MAILCLASS"].Value + " | " + r.Cells["OUT_RETURN"].Value).ToList();
+            }
+
             // enters an address, verifies it and prints its label
             private void EnterVerifyAndPrint(Form1 form)
             {
-                Find<TextBox>(form, "AddressTB").Text = "John Doe" + Environment.NewLine + "1000 4th Ave";
-                Find<TextBox>(form, "CityTB").Text = "Seattle";
-                Find<TextBox>(form, "StateTB").Text = "WA";
-                Find<TextBox>(form, "ZipCodeTB").Text = "98101";
+                EnterAddress(form, "John Doe|1000 4th Ave", "Seattle", "WA", "98101");
                 Find<Button>(form, "VerifyAddressBtn").PerformClick();
                 // the mail class a new profile starts with
                 Result.MailClass = Find<ComboBox>(form, "MailClassCB").Text;
@@ -85,6 +107,53 @@ namespace Galaxy.Tests
                 ComboBox mailClass = Find<ComboBox>(form, "MailClassCB");
                 mailClass.SelectedItem = PriorityMail(mailClass);
                 Find<Button>(form, "PrintButton").PerformClick();
+            }
+
+            // with Priority Mail chosen, looks an order up in the order database and prints it by
+            // scanning the "print" command into the order number box
+            private void LookUpInTheDatabaseAndScanPrint(Form1 form)
+            {
+                ComboBox mailClass = Find<ComboBox>(form, "MailClassCB");
+                mailClass.SelectedItem = PriorityMail(mailClass);
+                Action<string> scan = text =>
+                {
+                    form.ActiveControl = Find<TextBox>(form, "OrderNumberTB");
+                    form.ActiveControl.Text = text;
+                    Find<Button>(form, "ProcessButton").PerformClick();
+                };
+                scan("H1-1001");
+                Result.MailClass = mailClass.Text;
+                Result.Address = Find<TextBox>(form, "ReferenceID2TB").Text;
+                scan("print");
+                Keep(form);
+            }
+
+            // the main window's options, each on a label: Reply Postage with Open and Distribute and
+            // Special Contents (lithium batteries, in its dialog); Hazardous Materials (in its dialog);
+            // and Canada, whose customs lines are the profile's saved ones
+            private void TickOptionsAndPrint(Form1 form)
+            {
+                ComboBox mailClass = Find<ComboBox>(form, "MailClassCB");
+                CheckBox reply = Find<CheckBox>(form, "ReplyPostageChkB"), openAndDistribute = Find<CheckBox>(form, "OpenAndDistributeCB");
+                foreach (string link in new[] { "SpecialContentsLinkLabel", "DHLHazMatLinkLabel" })
+                {
+                    EnterAddress(form, "John Doe|1000 4th Ave", "Seattle", "WA", "98101");
+                    Find<Button>(form, "VerifyAddressBtn").PerformClick();
+                    mailClass.SelectedItem = PriorityMail(mailClass);
+                    reply.Checked = openAndDistribute.Checked = link == "SpecialContentsLinkLabel";
+                    LinkLabel options = Find<LinkLabel>(form, link);
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(options, new object[] { new LinkLabelLinkClickedEventArgs(options.Links[0]) });
+                    Print(form);
+                }
+                ComboBox country = Find<ComboBox>(form, "CountryCB");
+                country.SelectedIndex = country.FindStringExact("CANADA");
+                EnterAddress(form, "Jean Tremblay|100 Rue Principale", "Montreal", "QC", "H2X 1Y4");
+                mailClass.SelectedItem = mailClass.Items.Cast<MailClass>().First(m => m.MailService == TalleRel.Common.MailService.PriorityMailInternational);
+                ComboBox weight = Find<ComboBox>(form, "WeightCB");
+                weight.SelectedIndex = weight.FindStringExact("3 lb");
+                Find<TextBox>(form, "ValueTB").Text = "24.50";
+                Print(form);
             }
 
             // retrieves the web store's orders on the Batch Print tab, verifies them and prints them
@@ -114,6 +183,18 @@ namespace Galaxy.Tests
                 {
                     foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                     {
+                        if (job == "options" && (dialog is SpecialContentsForm || dialog is DHLeCommHazMatForm))
+                        {
+                            if (dialog is SpecialContentsForm)
+                                ((RadioButton)dialog.Controls.Find("LithiumRB", true).Single()).Checked = true;
+                            else
+                            {
+                                dialog.Controls.Find("HazMatCodeTB", true).Single().Text = "UN3481";
+                                dialog.Controls.Find("HazMatPhoneTB", true).Single().Text = "2065550100";
+                            }
+                            ((Button)dialog.Controls.Find("OkButton", true).Single()).PerformClick();
+                            continue;
+                        }
                         if (job == "passphrase" && dialog is ElsChangePassPhraseForm)
                         {
                             foreach (string box in new[] { "NewPassPhraseTB", "ConfirmPassPhraseTB" })
@@ -154,6 +235,10 @@ namespace Galaxy.Tests
                             EnterVerifyAndPrint(form);
                         else if (job == "lookup")
                             LookUpAndPrint(form);
+                        else if (job == "dblookup")
+                            LookUpInTheDatabaseAndScanPrint(form);
+                        else if (job == "options")
+                            TickOptionsAndPrint(form);
                         else
                             RetrieveVerifyAndBatchPrint(form);
                         busy = false;
@@ -236,6 +321,42 @@ namespace Galaxy.Tests
                 Directory.CreateDirectory(plugin);
                 File.WriteAllText(Path.Combine(plugin, "ShipTicket.xml"), "<ShipRequestSettings xmlns=\"http://tempuri.org/ShipRequestSettings.xsd\"><Fields>"
                     + "<OrganizationID>ORG-1</OrganizationID><UseSenderReturnAddress>true</UseSenderReturnAddress><UseSenderEmailAddress>false</UseSenderEmailAddress></Fields></ShipRequestSettings>");
+            }
+            if (userJob == "dblookup")
+            {
+                // the order lookup map on the table of an order database, an ODBC data source
+                row["SourceDSN"] = "GalaxyLookupShop";
+                string database = Path.Combine(dir, "shop.db");
+                File.WriteAllText(Path.Combine(dir, "odbc.ini"), "[GalaxyLookupShop]\nDriver=SQLite3\nDatabase=" + database + "\n");
+                Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(dir, "odbc.ini"));
+                using (var shop = new System.Data.Odbc.OdbcConnection("DSN=GalaxyLookupShop"))
+                {
+                    shop.Open();
+                    foreach (string sql in new[] {
+                        "CREATE TABLE orders (order_no TEXT, name TEXT, street TEXT, town TEXT, st TEXT, zip TEXT, weight REAL, patient TEXT)",
+                        "INSERT INTO orders VALUES ('H1-1001', 'Carol Diaz', '742 Evergreen Ter', 'Denver', 'CO', '80202', 20, 'P-77')" })
+                        new System.Data.Odbc.OdbcCommand(sql, shop).ExecuteNonQuery();
+                }
+                string map = Path.Combine(appData, "Source Data Maps/Data Map 001");
+                Directory.CreateDirectory(map);
+                File.WriteAllText(Path.Combine(map, "Data Map.xml"), "<Source_Map_DataSet xmlns=\"http://tempuri.org/Source_Map_DataSet.xsd\"><MapFields>"
+                    + "<Name>GalaxyLookupShop</Name><Type>ODBC</Type><DbConnectionString>DSN=GalaxyLookupShop</DbConnectionString><DbTable>orders</DbTable>"
+                    + "<ReferenceID>orders:order_no</ReferenceID><ReferenceID2>orders:patient</ReferenceID2><LastName>orders:name</LastName><Address1>orders:street</Address1>"
+                    + "<City>orders:town</City><State>orders:st</State><ZipCode>orders:zip</ZipCode><Weight>orders:weight</Weight></MapFields></Source_Map_DataSet>");
+            }
+            if (userJob == "options")
+            {
+                // the return address that a reply label goes to, and two saved customs lines
+                row["ElsFromName"] = "Quatalix Shop";
+                row["ElsReturnAddress1"] = "500 W 33rd St";
+                row["ElsFromCity"] = "New York";
+                row["ElsFromState"] = "NY";
+                row["ElsFromPostalCode"] = "10001";
+                Directory.CreateDirectory(Path.Combine(profileFolder, "Customs Options"));
+                File.WriteAllText(Path.Combine(profileFolder, "Customs Options/Settings.xml"), "<Customs_Options xmlns=\"http://tempuri.org/Customs_Options.xsd\"><Fields>"
+                    + "<ContentsType>MERCHANDISE</ContentsType><bSaveCustomsData>true</bSaveCustomsData>"
+                    + "<CustomsQty1>2</CustomsQty1><CustomsDesc1>Paperback novel</CustomsDesc1><CustomsWeight1>12</CustomsWeight1><CustomsValue1>15.00</CustomsValue1><CustomsCountry1>UNITED STATES</CustomsCountry1>"
+                    + "<CustomsQty2>1</CustomsQty2><CustomsDesc2>Ceramic coffee mug</CustomsDesc2><CustomsWeight2>10</CustomsWeight2><CustomsValue2>9.50</CustomsValue2><CustomsCountry2>MEXICO</CustomsCountry2></Fields></Customs_Options>");
             }
             profile.Tables["Fields"].Rows.Add(row);
             profile.WriteXml(Path.Combine(profileFolder, "Settings.xml"), XmlWriteMode.IgnoreSchema);
@@ -388,6 +509,7 @@ namespace Galaxy.Tests
             }
             finally
             {
+                Environment.SetEnvironmentVariable("ODBCINI", null);
                 Directory.Delete(dir, true);
             }
         }
@@ -443,6 +565,37 @@ namespace Galaxy.Tests
             var update = state.Descendants("TicketField").Single(f => (string)f.Attribute("Name") == "TrackingNumber");
             Assert.Equal("T-5001", (string)update.Attribute("PId"));
             Assert.NotEmpty((string)update.Attribute("Value"));
+        }
+
+        [Fact]
+        public void AUserLooksAnOrderUpInTheOrderDatabaseAndScansPrint()
+        {
+            StartResult result = RunUserJob("dblookup", out XDocument state);
+            // The order keeps the mail class chosen before the lookup, and shows its patient number
+            Assert.StartsWith("Priority Mail", result.MailClass);
+            Assert.Equal("P-77", result.Address);
+            // the scanned "print" prints it, logged under its order number
+            Assert.Equal("Priority", state.Descendants("Txn").Single().Attribute("MailClass").Value);
+            Assert.StartsWith("H1-1001 | Priority Mail", result.LoggedRows.Single());
+        }
+
+        [Fact]
+        public void WhatTheUserTicksInTheMainWindowReachesTheLabelRequest()
+        {
+            StartResult result = RunUserJob("options", out XDocument state);
+            Assert.True(result.Requests.Count == 3, string.Join("\n", result.LabelDialogs));
+            // the values of a request's elements of that name
+            Func<int, string, string> sent = (label, element) => string.Join("|", XDocument.Parse(result.Requests[label]).Descendants().Where(e => e.Name.LocalName == element).Select(e => e.Value));
+            // The reply label, with Open and Distribute and the special contents, logged as a return
+            Assert.Equal("TRUE", sent(0, "ReplyPostage"));
+            Assert.Equal("ON", sent(0, "OpenAndDistribute"));
+            Assert.Equal("HazMat", sent(0, "SpecialContents"));
+            Assert.EndsWith("| Return", result.LoggedRows[0]);
+            // the hazardous material's code
+            Assert.Equal("UN3481", sent(1, "HazMatDescription"));
+            // both saved customs lines on the label to Canada
+            Assert.Contains("Paperback novel|Ceramic coffee mug", sent(2, "Description"));
+            Assert.Equal(3, state.Descendants("Txn").Count());
         }
     }
 }
