@@ -5,8 +5,9 @@ using TalleRel.Common;
 namespace Quatalix.Galaxy
 {
     /// <summary>
-    /// Chooses the kind of dangerous goods a shipment holds. The choice saved in the profile is
-    /// selected when the form opens; the caller reads SpecialContentsType after OK.
+    /// Chooses the kind of dangerous goods a shipment holds. The label request knows every kind as
+    /// hazardous materials, one SpecialContentType value, so a choice saved in the profile opens as
+    /// the last kind; the caller reads SpecialContentsType after OK.
     /// </summary>
     public partial class SpecialContentsForm : Form
     {
