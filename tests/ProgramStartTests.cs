@@ -30,7 +30,7 @@ namespace Galaxy.Tests
         {
             public bool Finished, Loaded, SecondInstanceReturned, PrintEnabled;
             public int PostageLogRows;
-            public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText, Address, MailClass;
+            public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText, Address, MailClass, ReferenceId2;
             public double LoadSeconds;
             public List<string> Errors = new List<string>(), Dialogs = new List<string>(), LabelDialogs = new List<string>();
             // each label request as the program cached it, and the postage log's rows (order number | type | outbound or return)
@@ -123,7 +123,7 @@ namespace Galaxy.Tests
                 };
                 scan("H1-1001");
                 Result.MailClass = mailClass.Text;
-                Result.Address = Find<TextBox>(form, "ReferenceID2TB").Text;
+                Result.ReferenceId2 = Find<TextBox>(form, "ReferenceID2TB").Text;
                 scan("print");
                 Keep(form);
             }
@@ -573,7 +573,7 @@ namespace Galaxy.Tests
             StartResult result = RunUserJob("dblookup", out XDocument state);
             // The order keeps the mail class chosen before the lookup, and shows its patient number
             Assert.StartsWith("Priority Mail", result.MailClass);
-            Assert.Equal("P-77", result.Address);
+            Assert.Equal("P-77", result.ReferenceId2);
             // the scanned "print" prints it, logged under its order number
             Assert.Equal("Priority", state.Descendants("Txn").Single().Attribute("MailClass").Value);
             Assert.StartsWith("H1-1001 | Priority Mail", result.LoggedRows.Single());
