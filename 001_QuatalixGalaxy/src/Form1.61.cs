@@ -281,6 +281,8 @@ namespace Quatalix.Galaxy
             OrderRecord order = new OrderRecord();
             order.RecordType = OrderRecordType.Normal;
             order.PostmarkDate = PostmarkDatePicker.Value;
+            // The mail class chosen before the lookup stays, unless the source's class code sets one
+            order.MailClass = orderLookUpRecord.MailClass;
             order.ReferenceId = column(source.DataMap.ReferenceID) ?? orderNumber;
             order.ReferenceId2 = column(source.DataMap.ReferenceID2) ?? string.Empty;
             order.ReferenceId3 = column(source.DataMap.ReferenceID3) ?? string.Empty;
@@ -399,8 +401,8 @@ namespace Quatalix.Galaxy
             if (CopyAddressIntoOrderLookUpRecord(true) == 0)
                 return false;
 
-            // The grey placeholder caption is no order number
-            string orderNumber = OrderNumberTB.Text == orderNumberCaption ? string.Empty : OrderNumberTB.Text;
+            // The grey placeholder caption is no order number; the scanned "print" command keeps the looked-up one
+            string orderNumber = OrderNumberTB.Text == orderNumberCaption ? string.Empty : OrderNumberTB.Text.Trim().ToLower() == "print" ? orderLookUpRecord.ReferenceId : OrderNumberTB.Text;
             orderLookUpRecord.ReferenceId = ActiveProfile.bUseParameterizedQuery ? orderNumber : Utilities.CleanSqlParameter(orderNumber);
             orderLookUpRecord.Email = EmailTB.Text.Trim();
             orderLookUpRecord.Phone = Utilities.CleanNumberString(PhoneTB.Text.Replace(".", string.Empty));
@@ -423,9 +425,15 @@ namespace Quatalix.Galaxy
                 orderLookUpRecord.MailClass = (MailClass)MailClassCB.SelectedItem;
             if (TrackingCB.SelectedItem != null)
                 orderLookUpRecord.Tracking = (ServiceOptionClass)TrackingCB.SelectedItem;
+            orderLookUpRecord.OpenAndDistribute = OpenAndDistributeCB.Checked && OpenAndDistributeCB.Enabled;
             OrderLookupGetWeight();
             if (orderLookUpRecord.MailClass.International)
+            {
+                // The profile's saved customs lines, when the order brought none of its own
+                if (ActiveProfileCustomsOptions.bSaveCustomsData && orderLookUpRecord.CustomsDataSet.CustomsDataTable.Rows.Count == 0)
+                    OrderLookupFillCustomsWithSavedData();
                 orderLookUpRecord = PrepareOrderRecordCustoms(orderLookUpRecord);
+            }
 
             // Print Many Copies asks for LabelPrintQuantity labels of the same order
             bool printed = true;
