@@ -582,7 +582,6 @@ namespace TalleRel.Common
         PriorityFlatRateSmallBox,
         PriorityGiftCard,
         PriorityKeys,
-        PriorityMail,
         PriorityMailCardboardFlatRateEnvelope,
         PriorityMailCommercial,
         PriorityMailCommercialPlus,
@@ -1073,6 +1072,8 @@ namespace TalleRel.Common
         PRIORITYMAILEXPRESSINTERNATIONALFLATRATELEGALENVELOPE = ExpressMailInternationalLegalFlatRateEnvelope,
         PRIORITYMAILEXPRESSINTERNATIONALFLATRATEPADDEDENVELOPE = ExpressMailInternationalPaddedFlatRateEnvelope,
         PRIORITYMAILEXPRESSINTERNATIONALFLATRATEBOX = ExpressMailInternationalFlatRateBox,
-        ExpressMailInternationalFlatRatePaddedEnvelope = ExpressMailInternationalPaddedFlatRateEnvelope
+        ExpressMailInternationalFlatRatePaddedEnvelope = ExpressMailInternationalPaddedFlatRateEnvelope,
+        // The name the mail class lists and the label request give the first commit's Priority
+        PriorityMail = Priority
     }
 }
