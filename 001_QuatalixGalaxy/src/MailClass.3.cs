@@ -504,9 +504,7 @@ namespace Quatalix.Galaxy
 					break;
 				case MailService.PriorityMailRegionalRateBoxA:
 					_mailservice = MailService.PriorityMailRegionalRateBoxA;
-					// Regional Rate boxes A and B use the Small_/Medium_ underscore shapes, not
-					// the plain flat rate box shapes.
-					_mailpieceshape = MailPieceShape.SmallFlatRateBox;
+					_mailpieceshape = MailPieceShape.RegionalBoxA;
 					_description = "Priority Mail Regional Rate Box A";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = true;
@@ -516,7 +514,7 @@ namespace Quatalix.Galaxy
 					break;
 				case MailService.PriorityMailRegionalRateBoxB:
 					_mailservice = MailService.PriorityMailRegionalRateBoxB;
-					_mailpieceshape = MailPieceShape.MediumFlatRateBox;
+					_mailpieceshape = MailPieceShape.RegionalBoxB;
 					_description = "Priority Mail Regional Rate Box B";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = true;
@@ -696,7 +694,7 @@ namespace Quatalix.Galaxy
 					break;
 				case MailService.PriorityMailInternational_RegionalRateBoxA:
 					_mailservice = MailService.PriorityMailInternational_RegionalRateBoxA;
-					_mailpieceshape = MailPieceShape.SmallFlatRateBox;
+					_mailpieceshape = MailPieceShape.RegionalBoxA;
 					_description = "Priority Mail Intl Regional Rate Box A";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = false;
@@ -705,7 +703,7 @@ namespace Quatalix.Galaxy
 					break;
 				case MailService.PriorityMailInternational_RegionalRateBoxB:
 					_mailservice = MailService.PriorityMailInternational_RegionalRateBoxB;
-					_mailpieceshape = MailPieceShape.MediumFlatRateBox;
+					_mailpieceshape = MailPieceShape.RegionalBoxB;
 					_description = "Priority Mail Intl Regional Rate Box B";
 					_weightunit = WeightUnit.Pounds;
 					_scanbasedreturnservice_eligible = false;

@@ -626,7 +626,14 @@ namespace Quatalix.Galaxy
             {
                 return "First";
             }
-            else if (this._mailservice == MailService.PriorityMail)
+            else if (this._mailservice == MailService.PriorityMail
+                || this._mailservice == MailService.PriorityMailGiftCardFlatRateEnvelope
+                || this._mailservice == MailService.PriorityMailWindowFlatRateEnvelope
+                || this._mailservice == MailService.PriorityMailCardboardFlatRateEnvelope
+                || this._mailservice == MailService.PriorityMailSmallFlatRateBox
+                || this._mailservice == MailService.PriorityMailMediumFlatRateBox
+                || this._mailservice == MailService.PriorityMailLargeFlatRateBox
+                || this._mailservice == MailService.PriorityMailLargeFlatRateBoardGameBox)
             {
                 return "Priority";
             }
@@ -706,7 +713,12 @@ namespace Quatalix.Galaxy
             {
                 return "LibraryMail";
             }
-            else if (this._mailservice == MailService.ExpressMailPostageEmbossedEnvelope)
+            else if (this._mailservice == MailService.ExpressMailPostageEmbossedEnvelope
+                || this._mailservice == MailService.ExpressMail
+                || this._mailservice == MailService.ExpressMailFlatRateEnvelope
+                || this._mailservice == MailService.ExpressMailLegalFlatRateEnvelope
+                || this._mailservice == MailService.Express_Mail_Padded_Flat_Rate_Envelope
+                || this._mailservice == MailService.ExpressMailFlatRateBox)
             {
                 return priorityExpress;
             }

@@ -19,6 +19,11 @@ namespace Quatalix.Galaxy
 			{
 				case MailService.None:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_NONE;
+				case MailService.ExpressMail:
+				case MailService.ExpressMailFlatRateEnvelope:
+				case MailService.ExpressMailLegalFlatRateEnvelope:
+				case MailService.Express_Mail_Padded_Flat_Rate_Envelope:
+				case MailService.ExpressMailFlatRateBox:
 				case MailService.NEXT_DAY_AIR:
 					return (int)RateService.SP_RATE_SERVICE.SSP_SVC_NEXT_DAY_AIR;
 				case MailService.NEXT_DAY_AIR_AM:
@@ -30,6 +35,16 @@ namespace Quatalix.Galaxy
 				case MailService.CriticalMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRESSCRITICAL;
 				case MailService.PriorityMail:
+				case MailService.PriorityMailFlatRateEnvelope:
+				case MailService.PriorityMailGiftCardFlatRateEnvelope:
+				case MailService.PriorityMailWindowFlatRateEnvelope:
+				case MailService.PriorityMailCardboardFlatRateEnvelope:
+				case MailService.PriorityMailLegalFlatRateEnvelope:
+				case MailService.PriorityMailPaddedFlatRateEnvelope:
+				case MailService.PriorityMailSmallFlatRateBox:
+				case MailService.PriorityMailMediumFlatRateBox:
+				case MailService.PriorityMailLargeFlatRateBox:
+				case MailService.PriorityMailLargeFlatRateBoardGameBox:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY ;
 				case MailService.PRIORITY_MAIL_DISPATCH_AM:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY ;
@@ -65,8 +80,10 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_BPM;
 				case MailService.USPS_CONNECT_MAIL:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_BPM;
+				case MailService.PriorityMailRegionalRateBoxA:
 				case MailService.USPS_REGIONAL_RATE_BOX_A:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_REGIONAL_RATE_A;
+				case MailService.PriorityMailRegionalRateBoxB:
 				case MailService.USPS_REGIONAL_RATE_BOX_B:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_REGIONAL_RATE_B;
 				case MailService.StandardPost:

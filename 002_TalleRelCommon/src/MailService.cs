@@ -245,7 +245,6 @@ namespace TalleRel.Common
         ExpressAPOFPO,
         ExpressFlatRateBoxLarge,
         ExpressFlatRateBoxMedSmall,
-        ExpressFlatRateEnvelope,
         ExpressGuaranteePlusNetDaysService,
         ExpressGuaranteePlusNetDaysService_GPX,
         ExpressGuaranteePlusSameSuccessNetDaysService,
@@ -257,7 +256,6 @@ namespace TalleRel.Common
         ExpressGuaranteePlusService_GXG,
         ExpressGuaranteeSameSuccessService,
         ExpressGuaranteeService,
-        ExpressMail,
         ExpressMailAPCUPaymentAccepted,
         ExpressMailAPOAPFOUSPSReceptacle,
         ExpressMailAvailableForPurchaseAPCUPaymentAccepted,
@@ -586,7 +584,6 @@ namespace TalleRel.Common
         PriorityMailCommercial,
         PriorityMailCommercialPlus,
         PriorityMailCubic,
-        PriorityMailExpress,
         PriorityMailExpress1030am,
         PriorityMailExpress1030amInternational,
         PriorityMailExpressBox,
@@ -594,18 +591,14 @@ namespace TalleRel.Common
         PriorityMailExpressBoxSmallFlatRate,
         PriorityMailExpressEnvelope,
         PriorityMailExpressFlatRate,
-        PriorityMailExpressFlatRateBox,
         PriorityMailExpressFlatRateBoxHoldForPickup,
         PriorityMailExpressFlatRateBoxSunday,
         PriorityMailExpressFlatRateBox_Int,
-        PriorityMailExpressFlatRateEnvelope,
         PriorityMailExpressFlatRateEnvelope_Int,
         PriorityMailExpressInternational1030am,
         PriorityMailExpressInternational_FlatRate,
         PriorityMailExpressInternational_FlatRateBoxes,
-        PriorityMailExpressLegalFlatRateEnvelope,
         PriorityMailExpressLegalFlatRateEnvelope_Int,
-        PriorityMailExpressPaddedFlatRateEnvelope,
         PriorityMailExpressPaddedFlatRateEnvelope_Int,
         PriorityMailExpress_Int,
         PriorityMailFlat,
@@ -1074,6 +1067,14 @@ namespace TalleRel.Common
         PRIORITYMAILEXPRESSINTERNATIONALFLATRATEBOX = ExpressMailInternationalFlatRateBox,
         ExpressMailInternationalFlatRatePaddedEnvelope = ExpressMailInternationalPaddedFlatRateEnvelope,
         // The name the mail class lists and the label request give the first commit's Priority
-        PriorityMail = Priority
+        PriorityMail = Priority,
+        // and the ones they give Priority Mail Express and its flat rate pieces
+        ExpressMail = Express,
+        PriorityMailExpress = Express,
+        ExpressFlatRateEnvelope = ExpressMailFlatRateEnvelope,
+        PriorityMailExpressFlatRateEnvelope = ExpressMailFlatRateEnvelope,
+        PriorityMailExpressLegalFlatRateEnvelope = ExpressMailLegalFlatRateEnvelope,
+        PriorityMailExpressPaddedFlatRateEnvelope = Express_Mail_Padded_Flat_Rate_Envelope,
+        PriorityMailExpressFlatRateBox = ExpressMailFlatRateBox
     }
 }
