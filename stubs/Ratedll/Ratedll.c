@@ -182,7 +182,7 @@ static int row_price(const Row *r, int weight, int zone)
 /* Flat-rate and regional shapes: {shape, Priority price, Express price}; regional adds zone*step. */
 static const int flat_rates[][3] = {
     {5, 7350, 25500}, {10, 8000, 26000}, {11, 7650, 25700}, {14, 7350, 25500}, {15, 7350, 25500},
-    {16, 7350, 25500}, {17, 7350, 25500}, {9, 7900, 0}, {18, 7900, 0}, {6, 13650, 0}, {19, 13650, 0},
+    {16, 7350, 25500}, {17, 7350, 25500}, {9, 7900, 0}, {18, 7900, 0}, {6, 13650, 26500}, {19, 13650, 0},
     {8, 18900, 0}, {12, 7900, 0}, {13, 8600, 0}, {21, 14000, 0} };
 
 static int flat_rate(int cls, int shape, int zone)
