@@ -1055,7 +1055,12 @@ namespace Quatalix.Galaxy
             {
                 return "CONSINTL";
             }
-            else if (this._mailservice == MailService.Consolidator)
+            else if (this._mailservice == MailService.Consolidator
+                || this._mailservice == MailService.FCMIParcel
+                || this._mailservice == MailService.FCMIFlat
+                || this._mailservice == MailService.FCMILetter
+                || this._mailservice == MailService.PMIParcel
+                || this._mailservice == MailService.EMIParcel)
             {
                 // Passes through the stored consolidator code unchanged, exactly as the DAZzle
                 // method does.

@@ -151,6 +151,7 @@ namespace Quatalix.Galaxy
 				case MailService.PARCEL_DISPATCH_PM:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_BOUND_PRINTED_MATTER;
 				case MailService.PriorityMailInternational:
+				case MailService.PMIParcel:
 				case MailService.PriorityMailInternationalSmallFlatRateBox:
 				case MailService.PriorityMailInternationalMediumFlatRateBox:
 				case MailService.PriorityMailInternationalLargeFlatRateBox:
@@ -164,7 +165,17 @@ namespace Quatalix.Galaxy
 				case MailService.PriorityMailInternational_RegionalRateBoxB:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_INTERNATIONAL;
 				case MailService.FirstClassPackageInternationalService:
+				case MailService.FCMIParcel:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FCP_INTERNATIONAL;
+				case MailService.IPA:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_IPA;
+				case MailService.ISAL:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_ISAL;
+				case MailService.SEAL:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_COMMERCIAL_EPACKET;
+				case MailService.ConsInt:
+				case MailService.ConsInt1:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_CONSOLIDATOR_INTERNATIONAL;
 				case MailService.GlobalExpressGuaranteedDocument:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALEXPRESSINTERNATIONAL;
 				case MailService.GlobalExpressGuaranteedNonDocument:
@@ -174,6 +185,7 @@ namespace Quatalix.Galaxy
 				case MailService.USPSGXGPACKAGES:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_USPSGXGINTERNATIONAL;
 				case MailService.PriorityMailExpressInternational:
+				case MailService.EMIParcel:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_EXPRESS_INTERNATIONAL;
 				case MailService.PRIORITYMAILEXPRESSINTERNATIONALFLATRATEENVELOPE:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_EXPRESS_INTERNATIONAL;
@@ -186,6 +198,8 @@ namespace Quatalix.Galaxy
 				case MailService.FirstClassMailInternationalLetter:
 				case MailService.First_Class_Mail_International_Large_Env_Flat:
 				case MailService.FirstClassMailInternational:
+				case MailService.FCMILetter:
+				case MailService.FCMIFlat:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRSTINTERNATIONAL;
 				// The low-value parcel post service uses the Priority one-price code, not the
 				// parcel post code.

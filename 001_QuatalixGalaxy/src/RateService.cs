@@ -28,7 +28,11 @@ namespace Quatalix.Galaxy
             SP_SVC_PRIORITY_INTERNATIONAL = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_GPM,
             SP_SVC_PRIORITY_EXPRESS_INTERNATIONAL = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_GEM,
             SP_SVC_GLOBALEXPRESSINTERNATIONAL = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_GXG,
-            SP_SVC_USPSGXGINTERNATIONAL = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_GXG
+            SP_SVC_USPSGXGINTERNATIONAL = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_GXG,
+            SP_SVC_IPA = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_IPA,
+            SP_SVC_ISAL = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_ISAL,
+            SP_SVC_COMMERCIAL_EPACKET = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_EPKT,
+            SP_SVC_CONSOLIDATOR_INTERNATIONAL = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_CONS
         }
 
         public enum SP_RATE_SHAPE_TYPE
