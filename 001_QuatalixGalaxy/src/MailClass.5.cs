@@ -927,7 +927,8 @@ namespace Quatalix.Galaxy
             {
                 return "DHLGMSMPARCELPLUSGROUND";
             }
-            else if (this._mailservice == MailService.DHLGlobalMailParcelsExpedited)
+            else if (this._mailservice == MailService.DHLGlobalMailParcelsExpedited
+                || this._mailservice == MailService.DHLGMSMPARCELSEXPEDITED_Irregular)
             {
                 return "DHLGMSMPARCELSEXPEDITED";
             }
@@ -935,7 +936,8 @@ namespace Quatalix.Galaxy
             {
                 return "DHLGMSMPARCELSEXPEDITED";
             }
-            else if (this._mailservice == MailService.DHLGlobalMailParcelsGround)
+            else if (this._mailservice == MailService.DHLGlobalMailParcelsGround
+                || this._mailservice == MailService.DHLGMSMPARCELSGROUND_Irregular)
             {
                 return "DHLGMSMPARCELSGROUND";
             }
@@ -961,7 +963,8 @@ namespace Quatalix.Galaxy
                 // codes. A new DHL service needs a branch in both methods.
                 return "DHLGMBusinessPriority";
             }
-            else if (this._mailservice == MailService.DHLGlobalMailBPMPriority)
+            else if (this._mailservice == MailService.DHLGlobalMailBPMPriority
+                || this._mailservice == MailService.DhlgmBusinessStandard)
             {
                 return "DHLGMBusinessStandard";
             }

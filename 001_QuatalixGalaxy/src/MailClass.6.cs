@@ -45,6 +45,7 @@ namespace Quatalix.Galaxy
 				case MailService.PriorityMailMediumFlatRateBox:
 				case MailService.PriorityMailLargeFlatRateBox:
 				case MailService.PriorityMailLargeFlatRateBoardGameBox:
+				case MailService.DHLGMSMPRIORITYMAIL:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY ;
 				case MailService.PRIORITY_MAIL_DISPATCH_AM:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY ;
@@ -88,6 +89,12 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_REGIONAL_RATE_B;
 				case MailService.StandardPost:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_STANDARD_POST;
+				case MailService.DHLGMSMPARCELSGROUND:
+				case MailService.DHLGMSMPARCELSGROUND_Irregular:
+				case MailService.DHLGMSMPARCELSEXPEDITED:
+				case MailService.DHLGMSMPARCELSEXPEDITED_Irregular:
+				case MailService.DHLGMSMPARCELPLUSGROUND:
+				case MailService.DHLGMSMPARCELPLUSEXPEDITED:
 				case MailService.PARCEL_SELECT_3DIGIT:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PARCEL_SELECT;
 				case MailService.PARCEL_SELECT_5DIGIT:
@@ -97,6 +104,8 @@ namespace Quatalix.Galaxy
 				case MailService.FirstClassMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRST;
 				case MailService.FirstClassPackage:
+				case MailService.DHLGMSMFIRSTCLASSPARCELS:
+				case MailService.DHLGMSMFIRSTCLASSPRODUCT:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRST;
 				case MailService.FIRST_CLASS_MAIL_REG:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRST;
@@ -115,6 +124,9 @@ namespace Quatalix.Galaxy
 				case MailService.BoundPrintedMatter:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
 				case MailService.MediaMail:
+				case MailService.DHLGMSMMEDIAMAILGROUND:
+				case MailService.DHLGMSMMARKETINGPARCELGROUND:
+				case MailService.DHLGMSMMARKETINGPARCELEXPEDITED:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
 				case MailService.LibraryMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
@@ -140,6 +152,10 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
 				// Bulk delivery and the parcel dispatch variants are the ones that use the Bound
 				// Printed Matter code.
+				case MailService.DHLGMSMBPMGROUND:
+				case MailService.DHLGMSMBPMEXPEDITED:
+				case MailService.DHLGMSMCATALOGBPMGROUND:
+				case MailService.DHLGMSMCATALOGBPMEXPEDITED:
 				case MailService.BULK_DELIVERY_MAIL:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_BOUND_PRINTED_MATTER;
 				case MailService.PARCEL_POST_BULK_DEL_MAIL_REG:
@@ -168,13 +184,26 @@ namespace Quatalix.Galaxy
 				case MailService.FCMIParcel:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FCP_INTERNATIONAL;
 				case MailService.IPA:
+				case MailService.DhlgmPacketIpa:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_IPA;
 				case MailService.ISAL:
+				case MailService.DhlgmPacketIsal:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_ISAL;
 				case MailService.SEAL:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_COMMERCIAL_EPACKET;
 				case MailService.ConsInt:
 				case MailService.ConsInt1:
+				case MailService.DhlgmBusinessPriority:
+				case MailService.DhlgmBusinessStandard:
+				case MailService.DhlgmPacketPriority:
+				case MailService.DhlgmPacketStandard:
+				case MailService.DhlgmPacketPlus:
+				case MailService.DhlgmParcelPriority:
+				case MailService.DhlgmParcelStandard:
+				case MailService.DhlgmParcelDirectExpressDdu:
+				case MailService.DhlgmParcelDirectExpressDdp:
+				case MailService.DhlgmParcelDirectPriorityDdu:
+				case MailService.DhlgmParcelDirectPriorityDdp:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_CONSOLIDATOR_INTERNATIONAL;
 				case MailService.GlobalExpressGuaranteedDocument:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALEXPRESSINTERNATIONAL;
