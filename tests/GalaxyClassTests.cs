@@ -111,7 +111,10 @@ namespace Galaxy.Tests
             // as the delivery-time worker applies the user's settings ("0" and unknown values keep the default)
             Form1.PriorityEstimatedDeliveryDays = "2";
             Form1.PriorityExpressEstimatedDeliveryDays = "1";
-            Assert.Equal(DeliveryTime.Four_Days, MailClass.DetermineDeliveryDays(priority.MailClassServiceMatrix, DeliveryTime.Priority));
+            priority.DeliveryTime = MailClass.DetermineDeliveryDays(priority.MailClassServiceMatrix, DeliveryTime.Priority);
+            Assert.Equal(DeliveryTime.Four_Days, priority.DeliveryTime);
+            // the list draws the estimate
+            Assert.True(priority.UpdatedDeliveryEstimate);
             Assert.Equal(DeliveryTime.TwoDays, MailClass.DetermineDeliveryDays(express.MailClassServiceMatrix, DeliveryTime.Express));
             Form1.PriorityEstimatedDeliveryDays = "3";
             Form1.PriorityExpressEstimatedDeliveryDays = "3";

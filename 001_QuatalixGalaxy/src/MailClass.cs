@@ -50,8 +50,8 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// True only for the one-day, three-day and USDestiny_1_3_Days_MD delivery times; every
-        /// other delivery time reports false.
+        /// True only for the one-day, three-day and USDestiny_1_3_Days_MD delivery times and the
+        /// estimates DetermineDeliveryDays gives; every other delivery time reports false.
         /// </summary>
         public bool UpdatedDeliveryEstimate
         {
@@ -60,6 +60,9 @@ namespace Quatalix.Galaxy
                 if (_deliverytime == TalleRel.Common.DeliveryTime.OneDay
                     || _deliverytime == TalleRel.Common.DeliveryTime.ThreeDays
                     || _deliverytime == TalleRel.Common.DeliveryTime.USDestiny_1_3_Days_MD
+                    || _deliverytime == TalleRel.Common.DeliveryTime.TwoDays
+                    || _deliverytime == TalleRel.Common.DeliveryTime.Four_Days
+                    || _deliverytime == TalleRel.Common.DeliveryTime.Seven_Days
                     )
                     return true;
 
