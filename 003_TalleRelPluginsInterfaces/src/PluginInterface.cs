@@ -10,7 +10,7 @@ namespace TalleRel.Plugins.Interfaces
     /// <summary>
     /// describes values returned when retrieving shipping data
     /// </summary>
-    public enum RetrieveShippingDataReturnCode { Success, UserCancel, NoDataFound, ConnectionError, NotImplemented, Error, Failed, GeneralFailure, NoMatch, NoRecord, NotAuthorized, OrderNotFound, ProcessingError, RecordNotFound };
+    public enum RetrieveShippingDataReturnCode { Success, UserCancel, NoDataFound, ConnectionError, NotImplemented, Error, Failed, GeneralFailure, NoMatch, NotAuthorized, OrderNotFound, ProcessingError, RecordNotFound, NoRecord = NoDataFound };
 
     /// <summary>
     /// A plugin sets the three Implemented flags to say which calls the host may use; a call whose
