@@ -238,7 +238,7 @@ namespace Quatalix.Galaxy
                 // listed here, including an empty one, becomes Other.
                 if (ActiveProfileCustomsOptions.ContentsType == "SAMPLE") 
                 {
-                    orderLookUpRecord.CustomsContentType = new CustomsContentTypeClass(CustomsContentTypeOption.Sample);
+                    orderLookUpRecord.CustomsContentType = new CustomsContentTypeClass(CustomsContentTypeOption.CommercialSample);
                 }
                 else if (ActiveProfileCustomsOptions.ContentsType == "GIFT")
                 {

@@ -254,7 +254,7 @@ namespace Quatalix.Galaxy
                     // The types come from the profile's content-type string, tested by substring.
                     // "DANERGEROUSGOODS" is the token as it appears in that setting.
                     if (ActiveProfileCustomsOptions.ContentsType.Contains("SAMPLE"))
-                        orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.Sample));
+                        orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.CommercialSample));
                     if (ActiveProfileCustomsOptions.ContentsType.Contains("GIFT"))
                         orderLookUpRecord.CustomsContentTypes.Add(new CustomsContentTypeClass(TalleRel.Common.CustomsContentTypeOption.Gift));
                     if (ActiveProfileCustomsOptions.ContentsType.Contains("DOCUMENTS"))

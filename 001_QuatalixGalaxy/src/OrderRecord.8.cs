@@ -298,7 +298,7 @@ namespace Quatalix.Galaxy
 				m_customscontenttypes.Clear();
 				if (Form1.ActiveProfileCustomsOptions.ContentsType.IndexOf("SAMPLE") >= 0)
 				{
-					m_customscontenttypes.Add(new CustomsContentTypeClass(CustomsContentTypeOption.Samples));
+					m_customscontenttypes.Add(new CustomsContentTypeClass(CustomsContentTypeOption.CommercialSample));
 				}
 				if (Form1.ActiveProfileCustomsOptions.ContentsType.IndexOf("GIFT") >= 0)
 				{
@@ -344,7 +344,7 @@ namespace Quatalix.Galaxy
 				m_customscontenttypes.Clear();
 				if (Form1.ActiveProfileCustomsOptions.ContentsType.IndexOf("SAMPLE") >= 0)
 				{
-					m_customscontenttypes.Add(new CustomsContentTypeClass(CustomsContentTypeOption.Samples));
+					m_customscontenttypes.Add(new CustomsContentTypeClass(CustomsContentTypeOption.CommercialSample));
 				}
 				if (Form1.ActiveProfileCustomsOptions.ContentsType.IndexOf("GIFT") >= 0)
 				{

@@ -13,8 +13,6 @@ namespace TalleRel.Common
         Gift,
         ReturnedGoods,
         DangerousGoods,
-        HumanitarianDonations,
-        Sample,
-        Samples
+        HumanitarianDonations
     };
 }
