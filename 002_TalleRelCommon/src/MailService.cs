@@ -330,7 +330,6 @@ namespace TalleRel.Common
         FedExEconomyFreight,
         FedExGround,
         FedExHomeDelivery,
-        First,
         FirstClass,
         FirstClassInternational,
         FirstClassInternationalFlatRateEnvelope,
@@ -538,7 +537,6 @@ namespace TalleRel.Common
         PSIPP,
         Package,
         Parcel,
-        ParcelPost,
         ParcelReturnService,
         ParcelReturnServiceStandard,
         ParcelSelectDDU,
@@ -1022,8 +1020,11 @@ namespace TalleRel.Common
         PRIORITYMAILEXPRESSINTERNATIONALFLATRATEPADDEDENVELOPE = ExpressMailInternationalPaddedFlatRateEnvelope,
         PRIORITYMAILEXPRESSINTERNATIONALFLATRATEBOX = ExpressMailInternationalFlatRateBox,
         ExpressMailInternationalFlatRatePaddedEnvelope = ExpressMailInternationalPaddedFlatRateEnvelope,
-        // The name the mail class lists and the label request give the first commit's Priority
+        // The names the mail class lists, the label request and the mail class codes give the
+        // first commit's Priority, First-Class Package and Standard Post
         PriorityMail = Priority,
+        First = FirstClassPackage,
+        ParcelPost = StandardPost,
         // and the ones they give Priority Mail Express and its flat rate pieces
         ExpressMail = Express,
         PriorityMailExpress = Express,
