@@ -117,42 +117,35 @@ namespace TalleRel.Common
         AddressHasBeenObjectNotified,
         AddressHasBeenObjectNotifiedCR,
         AddressInvalid,
-        AddressNotVerified,
         AddressOrPOBox,
-        AddressQuestionable,
-        Address_and_plus4,
-        Address_verified_correct,
         Ambiguous,
         ApoFpoCheckRequiredForFirstClassMail,
+        [Description("Verification bypassed")]
         BypassVerification,
-        Cannot_Deliver,
         CityStateZipWeakMatch,
-        City_not_correct,
         Corrected,
         CorrectedAddress,
         CorrectedAndNonStandardizedAddress,
-        CustomsMissingData,
-        DAZNoNetwork,
-        DAZ_error,
         DefaultMatch,
+        [Description("Invalid street direction")]
         Directional_not_correct,
+        [Description("Incomplete address")]
         Empty,
         Error,
         FOUR_TIER_BOX,
         FirstClassMailIntlDocumentRequired,
         FirstClassMailIntlRestricted,
-        FirstClassNonDoc,
-        FirstClassParcelDocOver15oz,
+        [Description("Address changed, not verified")]
         FixMe,
+        [Description("Postal code required")]
         FixMeHighlighted,
         FullyValid,
+        [Description("Address accepted without verification")]
         GoodAddress,
-        GoodForInt,
         INTERNATIONAL_NOT_VALIDPOST,
         INTERNATIONAL_ZONE,
         INVALID_COUNTRY_CODE,
         INVALID_INTERNATION_MAILCLASS,
-        Invalid,
         InvalidApo,
         InvalidContentsRestriction,
         InvalidDeliveryAndCityStateZip,
@@ -166,19 +159,19 @@ namespace TalleRel.Common
         MultipleMatchAndNonStandardizedAddress,
         MultipleUnitMatch,
         MultipleUnitMatchAndNonStandardizedAddress,
+        [Description("Multiple city matches")]
         Multiple_cities_match,
         NONE,
-        NoAddressFound,
+        [Description("No postal code")]
         NoPostalCodeFound,
         NoResidential,
         NoStateApo,
         NonDeliverable,
         NonStandardizedAddress,
-        Non_existent_house_number,
         NotVerified,
         OrderShipped,
         PMExpressInsuranceFeeNotSupported,
-        PackageSizeNotSpecified,
+        [Description("Postal code entered")]
         PostalCodeFound,
         Printed,
         PureVerifyValid,
@@ -187,6 +180,7 @@ namespace TalleRel.Common
         ReadyForPostage,
         ReadyForPostageCrid,
         ReadyForPostageWithWarning,
+        [Description("Required fields entered")]
         RequiredFieldsEntered,
         ResidentialCmra,
         StateApoZipMismatch,
@@ -207,33 +201,78 @@ namespace TalleRel.Common
         StreetAndCityStateZipChangedStreetChangedtoFitNDeliverable,
         StreetChanged,
         StreetChangedtoFitNDeliverable,
+        [Description("Could not match street address or city")]
         Street_city_not_found,
-        Street_not_found,
+        [Description("Verified address")]
         Success,
         URBCorrected,
         URBCorrectedAndNonStandardized,
         Undefined,
         UndeliverableStreetAddress,
+        [Description("Invalid urbanization")]
         Urbanization_not_correct,
         Valid,
-        ValueOverLimitForm,
-        ValueRequired,
-        ValueTooLow,
         Verified,
         VerifiedCityStateZipCodeValue,
         VerifyAlreadyInProgress,
         WEIGHT_IS_ZERO,
         WEIGHT_TOO_HEAVY,
-        WaitForEntryOut_Daz,
         Waiting,
         Warning,
         WarningCustomsForm,
         WarningCustomsFormWeightLimit,
         WarningRDI,
-        WeightInvalid,
-        WeightTooLow,
+        [Description("ZIP Code match only")]
         ZIP_based_and_single,
         ZPSMailpieceWontFitInMailbox,
-        ZPSPackageWontFitInMailbox
+        ZPSPackageWontFitInMailbox,
+        // The statuses address verification gives, under the names of the statuses they stand for
+        [Description("Verified address")]
+        Address_and_plus4 = Success,
+        [Description("Verified address")]
+        Address_verified_correct = Success,
+        [Description("Unverified address")]
+        AddressNotVerified = UnverifiedAddress,
+        [Description("Address not found")]
+        NoAddressFound = AddressNotFound,
+        [Description("Invalid address")]
+        Invalid = InvalidAddress,
+        [Description("Invalid city")]
+        City_not_correct = InvalidCity,
+        [Description("Could not match street address")]
+        Street_not_found = CityStateZipOnly,
+        [Description("The street address does not exist")]
+        Non_existent_house_number = StreetAddressDoesNotExist,
+        [Description("Non-deliverable street address")]
+        Cannot_Deliver = NonDeliverableStreetAddress,
+        [Description("Communication error")]
+        DAZNoNetwork = CommunicationError,
+        [Description("Unknown address verification server response")]
+        DAZ_error = UnknownResponse,
+        // and the order and customs statuses that stand for one of the first statuses
+        [Description("Package value is zero")]
+        ValueRequired = PackageValueZero,
+        [Description("Package weight is zero")]
+        WeightInvalid = PackageWeightZero,
+        [Description("Dimensions Required")]
+        WaitForEntryOut_Daz = PackageDimensionsInvalid,
+        [Description("Dimensions Required")]
+        PackageSizeNotSpecified = PackageDimensionsInvalid,
+        [Description("Package weight is less than total customs weight")]
+        WeightTooLow = PackageVsCustomsWeightMismatch,
+        [Description("Package value is less than total customs value")]
+        ValueTooLow = PackageVsCustomsValueMismatch,
+        [Description("Incomplete customs line")]
+        CustomsMissingData = CustomsLineIncomplete,
+        [Description("CN22 value over $400")]
+        ValueOverLimitForm = CN22over400dollars,
+        [Description("International address")]
+        GoodForInt = InternationalAddress,
+        [Description("International address (unverified)")]
+        AddressQuestionable = InternationalAddressEGS,
+        [Description("Invalid Content Type: selected mail class can only be used to send documents")]
+        FirstClassNonDoc = FirstClassIntlLetterFlatInvalidContentType,
+        [Description("Invalid Content Type: documents weight cannot exceed 15.994 oz.")]
+        FirstClassParcelDocOver15oz = FirstClassIntlFlatDocsWeightExceeded
     }
 }
