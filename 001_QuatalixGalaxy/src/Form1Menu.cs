@@ -585,7 +585,8 @@ namespace Quatalix.Galaxy
                 {
                     OrderRecord o = (OrderRecord)r.SourceObject;
                     // Only orders whose address check needs review, failed with a suggestion, or
-                    // is still queued are exported; verified orders are left out.
+                    // is still queued, and those address verification could not verify, are
+                    // exported; verified orders are left out.
                     if (o.StatusDaz.Status == ReadyStatus.Status_InvalidSuggestion
                         || o.StatusDaz.Status == ReadyStatus.Status_ReviewRequired_MultipleMatches
                         || o.StatusDaz.Status == ReadyStatus.Status_ReviewRequired_STDC_MultipleMatches
@@ -596,7 +597,21 @@ namespace Quatalix.Galaxy
                         || o.StatusDaz.Status == ReadyStatus.Status_ReviewRequired_CrossServerMatch
                         || o.StatusDaz.Status == ReadyStatus.Status_ReviewRequired_CrossServerMultipleMatches
                         || o.StatusDaz.Status == ReadyStatus.Status_ReviewRequired_ConflictingCityState
-                        || o.StatusDaz.Status == ReadyStatus.Status_QueueForDazzle)
+                        || o.StatusDaz.Status == ReadyStatus.Status_QueueForDazzle
+                        || o.StatusDaz.Status == ReadyStatus.AddressNotVerified
+                        || o.StatusDaz.Status == ReadyStatus.Empty
+                        || o.StatusDaz.Status == ReadyStatus.Invalid
+                        || o.StatusDaz.Status == ReadyStatus.Cannot_Deliver
+                        || o.StatusDaz.Status == ReadyStatus.Urbanization_not_correct
+                        || o.StatusDaz.Status == ReadyStatus.Directional_not_correct
+                        || o.StatusDaz.Status == ReadyStatus.City_not_correct
+                        || o.StatusDaz.Status == ReadyStatus.Multiple_cities_match
+                        || o.StatusDaz.Status == ReadyStatus.Street_city_not_found
+                        || o.StatusDaz.Status == ReadyStatus.Street_not_found
+                        || o.StatusDaz.Status == ReadyStatus.ZIP_based_and_single
+                        || o.StatusDaz.Status == ReadyStatus.Non_existent_house_number
+                        || o.StatusDaz.Status == ReadyStatus.DAZNoNetwork
+                        || o.StatusDaz.Status == ReadyStatus.DAZ_error)
                     {
                         count++;
                         // Fields are wrapped in quotes but quotes inside them are not escaped, so
