@@ -846,7 +846,8 @@ namespace Quatalix.Galaxy
                 // "Service". The string must match ELS, not the enum.
                 return "QuatalixGlobalSmartSaverService";
             }
-            else if (this._mailservice == MailService.GlobalPostEconomy)
+            else if (this._mailservice == MailService.GlobalPostEconomy
+                || this._mailservice == MailService.GlobalPostEconomyFlat)
             {
                 return "GlobalPostEconomy";
             }
@@ -854,7 +855,8 @@ namespace Quatalix.Galaxy
             {
                 return "GlobalPostEconomy";
             }
-            else if (this._mailservice == MailService.GlobalPostSmartSaverEconomy)
+            else if (this._mailservice == MailService.GlobalPostSmartSaverEconomy
+                || this._mailservice == MailService.GlobalPostSmartSaverEconomyFlat)
             {
                 return "GlobalPostSmartSaverEconomy";
             }
@@ -862,7 +864,11 @@ namespace Quatalix.Galaxy
             {
                 return "GlobalPostSmartSaverEconomy";
             }
-            else if (this._mailservice == MailService.GlobalPostPriority)
+            else if (this._mailservice == MailService.GlobalPostPriority
+                || this._mailservice == MailService.GPPriorityFlatRateEnv
+                || this._mailservice == MailService.GPPriorityLegalFlatRateEnv
+                || this._mailservice == MailService.GPPriorityFlatRatePaddedEnv
+                || this._mailservice == MailService.GPPrioritySmallFlatRateBox)
             {
                 return "GlobalPostPriority";
             }

@@ -183,6 +183,24 @@ namespace Quatalix.Galaxy
 				case MailService.FirstClassPackageInternationalService:
 				case MailService.FCMIParcel:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FCP_INTERNATIONAL;
+				case MailService.QuatalixGlobalService:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_QUATALIX_GLOBAL;
+				case MailService.QuatalixGlobalSmartSaverService:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_QUATALIX_GLOBAL_SMARTSAVER;
+				case MailService.GlobalPostEconomy:
+				case MailService.GlobalPostEconomyFlat:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALPOST_ECONOMY;
+				case MailService.GlobalPostSmartSaverEconomy:
+				case MailService.GlobalPostSmartSaverEconomyFlat:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALPOST_SMARTSAVER_ECONOMY;
+				case MailService.GlobalPostPriority:
+				case MailService.GPPriorityFlatRateEnv:
+				case MailService.GPPriorityLegalFlatRateEnv:
+				case MailService.GPPriorityFlatRatePaddedEnv:
+				case MailService.GPPrioritySmallFlatRateBox:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALPOST_PRIORITY;
+				case MailService.GlobalPostSmartSaverPriority:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALPOST_SMARTSAVER_PRIORITY;
 				case MailService.IPA:
 				case MailService.DhlgmPacketIpa:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_IPA;
@@ -205,6 +223,7 @@ namespace Quatalix.Galaxy
 				case MailService.DhlgmParcelDirectPriorityDdu:
 				case MailService.DhlgmParcelDirectPriorityDdp:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_CONSOLIDATOR_INTERNATIONAL;
+				case MailService.GXG:
 				case MailService.GlobalExpressGuaranteedDocument:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALEXPRESSINTERNATIONAL;
 				case MailService.GlobalExpressGuaranteedNonDocument:

@@ -32,7 +32,13 @@ namespace Quatalix.Galaxy
             SP_SVC_IPA = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_IPA,
             SP_SVC_ISAL = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_ISAL,
             SP_SVC_COMMERCIAL_EPACKET = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_EPKT,
-            SP_SVC_CONSOLIDATOR_INTERNATIONAL = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_CONS
+            SP_SVC_CONSOLIDATOR_INTERNATIONAL = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_CONS,
+            SP_SVC_QUATALIX_GLOBAL = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_EGS,
+            SP_SVC_QUATALIX_GLOBAL_SMARTSAVER = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_EGSSS,
+            SP_SVC_GLOBALPOST_ECONOMY = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_GPE,
+            SP_SVC_GLOBALPOST_SMARTSAVER_ECONOMY = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_GPSSE,
+            SP_SVC_GLOBALPOST_PRIORITY = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_GPP,
+            SP_SVC_GLOBALPOST_SMARTSAVER_PRIORITY = Quatalix.Rates.RateDll.POSTAGE_CLASS_INTL_GPSSP
         }
 
         public enum SP_RATE_SHAPE_TYPE
