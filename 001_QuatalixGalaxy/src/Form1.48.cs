@@ -273,7 +273,7 @@ namespace Quatalix.Galaxy
                 // alone, with no description or consolidator code assigned here.
                 if (ActiveProfile.bShowConsolidator_PARCELSELECT)
                 {
-                    MailClass MC_MailService_PARCELSELECT = new MailClass(MailService.ParcelSelect, rateDate, country);
+                    MailClass MC_MailService_PARCELSELECT = new MailClass(MailService.Consolidator_PARCELSELECT, rateDate, country);
                     collection.Add(MC_MailService_PARCELSELECT);
                 }
                 if (ActiveProfile.bShowConsolidator_STANDARDMAILMARKETING)
@@ -283,17 +283,17 @@ namespace Quatalix.Galaxy
                 }
                 if (ActiveProfile.bShowConsolidator_LIBRARYMAIL)
                 {
-                    MailClass mcLibraryMail = new MailClass(MailService.LibraryMail, rateDate, country);
+                    MailClass mcLibraryMail = new MailClass(MailService.Consolidator_LIBRARYMAIL, rateDate, country);
                     collection.Add(mcLibraryMail);
                 }
                 if (ActiveProfile.bShowConsolidator_MEDIAMAIL)
                 {
-                    MailClass mcMediaMail = new MailClass(MailService.MediaMail, rateDate, country);
+                    MailClass mcMediaMail = new MailClass(MailService.Consolidator_MEDIAMAIL, rateDate, country);
                     collection.Add(mcMediaMail);
                 }
                 if (ActiveProfile.bShowConsolidator_BOUNDPRINTEDMATTER)
                 {
-                    MailClass mcBoundPrintedMatter = new MailClass(MailService.BoundPrintedMatter, rateDate, country);
+                    MailClass mcBoundPrintedMatter = new MailClass(MailService.Consolidator_BOUNDPRINTEDMATTER, rateDate, country);
                     collection.Add(mcBoundPrintedMatter);
                 }
             }

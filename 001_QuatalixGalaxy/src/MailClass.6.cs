@@ -95,6 +95,7 @@ namespace Quatalix.Galaxy
 				case MailService.DHLGMSMPARCELSEXPEDITED_Irregular:
 				case MailService.DHLGMSMPARCELPLUSGROUND:
 				case MailService.DHLGMSMPARCELPLUSEXPEDITED:
+				case MailService.Consolidator_PARCELSELECT:
 				case MailService.PARCEL_SELECT_3DIGIT:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PARCEL_SELECT;
 				case MailService.PARCEL_SELECT_5DIGIT:
@@ -129,6 +130,10 @@ namespace Quatalix.Galaxy
 				case MailService.DHLGMSMMARKETINGPARCELEXPEDITED:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
 				case MailService.LibraryMail:
+				case MailService.Consolidator_LIBRARYMAIL:
+				case MailService.Consolidator_MEDIAMAIL:
+				case MailService.Consolidator_BOUNDPRINTEDMATTER:
+				case MailService.Consolidator_STANDARDMAILMARKETING:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
 				case MailService.MarketingMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;

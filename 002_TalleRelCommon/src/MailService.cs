@@ -671,7 +671,6 @@ namespace TalleRel.Common
         RegisteredMail,
         Retail,
         SAP2DayPriority,
-        STANDARDMAILMARKETING,
         SmPriorityComm,
         SmallFlatRateBox,
         SmallFlatRateEnvelope,
@@ -832,7 +831,6 @@ namespace TalleRel.Common
         eMailserviceStandardPostPresort,
         flatRateInternationalEnvelope,
         BULK_DELIVERY_MAIL,
-        BoundPrintedMatterCommercial,
         BoundPrintedMatterFlatRateEnvelope,
         Bound_Printed_Matter_Parcel,
         Consolidator_Express_Mail_International,
@@ -842,7 +840,6 @@ namespace TalleRel.Common
         Consolidator_First_Class_Mail_International_Letter,
         Consolidator_First_Class_Package_International_Service,
         Consolidator_Global_ePacket,
-        Consolidator_Marketing_Mail,
         Consolidator_Parcel_Post,
         Consolidator_Priority_International_IPA,
         Consolidator_Priority_Mail_International,
@@ -886,8 +883,6 @@ namespace TalleRel.Common
         InternationalFirstClassParcel,
         InternationalPriorityMailExpress,
         InternationalPriorityService,
-        LibraryMailCommercial,
-        MediaMailCommercial,
         NEXT_DAY_AIR,
         NEXT_DAY_AIR_AM,
         NEXT_DAY_AIR_PM,
@@ -912,7 +907,6 @@ namespace TalleRel.Common
         PRIORITY_MAIL_ONE_PRICE_REG,
         PRIORITY_MAIL_REG,
         PRIORITY_MAIL_REG_AM,
-        ParcelSelectCommercial,
         PriorityMailExpressFlatRateEnvelopeInternational,
         PriorityMailFlatRate,
         PriorityMailFlatRatePackage,
@@ -1080,6 +1074,13 @@ namespace TalleRel.Common
         GlobalExpressGuaranteed = GXG,
         GxGInternational = GXG,
         GlobalXpress = GXG,
-        NoMailClass = UnknownMailClass
+        NoMailClass = UnknownMailClass,
+        // and those the constructor and the label request give the domestic consolidator services
+        Consolidator_Marketing_Mail = Consolidator_STANDARDMAILMARKETING,
+        STANDARDMAILMARKETING = Consolidator_STANDARDMAILMARKETING,
+        ParcelSelectCommercial = Consolidator_PARCELSELECT,
+        LibraryMailCommercial = Consolidator_LIBRARYMAIL,
+        MediaMailCommercial = Consolidator_MEDIAMAIL,
+        BoundPrintedMatterCommercial = Consolidator_BOUNDPRINTEDMATTER
     }
 }
