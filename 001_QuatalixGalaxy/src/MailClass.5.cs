@@ -622,7 +622,8 @@ namespace Quatalix.Galaxy
             {
                 return "First";
             }
-            else if (this._mailservice == MailService.FirstClassPackage)
+            else if (this._mailservice == MailService.FirstClassPackage
+                || this._mailservice == MailService.FirstClassPackageRetail)
             {
                 return "First";
             }
@@ -689,7 +690,9 @@ namespace Quatalix.Galaxy
             {
                 return "Priority";
             }
-            else if (this._mailservice == MailService.CriticalMail)
+            else if (this._mailservice == MailService.CriticalMail
+                || this._mailservice == MailService.CriticalMailLetter
+                || this._mailservice == MailService.CriticalMailFlat)
             {
                 return "CriticalMail";
             }

@@ -33,6 +33,8 @@ namespace Quatalix.Galaxy
 				case MailService.NEXT_DAY_AIR_REG:
 					return (int)RateService.SP_RATE_SERVICE.SSP_SVC_NEXT_DAY_AIR;
 				case MailService.CriticalMail:
+				case MailService.CriticalMailLetter:
+				case MailService.CriticalMailFlat:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRESSCRITICAL;
 				case MailService.PriorityMail:
 				case MailService.PriorityMailFlatRateEnvelope:
@@ -96,6 +98,7 @@ namespace Quatalix.Galaxy
 				case MailService.DHLGMSMPARCELPLUSGROUND:
 				case MailService.DHLGMSMPARCELPLUSEXPEDITED:
 				case MailService.Consolidator_PARCELSELECT:
+				case MailService.ParcelSelect:
 				case MailService.PARCEL_SELECT_3DIGIT:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PARCEL_SELECT;
 				case MailService.PARCEL_SELECT_5DIGIT:
@@ -105,6 +108,7 @@ namespace Quatalix.Galaxy
 				case MailService.FirstClassMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRST;
 				case MailService.FirstClassPackage:
+				case MailService.FirstClassPackageRetail:
 				case MailService.DHLGMSMFIRSTCLASSPARCELS:
 				case MailService.DHLGMSMFIRSTCLASSPRODUCT:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRST;

@@ -517,7 +517,6 @@ namespace TalleRel.Common
         ParcelReturnServiceStandard,
         ParcelSelectDDU,
         ParcelSelectDestinationConfined,
-        ParcelSelectGround,
         ParcelSelectLW,
         ParcelSelectLightWeight,
         ParcelSelectNDC,
@@ -977,10 +976,11 @@ namespace TalleRel.Common
         PRIORITYMAILEXPRESSINTERNATIONALFLATRATEBOX = ExpressMailInternationalFlatRateBox,
         ExpressMailInternationalFlatRatePaddedEnvelope = ExpressMailInternationalPaddedFlatRateEnvelope,
         // The names the mail class lists, the label request and the mail class codes give the
-        // first commit's Priority, First-Class Package and Standard Post
+        // first commit's Priority, First-Class Package, Standard Post and Parcel Select
         PriorityMail = Priority,
         First = FirstClassPackage,
         ParcelPost = StandardPost,
+        ParcelSelectGround = ParcelSelect,
         // and the ones they give Priority Mail Express and its flat rate pieces
         ExpressMail = Express,
         PriorityMailExpress = Express,
