@@ -92,6 +92,19 @@ namespace Galaxy.Tests
             Assert.Equal("PriorityMailInternational", boxIntl.GetElsMailClassString());
             Assert.Equal("MediumFlatRateBox", boxIntl.GetElsMailpieceShapeString());
 
+            // the consolidator list's IPA and DHL packet and the domestic list's Priority Mail
+            // Express are the constructor's, rated and named to the label server
+            var ipa = new MailClass(MailService.IPA, DateTime.Today, "CANADA");
+            Assert.True(ipa.International && ipa.ConsolidatorMailClass);
+            Assert.NotEmpty(ipa.Weights);
+            Assert.Equal("IPA", ipa.GetElsMailClassString());
+            var dhl = new MailClass(MailService.DhlgmPacketPriority, DateTime.Today, "CANADA");
+            Assert.NotEmpty(dhl.Weights);
+            Assert.Equal("DHLGMPacketPriority", dhl.GetElsMailClassString());
+            var express = new MailClass(MailService.ExpressMail, DateTime.Today, string.Empty);
+            Assert.NotEmpty(express.Weights);
+            Assert.Equal("PRIORITYEXPRESS", express.GetElsMailClassString());
+
             // "No Mail Class" is nothing the engine rates: no weights
             Assert.Empty(new MailClass(MailService.UnknownMailClass, DateTime.Today, string.Empty).Weights);
         }

@@ -85,6 +85,9 @@ namespace Galaxy.Tests
                 ComboBox mailClass = Find<ComboBox>(form, "MailClassCB");
                 mailClass.SelectedItem = PriorityMail(mailClass);
                 Find<Button>(form, "PrintButton").PerformClick();
+                // then a ticket the service does not have
+                form.ActiveControl.Text = "T-9999";
+                Find<Button>(form, "ProcessButton").PerformClick();
             }
 
             // retrieves the web store's orders on the Batch Print tab, verifies them and prints them
@@ -365,12 +368,6 @@ namespace Galaxy.Tests
             try
             {
                 string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
-                if (userJob == "batch")
-                {
-                    // the store's first order in plain Priority Mail, a class a new profile offers
-                    string store = Path.Combine(serverData, "webstore.xml");
-                    File.WriteAllText(store, File.ReadAllText(store).Replace(" PackageType=\"FlatRateBox\"", ""));
-                }
                 if (userJob == "passphrase")
                 {
                     string accounts = Path.Combine(serverData, "accounts.xml");
@@ -430,7 +427,7 @@ namespace Galaxy.Tests
             Assert.Equal("A-1001", orders[0].Attribute("OrderId").Value);
             Assert.Equal("Success", orders[0].Attribute("Postback").Value);
             Assert.NotEmpty(orders[0].Attribute("Tracking").Value);
-            // in the store's mail class
+            // in the store's mail class, Priority Mail in its medium flat rate box
             var label = state.Descendants("Txn").Single(t => t.Attribute("Tracking")?.Value == orders[0].Attribute("Tracking").Value);
             Assert.Equal("Priority", label.Attribute("MailClass").Value);
         }
@@ -443,6 +440,8 @@ namespace Galaxy.Tests
             var update = state.Descendants("TicketField").Single(f => (string)f.Attribute("Name") == "TrackingNumber");
             Assert.Equal("T-5001", (string)update.Attribute("PId"));
             Assert.NotEmpty((string)update.Attribute("Value"));
+            // and the one it does not have is reported not found
+            Assert.Contains(result.LabelDialogs, d => d.Contains("Order number T-9999 not found"));
         }
     }
 }
