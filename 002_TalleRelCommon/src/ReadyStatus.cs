@@ -139,7 +139,6 @@ namespace TalleRel.Common
         FixMe,
         [Description("Postal code required")]
         FixMeHighlighted,
-        FullyValid,
         [Description("Address accepted without verification")]
         GoodAddress,
         INTERNATIONAL_NOT_VALIDPOST,
@@ -211,7 +210,6 @@ namespace TalleRel.Common
         UndeliverableStreetAddress,
         [Description("Invalid urbanization")]
         Urbanization_not_correct,
-        Valid,
         Verified,
         VerifiedCityStateZipCodeValue,
         VerifyAlreadyInProgress,
@@ -226,11 +224,16 @@ namespace TalleRel.Common
         ZIP_based_and_single,
         ZPSMailpieceWontFitInMailbox,
         ZPSPackageWontFitInMailbox,
-        // The statuses address verification gives, under the names of the statuses they stand for
+        // The statuses address verification gives, and those the main window and the batch grid
+        // test a verified address by, under the names of the statuses they stand for
         [Description("Verified address")]
         Address_and_plus4 = Success,
         [Description("Verified address")]
         Address_verified_correct = Success,
+        [Description("Verified address")]
+        FullyValid = Success,
+        [Description("Verified address")]
+        Valid = Success,
         [Description("Unverified address")]
         AddressNotVerified = UnverifiedAddress,
         [Description("Address not found")]
