@@ -159,8 +159,8 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
 				case MailService.USPS_GROUND_5_DIGIT_NSA:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
-				// Bulk delivery and the parcel dispatch variants are the ones that use the Bound
-				// Printed Matter code.
+				// Bulk delivery, the parcel dispatch variants and the DHL bound printed matter
+				// services are the ones that use the Bound Printed Matter code.
 				case MailService.DHLGMSMBPMGROUND:
 				case MailService.DHLGMSMBPMEXPEDITED:
 				case MailService.DHLGMSMCATALOGBPMGROUND:
