@@ -92,6 +92,19 @@ namespace Galaxy.Tests
             Assert.Equal("PriorityMailInternational", boxIntl.GetElsMailClassString());
             Assert.Equal("MediumFlatRateBox", boxIntl.GetElsMailpieceShapeString());
 
+            // the consolidator list's IPA and DHL packet and the domestic list's Priority Mail
+            // Express are the constructor's, rated and named to the label server
+            var ipa = new MailClass(MailService.IPA, DateTime.Today, "CANADA");
+            Assert.True(ipa.International && ipa.ConsolidatorMailClass);
+            Assert.NotEmpty(ipa.Weights);
+            Assert.Equal("IPA", ipa.GetElsMailClassString());
+            var dhl = new MailClass(MailService.DhlgmPacketPriority, DateTime.Today, "CANADA");
+            Assert.NotEmpty(dhl.Weights);
+            Assert.Equal("DHLGMPacketPriority", dhl.GetElsMailClassString());
+            var express = new MailClass(MailService.ExpressMail, DateTime.Today, string.Empty);
+            Assert.NotEmpty(express.Weights);
+            Assert.Equal("PRIORITYEXPRESS", express.GetElsMailClassString());
+
             // "No Mail Class" is nothing the engine rates: no weights
             Assert.Empty(new MailClass(MailService.UnknownMailClass, DateTime.Today, string.Empty).Weights);
         }
@@ -111,7 +124,10 @@ namespace Galaxy.Tests
             // as the delivery-time worker applies the user's settings ("0" and unknown values keep the default)
             Form1.PriorityEstimatedDeliveryDays = "2";
             Form1.PriorityExpressEstimatedDeliveryDays = "1";
-            Assert.Equal(DeliveryTime.Four_Days, MailClass.DetermineDeliveryDays(priority.MailClassServiceMatrix, DeliveryTime.Priority));
+            priority.DeliveryTime = MailClass.DetermineDeliveryDays(priority.MailClassServiceMatrix, DeliveryTime.Priority);
+            Assert.Equal(DeliveryTime.Four_Days, priority.DeliveryTime);
+            // the list draws the estimate
+            Assert.True(priority.UpdatedDeliveryEstimate);
             Assert.Equal(DeliveryTime.TwoDays, MailClass.DetermineDeliveryDays(express.MailClassServiceMatrix, DeliveryTime.Express));
             Form1.PriorityEstimatedDeliveryDays = "3";
             Form1.PriorityExpressEstimatedDeliveryDays = "3";

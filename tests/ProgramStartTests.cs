@@ -105,6 +105,9 @@ namespace Galaxy.Tests
                 ComboBox mailClass = Find<ComboBox>(form, "MailClassCB");
                 mailClass.SelectedItem = PriorityMail(mailClass);
                 Find<Button>(form, "PrintButton").PerformClick();
+                // then a ticket the service does not have
+                form.ActiveControl.Text = "T-9999";
+                Find<Button>(form, "ProcessButton").PerformClick();
             }
 
             // with Priority Mail chosen, looks an order up in the order database and prints it by
@@ -492,12 +495,6 @@ namespace Galaxy.Tests
             try
             {
                 string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
-                if (userJob == "batch")
-                {
-                    // the store's first order in plain Priority Mail, a class a new profile offers
-                    string store = Path.Combine(serverData, "webstore.xml");
-                    File.WriteAllText(store, File.ReadAllText(store).Replace(" PackageType=\"FlatRateBox\"", ""));
-                }
                 if (userJob == "passphrase")
                 {
                     string accounts = Path.Combine(serverData, "accounts.xml");
@@ -560,7 +557,7 @@ namespace Galaxy.Tests
             Assert.Equal("A-1001", orders[0].Attribute("OrderId").Value);
             Assert.All(orders, o => Assert.Equal("Success", o.Attribute("Postback").Value));
             Assert.All(orders, o => Assert.NotEmpty(o.Attribute("Tracking").Value));
-            // in the store's mail class
+            // in the store's mail class, Priority Mail in its medium flat rate box
             var label = state.Descendants("Txn").Single(t => t.Attribute("Tracking")?.Value == orders[0].Attribute("Tracking").Value);
             Assert.Equal("Priority", label.Attribute("MailClass").Value);
         }
@@ -573,6 +570,8 @@ namespace Galaxy.Tests
             var update = state.Descendants("TicketField").Single(f => (string)f.Attribute("Name") == "TrackingNumber");
             Assert.Equal("T-5001", (string)update.Attribute("PId"));
             Assert.NotEmpty((string)update.Attribute("Value"));
+            // and the one it does not have is reported not found
+            Assert.Contains(result.LabelDialogs, d => d.Contains("Order number T-9999 not found"));
         }
 
         [Fact]

@@ -622,11 +622,19 @@ namespace Quatalix.Galaxy
             {
                 return "First";
             }
-            else if (this._mailservice == MailService.FirstClassPackage)
+            else if (this._mailservice == MailService.FirstClassPackage
+                || this._mailservice == MailService.FirstClassPackageRetail)
             {
                 return "First";
             }
-            else if (this._mailservice == MailService.PriorityMail)
+            else if (this._mailservice == MailService.PriorityMail
+                || this._mailservice == MailService.PriorityMailGiftCardFlatRateEnvelope
+                || this._mailservice == MailService.PriorityMailWindowFlatRateEnvelope
+                || this._mailservice == MailService.PriorityMailCardboardFlatRateEnvelope
+                || this._mailservice == MailService.PriorityMailSmallFlatRateBox
+                || this._mailservice == MailService.PriorityMailMediumFlatRateBox
+                || this._mailservice == MailService.PriorityMailLargeFlatRateBox
+                || this._mailservice == MailService.PriorityMailLargeFlatRateBoardGameBox)
             {
                 return "Priority";
             }
@@ -682,7 +690,9 @@ namespace Quatalix.Galaxy
             {
                 return "Priority";
             }
-            else if (this._mailservice == MailService.CriticalMail)
+            else if (this._mailservice == MailService.CriticalMail
+                || this._mailservice == MailService.CriticalMailLetter
+                || this._mailservice == MailService.CriticalMailFlat)
             {
                 return "CriticalMail";
             }
@@ -706,7 +716,12 @@ namespace Quatalix.Galaxy
             {
                 return "LibraryMail";
             }
-            else if (this._mailservice == MailService.ExpressMailPostageEmbossedEnvelope)
+            else if (this._mailservice == MailService.ExpressMailPostageEmbossedEnvelope
+                || this._mailservice == MailService.ExpressMail
+                || this._mailservice == MailService.ExpressMailFlatRateEnvelope
+                || this._mailservice == MailService.ExpressMailLegalFlatRateEnvelope
+                || this._mailservice == MailService.Express_Mail_Padded_Flat_Rate_Envelope
+                || this._mailservice == MailService.ExpressMailFlatRateBox)
             {
                 return priorityExpress;
             }
@@ -834,7 +849,8 @@ namespace Quatalix.Galaxy
                 // "Service". The string must match ELS, not the enum.
                 return "QuatalixGlobalSmartSaverService";
             }
-            else if (this._mailservice == MailService.GlobalPostEconomy)
+            else if (this._mailservice == MailService.GlobalPostEconomy
+                || this._mailservice == MailService.GlobalPostEconomyFlat)
             {
                 return "GlobalPostEconomy";
             }
@@ -842,7 +858,8 @@ namespace Quatalix.Galaxy
             {
                 return "GlobalPostEconomy";
             }
-            else if (this._mailservice == MailService.GlobalPostSmartSaverEconomy)
+            else if (this._mailservice == MailService.GlobalPostSmartSaverEconomy
+                || this._mailservice == MailService.GlobalPostSmartSaverEconomyFlat)
             {
                 return "GlobalPostSmartSaverEconomy";
             }
@@ -850,7 +867,11 @@ namespace Quatalix.Galaxy
             {
                 return "GlobalPostSmartSaverEconomy";
             }
-            else if (this._mailservice == MailService.GlobalPostPriority)
+            else if (this._mailservice == MailService.GlobalPostPriority
+                || this._mailservice == MailService.GPPriorityFlatRateEnv
+                || this._mailservice == MailService.GPPriorityLegalFlatRateEnv
+                || this._mailservice == MailService.GPPriorityFlatRatePaddedEnv
+                || this._mailservice == MailService.GPPrioritySmallFlatRateBox)
             {
                 return "GlobalPostPriority";
             }
@@ -915,7 +936,8 @@ namespace Quatalix.Galaxy
             {
                 return "DHLGMSMPARCELPLUSGROUND";
             }
-            else if (this._mailservice == MailService.DHLGlobalMailParcelsExpedited)
+            else if (this._mailservice == MailService.DHLGlobalMailParcelsExpedited
+                || this._mailservice == MailService.DHLGMSMPARCELSEXPEDITED_Irregular)
             {
                 return "DHLGMSMPARCELSEXPEDITED";
             }
@@ -923,7 +945,8 @@ namespace Quatalix.Galaxy
             {
                 return "DHLGMSMPARCELSEXPEDITED";
             }
-            else if (this._mailservice == MailService.DHLGlobalMailParcelsGround)
+            else if (this._mailservice == MailService.DHLGlobalMailParcelsGround
+                || this._mailservice == MailService.DHLGMSMPARCELSGROUND_Irregular)
             {
                 return "DHLGMSMPARCELSGROUND";
             }
@@ -949,7 +972,8 @@ namespace Quatalix.Galaxy
                 // codes. A new DHL service needs a branch in both methods.
                 return "DHLGMBusinessPriority";
             }
-            else if (this._mailservice == MailService.DHLGlobalMailBPMPriority)
+            else if (this._mailservice == MailService.DHLGlobalMailBPMPriority
+                || this._mailservice == MailService.DhlgmBusinessStandard)
             {
                 return "DHLGMBusinessStandard";
             }
@@ -1043,7 +1067,12 @@ namespace Quatalix.Galaxy
             {
                 return "CONSINTL";
             }
-            else if (this._mailservice == MailService.Consolidator)
+            else if (this._mailservice == MailService.Consolidator
+                || this._mailservice == MailService.FCMIParcel
+                || this._mailservice == MailService.FCMIFlat
+                || this._mailservice == MailService.FCMILetter
+                || this._mailservice == MailService.PMIParcel
+                || this._mailservice == MailService.EMIParcel)
             {
                 // Passes through the stored consolidator code unchanged, exactly as the DAZzle
                 // method does.

@@ -19,6 +19,11 @@ namespace Quatalix.Galaxy
 			{
 				case MailService.None:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_NONE;
+				case MailService.ExpressMail:
+				case MailService.ExpressMailFlatRateEnvelope:
+				case MailService.ExpressMailLegalFlatRateEnvelope:
+				case MailService.Express_Mail_Padded_Flat_Rate_Envelope:
+				case MailService.ExpressMailFlatRateBox:
 				case MailService.NEXT_DAY_AIR:
 					return (int)RateService.SP_RATE_SERVICE.SSP_SVC_NEXT_DAY_AIR;
 				case MailService.NEXT_DAY_AIR_AM:
@@ -28,8 +33,21 @@ namespace Quatalix.Galaxy
 				case MailService.NEXT_DAY_AIR_REG:
 					return (int)RateService.SP_RATE_SERVICE.SSP_SVC_NEXT_DAY_AIR;
 				case MailService.CriticalMail:
+				case MailService.CriticalMailLetter:
+				case MailService.CriticalMailFlat:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRESSCRITICAL;
 				case MailService.PriorityMail:
+				case MailService.PriorityMailFlatRateEnvelope:
+				case MailService.PriorityMailGiftCardFlatRateEnvelope:
+				case MailService.PriorityMailWindowFlatRateEnvelope:
+				case MailService.PriorityMailCardboardFlatRateEnvelope:
+				case MailService.PriorityMailLegalFlatRateEnvelope:
+				case MailService.PriorityMailPaddedFlatRateEnvelope:
+				case MailService.PriorityMailSmallFlatRateBox:
+				case MailService.PriorityMailMediumFlatRateBox:
+				case MailService.PriorityMailLargeFlatRateBox:
+				case MailService.PriorityMailLargeFlatRateBoardGameBox:
+				case MailService.DHLGMSMPRIORITYMAIL:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY ;
 				case MailService.PRIORITY_MAIL_DISPATCH_AM:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY ;
@@ -65,12 +83,22 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_BPM;
 				case MailService.USPS_CONNECT_MAIL:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_BPM;
+				case MailService.PriorityMailRegionalRateBoxA:
 				case MailService.USPS_REGIONAL_RATE_BOX_A:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_REGIONAL_RATE_A;
+				case MailService.PriorityMailRegionalRateBoxB:
 				case MailService.USPS_REGIONAL_RATE_BOX_B:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_REGIONAL_RATE_B;
 				case MailService.StandardPost:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_STANDARD_POST;
+				case MailService.DHLGMSMPARCELSGROUND:
+				case MailService.DHLGMSMPARCELSGROUND_Irregular:
+				case MailService.DHLGMSMPARCELSEXPEDITED:
+				case MailService.DHLGMSMPARCELSEXPEDITED_Irregular:
+				case MailService.DHLGMSMPARCELPLUSGROUND:
+				case MailService.DHLGMSMPARCELPLUSEXPEDITED:
+				case MailService.Consolidator_PARCELSELECT:
+				case MailService.ParcelSelect:
 				case MailService.PARCEL_SELECT_3DIGIT:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PARCEL_SELECT;
 				case MailService.PARCEL_SELECT_5DIGIT:
@@ -80,6 +108,9 @@ namespace Quatalix.Galaxy
 				case MailService.FirstClassMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRST;
 				case MailService.FirstClassPackage:
+				case MailService.FirstClassPackageRetail:
+				case MailService.DHLGMSMFIRSTCLASSPARCELS:
+				case MailService.DHLGMSMFIRSTCLASSPRODUCT:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRST;
 				case MailService.FIRST_CLASS_MAIL_REG:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRST;
@@ -98,8 +129,15 @@ namespace Quatalix.Galaxy
 				case MailService.BoundPrintedMatter:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
 				case MailService.MediaMail:
+				case MailService.DHLGMSMMEDIAMAILGROUND:
+				case MailService.DHLGMSMMARKETINGPARCELGROUND:
+				case MailService.DHLGMSMMARKETINGPARCELEXPEDITED:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
 				case MailService.LibraryMail:
+				case MailService.Consolidator_LIBRARYMAIL:
+				case MailService.Consolidator_MEDIAMAIL:
+				case MailService.Consolidator_BOUNDPRINTEDMATTER:
+				case MailService.Consolidator_STANDARDMAILMARKETING:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
 				case MailService.MarketingMail:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
@@ -121,8 +159,12 @@ namespace Quatalix.Galaxy
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
 				case MailService.USPS_GROUND_5_DIGIT_NSA:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_MEDIA;
-				// Bulk delivery and the parcel dispatch variants are the ones that use the Bound
-				// Printed Matter code.
+				// Bulk delivery, the parcel dispatch variants and the DHL bound printed matter
+				// services are the ones that use the Bound Printed Matter code.
+				case MailService.DHLGMSMBPMGROUND:
+				case MailService.DHLGMSMBPMEXPEDITED:
+				case MailService.DHLGMSMCATALOGBPMGROUND:
+				case MailService.DHLGMSMCATALOGBPMEXPEDITED:
 				case MailService.BULK_DELIVERY_MAIL:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_BOUND_PRINTED_MATTER;
 				case MailService.PARCEL_POST_BULK_DEL_MAIL_REG:
@@ -134,6 +176,7 @@ namespace Quatalix.Galaxy
 				case MailService.PARCEL_DISPATCH_PM:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_BOUND_PRINTED_MATTER;
 				case MailService.PriorityMailInternational:
+				case MailService.PMIParcel:
 				case MailService.PriorityMailInternationalSmallFlatRateBox:
 				case MailService.PriorityMailInternationalMediumFlatRateBox:
 				case MailService.PriorityMailInternationalLargeFlatRateBox:
@@ -147,7 +190,49 @@ namespace Quatalix.Galaxy
 				case MailService.PriorityMailInternational_RegionalRateBoxB:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_INTERNATIONAL;
 				case MailService.FirstClassPackageInternationalService:
+				case MailService.FCMIParcel:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FCP_INTERNATIONAL;
+				case MailService.QuatalixGlobalService:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_QUATALIX_GLOBAL;
+				case MailService.QuatalixGlobalSmartSaverService:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_QUATALIX_GLOBAL_SMARTSAVER;
+				case MailService.GlobalPostEconomy:
+				case MailService.GlobalPostEconomyFlat:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALPOST_ECONOMY;
+				case MailService.GlobalPostSmartSaverEconomy:
+				case MailService.GlobalPostSmartSaverEconomyFlat:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALPOST_SMARTSAVER_ECONOMY;
+				case MailService.GlobalPostPriority:
+				case MailService.GPPriorityFlatRateEnv:
+				case MailService.GPPriorityLegalFlatRateEnv:
+				case MailService.GPPriorityFlatRatePaddedEnv:
+				case MailService.GPPrioritySmallFlatRateBox:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALPOST_PRIORITY;
+				case MailService.GlobalPostSmartSaverPriority:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALPOST_SMARTSAVER_PRIORITY;
+				case MailService.IPA:
+				case MailService.DhlgmPacketIpa:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_IPA;
+				case MailService.ISAL:
+				case MailService.DhlgmPacketIsal:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_ISAL;
+				case MailService.SEAL:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_COMMERCIAL_EPACKET;
+				case MailService.ConsInt:
+				case MailService.ConsInt1:
+				case MailService.DhlgmBusinessPriority:
+				case MailService.DhlgmBusinessStandard:
+				case MailService.DhlgmPacketPriority:
+				case MailService.DhlgmPacketStandard:
+				case MailService.DhlgmPacketPlus:
+				case MailService.DhlgmParcelPriority:
+				case MailService.DhlgmParcelStandard:
+				case MailService.DhlgmParcelDirectExpressDdu:
+				case MailService.DhlgmParcelDirectExpressDdp:
+				case MailService.DhlgmParcelDirectPriorityDdu:
+				case MailService.DhlgmParcelDirectPriorityDdp:
+					return (int)RateService.SP_RATE_SERVICE.SP_SVC_CONSOLIDATOR_INTERNATIONAL;
+				case MailService.GXG:
 				case MailService.GlobalExpressGuaranteedDocument:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_GLOBALEXPRESSINTERNATIONAL;
 				case MailService.GlobalExpressGuaranteedNonDocument:
@@ -157,6 +242,7 @@ namespace Quatalix.Galaxy
 				case MailService.USPSGXGPACKAGES:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_USPSGXGINTERNATIONAL;
 				case MailService.PriorityMailExpressInternational:
+				case MailService.EMIParcel:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_EXPRESS_INTERNATIONAL;
 				case MailService.PRIORITYMAILEXPRESSINTERNATIONALFLATRATEENVELOPE:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_PRIORITY_EXPRESS_INTERNATIONAL;
@@ -169,6 +255,8 @@ namespace Quatalix.Galaxy
 				case MailService.FirstClassMailInternationalLetter:
 				case MailService.First_Class_Mail_International_Large_Env_Flat:
 				case MailService.FirstClassMailInternational:
+				case MailService.FCMILetter:
+				case MailService.FCMIFlat:
 					return (int)RateService.SP_RATE_SERVICE.SP_SVC_FIRSTINTERNATIONAL;
 				// The low-value parcel post service uses the Priority one-price code, not the
 				// parcel post code.
