@@ -8,7 +8,7 @@ namespace Quatalix.Galaxy
     /// <summary>
     /// Runs the main window once per user session: a second start finds the session's mutex taken,
     /// or in another process (where Mono's named mutex does not reach) the lock on the user's
-    /// instance file, and ends without opening another window.
+    /// instance file of this installation, and ends without opening another window.
     /// </summary>
     public class SingleInstanceApplication
     {
@@ -21,7 +21,8 @@ namespace Quatalix.Galaxy
                     return;
 
                 Application.SetCompatibleTextRenderingDefault(false);
-                using (FileStream instanceFile = new FileStream(Path.Combine(Path.GetTempPath(), typeof(Form1).Assembly.GetName().Name + ".instance"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
+                string instancePath = Path.Combine(Path.GetTempPath(), typeof(Form1).Assembly.GetName().Name + "." + typeof(Form1).Assembly.Location.GetHashCode().ToString("x") + ".instance");
+                using (FileStream instanceFile = new FileStream(instancePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite))
                 {
                     try
                     {
