@@ -132,6 +132,12 @@ namespace Quatalix.Galaxy
 			{
 				return string.Empty;
 			}
+			finally
+			{
+				// Closed, so its connection is free for the program's next call to the same server
+				if (resp != null)
+					resp.Close();
+			}
 		}
 	}
 

@@ -626,9 +626,11 @@ namespace Quatalix.Galaxy
             }
             try
             {
-                WebResponse webresponse = webrequest.GetResponse();
-                Stream stream = webresponse.GetResponseStream();
-                response.Load(stream);
+                using (WebResponse webresponse = webrequest.GetResponse())
+                {
+                    Stream stream = webresponse.GetResponseStream();
+                    response.Load(stream);
+                }
             }
             catch
             {
