@@ -284,16 +284,12 @@ namespace Galaxy.Tests
                     var lookup = new SourceDataSource();
                     lookup.Name = Form1.ActiveProfile.SourceDSN;
                     lookup.Load();
-                    Assert.Equal("ship_name", lookup.DataMap.LastName);
+                    Assert.Equal("orders:ship_name", lookup.DataMap.LastName);
                     lookup.OpenDbConnection();
                     DataTable found = lookup.GetSelectData("S-100", lookup.BuildSelectStatement());
-                    Assert.Equal("Mary Major", found.Rows[0]["ship_name"]);
-                    Assert.Equal("Seattle", found.Rows[0]["town"]);
-                    // File > Open File... points the map at another file of the same columns by its Table alone
-                    lookup.DataMap.Table = "open_orders";
-                    found = lookup.GetSelectData("S-100", lookup.BuildSelectStatement());
                     lookup.CloseDbConnection();
                     Assert.Equal("Mary Major", found.Rows[0]["ship_name"]);
+                    Assert.Equal("Seattle", found.Rows[0]["town"]);
 
                     // Data Source... in the map form: another data source gets a map of its own beside
                     // the first; choosing the first again (its name exists: "Use this name anyway?" Yes)

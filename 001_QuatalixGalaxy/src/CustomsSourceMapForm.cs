@@ -133,7 +133,7 @@ namespace Quatalix.Galaxy
         {
             string table = TableCB.Text.Trim();
             Source.DataMap.Table = table;
-            DataMapFormHelper.ReadMapGrid(MapGrid, Source.DataMap);
+            DataMapFormHelper.ReadMapGrid(MapGrid, Source.DataMap, table);
 
             if (Source.Name.Length == 0 || table.Length == 0 || Source.DataMap.ReferenceID.Length == 0)
             {

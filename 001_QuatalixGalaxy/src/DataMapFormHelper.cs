@@ -11,8 +11,7 @@ namespace Quatalix.Galaxy
     /// <summary>
     /// What the source, post-back and customs map forms share: the tables and columns of an open
     /// connection, and the grid that pairs each field of a map with a column of its table. Map
-    /// fields hold the column name alone, beside the map's Table, so File > Open File... can point
-    /// the map at another file by its Table only.
+    /// fields hold "Table:Column", the form the data sources strip again before they query.
     /// </summary>
     internal static class DataMapFormHelper
     {
@@ -144,9 +143,10 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// Writes the grid's columns back into the map's fields.
+        /// Writes the grid back into the map's fields as "Table:Column", or plain column names
+        /// when there is no table (spreadsheets read through Excel).
         /// </summary>
-        public static void ReadMapGrid(DataGridView grid, object map)
+        public static void ReadMapGrid(DataGridView grid, object map, string table)
         {
             grid.EndEdit();
             foreach (DataGridViewRow row in grid.Rows)
@@ -155,7 +155,9 @@ namespace Quatalix.Galaxy
                 {
                     continue;
                 }
-                map.GetType().GetField((string)row.Cells[0].Value).SetValue(map, Convert.ToString(row.Cells[1].Value));
+                string column = Convert.ToString(row.Cells[1].Value);
+                string value = (column.Length == 0) ? string.Empty : ((table.Length > 0) ? table + ":" + column : column);
+                map.GetType().GetField((string)row.Cells[0].Value).SetValue(map, value);
             }
         }
     }

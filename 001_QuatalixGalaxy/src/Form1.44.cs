@@ -51,7 +51,7 @@ public partial class Form1 : Form
                         // The data map stores a CSV/text file name with its dot turned into '#',
                         // so "orders.csv" becomes "orders#csv"; only the first ".csv" or ".txt"
                         // anywhere in the name is not special, every occurrence is replaced.
-                        myCustomsDataSource.DataMap.Table = dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt");
+                        ChangeDataMapTable(myCustomsDataSource.DataMap, dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt"));
                         if (myCustomsDataSource.DbConnectionString.Length > 0)
                         {
                             myCustomsDataSource.DbConnectionString = myCustomsDataSource.DbConnectionString.Replace(@"\\", @"\");
@@ -80,7 +80,7 @@ public partial class Form1 : Form
                         // name, so it only changes if it refers to that table.
                         ActiveProfileBatchPrintOptions.BatchPrintSelectStatement = ActiveProfileBatchPrintOptions.BatchPrintSelectStatement.Replace(SourceDataSourceOrderLookup.DataMap.Table, dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt"));
                     }
-                    SourceDataSourceOrderLookup.DataMap.Table = dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt");
+                    ChangeDataMapTable(SourceDataSourceOrderLookup.DataMap, dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt"));
                     if (SourceDataSourceOrderLookup.DbConnectionString.Length > 0)
                     {
                         SourceDataSourceOrderLookup.DbConnectionString = SourceDataSourceOrderLookup.DbConnectionString.Replace(@"\\", @"\");
@@ -100,7 +100,7 @@ public partial class Form1 : Form
                     if (Form1.myCustomsDataSource.DataMap.Table == SourceDataSourceBatchPrint.DataMap.Table)
                     {
                         myCustomsDataSource.CloseDbConnection();
-                        myCustomsDataSource.DataMap.Table = dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt");
+                        ChangeDataMapTable(myCustomsDataSource.DataMap, dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt"));
                         if (myCustomsDataSource.DbConnectionString.Length > 0)
                         {
                             myCustomsDataSource.DbConnectionString = myCustomsDataSource.DbConnectionString.Replace(@"\\", @"\");
@@ -125,7 +125,7 @@ public partial class Form1 : Form
                         // order-lookup table.
                         ActiveProfileBatchPrintOptions.BatchPrintSelectStatement = ActiveProfileBatchPrintOptions.BatchPrintSelectStatement.Replace(SourceDataSourceOrderLookup.DataMap.Table, dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt"));
                     }
-                    SourceDataSourceBatchPrint.DataMap.Table = dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt");
+                    ChangeDataMapTable(SourceDataSourceBatchPrint.DataMap, dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt"));
                     if (SourceDataSourceBatchPrint.DbConnectionString.Length > 0)
                     {
                         SourceDataSourceBatchPrint.DbConnectionString = SourceDataSourceBatchPrint.DbConnectionString.Replace(@"\\", @"\");
@@ -145,6 +145,24 @@ public partial class Form1 : Form
             OrderNumberTB.Focus();
         }
 
+        /// <summary>
+        /// Points a data map at another table (another file of the same columns): its fields,
+        /// "Table:Column", follow it, since the data sources strip only the map's own table name
+        /// from them before they query.
+        /// </summary>
+        private static void ChangeDataMapTable(object map, string newTable)
+        {
+            System.Reflection.FieldInfo table = map.GetType().GetField("Table");
+            string oldPrefix = table.GetValue(map) + ":";
+            foreach (System.Reflection.FieldInfo field in map.GetType().GetFields())
+            {
+                string value = field.GetValue(map) as string;
+                if (value != null && value.StartsWith(oldPrefix))
+                    field.SetValue(map, newTable + ":" + value.Substring(oldPrefix.Length));
+            }
+            table.SetValue(map, newTable);
+        }
+
         private void ChangeOrderLookupCsvTxtFileName(string newTableName)
         {
             string oldTableName = SourceDataSourceOrderLookup.DataMap.Table;
@@ -155,7 +173,7 @@ public partial class Form1 : Form
             if (Form1.myCustomsDataSource.DataMap.Table == SourceDataSourceOrderLookup.DataMap.Table)
             {
                 myCustomsDataSource.CloseDbConnection();
-                myCustomsDataSource.DataMap.Table = newTable;
+                ChangeDataMapTable(myCustomsDataSource.DataMap, newTable);
                 // DbName here gets the '#' form of the table name, not a full path as in
                 // menuOpenFile_Click.
                 myCustomsDataSource.DbName = newTable;
@@ -167,7 +185,7 @@ public partial class Form1 : Form
             {
                 SourceDataSourceOrderLookup.SelectStatement = SourceDataSourceOrderLookup.SelectStatement.Replace(SourceDataSourceOrderLookup.DataMap.Table, newTable);
             }
-            SourceDataSourceOrderLookup.DataMap.Table = newTable;
+            ChangeDataMapTable(SourceDataSourceOrderLookup.DataMap, newTable);
             SourceDataSourceOrderLookup.DbName = newTable;
             SourceDataSourceOrderLookup.Save();
             string schemaPath = Path.Combine(dbPath, "schema.ini");

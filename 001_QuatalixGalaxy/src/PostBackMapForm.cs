@@ -132,7 +132,7 @@ namespace Quatalix.Galaxy
 
             string table = TableCB.Text.Trim();
             Source.DataMap.Table = table;
-            DataMapFormHelper.ReadMapGrid(MapGrid, Source.DataMap);
+            DataMapFormHelper.ReadMapGrid(MapGrid, Source.DataMap, table);
             Source.DataMap.bPounds = PoundsCB.Checked;
             Source.DataMap.PostmarkDateFormat = PostmarkDateFormatTB.Text.Trim();
             Source.DataMap.TransactionDateTimeFormat = TransactionDateTimeFormatTB.Text.Trim();

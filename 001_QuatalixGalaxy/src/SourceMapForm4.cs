@@ -145,7 +145,7 @@ namespace Quatalix.Galaxy
             string table = (Source.Type == "Interop") ? string.Empty : TableCB.Text.Trim();
             Source.bBatchPrintMap = bBatchPrint;
             Source.DataMap.Table = table;
-            DataMapFormHelper.ReadMapGrid(MapGrid, Source.DataMap);
+            DataMapFormHelper.ReadMapGrid(MapGrid, Source.DataMap, table);
             Source.DataMap.bPounds = PoundsCB.Checked;
             Source.SelectStatement = SelectStatementTB.Text.Trim();
 
