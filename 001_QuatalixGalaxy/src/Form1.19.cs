@@ -633,7 +633,7 @@ namespace Quatalix.Galaxy
 
             // Splitting on both CR and LF with empty entries removed turns each CRLF into one line
             // break, so a blank line in the text box does not shift later address lines down.
-            string[] tmpAry = this.AddressTB.Text.Split(Environment.NewLine.ToCharArray(),StringSplitOptions.RemoveEmptyEntries);
+            string[] tmpAry = (this.AddressTB.Text == addressStreetCaption ? string.Empty : this.AddressTB.Text).Split(Environment.NewLine.ToCharArray(),StringSplitOptions.RemoveEmptyEntries);
             
             orderLookUpRecord.Name = string.Empty;
             orderLookUpRecord.Company = string.Empty;
