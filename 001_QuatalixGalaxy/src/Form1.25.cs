@@ -64,15 +64,7 @@ namespace Quatalix.Galaxy
 					System.IO.MemoryStream    ms = new MemoryStream(labelBytes);
 					bitmap = (System.Drawing.Bitmap)System.Drawing.Image.FromStream(ms);
 
-					// At the label's size from the image's resolution, in points (Mono draws an
-					// image at one page unit a pixel, and prints a hundredth of an inch as a point).
-					GraphicsUnit pageUnit = grfx.PageUnit;
-					grfx.PageUnit = GraphicsUnit.Point;
-					grfx.DrawImage(bitmap,
-						new RectangleF(0.0f, 0.0f, bitmap.Width * 72f / bitmap.HorizontalResolution, bitmap.Height * 72f / bitmap.VerticalResolution),
-						new RectangleF(0, 0, bitmap.Width, bitmap.Height),
-						GraphicsUnit.Pixel);
-					grfx.PageUnit = pageUnit;
+					_DrawImageAtItsSize(grfx, bitmap);
 
 					bitmap.Dispose();
 					bitmap = null;
@@ -86,6 +78,19 @@ namespace Quatalix.Galaxy
 				throw new System.ApplicationException("Error in DoPage", exPaint);
 			}
 
+		}
+
+		// Draws the image at its size from its resolution, in points (Mono draws an image at one
+		// page unit a pixel, and prints a hundredth of an inch as a point).
+		private static void _DrawImageAtItsSize(System.Drawing.Graphics grfx, System.Drawing.Bitmap bitmap)
+		{
+			GraphicsUnit pageUnit = grfx.PageUnit;
+			grfx.PageUnit = GraphicsUnit.Point;
+			grfx.DrawImage(bitmap,
+				new RectangleF(0.0f, 0.0f, bitmap.Width * 72f / bitmap.HorizontalResolution, bitmap.Height * 72f / bitmap.VerticalResolution),
+				new RectangleF(0, 0, bitmap.Width, bitmap.Height),
+				GraphicsUnit.Pixel);
+			grfx.PageUnit = pageUnit;
 		}
 
 		private void _DrawCommercialInvoiceImage(System.Drawing.Graphics grfx,
@@ -230,10 +235,7 @@ namespace Quatalix.Galaxy
 					// size of the image, whatever DPI metadata the image file carries.
 					bitmap.SetResolution(300.0f, 300.0f);
 
-					grfx.DrawImage(bitmap,
-						0.0f, 0.0f,
-						new RectangleF(0, 0, bitmap.Width, bitmap.Height),
-						GraphicsUnit.Pixel);
+					_DrawImageAtItsSize(grfx, bitmap);
 
 					bitmap.Dispose();
 					bitmap = null;
