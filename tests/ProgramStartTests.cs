@@ -129,22 +129,26 @@ namespace Galaxy.Tests
                 Keep(form);
             }
 
-            // the main window's options, each on a label: Reply Postage with Open and Distribute and
-            // Special Contents (lithium batteries, in its dialog); Hazardous Materials (in its dialog);
+            // the main window's options, each on a label: Reply Postage with Open and Distribute (its
+            // options in their dialog) and Special Contents (lithium batteries, in its dialog);
+            // Hazardous Materials (in its dialog);
             // and Canada, whose customs lines are the profile's saved ones
             private void TickOptionsAndPrint(Form1 form)
             {
                 ComboBox mailClass = Find<ComboBox>(form, "MailClassCB");
                 CheckBox reply = Find<CheckBox>(form, "ReplyPostageChkB"), openAndDistribute = Find<CheckBox>(form, "OpenAndDistributeCB");
-                foreach (string link in new[] { "SpecialContentsLinkLabel", "DHLHazMatLinkLabel" })
+                foreach (string links in new[] { "SpecialContentsLinkLabel OpenAndDistributeOptionsLinkLabel", "DHLHazMatLinkLabel" })
                 {
                     EnterAddress(form, "John Doe|1000 4th Ave", "Seattle", "WA", "98101");
                     Find<Button>(form, "VerifyAddressBtn").PerformClick();
                     mailClass.SelectedItem = PriorityMail(mailClass);
-                    reply.Checked = openAndDistribute.Checked = link == "SpecialContentsLinkLabel";
-                    LinkLabel options = Find<LinkLabel>(form, link);
-                    typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(options, new object[] { new LinkLabelLinkClickedEventArgs(options.Links[0]) });
+                    reply.Checked = openAndDistribute.Checked = links.StartsWith("SpecialContents");
+                    foreach (string link in links.Split(' '))
+                    {
+                        LinkLabel options = Find<LinkLabel>(form, link);
+                        typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(options, new object[] { new LinkLabelLinkClickedEventArgs(options.Links[0]) });
+                    }
                     Print(form);
                 }
                 ComboBox country = Find<ComboBox>(form, "CountryCB");
@@ -184,10 +188,16 @@ namespace Galaxy.Tests
                 {
                     foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
                     {
-                        if (job == "options" && (dialog is SpecialContentsForm || dialog is DHLeCommHazMatForm))
+                        if (job == "options" && (dialog is SpecialContentsForm || dialog is DHLeCommHazMatForm || dialog is OpenAndDistributeOptionsForm))
                         {
                             if (dialog is SpecialContentsForm)
                                 ((RadioButton)dialog.Controls.Find("LithiumRB", true).Single()).Checked = true;
+                            else if (dialog is OpenAndDistributeOptionsForm)
+                                foreach (string[] choice in new[] { new[] { "ContainerCB", "Full Tray Box" }, new[] { "MailClassEnclosedCB", "Package Services - Parcel Select" }, new[] { "MailpieceEnclosedCB", "Flats" } })
+                                {
+                                    var list = (ComboBox)dialog.Controls.Find(choice[0], true).Single();
+                                    list.SelectedIndex = list.FindStringExact(choice[1]);
+                                }
                             else
                             {
                                 dialog.Controls.Find("HazMatCodeTB", true).Single().Text = "UN3481";
@@ -596,6 +606,9 @@ namespace Galaxy.Tests
             // The reply label, with Open and Distribute and the special contents, logged as a return
             Assert.Equal("TRUE", sent(0, "ReplyPostage"));
             Assert.Equal("ON", sent(0, "OpenAndDistribute"));
+            // with the Open and Distribute options chosen
+            Assert.Equal("FullTrayBox", sent(0, "MailpieceShape"));
+            Assert.Equal("Parcel Select Flats", sent(0, "OpenAndDistributeMailClassEnclosed"));
             Assert.Equal("HazMat", sent(0, "SpecialContents"));
             Assert.EndsWith("| Return", result.LoggedRows[0]);
             // the hazardous material's code

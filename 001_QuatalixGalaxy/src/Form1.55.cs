@@ -568,6 +568,20 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
+        /// The dialog saves the container, mail class enclosed and mailpiece enclosed to the
+        /// profile, which the rating and the label's order read.
+        /// </summary>
+        private void OpenAndDistributeOptionsLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            OpenAndDistributeOptionsForm optionsform = new OpenAndDistributeOptionsForm();
+            optionsform.Owner = this;
+            if (DialogResult.OK == optionsform.ShowDialog())
+            {
+                UpdatePostageDisplay();
+            }
+        }
+
+        /// <summary>
         /// The profile stores the type as its enum name. Names that do not match a known type map
         /// to none even while the box is checked.
         /// </summary>

@@ -426,6 +426,16 @@ namespace Quatalix.Galaxy
             if (TrackingCB.SelectedItem != null)
                 orderLookUpRecord.Tracking = (ServiceOptionClass)TrackingCB.SelectedItem;
             orderLookUpRecord.OpenAndDistribute = OpenAndDistributeCB.Checked && OpenAndDistributeCB.Enabled;
+            if (orderLookUpRecord.OpenAndDistribute)
+            {
+                // the profile's Open and Distribute options, as the main window rates them
+                if (ActiveProfile.OpenAndDistributeContainer.Length > 0)
+                    orderLookUpRecord.OpenAndDistributeContainer = new OpenAndDistributeContainerClass(PMOD.TranslateOpenAndDistributeContainerString(ActiveProfile.OpenAndDistributeContainer));
+                if (ActiveProfile.OpenAndDistributeMailClassEnclosed.Length > 0)
+                    orderLookUpRecord.MailClassEnclosed = new OpenAndDistributeMailClassEnclosedClass(PMOD.TranslateMailClassEnclosedString(ActiveProfile.OpenAndDistributeMailClassEnclosed));
+                if (ActiveProfile.OpenAndDistributeMailpieceEnclosed.Length > 0)
+                    orderLookUpRecord.MailpieceEnclosed = new OpenAndDistributeMailpieceEnclosedClass(PMOD.TranslateMailpieceEnclosedString(ActiveProfile.OpenAndDistributeMailpieceEnclosed));
+            }
             OrderLookupGetWeight();
             if (orderLookUpRecord.MailClass.International)
             {

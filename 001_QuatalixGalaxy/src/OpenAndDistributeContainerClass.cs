@@ -34,15 +34,17 @@ namespace Quatalix.Galaxy
         /// </summary>
         public string DAZzleOpenAndDistributeContainerString
         {
-            get { return m_container.ToString().ToUpperInvariant(); }
+            get { return ElsOpenAndDistributeContainerString.ToUpperInvariant(); }
         }
 
         /// <summary>
-        /// The MailpieceShape text sent to the label server: the container's enum name.
+        /// The MailpieceShape text sent to the label server: the container's enum name, the
+        /// described ones' from their description (the half and full tray boxes have a second
+        /// name, HalfTray and Tray, which ToString may give).
         /// </summary>
         public string ElsOpenAndDistributeContainerString
         {
-            get { return m_container.ToString(); }
+            get { return Helper.GetEnumDescription(m_container).Replace(" ", string.Empty); }
         }
 
         public override string ToString()

@@ -31,10 +31,14 @@ namespace TalleRel.Common
         FlatRateEnvelopeCarrierPouch,
         FlatRateEnvelopeTrayForMarketingMail,
         FlatRateEnvelopeTrayOrCarrierPouch,
-        HalfTray,
         MailingTube,
         OneThirdTray,
-        Tray,
-        Undefined
+        Undefined,
+        // the names the profile's readers and the rating engine's containers give the half and
+        // full tray boxes
+        [Description("Half Tray Box")]
+        HalfTray = HalfTrayBox,
+        [Description("Full Tray Box")]
+        Tray = FullTrayBox
     };
 }

@@ -25,15 +25,23 @@ namespace TalleRel.Common
         First,
         First_ClassMail_LargeEnvelopeorPackage,
         First_ClassMail_LetterorFlatSize,
-        List,
-        Media,
         NoEnclosures,
-        Package,
-        ParcelSelectLightweight,
         PriorityMail,
         PriorityMailFlatRateEnvelope,
         PriorityMailMediumFlatRateBox,
         PriorityMailSmallFlatRateBox,
-        RetailGround
+        // the names the profile's readers and the label request give the classes above (its
+        // "News Periodicals", "Other Package Service", "Bound Media", "Parcel Select" and
+        // "Marketing Mail")
+        [Description("Periodicals - News")]
+        List = PeriodicalsNews,
+        [Description("Package Services")]
+        Package = PackageServices,
+        [Description("Package Services – BPM/ Library/ Media")]
+        Media = PackageServicesBPMLibraryMedia,
+        [Description("Package Services - Parcel Select")]
+        RetailGround = PackageServicesParcelSelect,
+        [Description("Standard Mail")]
+        ParcelSelectLightweight = StandardMail
     }
 }
