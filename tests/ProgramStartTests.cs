@@ -131,8 +131,8 @@ namespace Galaxy.Tests
 
             // the main window's options, each on a label: Reply Postage with Open and Distribute (its
             // options in their dialog) and Special Contents (lithium batteries, in its dialog);
-            // Hazardous Materials (in its dialog);
-            // and Canada, whose customs lines are the profile's saved ones
+            // Hazardous Materials (in its dialog); and Canada, whose customs lines are the profile's
+            // saved ones
             private void TickOptionsAndPrint(Form1 form)
             {
                 ComboBox mailClass = Find<ComboBox>(form, "MailClassCB");
@@ -193,11 +193,13 @@ namespace Galaxy.Tests
                             if (dialog is SpecialContentsForm)
                                 ((RadioButton)dialog.Controls.Find("LithiumRB", true).Single()).Checked = true;
                             else if (dialog is OpenAndDistributeOptionsForm)
+                            {
                                 foreach (string[] choice in new[] { new[] { "ContainerCB", "Full Tray Box" }, new[] { "MailClassEnclosedCB", "Package Services - Parcel Select" }, new[] { "MailpieceEnclosedCB", "Flats" } })
                                 {
                                     var list = (ComboBox)dialog.Controls.Find(choice[0], true).Single();
                                     list.SelectedIndex = list.FindStringExact(choice[1]);
                                 }
+                            }
                             else
                             {
                                 dialog.Controls.Find("HazMatCodeTB", true).Single().Text = "UN3481";
