@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using TalleRel.Common;
 using Xceed.Grid;
@@ -96,12 +97,12 @@ namespace Quatalix.Galaxy
             HfpuCB.Checked = OrderRecord.HoldForPickup;
 
             OpenAndDistributeCB.Checked = OrderRecord.OpenAndDistribute;
-            foreach (OpenAndDistributeContainer container in Enum.GetValues(typeof(OpenAndDistributeContainer)))
+            foreach (OpenAndDistributeContainer container in Enum.GetValues(typeof(OpenAndDistributeContainer)).Cast<OpenAndDistributeContainer>().Distinct())
             {
                 ContainerCB.Items.Add(new OpenAndDistributeContainerClass(container));
             }
             ContainerCB.SelectedItem = OrderRecord.OpenAndDistributeContainer;
-            foreach (OpenAndDistributeMailClassEnclosed mailClass in Enum.GetValues(typeof(OpenAndDistributeMailClassEnclosed)))
+            foreach (OpenAndDistributeMailClassEnclosed mailClass in Enum.GetValues(typeof(OpenAndDistributeMailClassEnclosed)).Cast<OpenAndDistributeMailClassEnclosed>().Distinct())
             {
                 MailClassEnclosedCB.Items.Add(new OpenAndDistributeMailClassEnclosedClass(mailClass));
             }
