@@ -342,18 +342,6 @@ namespace Quatalix.Galaxy
                         customsDataSet.CustomsDataTable.AddCustomsDataTableRow(row);
                     }
                 }
-                if (customsDataSet.CustomsDataTable.Rows.Count == 3) {
-                    if (qty > 0
-                            || Form1.ActiveProfileCustomsOptions.CustomsDesc5.Length > 0
-                            || weight > 0
-                            || value > 0.00M
-                            || (Form1.ActiveProfileCustomsOptions.CustomsCountry5.Length > 0
-                                    && Form1.ActiveProfileCustomsOptions.CustomsCountry5.ToUpper() != "UNITED STATES")) {
-                        CustomsDataSet.CustomsDataTableRow row =
-                            customsDataSet.CustomsDataTable.NewCustomsDataTableRow();
-                        customsDataSet.CustomsDataTable.AddCustomsDataTableRow(row);
-                    }
-                }
                 // Fills the fifth line when one exists. Tables with more than five rows keep rows
                 // beyond index 4 untouched.
                 if (customsDataSet.CustomsDataTable.Rows.Count > 4) {
