@@ -23,8 +23,7 @@ namespace Quatalix.Galaxy
 		}
 
 		/// <summary>
-		/// DangerousGoods and HumanitarianDonation have no branch, so setting either keeps the
-		/// earlier description and a fresh object shows an empty string.
+		/// Sets the display text returned by ToString for the current content option.
 		/// </summary>
 		private void SetDescription()
 		{
@@ -34,6 +33,8 @@ namespace Quatalix.Galaxy
 			else if(_customscontenttype==TalleRel.Common.CustomsContentTypeOption.Other)		  {_description="Other";}
 			else if(_customscontenttype==TalleRel.Common.CustomsContentTypeOption.ReturnedGoods){_description="Returned Goods";}
 			else if(_customscontenttype==TalleRel.Common.CustomsContentTypeOption.Merchandise)  {_description="Merchandise";}
+			else if(_customscontenttype==TalleRel.Common.CustomsContentTypeOption.DangerousGoods)  {_description="Dangerous Goods";}
+			else if(_customscontenttype==TalleRel.Common.CustomsContentTypeOption.HumanitarianDonations)  {_description="Humanitarian Donation";}
 		}
 
 		/// <summary>
