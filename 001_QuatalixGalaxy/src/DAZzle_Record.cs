@@ -222,6 +222,8 @@ namespace Quatalix.Galaxy
             m_length = recordToCopy.Length;
             m_depth = recordToCopy.Depth;
             m_nonmachinable = recordToCopy.NonMachinable;
+            m_balloonrate = recordToCopy.BalloonRate;
+            m_isconsolidatorlabel = recordToCopy.IsConsolidatorLabel;
             m_oversizerate = recordToCopy.OversizeRate;
             m_taxdutyamount = recordToCopy.TaxDutyAmount;
             m_taxdutypayer = recordToCopy.TaxDutyPayer;
