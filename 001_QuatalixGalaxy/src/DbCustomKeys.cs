@@ -470,14 +470,14 @@ namespace Quatalix.Galaxy
                     Table = drPostBack.DbTable;
                     ReferenceID = drPostBack.ReferenceID;
 
-                    if (ReferenceID.Length > 0)
-                        FieldList.Add(ReferenceID.Replace(Table + ":", String.Empty));
-
                     if (Table.Length == 0 && ReferenceID.IndexOf(":") > 0)
                     {
                         string[] sides = ReferenceID.Split(':');
                         Table = sides[0];
                     }
+
+                    if (ReferenceID.Length > 0)
+                        FieldList.Add(ReferenceID.Replace(Table + ":", String.Empty));
 
                     MomOrderId = drPostBack.MomOrderID;
                     MailClass = drPostBack.MailClass;
@@ -737,6 +737,7 @@ namespace Quatalix.Galaxy
 
                     drPostBack.DbTable = Table;
                     drPostBack.ReferenceID = ReferenceID;
+                    drPostBack.MomOrderID = MomOrderId;
                     drPostBack.MailClass = MailClass;
                     drPostBack.GroupCode = GroupCode;
                     drPostBack.Postage = Postage;
