@@ -434,6 +434,8 @@ namespace Quatalix.Galaxy
                 return new decimal(0);
 
             Country currentCountry = (Country)this.CountryCB.SelectedItem;
+            if (currentCountry.CountryInfo == null)
+                return ActiveProfile.InsuranceType == "USPS" ? UspsInsuranceLimit : QuatalixInsuranceLimit;
             // Insurance type is compared as an exact string. Any other value falls through to the
             // Quatalix limit.
             if (ActiveProfile.InsuranceType == "USPS")
@@ -520,14 +522,14 @@ namespace Quatalix.Galaxy
             int dir_count;
                 try
                 {
-                    // If the Profiles folder cannot be listed, the scan falls back to trying up to
-                    // 100 numbered folders.
+                    // If the Profiles folder cannot be listed, the folder count used to end the
+                    // scan falls back to 100.
                     dir_count = Directory.GetDirectories(basedir).Length;
                 } catch
                 {
                     dir_count = 100;
                 }
-                for (int _iProfileNum = 1; _iProfileNum < dir_count+1; _iProfileNum++)
+                for (int _iProfileNum = 1; _iProfileNum < 1000; _iProfileNum++)
                 {
                     // The scan stops as soon as the number of profiles read equals the folder
                     // count. Gaps in the numbering still get skipped, because the loop runs until
