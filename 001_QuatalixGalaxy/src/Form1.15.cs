@@ -92,7 +92,7 @@ namespace Quatalix.Galaxy
                             // The imported credentials are written back to this version's own
                             // settings file, so the next start finds a user name and password and
                             // no longer prompts.
-                            settings.Fields.AddFieldsRow(row);
+                            if (row.RowState == DataRowState.Detached) settings.Fields.AddFieldsRow(row);
                             settings.WriteXml(filename, XmlWriteMode.IgnoreSchema);
                         }
                         catch (Exception ex)
