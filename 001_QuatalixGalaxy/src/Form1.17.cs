@@ -838,8 +838,12 @@ namespace Quatalix.Galaxy
 								ActiveProfile.DefaultMailClass == MailService.AmazonSmartpost.ToString() ||
 								ActiveProfile.DefaultMailClass == MailService.BoundPrintedMatter.ToString() ||
 								ActiveProfile.DefaultMailClass == MailService.StandardMail.ToString() ||
+								ActiveProfile.AutoReplyLabelMailClass == MailService.FirstClassFlat.ToString() ||
+								ActiveProfile.AutoReplyLabelMailClass == MailService.FirstClass.ToString() ||
 								ActiveProfile.AutoReplyLabelMailClass == MailService.ExpressMailFlatRateLegal.ToString() ||
-								ActiveProfileBatchPrintGridOptions2.MailClassDefault == new MailClass(MailService.ExpressMailFlatRateLegal).ToString())
+								ActiveProfile.AutoReplyLabelMailClass == MailService.BoundPrintedMatter.ToString() ||
+								ActiveProfileBatchPrintGridOptions2.MailClassDefault == new MailClass(MailService.ExpressMailFlatRateLegal).ToString() ||
+								ActiveProfileBatchPrintGridOptions2.MailClassIntlDefault == new MailClass(MailService.AmazonSmartpost).ToString())
 					{
 						// The discontinued mail class warning is skipped once the user has chosen
 						// not to be reminded under this key. Each bullet is added only for the
@@ -847,7 +851,7 @@ namespace Quatalix.Galaxy
 						if (!CheckReminder("Jan 2016 Discontinued Mail Classes"))
 						{
 							String discontinuedMailClassReminderStr = @"Some saved preferences are using mail classes that are discontinued by the USPS effective Jan. 17, 2016. Please check these settings and select another mail class." + Environment.NewLine;
-							if (ActiveProfile.DefaultMailClass == MailService.ExpressMailFlatRateLegal.ToString() || ActiveProfile.DefaultMailClass == MailService.AmazonSmartpost.ToString())
+							if (ActiveProfile.DefaultMailClass == MailService.FirstClass.ToString() || ActiveProfile.DefaultMailClass == MailService.FirstClassFlat.ToString() || ActiveProfile.DefaultMailClass == MailService.ExpressMailFlatRateLegal.ToString() || ActiveProfile.DefaultMailClass == MailService.AmazonSmartpost.ToString() || ActiveProfile.DefaultMailClass == MailService.BoundPrintedMatter.ToString() || ActiveProfile.DefaultMailClass == MailService.StandardMail.ToString())
 							{
 								discontinuedMailClassReminderStr += Environment.NewLine + Environment.NewLine + "•    In Preferences on the Mail Classe and Services Tab: Switch to Mail Class after each label print.";
 							}
