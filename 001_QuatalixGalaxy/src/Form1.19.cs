@@ -792,7 +792,7 @@ namespace Quatalix.Galaxy
                         }
                     }
                 }
-                else // warning
+                else if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.VerifiedCityStateZipCodeValue) // warning
                 {
                     //Just have to open address.
                     DialogResult alert = MessageBox.Show(
