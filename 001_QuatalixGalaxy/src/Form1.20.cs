@@ -670,7 +670,11 @@ namespace Quatalix.Galaxy
 
 				if (ActiveProfile.bKeepCommPortOpen == false)
 				{
-					SetUpSerialScaleLoMan();
+					try
+					{
+						SetUpSerialScaleLoMan();
+					}
+					catch { }
 				}
 
 				System.Threading.Thread.Sleep(1000);		// We update the scale once per second.
@@ -855,9 +859,9 @@ namespace Quatalix.Galaxy
 			//else if parsing out one digit pounds, two digit pounds and two decimal points ounces.
 			if (ActiveProfile.ScaleName.StartsWith("Freight"))
 			{
-				sLb = ScaleResult.Substring(0, 3);
 				try
 				{
+					sLb = ScaleResult.Substring(0, 3);
 					sOz = (Int32.Parse(ScaleResult.Substring(4, 1)) * 16 / 10).ToString();
 				}
 				catch
@@ -934,6 +938,7 @@ namespace Quatalix.Galaxy
 
 			ScaleResult = "";
 
+			int iRead = 0;
 			if (MySerialStream == null)
 				return 0;
 
@@ -942,9 +947,9 @@ namespace Quatalix.Galaxy
 
 			try
 			{
-				// A read failure is shown in the status label, but parsing still goes on with
-				// whatever the buffer holds.
-				MySerialStream.Read(sb, 0, 9);
+				// A read failure is shown in the status label, and a read of fewer than nine
+				// bytes is not parsed.
+				iRead = MySerialStream.Read(sb, 0, 9);
 			}
 			catch (System.Exception ex)
 			{
@@ -953,7 +958,7 @@ namespace Quatalix.Galaxy
 			}
 
 
-			if (sb.Length == 9)
+			if (iRead == 9)
 			{
 				// Copy the final 5 bytes of a 9 byte array into the final 5 bytes of a 5 byte array.
 				Array.Copy(sb, 4, br, 0, 5);	
