@@ -57,8 +57,9 @@ namespace Quatalix.Galaxy
       } while (countscale++ <= 18 /* maximum ATTEMPTS */);
       scalecycle++;
 
-      // AnswerBytes is not cleared first, so a shorter reply can leave characters from an earlier
+      // AnswerBytes is cleared first, so a shorter reply cannot leave characters from an earlier
       // reply after its own bytes.
+      Array.Clear(AnswerBytes, 0, AnswerBytes.Length);
       Array.Copy(ByteArray, 0, AnswerBytes, 0, i);
       ScaleResult = new System.Text.ASCIIEncoding().GetString(AnswerBytes);
       // Format for this scale is four digits of pounds, then two digits of ounces in steps of 0.16 oz
@@ -71,10 +72,11 @@ namespace Quatalix.Galaxy
         weight = ScaleResult.Substring(0, 4);
         // Two digits after a separator at index 4 count in steps of 0.16 oz, so "12" gives 1.92
         // oz, which CeilingDecimal with 1 rounds up to the tenth. A reply shorter than 7
-        // characters throws here, outside the try.
-        double dtare = ((int.Parse(ScaleResult.Substring(5, 2)) * 0.16));
+        // characters or without digits there is caught by the try.
+        double dtare = 0;
         try {
           weight = Convert.ToInt32(weight).ToString();
+          dtare = ((int.Parse(ScaleResult.Substring(5, 2)) * 0.16));
           weightP = Utilities.CeilingDecimal((decimal)dtare, 1).ToString();
         } catch { }
 
@@ -106,14 +108,17 @@ namespace Quatalix.Galaxy
       MySerialStream.Flush();
       MySerialStream.Write(CRByte, 0, 1);
 
+      int got = 0;
       try
       {
-        MySerialStream.Read(ScaleBytes, 0, 18);
+        got = MySerialStream.Read(ScaleBytes, 0, 18);
       }
       catch (Exception E)
       {
         this.Invoke(new DelegateUpdateScaleStatusLBL(this.UpdateScaleStatusLBL), new object[] { E.ToString() });
       }
+      if (got < 7)
+        Array.Clear(ScaleBytes, 0, ScaleBytes.Length);
 
       // This test is always true because the array was created with 18 bytes. A reply whose first
       // seven bytes are all zero counts as no reading and leaves ScaleResult empty.
@@ -201,6 +206,7 @@ namespace Quatalix.Galaxy
       // so it is replaced with a space.
 
       ByteArray[0] = 32;
+      Array.Clear(AnswerBytes, 0, AnswerBytes.Length);
       Array.Copy(ByteArray, 0, AnswerBytes, 0, i);
       ScaleResult = new System.Text.ASCIIEncoding().GetString(AnswerBytes);
       scalecycle++;
@@ -230,9 +236,9 @@ namespace Quatalix.Galaxy
             if (ipos < 0) return 0;
             // Without "lb", the three characters before the point are taken as pounds and the
             // point with the next three digits as the fraction; " 12.250" gives 12 and .250 * 16 =
-            // 4.0 oz. A point in the first three positions makes the start index negative and
-            // throws.
-            weight = ScaleResult.Substring(ipos - 3, 3);
+            // 4.0 oz. A point in the first three positions takes only the characters before it as
+            // pounds.
+            weight = ScaleResult.Substring(Math.Max(ipos - 3, 0), Math.Min(ipos, 3));
             weightP = ScaleResult.Substring(ipos, 4);
             float pounds = float.Parse(weightP);
             float ounces = pounds * (float)16.0;
@@ -292,6 +298,7 @@ namespace Quatalix.Galaxy
         }
       } while (countscale++ <= 18 /* maximum ATTEMPTS */);
       ByteArray[0] = 32;
+      Array.Clear(AnswerBytes, 0, AnswerBytes.Length);
       Array.Copy(ByteArray, 0, AnswerBytes, 0, i);
       ScaleResult = new System.Text.ASCIIEncoding().GetString(AnswerBytes);
       scalecycle++;
@@ -307,12 +314,13 @@ namespace Quatalix.Galaxy
           // This reply is fixed-width after byte 0 has been overwritten: characters 1-3 hold
           // pounds and 4-6 the fraction of a pound as ".dd", so " 180.20lb" gives 180 lb and 0.20
           // * 16 = 3.2 oz.
-          weight = ScaleResult.Substring(1, 3).Trim();
-          weightP = ScaleResult.Substring(4, 3).Trim();
-          float ounces = (float)(float.Parse(weightP) * (float)16.0);
+          float ounces = 0;
 
           try
           {
+            weight = ScaleResult.Substring(1, 3).Trim();
+            weightP = ScaleResult.Substring(4, 3).Trim();
+            ounces = (float)(float.Parse(weightP) * (float)16.0);
             weight = Convert.ToInt32(weight).ToString();
             decimal weightPounds = Utilities.CeilingDecimal((decimal)ounces, 1);
             weightP = weightPounds.ToString();
@@ -364,6 +372,7 @@ namespace Quatalix.Galaxy
       } while (countscale++ <= 18 /* maximum ATTEMPTS */);
 
       ByteArray[0] = 32;
+      Array.Clear(AnswerBytes, 0, AnswerBytes.Length);
       Array.Copy(ByteArray, 0, AnswerBytes, 0, i);
       ScaleResult = new System.Text.ASCIIEncoding().GetString(AnswerBytes);
       scalecycle++;
@@ -386,6 +395,17 @@ namespace Quatalix.Galaxy
               weightP = ScaleResult.Substring(ipos1 + 2, ipos2 - ipos1 - 2).Trim();
             else
               weightP = string.Empty;
+          }
+          else if (ScaleResult.IndexOf("oz", 0) > 0)
+          {
+            ipos2 = ScaleResult.IndexOf("oz", 0);
+            try
+            {
+              decimal totalOunces = Convert.ToDecimal(ScaleResult.Substring(0, ipos2).Trim());
+              weight = ((int)(totalOunces / 16)).ToString();
+              weightP = Utilities.CeilingDecimal(totalOunces % 16, 1).ToString();
+            }
+            catch { }
           }
           else if (ScaleResult.IndexOf('.') > 0)
           {
@@ -447,6 +467,7 @@ namespace Quatalix.Galaxy
       } while (countscale++ <= 18 /* maximum ATTEMPTS */);
 
       ByteArray[0] = 32;
+      Array.Clear(AnswerBytes, 0, AnswerBytes.Length);
       Array.Copy(ByteArray, 0, AnswerBytes, 0, i);
       ScaleResult = new System.Text.ASCIIEncoding().GetString(AnswerBytes);
       scalecycle++;
@@ -456,12 +477,13 @@ namespace Quatalix.Galaxy
         if (!ActiveProfile.bScaleDiagnostic) this.Invoke(new DelegateUpdateScaleStatusLBL(this.UpdateScaleStatusLBL), new object[] { string.Empty });
 
         // Pounds come from characters 2-4 and the fraction of a pound from 5-7; a reply shorter
-        // than 8 characters throws here, outside the try.
-        weight = ScaleResult.Substring(2, 3).Trim();
-        weightP = ScaleResult.Substring(5, 3).Trim();
-        float ounces = (float)(float.Parse(weightP) * (float)16.0);
+        // than 8 characters or not numeric is caught by the try.
+        float ounces = 0;
         try
         {
+          weight = ScaleResult.Substring(2, 3).Trim();
+          weightP = ScaleResult.Substring(5, 3).Trim();
+          ounces = (float)(float.Parse(weightP) * (float)16.0);
           weight = Convert.ToInt32(weight).ToString();
           decimal weightPounds = Utilities.CeilingDecimal((decimal)ounces, 1);
           weightP = weightPounds.ToString();
@@ -685,6 +707,7 @@ namespace Quatalix.Galaxy
       } while (countscale++ <= 18 /* maximum ATTEMPTS */);
 
       ByteArray[0] = 32;
+      Array.Clear(AnswerBytes, 0, AnswerBytes.Length);
       Array.Copy(ByteArray, 0, AnswerBytes, 0, i);
       ScaleResult = new System.Text.ASCIIEncoding().GetString(AnswerBytes);
       scalecycle++;
@@ -752,6 +775,7 @@ namespace Quatalix.Galaxy
       } while (countscale++ <= 18 /* maximum ATTEMPTS */);
 
       ByteArray[0] = 32;
+      Array.Clear(AnswerBytes, 0, AnswerBytes.Length);
       Array.Copy(ByteArray, 0, AnswerBytes, 0, i);
       ScaleResult = new System.Text.ASCIIEncoding().GetString(AnswerBytes);
       scalecycle++;
@@ -765,8 +789,8 @@ namespace Quatalix.Galaxy
           string[] s1 = ScaleResult.Split('.');
           weight = s1[0];
           // The digits after the point are a fraction of a pound, so "2.5" gives 2 lb and 0.5 * 16
-          // = 8 oz. A reading with no point has no s1[1], and that index fault is outside the try.
-          double ounces = float.Parse("." + s1[1]) * 16.0;
+          // = 8 oz. A reading with no point counts as whole pounds.
+          double ounces = float.Parse("." + (s1.Length > 1 ? s1[1] : "0")) * 16.0;
           try
           {
             weight = Convert.ToInt32(weight).ToString();
@@ -823,6 +847,7 @@ namespace Quatalix.Galaxy
       } while (countscale++ <= 18 /* maximum ATTEMPTS */);
 
       ByteArray[0] = 32;
+      Array.Clear(AnswerBytes, 0, AnswerBytes.Length);
       Array.Copy(ByteArray, 0, AnswerBytes, 0, i);
       ScaleResult = new System.Text.ASCIIEncoding().GetString(AnswerBytes);
 
