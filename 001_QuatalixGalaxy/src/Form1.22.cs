@@ -75,7 +75,7 @@ public partial class Form1 : System.Windows.Forms.Form {
             // Only the first two pieces are used, so the weight is read as whole pounds and a
             // decimal fraction of a pound.
             string[] wt = ScaleResult.Split('.');
-            scalelb = wt[0].Trim();
+            scalelb = wt[0].Trim().TrimStart('\u0002').Trim();
 
             // The part after the dot is a fraction of a pound, so multiplying by 16 gives ounces.
             // For example, "2.25" gives .25 × 16 = 4 oz, and "2.27" gives 4.32 oz before
@@ -733,7 +733,7 @@ public partial class Form1 : System.Windows.Forms.Form {
         bvisible = false;
 
       Quatalix.Galaxy.MailClass mc = (Quatalix.Galaxy.MailClass)MailClassCB.SelectedItem;
-      if (mc.MailService == TalleRel.Common.MailService.OpenAndDistribute) {
+      if (mc != null && mc.MailService == TalleRel.Common.MailService.OpenAndDistribute) {
         if (!(OpenAndDistributeCB.Checked && OpenAndDistributeCB.Enabled)) // added this 0n 7-24-12
           bvisible = true;
       }
