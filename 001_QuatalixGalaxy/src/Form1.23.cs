@@ -198,7 +198,8 @@ namespace Quatalix.Galaxy
             // These checks run in sequence and each one may shift the lines up. The order matters:
             // name and company are matched against the first line before blank lines are
             // collapsed, and the final name fallback runs last.
-            if (orderLookUpRecord.Name.Length == 0 && orderLookUpRecord.Address1.Length > 0 && orderLookUpRecord.Address2.Length > 0)
+            if (orderLookUpRecord.Name.Length == 0 && orderLookUpRecord.Address1.Length > 0 && orderLookUpRecord.Address2.Length > 0 &&
+                String.Equals(orderLookUpRecord.Address1, orderLookUpRecord.OriginalCompany, StringComparison.CurrentCultureIgnoreCase) == false)
             {
                 orderLookUpRecord.Name = orderLookUpRecord.Address1;
                 orderLookUpRecord.Address1 = orderLookUpRecord.Address2;
