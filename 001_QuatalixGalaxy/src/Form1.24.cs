@@ -273,11 +273,11 @@ namespace Quatalix.Galaxy
                 orderrecord.MailClass.MailService == MailService.PriorityMail_intLargeFlatRateBox ||
                 orderrecord.MailClass.MailService == MailService.PriorityMail_intMediumFlatRateBox ||
                 orderrecord.MailClass.MailService == MailService.PriorityMail_intSmallFlatRateBox ||
-                orderLookUpRecord.MailClass.MailService == MailService.PriorityMail_intLargeVideoBox ||
-                orderLookUpRecord.MailClass.MailService == MailService.PriorityMail_intDVDBox ||
-                orderLookUpRecord.MailClass.MailService == MailService.PriorityMail_intLegalFlatRateEnvelope ||
-                orderLookUpRecord.MailClass.MailService == MailService.PriorityMail_intPaddedFlatRateEnvelope ||
-                orderLookUpRecord.MailClass.MailService == MailService.PriorityMail_intWindowFlatRateEnvelope
+                orderrecord.MailClass.MailService == MailService.PriorityMail_intLargeVideoBox ||
+                orderrecord.MailClass.MailService == MailService.PriorityMail_intDVDBox ||
+                orderrecord.MailClass.MailService == MailService.PriorityMail_intLegalFlatRateEnvelope ||
+                orderrecord.MailClass.MailService == MailService.PriorityMail_intPaddedFlatRateEnvelope ||
+                orderrecord.MailClass.MailService == MailService.PriorityMail_intWindowFlatRateEnvelope
                 )
             {
                 // Both lists are loaded before the branch, whichever one is then used.
@@ -292,11 +292,11 @@ namespace Quatalix.Galaxy
                     && orderrecord.MailClass.MailService != MailService.PriorityMail_intFlatRateLargeVideoBox
                     && orderrecord.MailClass.MailService != MailService.PriorityMail_intSmallFlatRateBox
                     && orderrecord.MailClass.MailService != MailService.PriorityMail_intFlatRateEnvelope
-                    && orderLookUpRecord.MailClass.MailService != MailService.PriorityMail_intLargeVideoBox
-                    && orderLookUpRecord.MailClass.MailService != MailService.PriorityMail_intDVDBox
-                    && orderLookUpRecord.MailClass.MailService != MailService.PriorityMail_intLegalFlatRateEnvelope
-                    && orderLookUpRecord.MailClass.MailService != MailService.PriorityMail_intPaddedFlatRateEnvelope
-                    && orderLookUpRecord.MailClass.MailService != MailService.PriorityMail_intWindowFlatRateEnvelope)
+                    && orderrecord.MailClass.MailService != MailService.PriorityMail_intLargeVideoBox
+                    && orderrecord.MailClass.MailService != MailService.PriorityMail_intDVDBox
+                    && orderrecord.MailClass.MailService != MailService.PriorityMail_intLegalFlatRateEnvelope
+                    && orderrecord.MailClass.MailService != MailService.PriorityMail_intPaddedFlatRateEnvelope
+                    && orderrecord.MailClass.MailService != MailService.PriorityMail_intWindowFlatRateEnvelope)
                 {
                     foreach (LayoutObject thisLayout in LayoutsPMI_VAR_FRB_ObjectCollection)
                     {
@@ -381,7 +381,9 @@ namespace Quatalix.Galaxy
             {
                 if ((int)orderrecord.CustomsDataSet.CustomsDataTable.Rows[0]["Quantity"] == 0)
                 {
-                    orderrecord.CustomsDataSet.CustomsDataTable.Rows[0]["Quantity"] = Convert.ToInt32(ActiveProfileCustomsOptions.CustomsQty1);
+                    int savedQty;
+                    int.TryParse(ActiveProfileCustomsOptions.CustomsQty1, out savedQty);
+                    orderrecord.CustomsDataSet.CustomsDataTable.Rows[0]["Quantity"] = savedQty;
                 }
 
                 if (orderrecord.CustomsDataSet.CustomsDataTable.Rows[0]["Description"].ToString().Length == 0)
@@ -391,12 +393,16 @@ namespace Quatalix.Galaxy
 
                 if ((int)orderrecord.CustomsDataSet.CustomsDataTable.Rows[0]["Weight"] == 0)
                 {
-                    orderrecord.CustomsDataSet.CustomsDataTable.Rows[0]["Weight"] = Convert.ToInt32(ActiveProfileCustomsOptions.CustomsWeight1);
+                    int savedWeight;
+                    int.TryParse(ActiveProfileCustomsOptions.CustomsWeight1, out savedWeight);
+                    orderrecord.CustomsDataSet.CustomsDataTable.Rows[0]["Weight"] = savedWeight;
                 }
 
                 if ((decimal)orderrecord.CustomsDataSet.CustomsDataTable.Rows[0]["Value"] == 0)
                 {
-                    orderrecord.CustomsDataSet.CustomsDataTable.Rows[0]["Value"] = Convert.ToDecimal(ActiveProfileCustomsOptions.CustomsValue1);
+                    decimal savedValue;
+                    decimal.TryParse((ActiveProfileCustomsOptions.CustomsValue1 ?? string.Empty).Trim().Replace("$", string.Empty), out savedValue);
+                    orderrecord.CustomsDataSet.CustomsDataTable.Rows[0]["Value"] = savedValue;
                 }
 
                 if (orderrecord.CustomsDataSet.CustomsDataTable.Rows[0]["Country"].ToString().Length == 0)
