@@ -108,6 +108,10 @@ namespace Quatalix.Galaxy
                             AccountInfoWorker.RunWorkerAsync();
                         }
                     }
+                    else
+                    {
+                        return;
+                    }
                     
                 }
                 else
@@ -483,7 +487,13 @@ namespace Quatalix.Galaxy
                 WeightClass weight = (WeightClass)WeightCB.SelectedItem;
                  ServiceOptionClass track = (ServiceOptionClass)TrackingCB.SelectedItem;
 
-                if (!OrderLookupPrintLabel()) return;
+                if (!OrderLookupPrintLabel())
+                {
+                    ActiveProfile.bClearAddress = clearAddress;
+                    ActiveProfile.bClearRefId = clearRef;
+                    ActiveProfile.UseScanBasedReturnService = useScanBasedReturnService;
+                    return;
+                }
 
                 // Any configured value that contains "Empty" means "keep the outbound choice". If
                 // no combo item's MailService name matches, the outbound class stays selected.
