@@ -823,8 +823,12 @@ namespace Quatalix.Galaxy
             {
                 // '$' is removed because the "c0" format written back adds it again. A value such
                 // as "12.5" is shown rounded to a whole amount.
-                ValueDouble = Convert.ToSingle(ValueTB.Text.Replace("$", ""));
-                ValueTB.Text = ValueDouble.ToString("c0");
+                float parsedValue;
+                if (float.TryParse(ValueTB.Text.Replace("$", ""), out parsedValue))
+                {
+                    ValueDouble = parsedValue;
+                    ValueTB.Text = ValueDouble.ToString("c0");
+                }
             }
 
             if (ActiveProfile.InsuranceType == "Quatalix" && ValueDouble > (double)QuatalixInsuranceLimit)
@@ -937,7 +941,7 @@ namespace Quatalix.Galaxy
             var selectedMailClass = (MailClass)MailClassCB.SelectedItem;
             // The service matrix is updated both on the selected class and on the record's own
             // class, which keeps the two in step for the enable/disable logic.
-            if (selectedMailClass.MailClassServiceMatrix != null)
+            if (selectedMailClass != null && selectedMailClass.MailClassServiceMatrix != null)
             {
                 selectedMailClass.MailClassServiceMatrix.CertifiedMail = CertifiedMailCB.Checked;
                 orderLookUpRecord.MailClass.MailClassServiceMatrix.CertifiedMail = CertifiedMailCB.Checked;
