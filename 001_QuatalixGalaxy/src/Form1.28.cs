@@ -45,11 +45,11 @@ namespace Quatalix.Galaxy
                 // that will not parse counts as zero, so an empty pounds box gives ounces only.
                 double weight = podPounds * 16 + podOunces;
 
-                if (ActiveProfile.bSwitchPriorityToFirst)
+                if (ActiveProfile.bSwitchFirstToPriority)
                 {
                     if (mailClass.MailService == MailService.First || mailClass.MailService == MailService.FirstClass || mailClass.MailService == MailService.FirstClassMail || mailClass.MailService == MailService.FirstClassMailInternational || mailClass.MailService == MailService.FirstClassInternational || mailClass.MailService == MailService.FirstClassPackageInternationalService || mailClass.MailService == MailService.GlobalMailBusinessFlatRate || mailClass.MailService == MailService.GlobalMailBusinessRate || mailClass.MailService == MailService.GlobalMailBusinessPrepaid || mailClass.MailService == MailService.GlobalMailBusinessMeteredRate || mailClass.MailService == MailService.GlobalMailContractDirectSacksRate || mailClass.MailService == MailService.GlobalMailContractDistributionNetworkRate || mailClass.MailService == MailService.GlobalMailContractHubNetworkRate)
                     {
-                        if (weight <= 13.0)
+                        if (weight > 13.0)
                         {
                             foreach (MailClass mc in DomesticMailClasses)
                             {
@@ -63,9 +63,9 @@ namespace Quatalix.Galaxy
                     }
                 }
 
-                // Fires only for Priority Mail above 13 ounces, which is the weight computed
+                // Fires only for Priority Mail at or below 13 ounces, which is the weight computed
                 // above.
-                if (ActiveProfile.bSwitchFirstToPriority && mailClass.MailService == MailService.PriorityMail && weight > 13.0)
+                if (ActiveProfile.bSwitchPriorityToFirst && mailClass.MailService == MailService.PriorityMail && weight <= 13.0)
                 {
                     foreach (MailClass mc in DomesticMailClasses)
                     {
