@@ -193,12 +193,11 @@ namespace Quatalix.Galaxy
                         appVersion = new Version();
                     }
 
-                    // Major and Minor are tested separately. For example, "6.30.1" gives Major 6
-                    // and Minor 30, which shows the dialog, while "6.29" gives Minor 29, which
-                    // does not.
+                    // The version must be at least 6.30: "7.0" and "6.30.1" show the dialog,
+                    // while "6.29" does not.
                     if (appVersion.Major >= 6)
                     {
-                        if (appVersion.Minor >= 30)
+                        if (appVersion.Major > 6 || appVersion.Minor >= 30)
                         {
                             ContainerLabelBeforeUpdateDialog dialog = new ContainerLabelBeforeUpdateDialog(nPreSortEligibleRecs);
                             dialog.Owner = this;
