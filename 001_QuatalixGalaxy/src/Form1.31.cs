@@ -104,7 +104,7 @@ namespace Quatalix.Galaxy
 				if (accountStatusResponse == null || (accountStatusResponse.Status != 0 && accountStatusResponse.Status != 2011))
 				{
 					// The server has returned an informational message, not a processing error.
-					if (accountStatusResponse.Status == 1001)
+					if (accountStatusResponse != null && accountStatusResponse.Status == 1001)
 					{
 						CheckUspsPriceTimer.Stop();
 						MessageBox.Show("The account number or Pass Phrase is not valid.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -113,7 +113,7 @@ namespace Quatalix.Galaxy
 					else
 					{
 						CheckUspsPriceTimer.Stop();
-						MessageBox.Show(accountStatusResponse.ErrorMessage, AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						MessageBox.Show(accountStatusResponse != null ? accountStatusResponse.ErrorMessage : "The account status could not be retrieved.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
 						CheckUspsPriceTimer.Start();
 					}
 
@@ -179,12 +179,12 @@ namespace Quatalix.Galaxy
 
 				// The balances are copied only when the response carries certified intermediary
 				// data, so otherwise the previous balance stays as it was.
-				if (accountStatusResponse.CertifiedIntermediary != null)
+				if (accountStatusResponse != null && accountStatusResponse.CertifiedIntermediary != null)
 				{
 					OutboundAccount.PostageBalance = accountStatusResponse.CertifiedIntermediary.PostageBalance;
 				}
 				
-				if (accountReturnLabelStatusResponse.CertifiedIntermediary != null)
+				if (accountReturnLabelStatusResponse != null && accountReturnLabelStatusResponse.CertifiedIntermediary != null)
 				{
 					ReturnLabelAccount.PostageBalance = accountReturnLabelStatusResponse.CertifiedIntermediary.PostageBalance;
 				}
