@@ -282,8 +282,11 @@ namespace Quatalix.Galaxy
 				// Execute USPS web call
 				WebResponse response;
 				response = request.GetResponse();
-				Stream stream = response.GetResponseStream();
-				xdoc.Load(stream);
+				using (response)
+				{
+					Stream stream = response.GetResponseStream();
+					xdoc.Load(stream);
+				}
 
 				// If USPS returns an error element return; 
 				// A facility list Xpath lookup can also be used to check error status
@@ -431,8 +434,11 @@ namespace Quatalix.Galaxy
 				// Execute Google Maps web call
 				WebResponse response;
 				response = request.GetResponse();
-				Stream stream = response.GetResponseStream();
-				xdoc.Load(stream);
+				using (response)
+				{
+					Stream stream = response.GetResponseStream();
+					xdoc.Load(stream);
+				}
 
 				XmlNode xn_root = xdoc.DocumentElement;
 
@@ -483,8 +489,11 @@ namespace Quatalix.Galaxy
 				}
 				WebResponse response;
 				response = request.GetResponse();
-				Stream stream = response.GetResponseStream();
-				xdoc.Load(stream);
+				using (response)
+				{
+					Stream stream = response.GetResponseStream();
+					xdoc.Load(stream);
+				}
 
 				XmlNode xn_root = xdoc.DocumentElement;
 
@@ -801,12 +810,12 @@ namespace Quatalix.Galaxy
 					if (DateTime.Now >= Quatalix.Rates.RateDll.PostageRateJan2017 || ForceJan2017Features)
 					{
 						// If COD is still on but the record ended up without hold for pickup, COD
-						// is turned back off on the box only; the record keeps Cod set until the
-						// next change.
+						// is turned back off on the box and on the record.
 						if (orderLookUpRecord.Cod && !orderLookUpRecord.HoldForPickup)
 						{
 							CodCB.CheckedChanged -= new System.EventHandler(this.CodCB_CheckedChanged);
 							CodCB.Checked = false;
+							orderLookUpRecord.Cod = false;
 							CodCB.CheckedChanged += new System.EventHandler(this.CodCB_CheckedChanged);
 							if (!CheckReminder("No HFPU facility"))
 							{
