@@ -107,7 +107,7 @@ namespace Quatalix.Galaxy
                 string mail_service = "";
                 if (scan_command == "MC FC" || scan_command == "MC FC P")
                 {
-                    mail_service = "First-Class Package";
+                    mail_service = "First-Class Package Service";
                 }
                 else if (scan_command == "MC FC" || scan_command == "MC FC L")
                 {
@@ -131,11 +131,11 @@ namespace Quatalix.Galaxy
                 }
                 else if (scan_command == "MC PM FRLBOX")
                 {
-                    mail_service = "Priority Mail Flat Large Rate Box";
+                    mail_service = "Priority Mail Large Flat Rate Box";
                 }
                 else if (scan_command == "MC PM FRLBOX")
                 {
-                    mail_service = "Priority Mail Flat Large Rate Box";
+                    mail_service = "Priority Mail Large Flat Rate Box";
                 }
                 else if (scan_command == "MC MM")
                 {
@@ -196,7 +196,7 @@ namespace Quatalix.Galaxy
                 }
                 else if (scan_command == "MC FCMI L")
                 {
-                    mail_service = "First-Clas Mail Intl Letter";
+                    mail_service = "First-Class Mail Intl Letter";
                 }
                 else if (scan_command == "MC FCMI F")
                 {
