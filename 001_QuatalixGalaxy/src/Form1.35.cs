@@ -168,6 +168,7 @@ namespace Quatalix.Galaxy
             // afterwards.
             SaveOrdersGridSettings2();
 
+            var previousOrders = Orders;
             Orders = new OrdersList();
 
             Orders.BeginInit();
@@ -185,7 +186,9 @@ namespace Quatalix.Galaxy
                     if (DialogResult.OK != d ||
                         BatchPrintShipmentDataPlugin.DataConnectionID.Length == 0)
                     {
-                        // This early return leaves Orders inside BeginInit without EndInit.
+                        // This early return ends the new list's init and restores the previous Orders.
+                        Orders.EndInit();
+                        Orders = previousOrders;
                         this.Cursor = Cursors.Default;
                         return;
                     }
@@ -260,6 +263,8 @@ namespace Quatalix.Galaxy
                     else
                     {
                         // The grid stays as it was when the data map dialog is cancelled.
+                        Orders.EndInit();
+                        Orders = previousOrders;
                         return;
                     }
                 }
@@ -687,9 +692,8 @@ namespace Quatalix.Galaxy
 
         private void DeclaredValueCell_DeactivatingControl(object sender, CellEditorEventArgs e)
         {           
-            // The handler unhooks itself on its first run, so the limit check happens once for the
-            // Value column until ConfigureDeclaredValueColumnEditor subscribes it again on the
-            // next batch load.
+            // The handler unhooks itself while it runs and hooks itself back at the end, so the
+            // limit check runs for every edit of the Value column.
             OrdersGrid.Columns["Value"].CellEditorManager.DeactivatingControl -= new CellEditorEventHandler(DeclaredValueCell_DeactivatingControl);
 
             DataRow row = (DataRow)OrdersGrid.CurrentRow;
@@ -731,6 +735,7 @@ namespace Quatalix.Galaxy
                 }
 
             }
+            OrdersGrid.Columns["Value"].CellEditorManager.DeactivatingControl += new CellEditorEventHandler(DeclaredValueCell_DeactivatingControl);
         }
 
         private void ConfigureInsuranceColumnEditor()
