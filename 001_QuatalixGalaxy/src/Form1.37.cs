@@ -423,7 +423,7 @@ namespace Quatalix.Galaxy
                             MainProgressBar.Visible = false;
                             if (AppMode == "ELS" || AppMode == "Jalvavia")
                             {
-                                if (accountStatusResponse != null)
+                                if (accountStatusResponse != null && accountStatusResponse.CertifiedIntermediary != null)
                                     MainStatusLBL2.Text = "Account " + ActiveProfile.ElsAccountNumber + " balance: " + accountStatusResponse.CertifiedIntermediary.PostageBalance.ToString(accountStatusResponse.CertifiedIntermediary.PostageBalance % 0.01m > 0 ? "c3" : "c2");
                             }
                             else
