@@ -1663,10 +1663,13 @@ namespace Quatalix.Galaxy
 
 					if ((dt.Columns.Contains("COD")) && (dt.Columns.Contains("COLLECT")))
 					{
-						// COD is read without a try, so a COD value that cannot be converted to a
-						// boolean throws out of the method. For COD rows the COLLECT amount
+						// A COD value that cannot be converted to a boolean is treated as not
+						// COD. For COD rows the COLLECT amount
 						// replaces Value, and 0 is used if it cannot be parsed.
-						if (Convert.ToBoolean(dr["COD"]))
+						bool bCod;
+						try { bCod = Convert.ToBoolean(dr["COD"]); }
+						catch { bCod = false; }
+						if (bCod)
 						{
 							oOrder.Cod = true;
 							try
