@@ -403,11 +403,11 @@ public partial class Form1 : Form
 				{
 					trackingNumberSaved = true;
 				}
-				if (ActiveProfileBatchPrintGridOptions2.ShowDutiesPayerColumn && (string)row["Name"] == "DutiesPayer")
+				if (ActiveProfileBatchPrintGridOptions2.ShowDutiesPayerColumn && (string)row["Name"] == "CustomsDDPPayer")
 				{
 					dutiesPayerSaved = true;
 				}
-				if (ActiveProfileBatchPrintGridOptions2.ShowRecipientTaxIDColumn && (string)row["Name"] == "RecipientTaxID")
+				if (ActiveProfileBatchPrintGridOptions2.ShowRecipientTaxIDColumn && (string)row["Name"] == "CustomsTaxID")
 				{
 					recipientTaxIdSaved = true;
 				}
