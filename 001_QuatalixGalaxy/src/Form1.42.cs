@@ -217,7 +217,7 @@ namespace Quatalix.Galaxy
                         // If SBR, check for mailclass eligibility
                         if (ActiveProfile.UseScanBasedReturnService && ReturnLabelAccount.ScanBasedReturnLabels)
                         {
-                            if ((rec.Country.CountryCode == "CA" || rec.MailClass.ScanBasedReturnServiceEligible) && orderLookUpRecord.ReturnReceipt != true)
+                            if ((rec.Country.CountryCode == "CA" || rec.MailClass.ScanBasedReturnServiceEligible) && rec.ReturnReceipt != true)
                             {
                             }
                             else
@@ -236,7 +236,7 @@ namespace Quatalix.Galaxy
                         }
                         else
                         {
-                            if (rec.MailClass.International && rec.Country.CountryCode != "CA" || orderLookUpRecord.ReturnReceipt == true)
+                            if (rec.MailClass.International && rec.Country.CountryCode != "CA" || rec.ReturnReceipt == true)
                             {
                                 MessageBox.Show("Return labels are not available for international mail (except Canada), Priority Mail Express, or with Return Receipt.", AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 return;
@@ -471,6 +471,7 @@ namespace Quatalix.Galaxy
                     // Re-applies the reply checkbox, because the earlier validation loop may not
                     // have reached every record before a return.
                     rec.ReplyPostage = ReplyPostageChkB.Checked;
+                    if (rec.ReplyPostage && listCountryCodes.Contains("CA") && (rec.Country.CountryCode == "CA" || rec.Country.CountryCode == "FR")) continue;
                    
                     if(rec.MailClass.MailService == MailService.QuatalixGlobalPriorityCallTags || rec.MailClass.MailService == MailService.QuatalixGlobalReturnServices)
                     {
@@ -534,20 +535,21 @@ namespace Quatalix.Galaxy
                                 {
                                     if ((rec.Country.CountryCode == "US" || rec.Country.CountryCode == "CA") && rec.ReplyPostage == false)
                                     {
-                                        ordListEls.Add(rec);
+                                        OrdersList ordListPlusReply = new OrdersList();
+                                        ordListPlusReply.Add(rec);
                                         iJobs++;
                                         bool bWasSuccessful = true;
                                         if (AppMode == "ELS" || AppMode == "Walmart" || AppMode == "CNSBP" || AppMode == "CNSBPCAT")
                                         {
-                                            bWasSuccessful = PrintElsOrderList(ordListEls, false);
+                                            bWasSuccessful = PrintElsOrderList(ordListPlusReply, false);
                                         }
-                                        else if (!PrintOrderList(ordListEls, Path.Combine(sOutputDir, "Print Job " + iJobs.ToString() + ".xml")))
+                                        else if (!PrintOrderList(ordListPlusReply, Path.Combine(sOutputDir, "Print Job " + iJobs.ToString() + ".xml")))
                                         {
-                                            bWasSuccessful = PrintElsOrderList(ordListEls, true);
+                                            bWasSuccessful = PrintElsOrderList(ordListPlusReply, true);
                                         }
                                         // The list must be emptied before the reply copy is added,
                                         // so the reply job contains only the return label.
-                                        ordListEls.Clear();
+                                        ordListPlusReply.Clear();
 
                                         if (bWasSuccessful)
                                         {
@@ -558,7 +560,7 @@ namespace Quatalix.Galaxy
                                             recBW.Copy(rec);
                                             recBW = CopyOrderRecordAsReplyLabel(recBW);
 
-                                            ordListEls.Add(recBW);
+                                            ordListPlusReply.Add(recBW);
                                             iJobs++;
 
                                             // Canada and France return labels take the
@@ -570,14 +572,14 @@ namespace Quatalix.Galaxy
                                             }
                                             else if (AppMode == "ELS" || AppMode == "Walmart" || AppMode == "CNSBP" || AppMode == "CNSBP" || AppMode == "CNSBPCAT")
                                             {
-                                                PrintElsOrderList(ordListEls, false);
+                                                PrintElsOrderList(ordListPlusReply, false);
                                             }
-                                            else if (!PrintOrderList(ordListEls, Path.Combine(sOutputDir, "Print Job " + iJobs.ToString() + ".xml")))
+                                            else if (!PrintOrderList(ordListPlusReply, Path.Combine(sOutputDir, "Print Job " + iJobs.ToString() + ".xml")))
                                             {
-                                                PrintElsOrderList(ordListEls, true);
+                                                PrintElsOrderList(ordListPlusReply, true);
                                             }
                                         }
-                                        ordListEls.Clear();
+                                        ordListPlusReply.Clear();
 
                                         continue;
                                     }
