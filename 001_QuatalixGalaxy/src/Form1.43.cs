@@ -42,8 +42,8 @@ namespace Quatalix.Galaxy
                         {
                             if (mailClass.MailService == MailService.SmPriorityComm)
                             {
-                                // The weight is read from orderLookUpRecord, not from order.
-                                int value = orderLookUpRecord.Weight.ActualOunceTenths;
+                                // The weight is read from the order being written.
+                                int value = order.Weight.ActualOunceTenths > 0 ? order.Weight.ActualOunceTenths : order.Weight.OunceTenths;
                                 order.MailClass = mailClass;
                                 // This picks the first weight class whose limit is at least the
                                 // actual weight. It assumes Weights is in ascending order. If no
@@ -69,7 +69,7 @@ namespace Quatalix.Galaxy
                         {
                             if (mailClass.MailService == MailService.NspsFirstClassComm)
                             {
-                                int value = orderLookUpRecord.Weight.ActualOunceTenths;
+                                int value = order.Weight.ActualOunceTenths > 0 ? order.Weight.ActualOunceTenths : order.Weight.OunceTenths;
                                 order.MailClass = mailClass;
                                 foreach (WeightClass weight in order.MailClass.Weights)
                                 {
@@ -417,11 +417,12 @@ namespace Quatalix.Galaxy
             {
                 decimal packageCODValue = new decimal();
                 // A COD with neither an amount nor a value shows an error and returns early.
-                // Nothing after this point is written for the package, including the closing
+                // Nothing after this point is written for the package, apart from the closing
                 // Package element.
                 if (order.CodAmount == 0 && order.Value == 0)
                 {
                     MessageBox.Show("You must enter a package value to print a COD label", Form1.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    xw.WriteEndElement();
                     return;
                 }
                 else
@@ -480,33 +481,33 @@ namespace Quatalix.Galaxy
             //Try and write to configured rubberstamp field, otherwise we can just keep going since weight is displayed on label
             if (ActualWeightNumberFieldName.Length > 0)
             {
-                // The configured field name picks which stamp on orderLookUpRecord gets the
+                // The configured field name picks which stamp on the order gets the
                 // weight. If both names point at the same stamp, the weight text assignment below
                 // runs later and wins.
-                if (ActualWeightNumberFieldName == "RubberStamp1") orderLookUpRecord.RubberStamp1 = actualWeightNumber;
-                else if (ActualWeightNumberFieldName == "RubberStamp2") orderLookUpRecord.RubberStamp2 = actualWeightNumber;
-                else if (ActualWeightNumberFieldName == "RubberStamp3") orderLookUpRecord.RubberStamp3 = actualWeightNumber;
-                else if (ActualWeightNumberFieldName == "RubberStamp4") orderLookUpRecord.RubberStamp4 = actualWeightNumber;
-                else if (ActualWeightNumberFieldName == "RubberStamp5") orderLookUpRecord.RubberStamp5 = actualWeightNumber;
-                else if (ActualWeightNumberFieldName == "RubberStamp6") orderLookUpRecord.RubberStamp6 = actualWeightNumber;
-                else if (ActualWeightNumberFieldName == "RubberStamp7") orderLookUpRecord.RubberStamp7 = actualWeightNumber;
-                else if (ActualWeightNumberFieldName == "RubberStamp8") orderLookUpRecord.RubberStamp8 = actualWeightNumber;
-                else if (ActualWeightNumberFieldName == "RubberStamp9") orderLookUpRecord.RubberStamp9 = actualWeightNumber;
-                else if (ActualWeightNumberFieldName == "RubberStamp10") orderLookUpRecord.RubberStamp10 = actualWeightNumber;
+                if (ActualWeightNumberFieldName == "RubberStamp1") order.RubberStamp1 = actualWeightNumber;
+                else if (ActualWeightNumberFieldName == "RubberStamp2") order.RubberStamp2 = actualWeightNumber;
+                else if (ActualWeightNumberFieldName == "RubberStamp3") order.RubberStamp3 = actualWeightNumber;
+                else if (ActualWeightNumberFieldName == "RubberStamp4") order.RubberStamp4 = actualWeightNumber;
+                else if (ActualWeightNumberFieldName == "RubberStamp5") order.RubberStamp5 = actualWeightNumber;
+                else if (ActualWeightNumberFieldName == "RubberStamp6") order.RubberStamp6 = actualWeightNumber;
+                else if (ActualWeightNumberFieldName == "RubberStamp7") order.RubberStamp7 = actualWeightNumber;
+                else if (ActualWeightNumberFieldName == "RubberStamp8") order.RubberStamp8 = actualWeightNumber;
+                else if (ActualWeightNumberFieldName == "RubberStamp9") order.RubberStamp9 = actualWeightNumber;
+                else if (ActualWeightNumberFieldName == "RubberStamp10") order.RubberStamp10 = actualWeightNumber;
             }
 
             if (ActualWeightTextFieldName.Length > 0)
             {
-                if (ActualWeightTextFieldName == "RubberStamp1") orderLookUpRecord.RubberStamp1 = actualWeightText;
-                else if (ActualWeightTextFieldName == "RubberStamp2") orderLookUpRecord.RubberStamp2 = actualWeightText;
-                else if (ActualWeightTextFieldName == "RubberStamp3") orderLookUpRecord.RubberStamp3 = actualWeightText;
-                else if (ActualWeightTextFieldName == "RubberStamp4") orderLookUpRecord.RubberStamp4 = actualWeightText;
-                else if (ActualWeightTextFieldName == "RubberStamp5") orderLookUpRecord.RubberStamp5 = actualWeightText;
-                else if (ActualWeightTextFieldName == "RubberStamp6") orderLookUpRecord.RubberStamp6 = actualWeightText;
-                else if (ActualWeightTextFieldName == "RubberStamp7") orderLookUpRecord.RubberStamp7 = actualWeightText;
-                else if (ActualWeightTextFieldName == "RubberStamp8") orderLookUpRecord.RubberStamp8 = actualWeightText;
-                else if (ActualWeightTextFieldName == "RubberStamp9") orderLookUpRecord.RubberStamp9 = actualWeightText;
-                else if (ActualWeightTextFieldName == "RubberStamp10") orderLookUpRecord.RubberStamp10 = actualWeightText;
+                if (ActualWeightTextFieldName == "RubberStamp1") order.RubberStamp1 = actualWeightText;
+                else if (ActualWeightTextFieldName == "RubberStamp2") order.RubberStamp2 = actualWeightText;
+                else if (ActualWeightTextFieldName == "RubberStamp3") order.RubberStamp3 = actualWeightText;
+                else if (ActualWeightTextFieldName == "RubberStamp4") order.RubberStamp4 = actualWeightText;
+                else if (ActualWeightTextFieldName == "RubberStamp5") order.RubberStamp5 = actualWeightText;
+                else if (ActualWeightTextFieldName == "RubberStamp6") order.RubberStamp6 = actualWeightText;
+                else if (ActualWeightTextFieldName == "RubberStamp7") order.RubberStamp7 = actualWeightText;
+                else if (ActualWeightTextFieldName == "RubberStamp8") order.RubberStamp8 = actualWeightText;
+                else if (ActualWeightTextFieldName == "RubberStamp9") order.RubberStamp9 = actualWeightText;
+                else if (ActualWeightTextFieldName == "RubberStamp10") order.RubberStamp10 = actualWeightText;
             }
 
 			// 5.8 MODIFICATIONS BEGIN
