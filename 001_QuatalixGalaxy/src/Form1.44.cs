@@ -120,10 +120,9 @@ public partial class Form1 : Form
                     }
                     if (ActiveProfileBatchPrintOptions.BatchPrintSelectStatement.Length > 0)
                     {
-                        // This replaces the order-lookup table name, not the batch-print one, so
-                        // the batch-print statement only follows along when it names the
-                        // order-lookup table.
-                        ActiveProfileBatchPrintOptions.BatchPrintSelectStatement = ActiveProfileBatchPrintOptions.BatchPrintSelectStatement.Replace(SourceDataSourceOrderLookup.DataMap.Table, dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt"));
+                        // This replaces the batch-print table name, so the batch-print statement
+                        // only follows along when it names the batch-print table.
+                        ActiveProfileBatchPrintOptions.BatchPrintSelectStatement = ActiveProfileBatchPrintOptions.BatchPrintSelectStatement.Replace(SourceDataSourceBatchPrint.DataMap.Table, dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt"));
                     }
                     ChangeDataMapTable(SourceDataSourceBatchPrint.DataMap, dbFileName.Replace(".csv", "#csv").Replace(".txt", "#txt"));
                     if (SourceDataSourceBatchPrint.DbConnectionString.Length > 0)
@@ -246,6 +245,7 @@ public partial class Form1 : Form
                     // Reads the old file's section: it starts at the "[oldFileName]" header and
                     // ends after a blank line, the end of the file, or the next bracketed header.
                     // That ending line is included in the captured text.
+                    if (File.Exists(oldSchemaPath))
                     using (StreamReader sr = new StreamReader(oldSchemaPath))
                     {
 
