@@ -57,11 +57,9 @@ namespace Quatalix.Galaxy
 				}
 				else
 				{
-					// Same rule for domestic: the consolidator slot is touched only when it
-					// already names this class, and every other case updates the last domestic
-					// class.
-					if (OutboundAccount.DomesticConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode &&
-						((TalleRel.Common.MailService)selectedMC.MailService).ToString() == ActiveProfile.LastConsolidatorMailClass)
+					// In consolidator mode the consolidator slot records the selection; every
+					// other case updates the last domestic class.
+					if (OutboundAccount.DomesticConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode)
 						ActiveProfile.LastConsolidatorMailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();
 					else
 						ActiveProfile.LastDomesticMailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();

@@ -611,8 +611,7 @@ namespace Quatalix.Galaxy
                 {
                     ActiveProfile.LastIntlMailClass = mailClass.MailService.ToString();
                 }
-                else if ( OutboundAccount.DomesticConsolidatorInfo != null && Form1.ActiveProfile.bConsolidatorLabelMode
-                          && mailClass.MailService.ToString() == Form1.ActiveProfile.LastConsolidatorMailClass )
+                else if ( OutboundAccount.DomesticConsolidatorInfo != null && Form1.ActiveProfile.bConsolidatorLabelMode )
                 {
                     ActiveProfile.LastConsolidatorMailClass = mailClass.MailService.ToString();
                 }
