@@ -692,10 +692,12 @@ namespace Quatalix.Galaxy
 			}
 
 			orderLookUpRecord.eMSRlabel = true;
-			// The label prints under ELS mode with the profile's ELS credentials, and AppMode is
-			// restored afterwards. OutboundAccount keeps the ELS account number and password. If
-			// the print throws, AppMode is not restored either.
+			// The label prints under ELS mode with the profile's ELS credentials, and AppMode and
+			// the OutboundAccount account number and password are restored afterwards. If the
+			// print throws, none of them is restored.
 			string tempAppMode = AppMode;
+			var tempAccountNumber = OutboundAccount.AccountNumber;
+			var tempPassword = OutboundAccount.Password;
 			AppMode = "ELS";
 			OutboundAccount.AccountNumber = ActiveProfile.ElsAccountNumber;
 			OutboundAccount.Password = ActiveProfile.ElsPassPhrase;
@@ -703,6 +705,8 @@ namespace Quatalix.Galaxy
 			orderLookUpRecord.eMSRlabel = false;
 			MainStatusLBL2.Text = string.Empty;
 			AppMode = tempAppMode;
+			OutboundAccount.AccountNumber = tempAccountNumber;
+			OutboundAccount.Password = tempPassword;
 		}
 
 
