@@ -175,8 +175,7 @@ namespace Quatalix.Galaxy
                     TrackingData response = null;
 
                     // The account number must be numeric. Otherwise Convert.ToInt64 throws a
-                    // FormatException, which the outer catch, limited to service faults, does not
-                    // handle.
+                    // FormatException, which the general outer catch reports to the user.
                     request.AccountId = Convert.ToInt64(postageAcct.AccountNumber);
                     request.PassPhrase = postageAcct.Password;
                     request.TrackingNumber = trackingNumber;
@@ -240,6 +239,13 @@ namespace Quatalix.Galaxy
                 Quatalix.Galaxy.QuatalixGlobalShippingService1.Error serviceError = fex.Detail;
                 Cursor.Current = Cursors.Default;
                 DetailMessageBox messageBox = new DetailMessageBox("The server could not process the status request for " + ((AppMode == "CNSBP" || AppMode == "CNSBPCAT") ? "Mailer ID " + postageAcct.CpmsMID : "account number " + postageAcct.AccountNumber) + ".", serviceError.Message, AppTitle);
+                messageBox.Owner = this;
+                messageBox.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                Cursor.Current = Cursors.Default;
+                DetailMessageBox messageBox = new DetailMessageBox("The server could not process the status request for " + ((AppMode == "CNSBP" || AppMode == "CNSBPCAT") ? "Mailer ID " + postageAcct.CpmsMID : "account number " + postageAcct.AccountNumber) + ".", ex.Message, AppTitle);
                 messageBox.Owner = this;
                 messageBox.ShowDialog();
             }
@@ -462,15 +468,13 @@ namespace Quatalix.Galaxy
 
                     foreach (DataGridViewRow dr in this.PostageLogDataGridView.SelectedRows)
                     {
-                        // Once this flag is set it stays set for the rest of this call. Every
-                        // later row, in this account and in all later accounts, is then left out
-                        // of the refund lists, not just the pay-on-use or "S" row itself.
+                        // The flag records that a pay-on-use or "S" row was seen. Only that
+                        // row itself is left out of the refund lists.
                         if (dr.Cells["RETURN_LABEL_TYPE"].Value.ToString() == "S" || dr.Cells["PAY_ON_USE_YN"].Value.ToString() == "Y")
                         {
                             MixedRefunds = true;
                         }
-
-                        if (!MixedRefunds)
+                        else
                         {
                             if ((int)dr.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint && (int)dr.Cells["STATUS_CODE"].Value != (int)PostageTransactionStatus.RefundRequested)
                             {
