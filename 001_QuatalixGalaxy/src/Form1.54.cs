@@ -536,9 +536,9 @@ namespace Quatalix.Galaxy
                             pluginShipmentData.Status = 3;
 
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
-                            ActiveProfile.LastError = pluginShipmentData.ErrorMessage;
+                            ActiveProfile.LastError = tempPluginShipmentData.ErrorMessage;
 
-                            SYLATRO.Utilities.DetailMessageBox dmb = new SYLATRO.Utilities.DetailMessageBox("An error occurred while marking the records as shipped.  You will need to manually update the orders in your Web Store.", pluginShipmentData.ErrorMessage, AppTitle);
+                            SYLATRO.Utilities.DetailMessageBox dmb = new SYLATRO.Utilities.DetailMessageBox("An error occurred while marking the records as shipped.  You will need to manually update the orders in your Web Store.", tempPluginShipmentData.ErrorMessage, AppTitle);
                             dmb.Owner = this;
                             dmb.ShowDialog();
                             break;
