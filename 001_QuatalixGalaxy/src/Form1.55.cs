@@ -770,9 +770,8 @@ namespace Quatalix.Galaxy
                     postbackshipmentdata.TrackingNumber = row.Cells["TRACKING_ID"].Value.ToString();
                     try
                     {
-                        // If SetShipmentData throws, postbackshipmentdata still holds the request
-                        // object. The log update below then runs with whatever Status and
-                        // ErrorMessage that object carries.
+                        // If SetShipmentData throws, the error is shown and neither the postage
+                        // log nor the grid is changed.
                         postbackshipmentdata = BatchPrintShipmentDataPlugin.SetShipmentData(postbackshipmentdata);
                     }
                     catch (Exception ex)
@@ -786,6 +785,7 @@ namespace Quatalix.Galaxy
                                                                                   Form1.AppTitle);
                         störepostbackdlg.Owner = this;
                         störepostbackdlg.ShowDialog();
+                        return;
                     }
 
                     try
