@@ -416,9 +416,8 @@ namespace Quatalix.Galaxy
             {
                 return returnStr;
             }
-            // Only "NEWFOUNDLAND" alone maps to NL; "NEWFOUNDLAND AND LABRADOR" leaves extra text
-            // and ends up empty.
-            returnStr = province.Replace("NEWFOUNDLAND", "NL");
+            // Both "NEWFOUNDLAND" and "NEWFOUNDLAND AND LABRADOR" map to NL.
+            returnStr = province.Replace("NEWFOUNDLAND AND LABRADOR", "NL").Replace("NEWFOUNDLAND", "NL");
             if (returnStr.Length == 2)
             {
                 return returnStr;
@@ -707,6 +706,7 @@ namespace Quatalix.Galaxy
         /// </summary>
         private void postageLogExport_Click(object sender, EventArgs e)
         {
+            _selectedPID = string.Empty;
             if (PostageLogDataGridView.SelectedRows.Count != 0)
             {
                 if (MessageBox.Show("Are you sure want to export only selected rows?", AppTitle, MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
@@ -725,8 +725,8 @@ namespace Quatalix.Galaxy
                     _selectedPID = string.Empty;
                 }
             }
-            // With no rows selected _selectedPID keeps whatever value it had before, since it is
-            // only set inside the branch above.
+            // With no rows selected _selectedPID stays empty, as it is cleared before the branch
+            // above.
             ExportPostageLogForm expPostageLog = new ExportPostageLogForm();
             expPostageLog.Owner = this;
             expPostageLog.ShowDialog();
