@@ -538,7 +538,7 @@ namespace Quatalix.Galaxy
 							try
 							{
 								// Each "result" element in the reply is one candidate match. No
-								// candidates is saved as NoAddressFound, and exactly one is saved
+								// candidates is saved as NoAddressFound, and one or more are saved
 								// as Success.
 								System.Xml.XmlNodeList nodes = xdoc.GetElementsByTagName("result");
 								List<Google_Intl_Address> results = new List<Google_Intl_Address>();
@@ -555,7 +555,6 @@ namespace Quatalix.Galaxy
 								else if (results.Count > 1)
 								{
 									strOther = Quatalix.Galaxy.Dial_a_Zip.GetEnumValueDescription(TalleRel.Common.ReadyStatus.Success);
-									return;
 								}
 								else
 								{
@@ -611,6 +610,8 @@ namespace Quatalix.Galaxy
 		/// </summary>
 		private void CopySelectedAddress()
 		{
+			if (AddressBookDataGridView.SelectedRows.Count == 0)
+				return;
 			string ret = (AddressBookDataGridView.SelectedRows[0].Cells["FirstName"].Value.ToString() + " " + AddressBookDataGridView.SelectedRows[0].Cells["LastName"].Value.ToString()).Trim();
 			if (AddressBookDataGridView.SelectedRows[0].Cells["company"].Value.ToString().Trim().Length > 0)
 			{
