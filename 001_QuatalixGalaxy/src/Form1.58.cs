@@ -406,9 +406,10 @@ namespace Quatalix.Galaxy
                             // inside the XML, and both ends are inclusive.
                             if (info.CreationTime.Date < startDate || info.CreationTime.Date > endDate)
                                 continue;
-                            // Files are read as code page 1252. A file that can't be opened or
-                            // parsed, or has no root element, is skipped and left as it was.
-                            using (StreamReader reader = new StreamReader(xfile, System.Text.Encoding.GetEncoding(1252)))
+                            // Files are read as UTF-8, the encoding ElsWritePostBackRecord writes.
+                            // A file that can't be opened or parsed, or has no root element, is
+                            // skipped and left as it was.
+                            using (StreamReader reader = new StreamReader(xfile, System.Text.Encoding.UTF8))
                             {
                                 doc = new System.Xml.XmlDocument();
                                 // With no resolver, loading never fetches external DTDs or
@@ -452,10 +453,9 @@ namespace Quatalix.Galaxy
                                     node["ToPhone"].InnerText = "Removed";
                             }
                         }
-                        // The whole file is written back even when no entry matched. StreamWriter
-                        // defaults to UTF-8, not the 1252 encoding used for reading, so files that
-                        // had non-ASCII text change encoding. An exception here is not caught
-                        // inside the loop, so it stops the remaining files and profiles.
+                        // The whole file is written back even when no entry matched, as UTF-8
+                        // like the reader. An exception here is not caught inside the loop, so it
+                        // stops the remaining files and profiles.
                         using (StreamWriter writer = new StreamWriter(xfile, false))
                         {
                             writer.Write(doc.InnerXml);
