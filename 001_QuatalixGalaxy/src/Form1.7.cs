@@ -703,7 +703,7 @@ namespace Quatalix.Galaxy
                                         }
                                     }
                                 }
-                                else
+                                else if (orderLookUpRecord.StatusDaz.Status == ReadyStatus.NotVerified)
                                 {
                                     DialogResult dr = MessageBox.Show("This address has multiple possible matches."
                                         + Environment.NewLine + Environment.NewLine + "You can choose the best match by clicking the Dial-A-Zip button on the DAZzle toolbar to "
@@ -842,7 +842,7 @@ namespace Quatalix.Galaxy
                             {
                                 ServiceOptionClass trackItem = (ServiceOptionClass)this.TrackingCB.SelectedItem;
                                 if (trackItem != null && trackItem.ServiceOption == ServiceOption.DeliveryConfirmation
-                                    && orderLookUpRecord.Tracking.ServiceOption != ServiceOption.DeliveryConfirmation)
+                                    && (orderLookUpRecord.Tracking == null || orderLookUpRecord.Tracking.ServiceOption != ServiceOption.DeliveryConfirmation))
                                 {
                                     orderLookUpRecord.Tracking = new ServiceOptionClass(ServiceOption.DeliveryConfirmation);
                                 }
