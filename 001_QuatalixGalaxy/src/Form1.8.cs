@@ -241,10 +241,9 @@ namespace Quatalix.Galaxy
             {
                 try
                 {
-                    // Incoming weight is read as whole ounces and stored in tenths, so "16"
-                    // becomes 160. A value with a decimal point, such as "16.5", fails
-                    // Convert.ToInt32 and the catch leaves the weight at 0.
-                    unadjustedWeight = 10 * Convert.ToInt32(pluginshipmentdata.Weight);
+                    // Incoming weight is read in ounces and stored in tenths, so "16"
+                    // becomes 160 and "16.5" becomes 165. Any further fraction rounds up.
+                    unadjustedWeight = (int)Math.Ceiling(10 * Convert.ToDecimal(pluginshipmentdata.Weight));
                 }
                 catch
                 {
@@ -434,7 +433,7 @@ namespace Quatalix.Galaxy
                 {
                     try
                     {
-                        unadjustedWeight = 10 * Convert.ToInt32(pluginshipmentdata.Weight);
+                        unadjustedWeight = (int)Math.Ceiling(10 * Convert.ToDecimal(pluginshipmentdata.Weight));
                     }
                     catch
                     {
@@ -549,8 +548,9 @@ namespace Quatalix.Galaxy
 
                 // Open and Distribute is enabled only when the profile asks for it, the service
                 // matrix allows it, and the class is not one of the three excluded services.
-                // MailClass must not be null at this point, or the first member access will throw.
+                // A null MailClass leaves Open and Distribute off.
                 if (ActiveProfileBatchPrintGridOptions2.OpenAndDistributeDefault &&
+                    orderRecord.MailClass != null &&
                     orderRecord.MailClass.MailClassServiceMatrix != null &&
                     orderRecord.MailClass.MailClassServiceMatrix.OpenAndDistribute_Available &&
                     orderRecord.MailClass.MailService != MailService.ExpressMail &&
