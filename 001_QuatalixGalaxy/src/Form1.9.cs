@@ -203,10 +203,11 @@ namespace Quatalix.Galaxy
                             }
                             else
                             {
-                                // When no row is found, only a message is shown. Execution still
-                                // reaches the assignment region, so the order record is
-                                // overwritten with empty strings and Success is returned.
+                                // When no row is found, a message is shown and the method returns
+                                // a failure before the order record is written.
                                 MessageBox.Show("Datareader did not return a row!", "Location_ID=" + sb1.ToString().Trim());
+                                objRecordSet.Close();
+                                return RetrieveShippingDataReturnCode.GeneralFailure;
                             }
                         }
                         #endregion
@@ -266,6 +267,8 @@ namespace Quatalix.Galaxy
                             else
                             {
                                 MessageBox.Show("Datareader did not return a row!", "Ship_To_ID=" + sb2.ToString().Trim());
+                                objRecordSet.Close();
+                                return RetrieveShippingDataReturnCode.GeneralFailure;
                             }
                         }
                         #endregion
@@ -317,6 +320,8 @@ namespace Quatalix.Galaxy
                             else
                             {
                                 MessageBox.Show("Datareader did not return a row!", "Customer_ID=" + sb3.ToString().Trim());
+                                objRecordSet.Close();
+                                return RetrieveShippingDataReturnCode.GeneralFailure;
                             }
                         }
                         #endregion
@@ -575,7 +580,7 @@ namespace Quatalix.Galaxy
                     trackingType = "None";
 
                 }
-                else if (MailClassCB.Text == "Priority Mail")
+                else if (MailClassCB.Text == "Priority Mail" && orderLookUpRecord.Weight.OunceTenths < 800)
                 {
                     trackingType = "USPS Tracking";
                 }
