@@ -138,10 +138,10 @@ namespace Quatalix.Galaxy
             oSoaMailClassCode.SetValue("MM", new MailClass(MailService.MediaMail).ToString());
             oSoaMailClassCode.SetValue("PP", new MailClass(MailService.PriorityMail).ToString());
             
-            // This instance is a fresh PriorityMail without NonMachinable, so "PPN" read from the
-            // source maps to the same class text as "PP". When two source codes map to one class,
-            // a post-back lookup by class text can find only one code.
+            // This instance is a fresh PriorityMail marked NonMachinable, so "PPN" read from the
+            // source maps to the non-machinable class text, not that of "PP".
             MailClass2 = new MailClass(MailService.PriorityMail);
+            MailClass2.NonMachinable = true;
             oSoaMailClassCode.SetValue("PPN", MailClass2.ToString());
             oSoaMailClassCode.SetValue("PM", new MailClass(MailService.ParcelPost).ToString());
 
