@@ -55,7 +55,7 @@ namespace Quatalix.Galaxy
                     if (company.Length > 0)
                     {
 						// filter addresses matching company name or first line address field
-						DataRow[] drNew = SelectedAddressDT.Select("company like '%" + company + "' or address1 like '%" + company + "'");
+						DataRow[] drNew = SelectedAddressDT.Select("company like '%" + company + "%' or address1 like '%" + company + "%'");
 						if (drNew.Length > 0)
 						{
 							lstAddressBox.Visible = true;
