@@ -673,17 +673,21 @@ namespace InternationalReturnShipment
             string file = string.Empty;
             if (_toCountryCode == "CA")
             {
-                file = "Canada Post Settings.xml";
+                file = "Canada Post Customs.xml";
             }
             else
             {
-                file = "France Returns Settings.xml";
+                file = "France Returns Customs.xml";
             }
             FileInfo fileInfo = new FileInfo(Path.Combine(_settingsPath, file));
+            // Customs saved before they had a file of their own stand in the settings file, which
+            // the customs save overwrote; they are read from there until the next save.
+            if (!fileInfo.Exists)
+                fileInfo = new FileInfo(Path.Combine(_settingsPath, file.Replace(" Customs.xml", " Settings.xml")));
             if (fileInfo.Exists)
             {
                 //Populate Customs Data
-                string filePath = Path.Combine(_settingsPath, file);
+                string filePath = fileInfo.FullName;
                 _customsDataSet = new CustomsDataSet();
 
                 try
@@ -702,15 +706,15 @@ namespace InternationalReturnShipment
             string file = string.Empty;
             if (_toCountryCode == "CA")
             {
-                file = "Canada Post Settings.xml";
+                file = "Canada Post Customs.xml";
             }
             else
             {
-                file = "France Returns Settings.xml";
+                file = "France Returns Customs.xml";
             }
             string filePath = Path.Combine(_settingsPath, file);
-            // Only the customs table is serialized, into the same per-country file name used by
-            // settings.
+            // Only the customs table is serialized, into a per-country customs file kept apart
+            // from the settings file.
             XmlSerializer xmls = new XmlSerializer(typeof(CustomsDataSet.CustomsDataTableDataTable));
             TextWriter writer = new StreamWriter(filePath);
             xmls.Serialize(writer, _customsDataSet.CustomsDataTable);
