@@ -44,7 +44,7 @@ namespace Quatalix.Galaxy
                         ColumnTitle = "Column " + ColumnLetter + " (" + eic.xlWorksheet.get_Range(ColumnLetter + "1", ColumnLetter + "1").get_Value(XlRangeValueDataType.xlRangeValueDefault) + ")";
 
 
-                    FullDatamapString = ColumnNumberString + ":" + ColumnTitle + ":" + formula;
+                    FullDatamapString = ColumnNumberString + ":" + ColumnTitle.Replace(":", "%3A") + ":" + formula;
                 }
                 catch {}
             }
@@ -67,7 +67,7 @@ namespace Quatalix.Galaxy
                         // An empty header cell gives "Column B ()", which becomes "Column B ".
                         ColumnTitle = columnTitle.Replace("()","");
 
-                        FullDatamapString = ColumnNumberString + ":" + ColumnTitle + ":" + formula;
+                        FullDatamapString = ColumnNumberString + ":" + ColumnTitle.Replace(":", "%3A") + ":" + formula;
                     }
                 }
                 catch { }
@@ -120,7 +120,7 @@ namespace Quatalix.Galaxy
 
                 try
                 {
-                    ColumnTitle = datamapStringDetails[1];
+                    ColumnTitle = datamapStringDetails[1].Replace("%3A", ":");
                 }
                 catch
                 {}
@@ -135,7 +135,7 @@ namespace Quatalix.Galaxy
                     // later Split(':') still gives three fields.
                     EncodedFormula = HttpUtility.HtmlEncode(DecodedFormula.Replace(":","%3A"));
 
-                    FullDatamapString = ColumnNumberString + ":" + ColumnTitle + ":" + EncodedFormula;
+                    FullDatamapString = ColumnNumberString + ":" + ColumnTitle.Replace(":", "%3A") + ":" + EncodedFormula;
                 }
                 catch
                 {}
