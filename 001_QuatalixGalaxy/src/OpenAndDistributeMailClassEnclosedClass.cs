@@ -43,17 +43,18 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// Reads MailClassEnclosed from both operands, so == with a null argument throws rather
-        /// than returning false.
+        /// Compares MailClassEnclosed of both operands; a null operand equals only another null.
         /// </summary>
         public static bool operator ==(OpenAndDistributeMailClassEnclosedClass mailclass1, OpenAndDistributeMailClassEnclosedClass mailclass2)
         {
+            if (object.ReferenceEquals(mailclass1, mailclass2)) return true;
+            if ((object)mailclass1 == null || (object)mailclass2 == null) return false;
             return mailclass1.MailClassEnclosed == mailclass2.MailClassEnclosed;
         }
 
         public static bool operator !=(OpenAndDistributeMailClassEnclosedClass mailclass1, OpenAndDistributeMailClassEnclosedClass mailclass2)
         {
-            return mailclass1.MailClassEnclosed != mailclass2.MailClassEnclosed;
+            return !(mailclass1 == mailclass2);
         }
 
         /// <summary>
