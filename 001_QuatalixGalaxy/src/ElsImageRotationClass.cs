@@ -137,16 +137,18 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// Null operands throw here, because ImageRotation is read from both sides without a check.
+        /// Compares by value; a null operand is equal only to another null.
         /// </summary>
         public static bool operator ==(ElsImageRotationClass imagerotation1, ElsImageRotationClass imagerotation2)
         {
+            if (object.ReferenceEquals(imagerotation1, imagerotation2)) return true;
+            if ((object)imagerotation1 == null || (object)imagerotation2 == null) return false;
             return imagerotation1.ImageRotation == imagerotation2.ImageRotation;
         }
 
         public static bool operator !=(ElsImageRotationClass imagerotation1, ElsImageRotationClass imagerotation2)
         {
-            return imagerotation1.ImageRotation != imagerotation2.ImageRotation;
+            return !(imagerotation1 == imagerotation2);
         }
 
         /// <summary>

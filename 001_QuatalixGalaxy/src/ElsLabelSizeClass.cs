@@ -63,16 +63,18 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// Both operands are dereferenced, so a null on either side throws NullReferenceException.
+        /// Compares by value; a null operand is equal only to another null.
         /// </summary>
         public static bool operator ==(ElsLabelSizeClass labelsize1, ElsLabelSizeClass labelsize2)
         {
+            if (object.ReferenceEquals(labelsize1, labelsize2)) return true;
+            if ((object)labelsize1 == null || (object)labelsize2 == null) return false;
             return labelsize1.LabelSize == labelsize2.LabelSize;
         }
 
         public static bool operator !=(ElsLabelSizeClass labelsize1, ElsLabelSizeClass labelsize2)
         {
-            return labelsize1.LabelSize != labelsize2.LabelSize;
+            return !(labelsize1 == labelsize2);
         }
 
         /// <summary>

@@ -63,17 +63,18 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// Reads Container from both operands, so == with a null argument throws rather than
-        /// returning false.
+        /// Compares by value; a null operand is equal only to another null.
         /// </summary>
         public static bool operator ==(OpenAndDistributeContainerClass container1, OpenAndDistributeContainerClass container2)
         {
+            if (object.ReferenceEquals(container1, container2)) return true;
+            if ((object)container1 == null || (object)container2 == null) return false;
             return container1.Container == container2.Container;
         }
 
         public static bool operator !=(OpenAndDistributeContainerClass container1, OpenAndDistributeContainerClass container2)
         {
-            return container1.Container != container2.Container;
+            return !(container1 == container2);
         }
 
         /// <summary>

@@ -43,17 +43,18 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// Both operands are dereferenced, so == with null on either side throws
-        /// NullReferenceException.
+        /// Compares by value; a null operand is equal only to another null.
         /// </summary>
         public static bool operator ==(OpenAndDistributeMailpieceEnclosedClass mailpiece1, OpenAndDistributeMailpieceEnclosedClass mailpiece2)
         {
+            if (object.ReferenceEquals(mailpiece1, mailpiece2)) return true;
+            if ((object)mailpiece1 == null || (object)mailpiece2 == null) return false;
             return mailpiece1.MailpieceEnclosed == mailpiece2.MailpieceEnclosed;
         }
 
         public static bool operator !=(OpenAndDistributeMailpieceEnclosedClass mailpiece1, OpenAndDistributeMailpieceEnclosedClass mailpiece2)
         {
-            return mailpiece1.MailpieceEnclosed != mailpiece2.MailpieceEnclosed;
+            return !(mailpiece1 == mailpiece2);
         }
 
         /// <summary>
