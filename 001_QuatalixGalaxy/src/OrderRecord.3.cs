@@ -83,6 +83,7 @@ namespace Quatalix.Galaxy
                         if (m_mailclasses.Count > 0)
                         {
                             m_mailclass = (MailClass)m_mailclasses[0];
+                            m_weights = m_mailclass.Weights;
                         }
                     }
 
@@ -894,13 +895,13 @@ namespace Quatalix.Galaxy
             set
             {
                 // Under the forced COD with hold for pickup rule from Jan 2017, an item with COD
-                // cannot drop hold for pickup: if COD is on and hold for pickup was off it is
-                // turned on regardless of the value passed.
+                // cannot drop hold for pickup: if COD is on, hold for pickup is turned or kept on
+                // regardless of the value passed.
                 if (Form1.ForceCODwithHFPU)
                 {
                     if (DateTime.Now >= Quatalix.Rates.RateDll.PostageRateJan2017 || Form1.ForceJan2017Features)
                     {
-                        if (m_cod && !m_holdforpickup)
+                        if (m_cod)
                         {
                             m_holdforpickup = true;
                         }
