@@ -297,9 +297,9 @@ namespace Quatalix.Galaxy
             StringBuilder todate = new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy"));
             StringBuilder destinationcountry = new StringBuilder(m_country.CountryName);
 
-            // Weight is passed in ounces, so 35 tenths becomes 3.5. A zero or negative weight is
-            // passed as 0. m_weight must not be null here.
-            int discountlevel = GetDiscountLevel(m_mailclass, m_weight.OunceTenths > 0 ? (decimal)m_weight.OunceTenths / 10 : 0);
+            // Weight is passed in ounces, so 35 tenths becomes 3.5. A zero, negative or missing
+            // weight is passed as 0.
+            int discountlevel = GetDiscountLevel(m_mailclass, (m_weight != null && m_weight.OunceTenths > 0) ? (decimal)m_weight.OunceTenths / 10 : 0);
 
             int maxinsurance = Quatalix.Rates.RateDll.GetMaxUSPSInsurance2017(mailclass,
                 destinationcountry,
@@ -454,7 +454,7 @@ namespace Quatalix.Galaxy
                             trackingSupportedQuatalixMC, this.ApoFpo, destinationcountry, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")), 
                             this.GetPostageAccount().InsuranceChartID);
                     }
-                    else if (Form1.ActiveProfile.InsuranceType == "USPS")
+                    else if (Form1.ActiveProfile.InsuranceType == "USPS" && m_weight != null)
                     {
                         // USPS fees take the free-insurance threshold in cents, so covered value
                         // can make the fee zero.
