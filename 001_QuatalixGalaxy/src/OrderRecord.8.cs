@@ -192,9 +192,8 @@ namespace Quatalix.Galaxy
 				{
 					m_trackingoptions.RemoveOption(ServiceOption.SignatureConfirmation);
 					// A selection of the removed option falls back to the first remaining entry.
-					// This assumes m_tracking is already set, because its ServiceOption is read
-					// before the null check further down.
-					if (m_tracking.ServiceOption == ServiceOption.SignatureConfirmation && m_trackingoptions.Count > 0)
+					// An unset m_tracking is left for the default selection further down.
+					if (m_tracking != null && m_tracking.ServiceOption == ServiceOption.SignatureConfirmation && m_trackingoptions.Count > 0)
 					{
 						m_tracking = m_trackingoptions[0];
 					}
@@ -203,7 +202,7 @@ namespace Quatalix.Galaxy
 				if (m_cod)
 				{
 					m_trackingoptions.RemoveOption(ServiceOption.SignatureConfirmation);
-					if (m_tracking.ServiceOption == ServiceOption.SignatureConfirmation && m_trackingoptions.Count > 0)
+					if (m_tracking != null && m_tracking.ServiceOption == ServiceOption.SignatureConfirmation && m_trackingoptions.Count > 0)
 					{
 						m_tracking = m_trackingoptions[0];
 					}
@@ -324,11 +323,10 @@ namespace Quatalix.Galaxy
 				{
 					m_customscontenttypes.Add(new CustomsContentTypeClass(CustomsContentTypeOption.HumanitarianDonations));
 				}
-				// A profile containing "OTHER" adds HumanitarianDonations, so that entry can
-				// appear twice.
+				// A profile containing "OTHER" adds Other.
 				if (Form1.ActiveProfileCustomsOptions.ContentsType.IndexOf("OTHER") >= 0)
 				{
-					m_customscontenttypes.Add(new CustomsContentTypeClass(CustomsContentTypeOption.HumanitarianDonations));
+					m_customscontenttypes.Add(new CustomsContentTypeClass(CustomsContentTypeOption.Other));
 				}
 			}
 		}
@@ -372,7 +370,7 @@ namespace Quatalix.Galaxy
 				}
 				if (Form1.ActiveProfileCustomsOptions.ContentsType.IndexOf("OTHER") >= 0)
 				{
-					m_customscontenttypes.Add(new CustomsContentTypeClass(CustomsContentTypeOption.HumanitarianDonations));
+					m_customscontenttypes.Add(new CustomsContentTypeClass(CustomsContentTypeOption.Other));
 				}
 			}
 		}
