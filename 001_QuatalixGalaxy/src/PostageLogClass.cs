@@ -337,7 +337,7 @@ namespace Quatalix.Galaxy
             if (dazrecord.RestrictedDelivery != null && dazrecord.RestrictedDelivery.ToUpper() == "ON")
                 optionalServices = optionalServices + 8;
             if (dazrecord.ReturnReceipt != null && dazrecord.ReturnReceipt.ToUpper() == "ON")
-                optionalServices = optionalServices + 128;
+                optionalServices = optionalServices | 128;
             if (dazrecord.SignatureConfirmation != null && dazrecord.SignatureConfirmation.ToUpper() == "ON")
                 optionalServices = optionalServices + 8192;
             // PriorityMailExpress1030 maps to the bit that the grid shows as AM delivery.
@@ -1612,17 +1612,19 @@ namespace Quatalix.Galaxy
                         dbCommand.ExecuteNonQuery();
                     }
                     catch
-                    { throw; }
+                    {
+                        if (dbTrans != null)
+                            dbTrans.Commit();
+                        throw;
+                    }
                     finally
                     {
                         dbCommand.Dispose();
-                        // The transaction is committed after the first row. With more than one
-                        // matching row, later inserts run on a transaction that is already
-                        // committed.
-                        if (dbTrans != null)
-                            dbTrans.Commit();
                     }
                 }
+                // The transaction is committed once, after all matching rows are inserted.
+                if (dbTrans != null)
+                    dbTrans.Commit();
             }
         }
         /// <summary>
