@@ -43,17 +43,18 @@ namespace Quatalix.Galaxy
         }
 
         /// <summary>
-        /// Dereferences both sides, so comparing against null with == throws instead of returning
-        /// false; use Equals or a cast to object for null checks.
+        /// Compares by Status; two nulls are equal and null never equals an instance.
         /// </summary>
         public static bool operator==(ReadyStatusClass rs1, ReadyStatusClass rs2)
         {
+            if (ReferenceEquals(rs1, rs2)) return true;
+            if ((object)rs1 == null || (object)rs2 == null) return false;
             return rs1.Status == rs2.Status;
         }
 
         public static bool operator !=(ReadyStatusClass rs1, ReadyStatusClass rs2)
         {
-            return rs1.Status != rs2.Status;
+            return !(rs1 == rs2);
         }
 
         /// <summary>
