@@ -108,7 +108,7 @@ namespace Quatalix.Galaxy
                             //Launch DAZzle passing the xml file to it as an argument
                             Process proc = new Process();
                             proc.StartInfo.FileName = System.IO.Path.Combine(DAZzleExeDirectory, "dazzle.exe");
-                            proc.StartInfo.Arguments = sFilePath;
+                            proc.StartInfo.Arguments = "\"" + sFilePath + "\"";
                             if (ActiveProfile.bCloseDAZzle)
                             {
                                 proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;

@@ -691,7 +691,7 @@ namespace Quatalix.Galaxy
 
             // Plain concatenation, so DAZzleExeDirectory must end with a path separator.
             openLayout.StartInfo.FileName = Form1.DAZzleExeDirectory + "dazzle.exe";
-            openLayout.StartInfo.Arguments = xmlTempFile;
+            openLayout.StartInfo.Arguments = "\"" + xmlTempFile + "\"";
             openLayout.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
 
             Process.Start(openLayout.StartInfo);
