@@ -471,7 +471,7 @@ namespace Quatalix.Galaxy
 				return false;
 			}
 
-			string query = "SELECT " + Field + " FROM " + Table + " WHERE " + Field + "=" + RefId;
+			string query = "SELECT " + Field + " FROM " + Table + " WHERE " + Field + "=?";
 
 			if (Form1.ActiveProfilePostBackOptions.bSourceDbDiag)
 				MessageBox.Show("Check for row:\n" + query, Form1.AppTitle + " Diagnostic Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -485,30 +485,46 @@ namespace Quatalix.Galaxy
 				OdbcConnection con = new OdbcConnection(connstr);
 				con.ConnectionTimeout = 300;
 				OdbcCommand cmd = new OdbcCommand(query, con);
+				cmd.Parameters.Add(new OdbcParameter(Field, RefId));
 
-				con.Open();
-				OdbcDataReader dr = cmd.ExecuteReader();
-
-				if (dr.Read())
+				try
 				{
+					con.Open();
+					OdbcDataReader dr = cmd.ExecuteReader();
+
+					if (dr.Read())
+					{
+						dr.Close();
+						return true;
+					}
 					dr.Close();
-					return true;
 				}
-				dr.Close();
+				finally
+				{
+					con.Dispose();
+				}
 			}
 			else if (Type == "OLEDB")
 			{
 				OleDbConnection con = new OleDbConnection(DbConnectionString);
 				OleDbCommand cmd = new OleDbCommand(query, con);
-				con.Open();
-				OleDbDataReader dr = cmd.ExecuteReader();
-				
-				if (dr.Read())
+				cmd.Parameters.Add(new OleDbParameter(Field, RefId));
+				try
 				{
+					con.Open();
+					OleDbDataReader dr = cmd.ExecuteReader();
+
+					if (dr.Read())
+					{
+						dr.Close();
+						return true;
+					}
 					dr.Close();
-					return true;
 				}
-				dr.Close();
+				finally
+				{
+					con.Dispose();
+				}
 			}
 			
 			return false;
@@ -1017,7 +1033,7 @@ namespace Quatalix.Galaxy
 			DbConnectionString = connstr;
 
 
-            string connstrForDisplay = (DataMap.Password.Length > 0) ? connstr.Replace(DataMap.Username, new string('*', DataMap.Username.Length)).Replace(DataMap.Password, new string('*', DataMap.Password.Length)) : connstr;
+            string connstrForDisplay = (DataMap.Password.Length > 0) ? ((DataMap.Username.Length > 0) ? connstr.Replace(DataMap.Username, new string('*', DataMap.Username.Length)) : connstr).Replace(DataMap.Password, new string('*', DataMap.Password.Length)) : connstr;
 			if (Form1.ActiveProfilePostBackOptions.bSourceDbDiag)
 				MessageBox.Show("Database Connection string:\n" + connstrForDisplay, Form1.AppTitle + " Diagnostic Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			
