@@ -134,7 +134,6 @@ namespace TalleRel.Common
         public void Insert(int index, ServiceOptionClass option)
         {
             List.Insert(index, option);
-            OnInsertComplete(index, option);
         }
         /************************************************************************
          * Name : IncludeServiceOption
@@ -217,7 +216,7 @@ namespace TalleRel.Common
         protected override void OnRemoveComplete(int index, object value)
         {
             ServiceOptionClass _ServiceOptionClass = (ServiceOptionClass)value;
-            _ServiceOptionClass.Parent = this;
+            _ServiceOptionClass.Parent = null;
             OnListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemDeleted, index));
         }
         protected override void OnSetComplete(int index, object oldValue, object newValue)
