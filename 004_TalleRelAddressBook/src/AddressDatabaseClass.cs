@@ -241,6 +241,8 @@ namespace TalleRel.AddressBook
             }
             catch
             {
+                sqliteTransaction.Rollback();
+                sqliteTransaction = null;
                 throw;
             }
             finally
