@@ -358,16 +358,16 @@ namespace ShipTicketPlugin
             return System.Environment.OSVersion.Version.Major > 6 || (System.Environment.OSVersion.Version.Major == 6 && System.Environment.OSVersion.Version.Minor > 0);
         }
         /// <summary>
-        /// Accepts the certificate when the server name contains any entry from
-        /// Form1.GetWhitelistedServers(), ignoring case, and rejects it otherwise. The match is on
-        /// a substring, not on the whole name.
+        /// Accepts the certificate when the server name equals an entry from
+        /// Form1.GetWhitelistedServers(), or is a subdomain of one, ignoring case, and rejects it
+        /// otherwise.
         /// </summary>
         private void Rebex_ValidatingCertificate(object sender, Rebex.Net.SslCertificateValidationEventArgs e)
         {
             var whitelist = Form1.GetWhitelistedServers();
             foreach (var server in whitelist)
             {
-                if (e.ServerName.IndexOf(server, StringComparison.CurrentCultureIgnoreCase) >= 0)
+                if (string.Equals(e.ServerName, server, StringComparison.OrdinalIgnoreCase) || e.ServerName.EndsWith("." + server, StringComparison.OrdinalIgnoreCase))
                 {
                     e.Accept();
                     return;
