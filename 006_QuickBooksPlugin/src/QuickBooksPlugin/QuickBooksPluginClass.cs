@@ -685,6 +685,10 @@ namespace QuickBooksPlugin
                             result.Status = 2;
                         }
                     }
+                    else
+                    {
+                        result.Status = 2;
+                    }
                 }
                 else if (response.StatusCode == 500)
                 {
@@ -1040,10 +1044,15 @@ namespace QuickBooksPlugin
                             if(trackingStr.Length > 0)
                             {
                                 addNew.InvoiceLineMod.Desc.SetValue(trackingStr.Trim());
-                                // The update response is not inspected. Because OnError is
-                                // roeStop, a rejected modify does not raise an exception here, so
-                                // Status stays 0.
+                                // Because OnError is roeStop, a rejected modify does not raise an
+                                // exception here, so the response status is checked and an error
+                                // is reported as Status 3.
                                 IMsgSetResponse updateResponse = sessionManager.DoRequests(requestSet);
+                                IResponse updateResult = updateResponse.ResponseList.GetAt(0);
+                                if (updateResult.StatusSeverity == "Error")
+                                {
+                                    throw new Exception(updateResult.StatusMessage);
+                                }
                             }
                            
                             result.Status = 0;
@@ -1157,6 +1166,11 @@ namespace QuickBooksPlugin
                             {
                                 addNew.SalesReceiptLineMod.Desc.SetValue(trackingStr);
                                 IMsgSetResponse updateResponse = sessionManager.DoRequests(requestSet);
+                                IResponse updateResult = updateResponse.ResponseList.GetAt(0);
+                                if (updateResult.StatusSeverity == "Error")
+                                {
+                                    throw new Exception(updateResult.StatusMessage);
+                                }
                             }
 
                             result.Status = 0;
@@ -1269,6 +1283,11 @@ namespace QuickBooksPlugin
                             {
                                 addNew.SalesOrderLineMod.Desc.SetValue(trackingStr);
                                 IMsgSetResponse updateResponse = sessionManager.DoRequests(requestSet);
+                                IResponse updateResult = updateResponse.ResponseList.GetAt(0);
+                                if (updateResult.StatusSeverity == "Error")
+                                {
+                                    throw new Exception(updateResult.StatusMessage);
+                                }
                             }
                             result.Status = 0;
                         }
