@@ -28,6 +28,7 @@ namespace DormeLia
 
         private string pluginSettingsFolderPath = String.Empty;
         string responseStr = String.Empty;
+        private Exception receiveError = null;
         // ManualResetEvent instances signal completion.
         private ManualResetEvent connectDone =
             new ManualResetEvent(false);
@@ -367,6 +368,7 @@ namespace DormeLia
                     // receive. If the server closes without sending more than one character, it
                     // stays empty.
                     responseStr = String.Empty;
+                    receiveError = null;
                     
                     // The event is reset before the receive starts, so a Set left over from the
                     // previous call cannot release WaitOne early. WaitOne has no timeout and
@@ -374,6 +376,8 @@ namespace DormeLia
                     receiveDone.Reset();
                     Receive(client);
                     receiveDone.WaitOne();
+                    if (receiveError != null)
+                        throw new Exception("ReceiveCallback event error", receiveError);
 
                 }
             }
@@ -388,6 +392,10 @@ namespace DormeLia
                 return response;
             }
             #endregion
+            finally
+            {
+                client.Close();
+            }
             #region Log response data
 
             using (FileStream responseFile = new FileStream(Path.Combine(this.pluginSettingsFolderPath, "GarteBex Response.xml"), FileMode.Create))
@@ -463,7 +471,8 @@ namespace DormeLia
             }
             catch (Exception e)
             {
-                throw new Exception("ReceiveCallback event error", e.InnerException);
+                receiveError = e;
+                receiveDone.Set();
             }
         }
 
