@@ -237,7 +237,7 @@ namespace Quatalix.Galaxy
 
         public bool IsWin7()
         {
-            return ((Environment.OSVersion.Version.Major >= 6) && (Environment.OSVersion.Version.Minor > 0));
+            return Environment.OSVersion.Version >= new Version(6, 1);
         }
 
         private void Load_Plugins()

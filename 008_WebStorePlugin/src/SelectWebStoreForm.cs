@@ -91,9 +91,9 @@ namespace WebStorePlugin
             // Only the password is URL-escaped, and a null password becomes empty; the account
             // number is inserted unchanged.
             string webStoreManagerUrl = ServiceUrls.WebStoreManagerUrl.Replace("$AccountNumber", AccountNumber).Replace("$Password", Uri.EscapeDataString(AccountPassword ?? string.Empty)); ;
-            // Major and minor are tested separately, so 6.1 shows the manager inside the app,
-            // while 6.0 and 5.x open it in the browser behind the notice.
-            if (Environment.OSVersion.Version.Major >= 6 && Environment.OSVersion.Version.Minor > 0)
+            // 6.1 and later show the manager inside the app, while 6.0 and 5.x open it in the
+            // browser behind the notice.
+            if (Environment.OSVersion.Version >= new Version(6, 1))
             {
                 WebStoreForm form = new WebStoreForm(webStoreManagerUrl);
                 form.ShowUrl = false;
