@@ -327,6 +327,7 @@ namespace Galaxy.Tests
                     var second = new SourceDataSource();
                     second.Name = "GalaxyTestShop2";
                     second.Load();
+                    second.DataMap.Password = "secret";     // a pass word with no user name still connects
                     second.OpenDbConnection();
                     found = second.GetSelectData("R-7", second.BuildSelectStatement());
                     second.CloseDbConnection();

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Reflection;
+using System.Text;
 using Quatalix.Galaxy;
 using Quatalix.Rates;
 using TalleRel.Common;
@@ -233,6 +235,113 @@ namespace Galaxy.Tests
                 record.CustomsContentTypes.ConvertAll(t => t.ContentType).ToArray());
             record.MailClass = intl;
             Assert.False(intl.DocumentsOnly);
+            options.ContentsType = "OTHER";
+            Assert.Equal(CustomsContentTypeOption.Other, new OrderRecord().CustomsContentTypes[0].ContentType);
+
+            // the saved first line goes on the label's customs form: blank numbers count as none,
+            // and the value may carry a dollar sign
+            options.bSaveCustomsData = true;
+            options.CustomsValue1 = "$12.50";
+            record = new OrderRecord();
+            if (Form1.tbClass == null)
+                Form1.tbClass = new Trackerbird_4_0_1.TBClass();
+            using (var form = new Form1())
+                typeof(Form1).GetMethod("PrepareOrderRecordCustoms", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { record });
+            DataRow line = record.CustomsDataSet.Tables["CustomsDataTable"].Rows[0];
+            Assert.Equal(1, line["Quantity"]);
+            Assert.Equal(12.50m, line["Value"]);
+
+            // a default fifth line waits for the fourth: three lines and only slot 5 set add none
+            options.CustomsDesc5 = "Toys";
+            DataTable lines = record.CustomsDataSet.Tables["CustomsDataTable"];
+            lines.Rows.Add(lines.NewRow());
+            lines.Rows.Add(lines.NewRow());
+            Customs.FillSaveCustomsData(record.CustomsDataSet);
+            Assert.Equal(3, lines.Rows.Count);
+        }
+
+        [Fact]
+        public void UspsInsuranceOfAnOrderWithNoWeightYetIsPriced()
+        {
+            StartAsTheProgram();
+            Form1.ActiveProfile.InsuranceType = "USPS";
+            var record = new OrderRecord();
+            record.MailClass = new MailClass(MailService.PriorityMail, DateTime.Today, string.Empty);
+            record.Weight = null;
+            record.Value = 20m;
+            Assert.True(record.InsuranceFee >= 0m);
+        }
+
+        [Fact]
+        public void ReturnShipmentSettingsAndCustomsAreSavedApart()
+        {
+            string dir = TempFolder();
+            try
+            {
+                var returns = new global::InternationalReturnShipment.InternationalReturnShipment(dir);
+                returns.ToCountryCode = "CA";
+                returns.Insurance = true;
+                returns.NotificationEmail = "ship@example.test";
+                returns.SaveSettings();
+                returns.SaveCustomsData();
+
+                var again = new global::InternationalReturnShipment.InternationalReturnShipment(dir);
+                again.ToCountryCode = "CA";
+                again.LoadSettings();
+                Assert.True(again.Insurance);
+                Assert.Equal("ship@example.test", again.NotificationEmail);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void RedactedPostBackRecordsKeepTheirAccentedText()
+        {
+            string dir = TempFolder(), appData = Form1.AppDataDirectory;
+            try
+            {
+                Form1.AppDataDirectory = dir;
+                string records = Path.Combine(dir, "Profiles", "Profile 001", "Post-Back Records");
+                Directory.CreateDirectory(records);
+                string file = Path.Combine(records, "r.xml");
+                File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"utf-8\"?><DAZzle><Package><ToName>Zoë Müller</ToName></Package></DAZzle>", new UTF8Encoding(true));
+                if (Form1.tbClass == null)
+                    Form1.tbClass = new Trackerbird_4_0_1.TBClass();
+                var redact = typeof(Form1).GetMethod("RedactAmazonDataFromPostbackFiles", BindingFlags.Instance | BindingFlags.NonPublic);
+                using (var form = new Form1())
+                {
+                    // a file made on the window's last day is redacted again on the next run
+                    redact.Invoke(form, new object[] { DateTime.Today, DateTime.Today });
+                    redact.Invoke(form, new object[] { DateTime.Today, DateTime.Today });
+                }
+                var doc = new System.Xml.XmlDocument();
+                doc.Load(file);
+                Assert.Equal("Zoë Müller", doc.DocumentElement["Package"]["ToName"].InnerText);
+            }
+            finally
+            {
+                Form1.AppDataDirectory = appData;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void CanadianProvinceNamesGiveTheLabelsProvinceCode()
+        {
+            Assert.Equal("NL", Form1.GetCanadaProvinceCode("Newfoundland and Labrador"));
+            Assert.Equal("NL", Form1.GetCanadaProvinceCode("Newfoundland"));
+        }
+
+        [Fact]
+        public void ReturnReceiptOfADazzleLabelIsLoggedAsItsOwnServiceBit()
+        {
+            var record = new DAZzle_Record();
+            record.ReturnReceipt = "ON";
+            var bits = typeof(PostageLogClass).GetMethod("GetOptionalServicesIntFromDAZzleRecord", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.Equal(128, (int)bits.Invoke(new PostageLogClass("unused.fdb"), new object[] { record }));
         }
 
         [Fact]
