@@ -190,7 +190,7 @@ namespace Quatalix.Galaxy
                     }
                     else if (AppMode == "ODBC" || AppMode == "MOM" || AppMode == "ELS" || AppMode == "Walmart" || AppMode == "CNSBP" || AppMode == "CNSBPCAT")
                     {
-                        //#2260 new: alternate DB table name for orderlookup
+                        //alternate DB table name for orderlookup
                         bool bIndividualOrderFile = false;
                         string individualOrder = string.Empty;
                         // A configured extension means each order may have its own file, named
@@ -294,7 +294,7 @@ namespace Quatalix.Galaxy
                             return;
                         }
 
-                        //NEW #4425: new custom size CSBP
+                        //new custom size CSBP
                         if (orderLookUpRecord.PackageLength > 0 || orderLookUpRecord.PackageWidth > 0 || orderLookUpRecord.PackageHeight > 0)
                         {
                             this.MailpieceLengthTB.Text = orderLookUpRecord.PackageLength.ToString("f2");
@@ -482,7 +482,7 @@ namespace Quatalix.Galaxy
                                 // Both are saved before the selection and restored after it.
                                 if (mclass.MailService == orderLookUpRecord.MailClass.MailService)
                                 {
-                                    //NEW #1785: save current ounce, it will get written over by the zeroth ounce
+                                    //save current ounce, it will get written over by the zeroth ounce
                                     int mateLookUpOz = orderLookUpRecord.Weight.OunceTenths;
 
                                     ServiceOption orderLkTracking = orderLookUpRecord.Tracking.ServiceOption;
@@ -528,7 +528,7 @@ namespace Quatalix.Galaxy
                                 this.SelectWeightCBindex(orderLookUpRecord.Weight.OunceTenths);
                             }
 
-                            //#4634: if multi order and delivery confirmation already selected, keep this so that delivery confirmation always happens
+                            //if multi order and delivery confirmation already selected, keep this so that delivery confirmation always happens
                             if (this.MultiItemProcessing && this.multiItemOrderProcessingForm.OrderRecords.Count > 0)
                             {
                                 ServiceOptionClass trackItem = (ServiceOptionClass)this.TrackingCB.SelectedItem;
@@ -584,7 +584,7 @@ namespace Quatalix.Galaxy
                                 RecordDazStats(startTime);
                             }
 
-                            //NEW #3289: Return address generator, remember the verification status here for new return addresses
+                            //Return address generator, remember the verification status here for new return addresses
                             ReadyStatusClass tempReadyStatus = new ReadyStatusClass(orderLookUpRecord.StatusDaz.Status);
 
                             this.AddressTB.Text = string.Empty;
@@ -666,7 +666,7 @@ namespace Quatalix.Galaxy
                             initialize_done = true;
 
                             GetDeliveryEstimates();
-                            PopulateTrackingCB(orderLookUpRecord.TrackingOptions);//#1672
+                            PopulateTrackingCB(orderLookUpRecord.TrackingOptions);
                             SelectTrackingCbItem(orderLookUpRecord.Tracking);
 
                             //If the address wasn't 100% verified and we are in DAZzle mode, continue verification process
@@ -722,7 +722,7 @@ namespace Quatalix.Galaxy
                                 }
                             }
 
-                            //NEW #4473: hatchery custom feature
+                            //hatchery custom feature
                             if (HatcheryCustomFeatures)
                             {
                                 this.RubberStamp8TB.Text = "Zone " + orderLookUpRecord.Zone;
@@ -795,7 +795,7 @@ namespace Quatalix.Galaxy
                             // ounce are kept around the assignment.
                             if (orderLookUpRecord.MailClass == null)
                             {
-                                //NEW #3149: save current ounce, it will get written over by the zeroth ounce
+                                //save current ounce, it will get written over by the zeroth ounce
                                 int mateLookUpOz = orderLookUpRecord.Weight.OunceTenths;
                                 orderLookUpRecord.MailClass = (MailClass)this.MailClassCB.SelectedItem;
                                 orderLookUpRecord.Weight.OunceTenths = mateLookUpOz;
@@ -822,7 +822,7 @@ namespace Quatalix.Galaxy
                                 // MailService.
                                 if (orderLookUpRecord.MailClass.ConsolidatorMailClass)
                                 {
-                                    //issue #1598: match consolidators based on description
+                                    //match consolidators based on description
                                     if (mclass.Description == orderLookUpRecord.MailClass.Description)
                                     {
                                         this.MailClassCB.SelectedItem = mclass;
@@ -872,7 +872,7 @@ namespace Quatalix.Galaxy
                             // SetStatus sets the status here instead of address verification.
                             orderLookUpRecord.SetStatus();
 
-                            //NEW #3289: Return address generator, remember the verification status here for new return addresses
+                            //Return address generator, remember the verification status here for new return addresses
                             ReadyStatusClass tempReadyStatus = new ReadyStatusClass(orderLookUpRecord.StatusDaz.Status);
 
                             this.AddressTB.Text = string.Empty;
@@ -925,7 +925,7 @@ namespace Quatalix.Galaxy
 
                         //copy and populate from orderLookUpRecord
                         this.ValueTB.Text = orderLookUpRecord.Value.ToString("c2");
-                        //NEW #3947: Setting 'Ins Mail' setting if value of contents exceeds amount provided
+                        //Setting 'Ins Mail' setting if value of contents exceeds amount provided
                         if (ActiveProfile.bInsuranceThreshold)
                         {
                             // Form expansion is blocked while the insurance box is toggled
