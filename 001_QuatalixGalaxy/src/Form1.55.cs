@@ -777,14 +777,14 @@ namespace Quatalix.Galaxy
                     catch (Exception ex)
                     {
                         this.Cursor = Cursors.Default;
-                        DetailMessageBox störepostbackdlg = new DetailMessageBox("An error occurred while updating the web store. The label for your order has been printed, but the order status and tracking number"
+                        DetailMessageBox storepostbackdlg = new DetailMessageBox("An error occurred while updating the web store. The label for your order has been printed, but the order status and tracking number"
                                                                                   + Environment.NewLine + "could not be automatically posted. You will need to manually update this order in your Web Store.",
                                                                                   (ex.InnerException != null) && (ex.InnerException.Message.Length > 0)
                                                                                       ? ex.InnerException.Message
                                                                                       : ex.Message,
                                                                                   Form1.AppTitle);
-                        störepostbackdlg.Owner = this;
-                        störepostbackdlg.ShowDialog();
+                        storepostbackdlg.Owner = this;
+                        storepostbackdlg.ShowDialog();
                         return;
                     }
 
