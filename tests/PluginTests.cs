@@ -15,7 +15,7 @@ namespace Galaxy.Tests
     /// <summary>
     /// Each data-source plug-in is found and set up by the host's own loader
     /// (Form1.Load_Plugins2), then looks an order up and posts a tracking number back to its
-    /// stand-in, as Form1.7 (GetShipmentData) and Form1.45 (SetShipmentData) call it.
+    /// stand-in, as Form1.OrderLookupProcess.cs (GetShipmentData) and Form1.PrintElsLabel.cs (SetShipmentData) call it.
     /// </summary>
     [Collection("Form1 statics")]
     public class PluginTests : IDisposable

@@ -7,7 +7,7 @@ namespace Quatalix.Galaxy
     /// <summary>
     /// Form1 members that the code uses but that no other part declares: the Windows INI reader
     /// used to import the old Galaxy v.3 settings, the label layout lists filled by
-    /// GetDAZzle_*_LayoutCodes (Form1.19) and the profile list bound to ProfileCB.
+    /// GetDAZzle_*_LayoutCodes (Form1.PreferencesAndVerifyAddress.cs) and the profile list bound to ProfileCB.
     /// </summary>
     public partial class Form1 : Form
     {

@@ -284,7 +284,7 @@ namespace Quatalix.Galaxy {
 namespace Quatalix.Galaxy.DataSets {
 
     /// <summary>
-    ///Setup.SaveData.cs names this DataSet DataSets.ShopGoodwillSettings, Form1.8.cs and Form1.15.cs
+    ///Setup.SaveData.cs names this DataSet DataSets.ShopGoodwillSettings, Form1.PluginShipmentData.cs and Form1.ShopGoodwillAndDataMapCodes.cs
     ///name it ShopGoodwillSettings: both names stand for the same DataSet and the same settings file.
     ///</summary>
     [global::System.Serializable()]
