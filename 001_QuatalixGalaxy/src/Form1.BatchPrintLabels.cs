@@ -133,10 +133,10 @@ namespace Quatalix.Galaxy
                 }
             }
 
-            int iPrintTemp = 0;
+            int iSelectedCount = 0;
             int iReprints = 0;
             List<string> listCountryCodes = new List<string>();
-            OrdersList orderListIntelReturns = new OrdersList();
+            OrdersList orderListIntlReturns = new OrdersList();
             // This loop counts the selected orders and reprints, collects the distinct destination
             // country codes, and applies the reply checkbox to each record. It then runs the
             // return-label eligibility checks. Any single failure aborts the batch before the
@@ -145,9 +145,9 @@ namespace Quatalix.Galaxy
             {
                 if (ordershipment.IsSelected == false) continue;
 
-                // iPrintTemp is the number of selected orders. It later sets the batch size and
+                // iSelectedCount is the number of selected orders. It later sets the batch size and
                 // shows whether every order was an international return.
-                iPrintTemp++;  //Counting records to print test pagers
+                iSelectedCount++;  //Counting records to print test pagers
 
                 if ((bool)ordershipment.Cells["Printed"].Value == true)
                 {
@@ -176,7 +176,7 @@ namespace Quatalix.Galaxy
                 // catch to make sure only intl Up back open shipments are printed first
                 if (rec.ReplyPostage && (rec.Country.CountryCode == "CA" || rec.Country.CountryCode == "FR"))
                 {
-                    orderListIntelReturns.Add(rec);
+                    orderListIntlReturns.Add(rec);
                 }
 
 
@@ -386,13 +386,13 @@ namespace Quatalix.Galaxy
                 {
                     return;
                 }
-                foreach(OrderRecord rec in orderListIntelReturns)
+                foreach(OrderRecord rec in orderListIntlReturns)
                 {
                     CreateInternationalReturnLabel(rec, rec.Country.CountryCode);
                 }
                 // Compares against the count of all selected orders. It ends early only when every
                 // selected order was a Canada or France return.
-                if (orderListIntelReturns.Count == iPrintTemp)
+                if (orderListIntlReturns.Count == iSelectedCount)
                 {
                     return;
                 }
@@ -427,17 +427,17 @@ namespace Quatalix.Galaxy
             if (ActiveProfile.bLimitBatchPrintSize == false)
             {
                 // With batch limiting off, every selected order can go into a single job, because
-                // iBatchCount can never reach iPrintTemp before the list is flushed.
-                maxSize = iPrintTemp;
+                // iBatchCount can never reach iSelectedCount before the list is flushed.
+                maxSize = iSelectedCount;
             }
-            else if (iPrintTemp > maxSize * 2)
+            else if (iSelectedCount > maxSize * 2)
             {
                 // Splits large unlimited-looking batches into about two jobs of equal size. The
                 // split size is rounded down to a multiple of 4 and capped at 120. For example, 50
                 // selected orders give 50 / 2 = 25, which rounds down to 24. 300 orders give 150,
                 // which rounds down to 148 and is then capped at 120. This only runs when more
                 // than twice the default 24 are selected.
-                maxSize = iPrintTemp / 2;
+                maxSize = iSelectedCount / 2;
                 maxSize -= maxSize % 4;
                 if (maxSize > 120)
                     maxSize = 120;
@@ -445,7 +445,7 @@ namespace Quatalix.Galaxy
 
 
 
-            OrdersList ordListEls = new OrdersList();
+            OrdersList ordListPrintJob = new OrdersList();
             // BeginInit is paired with EndInit on every exit path from here. That includes each
             // printer or dialog cancellation that returns early.
             OrdersGrid.BeginInit();
@@ -454,7 +454,7 @@ namespace Quatalix.Galaxy
             bool bPickupDelayDone = false;
             bool bContainsEPacket = false;
             bool displayGlobalPostMessage = false;
-            bool bowDone = false;
+            bool bContainsQuatalixGlobal = false;
             Cursor.Current = Cursors.WaitCursor;
             foreach (Xceed.Grid.Row row in alltherows)
             {               
@@ -521,7 +521,7 @@ namespace Quatalix.Galaxy
                                     bContainsEPacket = true;
 
                                 if (rec.MailClass.MailService == MailService.QuatalixGlobalPriorityCallTags || rec.MailClass.MailService == MailService.QuatalixGlobalReturnServices)
-                                    bowDone = true;
+                                    bContainsQuatalixGlobal = true;
 
                                 if (MailClass.IsGlobalPost(rec.MailClass.MailService))
                                     displayGlobalPostMessage = true;
@@ -556,19 +556,19 @@ namespace Quatalix.Galaxy
                                             // The reply label is built from a copy, so converting
                                             // it to a return label leaves the outgoing record in
                                             // the grid unchanged.
-                                            OrderRecord recBW = new OrderRecord();
-                                            recBW.Copy(rec);
-                                            recBW = CopyOrderRecordAsReplyLabel(recBW);
+                                            OrderRecord replyRec = new OrderRecord();
+                                            replyRec.Copy(rec);
+                                            replyRec = CopyOrderRecordAsReplyLabel(replyRec);
 
-                                            ordListPlusReply.Add(recBW);
+                                            ordListPlusReply.Add(replyRec);
                                             iJobs++;
 
                                             // Canada and France return labels take the
                                             // international return path instead of the batch print
                                             // calls.
-                                            if (recBW.Country.CountryCode == "CA" || recBW.Country.CountryCode == "FR")
+                                            if (replyRec.Country.CountryCode == "CA" || replyRec.Country.CountryCode == "FR")
                                             {
-                                                CreateInternationalReturnLabel(recBW, recBW.Country.CountryCode);
+                                                CreateInternationalReturnLabel(replyRec, replyRec.Country.CountryCode);
                                             }
                                             else if (AppMode == "ELS" || AppMode == "Walmart" || AppMode == "CNSBP" || AppMode == "CNSBP" || AppMode == "CNSBPCAT")
                                             {
@@ -621,7 +621,7 @@ namespace Quatalix.Galaxy
                                         // Display notification about B2B
                                         if (!(CheckReminder("ShowEGSWarningForB2B")))
                                         {
-                                            if (bowDone == true && bPickupDelayDone == false)
+                                            if (bContainsQuatalixGlobal == true && bPickupDelayDone == false)
                                             {
                                                 bPickupDelayDone = true;
 
@@ -727,53 +727,53 @@ namespace Quatalix.Galaxy
                                 // below.
                                 if (OrdersGrid.SelectedRows.Count == 1)
                                 {
-                                    ordListEls.Add(rec);
+                                    ordListPrintJob.Add(rec);
                                     iJobs++;
                                     if (AppMode == "ELS" || AppMode == "Walmart" || AppMode == "CNSBP" || AppMode == "CNSBPCAT")
                                     {
-                                        bDoneWithElsPrintQueue = PrintElsOrderList(ordListEls, false);
+                                        bDoneWithElsPrintQueue = PrintElsOrderList(ordListPrintJob, false);
                                     }
-                                    else if (!PrintOrderList(ordListEls, Path.Combine(sOutputDir, "Print Job " + iJobs.ToString() + ".xml")))
+                                    else if (!PrintOrderList(ordListPrintJob, Path.Combine(sOutputDir, "Print Job " + iJobs.ToString() + ".xml")))
                                     {
-                                        bDoneWithElsPrintQueue = PrintElsOrderList(ordListEls, true);
+                                        bDoneWithElsPrintQueue = PrintElsOrderList(ordListPrintJob, true);
                                     }
-                                    ordListEls.Clear();
+                                    ordListPrintJob.Clear();
                                 }
-                                else if (ordListEls.Count > 0)
+                                else if (ordListPrintJob.Count > 0)
                                 {
                                     // A batch is flushed and a new one started when the layout
                                     // file or partner changes from the last queued order, or when
                                     // the batch reaches maxSize. Every job therefore shares one
                                     // layout and one partner. The current record starts the new
                                     // batch, so iBatchCount restarts at 1, not 0.
-                                    if (rec.DAZzleLayoutPath != ordListEls[ordListEls.Count - 1].DAZzleLayoutPath || rec.PartnerId != ordListEls[ordListEls.Count - 1].PartnerId || iBatchCount >= maxSize)
+                                    if (rec.DAZzleLayoutPath != ordListPrintJob[ordListPrintJob.Count - 1].DAZzleLayoutPath || rec.PartnerId != ordListPrintJob[ordListPrintJob.Count - 1].PartnerId || iBatchCount >= maxSize)
                                     {
                                         iJobs++;
                                         if (AppMode == "ELS" || AppMode == "Walmart" || AppMode == "CNSBP" || AppMode == "CNSBPCAT")
                                         {
-                                            bDoneWithElsPrintQueue = PrintElsOrderList(ordListEls, false);
+                                            bDoneWithElsPrintQueue = PrintElsOrderList(ordListPrintJob, false);
                                         }
-                                        else if (!PrintOrderList(ordListEls, Path.Combine(sOutputDir, "Print Job " + iJobs.ToString() + ".xml")))
+                                        else if (!PrintOrderList(ordListPrintJob, Path.Combine(sOutputDir, "Print Job " + iJobs.ToString() + ".xml")))
                                         {
-                                            bDoneWithElsPrintQueue = PrintElsOrderList(ordListEls, true);
+                                            bDoneWithElsPrintQueue = PrintElsOrderList(ordListPrintJob, true);
                                         }
-                                        ordListEls.Clear();
+                                        ordListPrintJob.Clear();
                                         // Pauses between consecutive print jobs before queuing the
                                         // next batch.
                                         Wait(250);
                                         iBatchCount = 1;
-                                        ordListEls.Add(rec);
+                                        ordListPrintJob.Add(rec);
                                     }
                                     else
                                     {
                                         iBatchCount++;
-                                        ordListEls.Add(rec);
+                                        ordListPrintJob.Add(rec);
                                     }
                                 }
                                 else
                                 {
                                     iBatchCount++;
-                                    ordListEls.Add(rec);
+                                    ordListPrintJob.Add(rec);
                                 }
                             }
                         }
@@ -784,16 +784,16 @@ namespace Quatalix.Galaxy
             OrdersGrid.EndInit();
             // Sends whatever is left in the last partial batch. Every branch above only flushes
             // when a new record arrives, so this job would otherwise never be sent.
-            if (ordListEls.Count > 0)
+            if (ordListPrintJob.Count > 0)
             {
                 iJobs++;
                 if (AppMode == "ELS" || AppMode == "Walmart" || AppMode == "CNSBP" || AppMode == "CNSBPCAT")
                 {
-                    bDoneWithElsPrintQueue = PrintElsOrderList(ordListEls, false);
+                    bDoneWithElsPrintQueue = PrintElsOrderList(ordListPrintJob, false);
                 }
-                else if (!PrintOrderList(ordListEls, Path.Combine(sOutputDir, "Print Job " + iJobs.ToString() + ".xml")))
+                else if (!PrintOrderList(ordListPrintJob, Path.Combine(sOutputDir, "Print Job " + iJobs.ToString() + ".xml")))
                 {
-                    bDoneWithElsPrintQueue = PrintElsOrderList(ordListEls, true);
+                    bDoneWithElsPrintQueue = PrintElsOrderList(ordListPrintJob, true);
                 }
 
                 if (UsingDazzleMode())

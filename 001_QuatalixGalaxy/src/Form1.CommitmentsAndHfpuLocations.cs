@@ -364,7 +364,7 @@ namespace Quatalix.Galaxy
 								Location postoffice_location = this.GetYahooGeocode(postoffice_address);
 
 								// Calculate the distance
-								postoffice.Distance = Utilities.CalculateDistance(destination_location.Latitude, destination_location.Logitude, postoffice_location.Latitude, postoffice_location.Logitude);
+								postoffice.Distance = Utilities.CalculateDistance(destination_location.Latitude, destination_location.Longitude, postoffice_location.Latitude, postoffice_location.Longitude);
 
 								// Give Yahoo a move between calls to avoid too many concurrent connections
 								this.Wait(250);
@@ -510,7 +510,7 @@ namespace Quatalix.Galaxy
 
 				XmlNode xn_results = xn_root.SelectSingleNode("Result");
 				location.Latitude = Convert.ToDouble(xn_results["latitude"].InnerText);
-				location.Logitude = Convert.ToDouble(xn_results["longitude"].InnerText);
+				location.Longitude = Convert.ToDouble(xn_results["longitude"].InnerText);
 			}
 			catch
 			{

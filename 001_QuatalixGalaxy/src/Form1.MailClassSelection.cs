@@ -34,8 +34,8 @@ public partial class Form1 : System.Windows.Forms.Form {
     ByteArray[0] = 32;
     Array.Copy(ByteArray, 0, AnswerBytes, 0, idx);
 
-    System.Text.Encoding EncodedScaleData = new System.Text.ASCIIEncoding();
-    ScaleResult = EncodedScaleData.GetString(AnswerBytes);  // read from scale
+    System.Text.Encoding ascii = new System.Text.ASCIIEncoding();
+    ScaleResult = ascii.GetString(AnswerBytes);  // read from scale
 
     if (ScaleResult != null) {
       // 19 characters
@@ -868,7 +868,7 @@ public partial class Form1 : System.Windows.Forms.Form {
     }
     return new string(Array);
   }
-  private string stringzero(string Input) {
+  private string StripLeadingZeros(string Input) {
     // strips leading zeros
     char[] Array = new char[Input.Length];
     char[] TempChar = new char[Input.Length];

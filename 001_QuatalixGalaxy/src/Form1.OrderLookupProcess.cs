@@ -483,13 +483,13 @@ namespace Quatalix.Galaxy
                                 if (mclass.MailService == orderLookUpRecord.MailClass.MailService)
                                 {
                                     //save current ounce, it will get written over by the zeroth ounce
-                                    int mateLookUpOz = orderLookUpRecord.Weight.OunceTenths;
+                                    int savedOunceTenths = orderLookUpRecord.Weight.OunceTenths;
 
                                     ServiceOption orderLkTracking = orderLookUpRecord.Tracking.ServiceOption;
 
                                     //fire the SelectedIndexChanged event handler
                                     this.MailClassCB.SelectedItem = mclass;
-                                    orderLookUpRecord.Weight.OunceTenths = mateLookUpOz;
+                                    orderLookUpRecord.Weight.OunceTenths = savedOunceTenths;
 
                                     orderLookUpRecord.Tracking = new ServiceOptionClass(orderLkTracking);
 
@@ -796,9 +796,9 @@ namespace Quatalix.Galaxy
                             if (orderLookUpRecord.MailClass == null)
                             {
                                 //save current ounce, it will get written over by the zeroth ounce
-                                int mateLookUpOz = orderLookUpRecord.Weight.OunceTenths;
+                                int savedOunceTenths = orderLookUpRecord.Weight.OunceTenths;
                                 orderLookUpRecord.MailClass = (MailClass)this.MailClassCB.SelectedItem;
-                                orderLookUpRecord.Weight.OunceTenths = mateLookUpOz;
+                                orderLookUpRecord.Weight.OunceTenths = savedOunceTenths;
                             }
 
                             if (this.WeightTabControl.SelectedIndex == this.WeightTabControl.TabPages.IndexOf(this.ScaleTabPage))

@@ -20,7 +20,7 @@ namespace Quatalix.Galaxy
         {
             int Postage = 0;
             int iDiscountLevel = 0;
-            int DHLResult = 0;
+            int rateResult = 0;
             int PackageLength = 0;
             int PackageHeight = 0;
             int PackageWidth = 0;
@@ -288,7 +288,7 @@ namespace Quatalix.Galaxy
                         // -1.
                         if(iMailClass == 50 || iMailClass == 53)
                             nZone = ZoneChart.GetZone("33126", false);
-                        DHLResult = RateDll.GetIntlRate2018(
+                        rateResult = RateDll.GetIntlRate2018(
                                         DestinationCountryName, //Variables taken in by C/C++ are typed StringBuilder
                                         iMailClass,
                                         iMailpieceShape,
@@ -308,14 +308,14 @@ namespace Quatalix.Galaxy
                         
                         // -2 and -4 are the only result codes turned into messages here. Other
                         // failures show up only as a zero Postage.
-                        if (DHLResult == -2)
+                        if (rateResult == -2)
                         {
                             if (50 == iMailClass || 53 == iMailClass)
                                 WeightSizeLabel.Text = "No service to " + DestinationCountryName.ToString() + " with this mail class and Postal Code";
                             else
                                 WeightSizeLabel.Text = "No service to " + DestinationCountryName.ToString() + " with this mail class";
                         }
-                        else if (DHLResult == -4)
+                        else if (rateResult == -4)
                         {
                             WeightSizeLabel.Text = "Please provide a valid postal code";
                         }
@@ -329,7 +329,7 @@ namespace Quatalix.Galaxy
                             // In CNSBP and CNSBPCAT modes, false is passed as the last rate
                             // argument.
                             Boolean bIsDomestic = !(AppMode == "CNSBP" || AppMode == "CNSBPCAT");
-                            DHLResult = RateDll.GetDomesticRate2016(
+                            rateResult = RateDll.GetDomesticRate2016(
                                                   iMailClass,
                                                 iMailpieceShape,
                                                 orderLookUpRecord.Zone,
@@ -720,7 +720,7 @@ namespace Quatalix.Galaxy
                                 int nZone = -1;
                                 if (iMailClass == 50 || iMailClass == 53)
                                     nZone = ZoneChart.GetZone("33126", false);
-                                DHLResult = RateDll.GetIntlRate2018(
+                                rateResult = RateDll.GetIntlRate2018(
                                                 DestinationCountryName,
                                                 iMailClass,
                                                 iMailpieceShape,
@@ -813,7 +813,7 @@ namespace Quatalix.Galaxy
                                   && (orderLookUpRecord.Country.CountryCode.Length == 0 || orderLookUpRecord.Country.CountryCode == "US")
                                   )
                                 {
-                                    DHLResult = RateDll.GetDomesticRate2016(
+                                    rateResult = RateDll.GetDomesticRate2016(
                                                           iMailClass,
                                                         iMailpieceShape,
                                                         orderLookUpRecord.Zone,

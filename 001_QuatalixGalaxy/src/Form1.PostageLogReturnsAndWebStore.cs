@@ -708,12 +708,12 @@ namespace Quatalix.Galaxy
                 (Form1.WebStorePlugin.AccountNumber.Length > 0) &&
                 (Form1.WebStorePlugin.AccountPassword.Length > 0))
             {
-                List<PluginShipmentData> pluginhipmentdata = new List<PluginShipmentData>();
-                pluginhipmentdata = Form1.WebStorePlugin.GetPostBackStatus(internalcontrolnumbers);
+                List<PluginShipmentData> postBackStatuses = new List<PluginShipmentData>();
+                postBackStatuses = Form1.WebStorePlugin.GetPostBackStatus(internalcontrolnumbers);
                 // Each returned status is matched to grid rows by REFERENCE_ID1 alone. Every
                 // logged row with that order number is updated, in the database and on screen,
                 // whatever its tracking number.
-                foreach (PluginShipmentData i in pluginhipmentdata)
+                foreach (PluginShipmentData i in postBackStatuses)
                 {
                     foreach (DataGridViewRow row in this.PostageLogDataGridView.Rows)
                     {

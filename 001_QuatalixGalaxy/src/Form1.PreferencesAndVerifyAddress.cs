@@ -441,9 +441,9 @@ namespace Quatalix.Galaxy
             else { ws = new WeightClass(0, string.Empty); }
 
 
-            Setup prfileInfo = new Setup(this);
+            Setup preferencesForm = new Setup(this);
 
-            if (DialogResult.OK == prfileInfo.ShowDialog(this))
+            if (DialogResult.OK == preferencesForm.ShowDialog(this))
             {
 
                 Country country;

@@ -453,22 +453,22 @@ namespace Quatalix.Galaxy {
                             int free_insurance = orderrecord.GetFreeInsuranceThreshold();
                             int int_zone = orderrecord.Zone;
                             int weight_ounce_tenths = orderrecord.Weight.OunceTenths;
-                            System.DateTime date_of_advertisement = orderrecord.PostmarkDate;                        
+                            System.DateTime postmarkDate = orderrecord.PostmarkDate;                        
                             // The COD fee depends on the amount collected, so it is estimated
                             // twice. The first call prices the bare amount. The second prices the
                             // amount with the first fee added, and that second fee is what gets
                             // added to cod_amount.
-                            int shipping_cost = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(
+                            int codFee = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(
                                         ((uint)(optional_service)), rate_llibrary_mail_class, 
                                         pkg_amount, country_name, discount_level, free_insurance, int_zone, weight_ounce_tenths, 
-                                        new System.Text.StringBuilder(date_of_advertisement.ToString("MM/dd/yyyy")));
+                                        new System.Text.StringBuilder(postmarkDate.ToString("MM/dd/yyyy")));
                             int optional_service2 = 2048;
                             int rate_llibrary_mail_class2 = orderrecord.MailClass.GetRateDllMailClass();
-                            // shipping_cost / 1000 is integer division on an int, so only whole
+                            // codFee / 1000 is integer division on an int, so only whole
                             // dollars of the first fee estimate are added before converting to
                             // cents. For example, 1250 becomes 1, and an amount of 20.00 gives (20
                             // + 1) * 100 = 2100.
-                            int pkg_amount2 = ((int)(((cod_amount + (shipping_cost / 1000)) 
+                            int pkg_amount2 = ((int)(((cod_amount + (codFee / 1000)) 
                                             * 100)));
                             System.Text.StringBuilder country_name2 = new System.Text.StringBuilder(orderrecord.Country.CountryName);
                             int discount_level2 = GetDiscountLevel(orderrecord.MailClass, (decimal)((orderrecord.Weight.OunceTenths > 0) 
@@ -476,15 +476,15 @@ namespace Quatalix.Galaxy {
                             int free_insurance2 = orderrecord.GetFreeInsuranceThreshold();
                             int int_zone2 = orderrecord.Zone;
                             int weight_ounce_tenths2 = orderrecord.Weight.OunceTenths;
-                            date_of_advertisement = orderrecord.PostmarkDate;
-                            shipping_cost = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(
+                            postmarkDate = orderrecord.PostmarkDate;
+                            codFee = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(
                                         ((uint)(optional_service2)), rate_llibrary_mail_class2, 
                                         pkg_amount2, country_name2, discount_level2, free_insurance2, int_zone2, weight_ounce_tenths2, 
-                                        new System.Text.StringBuilder(date_of_advertisement.ToString("MM/dd/yyyy")));
+                                        new System.Text.StringBuilder(postmarkDate.ToString("MM/dd/yyyy")));
                             // The decimal cast comes before the division, so the fee keeps its
                             // fraction here: 1250 becomes 1.25. cod_amount is then the collected
                             // amount plus that fee.
-                            cod_amount = (cod_amount + ((decimal)(shipping_cost)) 
+                            cod_amount = (cod_amount + ((decimal)(codFee)) 
                                         / 1000);
                         }
                     }
@@ -1485,16 +1485,16 @@ namespace Quatalix.Galaxy {
                                         // it does not clean down to exactly 10 digits, the sender
                                         // phone is reused for both sides. Otherwise the cleaned
                                         // customer number becomes FromPhone.
-                                        string cleano = Utilities.CleanNumberString(els_request.ToPhone);
+                                        string customerPhone = Utilities.CleanNumberString(els_request.ToPhone);
                                         // enforce 10-digit NANP on reverse of (To) country = US
-                                        if ((cleano.Length != 10))
+                                        if ((customerPhone.Length != 10))
                                         {
                                             els_request.ToPhone = els_request.FromPhone;
                                         }
                                         else
                                         {
                                             temp.Insert(0, els_request.FromPhone);
-                                            els_request.FromPhone = cleano;
+                                            els_request.FromPhone = customerPhone;
                                             els_request.ToPhone = temp.ToString();
                                             temp.Length = 0;
                                         }
@@ -1627,23 +1627,23 @@ namespace Quatalix.Galaxy {
                                         if ((orderrecord.eMSRlabel == true))
                                         {
                                             els_request.Services.MerchandiseReturnService = "ON";
-                                            string PSRINI = (AppDataDirectory + "\\PSR\\MRSPermit.xml");
+                                            string mrsPermitFile = (AppDataDirectory + "\\PSR\\MRSPermit.xml");
                                             els_request.ImageRotation = "Rotate90";
                                             els_request.IncludePostage = "FALSE";
-                                            els_request.MRSPermitNo = CheckCustomSetting("MRSPermitNo", string.Empty, PSRINI);
-                                            els_request.MRSPermitFirm = CheckCustomSetting("MRSPermitFirm", string.Empty, PSRINI);
-                                            els_request.MRSPermitStreet = CheckCustomSetting("MRSPermitStreet", string.Empty, PSRINI);
-                                            els_request.MRSPermitCityStateZIP = CheckCustomSetting("MRSPermitCityStateZIP", string.Empty, PSRINI);
+                                            els_request.MRSPermitNo = CheckCustomSetting("MRSPermitNo", string.Empty, mrsPermitFile);
+                                            els_request.MRSPermitFirm = CheckCustomSetting("MRSPermitFirm", string.Empty, mrsPermitFile);
+                                            els_request.MRSPermitStreet = CheckCustomSetting("MRSPermitStreet", string.Empty, mrsPermitFile);
+                                            els_request.MRSPermitCityStateZIP = CheckCustomSetting("MRSPermitCityStateZIP", string.Empty, mrsPermitFile);
                                             els_request.ToName = string.Empty;
-                                            els_request.ToCompany = CheckCustomSetting("MRSToFacilty", string.Empty, PSRINI);
-                                            els_request.ToAddress1 = CheckCustomSetting("MRSToAddress1", string.Empty, PSRINI);
+                                            els_request.ToCompany = CheckCustomSetting("MRSToFacilty", string.Empty, mrsPermitFile);
+                                            els_request.ToAddress1 = CheckCustomSetting("MRSToAddress1", string.Empty, mrsPermitFile);
                                             els_request.ToAddress2 = string.Empty;
                                             els_request.ToAddress3 = string.Empty;
                                             els_request.ToAddress4 = string.Empty;
-                                            els_request.ToCity = CheckCustomSetting("MRSToCity", string.Empty, PSRINI);
-                                            els_request.ToState = CheckCustomSetting("MRSToState", string.Empty, PSRINI);
-                                            els_request.ToPostalCode = CheckCustomSetting("MRSToZipCode", string.Empty, PSRINI);
-                                            els_request.ToZIP4 = CheckCustomSetting("MRSToZip4", string.Empty, PSRINI);
+                                            els_request.ToCity = CheckCustomSetting("MRSToCity", string.Empty, mrsPermitFile);
+                                            els_request.ToState = CheckCustomSetting("MRSToState", string.Empty, mrsPermitFile);
+                                            els_request.ToPostalCode = CheckCustomSetting("MRSToZipCode", string.Empty, mrsPermitFile);
+                                            els_request.ToZIP4 = CheckCustomSetting("MRSToZip4", string.Empty, mrsPermitFile);
                                             els_request.MRSRMANumber = orderrecord.ReferenceId;
                                             els_request.Services.CertifiedMail = "OFF";
                                             els_request.Services.COD = "OFF";

@@ -433,15 +433,15 @@ namespace Quatalix.Galaxy
 					if (driverForLabelPrinter == "4XL")
 					{
 						DymoLayout = Path.Combine(DAZzleUserDataDirectory, @"Dymo4XL Label.lyt");
-						string EpressNow = Path.Combine(DAZzleUserDataDirectory, @"Dymo4XL Express Mail Shipping Label.lyt");
+						string ExpressNow = Path.Combine(DAZzleUserDataDirectory, @"Dymo4XL Express Mail Shipping Label.lyt");
 						string FirstClassIntl = Path.Combine(DAZzleUserDataDirectory, @"Dymo4XL Small First Class Mail International Shipping Label.lyt");
 						string FlatRateNow = Path.Combine(DAZzleUserDataDirectory, @"Dymo4XL Small Priority Mail International Shipping Label.lyt");
 
 						// Adding Default layouts for the #4XL Label.
 						if (File.Exists(DymoLayout))
 							ActiveProfile.DefaultLayout = DymoLayout;
-						if (File.Exists(EpressNow))
-							ActiveProfile.ExpressLayout = EpressNow; 
+						if (File.Exists(ExpressNow))
+							ActiveProfile.ExpressLayout = ExpressNow; 
 						if (File.Exists(FirstClassIntl))
 							ActiveProfile.FirstClassIntlLayout = FirstClassIntl; 
 						if (File.Exists(FlatRateNow))
@@ -450,14 +450,14 @@ namespace Quatalix.Galaxy
 					else
 					{
 						string QuatalixLayout = Path.Combine(DAZzleUserDataDirectory, @"Zebra Label.lyt");
-						string EpressNow = Path.Combine(DAZzleUserDataDirectory, @"Zebra Express Mail Shipping Label.lyt");
+						string ExpressNow = Path.Combine(DAZzleUserDataDirectory, @"Zebra Express Mail Shipping Label.lyt");
 						string FirstClassIntl = Path.Combine(DAZzleUserDataDirectory, @"Zebra Small First Class Mail International Shipping Label.lyt");
 						string FlatRateNow = Path.Combine(DAZzleUserDataDirectory, @"Zebra Small Priority Mail International Shipping Label.lyt");
 
 						if (File.Exists(QuatalixLayout))
 							ActiveProfile.DefaultLayout = QuatalixLayout;
-						if (File.Exists(EpressNow))
-							ActiveProfile.ExpressLayout = EpressNow; 
+						if (File.Exists(ExpressNow))
+							ActiveProfile.ExpressLayout = ExpressNow; 
 						if (File.Exists(FirstClassIntl))
 							ActiveProfile.FirstClassIntlLayout = FirstClassIntl; 
 						if (File.Exists(FlatRateNow))

@@ -73,11 +73,11 @@ namespace Quatalix.Galaxy
         // Two digits after a separator at index 4 count in steps of 0.16 oz, so "12" gives 1.92
         // oz, which CeilingDecimal with 1 rounds up to the tenth. A reply shorter than 7
         // characters or without digits there is caught by the try.
-        double dtare = 0;
+        double ounces = 0;
         try {
           weight = Convert.ToInt32(weight).ToString();
-          dtare = ((int.Parse(ScaleResult.Substring(5, 2)) * 0.16));
-          weightP = Utilities.CeilingDecimal((decimal)dtare, 1).ToString();
+          ounces = ((int.Parse(ScaleResult.Substring(5, 2)) * 0.16));
+          weightP = Utilities.CeilingDecimal((decimal)ounces, 1).ToString();
         } catch { }
 
         // The read runs off the UI thread, so label updates are marshalled through Invoke.
@@ -155,10 +155,10 @@ namespace Quatalix.Galaxy
       if (ScaleResult.Length >= 7 && ScaleResult != null)
       {
         weight = ScaleResult.Substring(0, 4);
-        double dtare = ((int.Parse(ScaleResult.Substring(5, 2)) * 0.16));
+        double ounces = ((int.Parse(ScaleResult.Substring(5, 2)) * 0.16));
         // Unlike the other routines, this one formats the ounces without rounding up, so 1.92
         // shows as "1.9".
-        weightP = ((double)(dtare)).ToString("f1");
+        weightP = ((double)(ounces)).ToString("f1");
 
         this.Invoke(new DelegateUpdateScaleData(this.UpdateScaleData), new object[] { weight, weightP, true });
       }

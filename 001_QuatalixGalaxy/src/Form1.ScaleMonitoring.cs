@@ -274,9 +274,9 @@ namespace Quatalix.Galaxy
 		{
             // These defaults are overwritten by every branch below. Unlike the other setup, the
             // baud rate here is fixed per model and ignores the profile's rate.
-            LoMaN.IO.SerialStream.Parity Ty = LoMaN.IO.SerialStream.Parity.None;
+            LoMaN.IO.SerialStream.Parity parity = LoMaN.IO.SerialStream.Parity.None;
             byte Bytesize = 0x8;
-            LoMaN.IO.SerialStream.StopBits TyStop = LoMaN.IO.SerialStream.StopBits.One;
+            LoMaN.IO.SerialStream.StopBits stopBits = LoMaN.IO.SerialStream.StopBits.One;
             uint Baudrate;
 
 			if (MySerialStream != null && MySerialStream.Closed == false)
@@ -284,79 +284,79 @@ namespace Quatalix.Galaxy
 
 			if (ActiveProfile.ScaleName.StartsWith("Fairbanks"))
 			{
-				Ty = LoMaN.IO.SerialStream.Parity.Odd;
+				parity = LoMaN.IO.SerialStream.Parity.Odd;
 				Bytesize = 7;
-				TyStop = LoMaN.IO.SerialStream.StopBits.Two;
+				stopBits = LoMaN.IO.SerialStream.StopBits.Two;
 				Baudrate = 9600;
 			}
 			else if (ActiveProfile.ScaleName.Equals("Mettler/Toledo"))
 			{
-				Ty = LoMaN.IO.SerialStream.Parity.Even;
+				parity = LoMaN.IO.SerialStream.Parity.Even;
 				Bytesize = 7;
-				TyStop = LoMaN.IO.SerialStream.StopBits.One;
+				stopBits = LoMaN.IO.SerialStream.StopBits.One;
 				Baudrate = 9600;
 			}
 			else if (ActiveProfile.ScaleName.Equals("Mettler/Toledo - FedEx"))
 			{
-				Ty = LoMaN.IO.SerialStream.Parity.None;
+				parity = LoMaN.IO.SerialStream.Parity.None;
 				Bytesize = 8;
-				TyStop = LoMaN.IO.SerialStream.StopBits.One;
+				stopBits = LoMaN.IO.SerialStream.StopBits.One;
 				Baudrate = 1200;
 			}
 			else if (ActiveProfile.ScaleName.Equals("Mettler/Toledo - UPS"))
 			{
-				Ty = LoMaN.IO.SerialStream.Parity.Odd;
+				parity = LoMaN.IO.SerialStream.Parity.Odd;
 				Bytesize = 7;
-				TyStop = LoMaN.IO.SerialStream.StopBits.Two;
+				stopBits = LoMaN.IO.SerialStream.StopBits.Two;
 				Baudrate = 9600;
 			}
 			else if (ActiveProfile.ScaleName.Equals("Weigh-Tronix 76xx"))
 			{
-				Ty = LoMaN.IO.SerialStream.Parity.Even;
+				parity = LoMaN.IO.SerialStream.Parity.Even;
 				Bytesize = 7;
-				TyStop = LoMaN.IO.SerialStream.StopBits.One;
+				stopBits = LoMaN.IO.SerialStream.StopBits.One;
 				Baudrate = 9600;
 			}
 			else if (ActiveProfile.ScaleName.Equals("Weigh-Tronix 76xx (9600-8-N-1)"))
 			{
-				Ty = LoMaN.IO.SerialStream.Parity.None;
+				parity = LoMaN.IO.SerialStream.Parity.None;
 				Bytesize = 8;
-				TyStop = LoMaN.IO.SerialStream.StopBits.One;
+				stopBits = LoMaN.IO.SerialStream.StopBits.One;
 				Baudrate = 9600;
 			}
 			else if (ActiveProfile.ScaleName.StartsWith("Weigh-Tronix 78xx"))
 			{
-				Ty = LoMaN.IO.SerialStream.Parity.Even;
+				parity = LoMaN.IO.SerialStream.Parity.Even;
 				Bytesize = 7;
-				TyStop = LoMaN.IO.SerialStream.StopBits.One;
+				stopBits = LoMaN.IO.SerialStream.StopBits.One;
 				Baudrate = 4800;
 			}			
 			else if (ActiveProfile.ScaleName.StartsWith("Quatalix 22 lbs."))
 			{
-				Ty = LoMaN.IO.SerialStream.Parity.None;
+				parity = LoMaN.IO.SerialStream.Parity.None;
 				Bytesize = 8;
-				TyStop = LoMaN.IO.SerialStream.StopBits.One;
+				stopBits = LoMaN.IO.SerialStream.StopBits.One;
 				Baudrate = 2400;
 			}
 			else if (ActiveProfile.ScaleName.StartsWith("Salter"))
 			{
-				Ty = LoMaN.IO.SerialStream.Parity.None;
+				parity = LoMaN.IO.SerialStream.Parity.None;
 				Bytesize = 8;
-				TyStop = LoMaN.IO.SerialStream.StopBits.Two;
+				stopBits = LoMaN.IO.SerialStream.StopBits.Two;
 				Baudrate = 2400;
 			}
 			else if (ActiveProfile.ScaleName.StartsWith("Detecto"))
 			{
-				Ty = LoMaN.IO.SerialStream.Parity.None;
+				parity = LoMaN.IO.SerialStream.Parity.None;
 				Bytesize = 8;
-				TyStop = LoMaN.IO.SerialStream.StopBits.One;
+				stopBits = LoMaN.IO.SerialStream.StopBits.One;
 				Baudrate = 9600;
 			}
 			else 
 			{
-				Ty = LoMaN.IO.SerialStream.Parity.None;
+				parity = LoMaN.IO.SerialStream.Parity.None;
 				Bytesize = 8;
-				TyStop = LoMaN.IO.SerialStream.StopBits.One;
+				stopBits = LoMaN.IO.SerialStream.StopBits.One;
 				Baudrate = 2400;
 			}
 
@@ -365,7 +365,7 @@ namespace Quatalix.Galaxy
 			MySerialStream = new LoMaN.IO.SerialStream(ActiveProfile.ScalePort, System.IO.FileAccess.ReadWrite);
 			// Hardware flow control is always requested, whatever the scale model.
 			MySerialStream.SetPortSettings(Baudrate, LoMaN.IO.SerialStream.FlowControl.Hardware , 
-				Ty, Bytesize, TyStop);
+				parity, Bytesize, stopBits);
 			
 			MySerialStream.SetTimeouts(2000, 0, 0, 0, 0);
 		}

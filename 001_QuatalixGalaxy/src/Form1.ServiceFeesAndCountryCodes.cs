@@ -22,9 +22,9 @@ namespace Quatalix.Galaxy
             decimal DeclaredValue = 0;
             // Whole ounces from tenths, truncated: 157 tenths gives 15. Zero or negative weight
             // gives 0. This value only feeds GetDiscountLevel; the rate calls get the raw tenths
-            // as weightInOz.
-            int oz10ths = (orderLookUpRecord.Weight.OunceTenths > 0) ? orderLookUpRecord.Weight.OunceTenths / 10 : 0;
-            int value, weightInOz = orderLookUpRecord.Weight.OunceTenths;
+            // as weightOunceTenths.
+            int wholeOunces = (orderLookUpRecord.Weight.OunceTenths > 0) ? orderLookUpRecord.Weight.OunceTenths / 10 : 0;
+            int value, weightOunceTenths = orderLookUpRecord.Weight.OunceTenths;
 
             // Declared value in cents, truncated toward zero: 12.345 becomes 1234. Every rate call
             // below takes amounts in this unit, and a value above about 21 million dollars
@@ -100,10 +100,10 @@ namespace Quatalix.Galaxy
                                                                                         rateMailClass,
                                                                                         value,
                                                                                         sCountry,
-                                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
-                                                                                        weightInOz,
+                                                                                        weightOunceTenths,
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")) );
 
                             itm.Fee = ((decimal)RateDiscountLevelValue / 1000);
@@ -124,10 +124,10 @@ namespace Quatalix.Galaxy
                                                                                         rateMailClass,
                                                                                         value,
                                                                                         sCountry,
-                                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
-                                                                                        weightInOz, 
+                                                                                        weightOunceTenths, 
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                             // Out parameter of the fee call. It is reset so a call that does not
                             // write it leaves 0.
@@ -137,10 +137,10 @@ namespace Quatalix.Galaxy
                                                                                         value,
                                                                                         sCountry,
                                                                                         ref USPSFee,
-                                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
-                                                                                        weightInOz, 
+                                                                                        weightOunceTenths, 
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                             // Worked example: a combined fee of 5150 and a base rate of 2350 give
@@ -154,10 +154,10 @@ namespace Quatalix.Galaxy
                                                                                         rateMailClass,
                                                                                         value,
                                                                                         sCountry,
-                                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
-                                                                                        weightInOz,
+                                                                                        weightOunceTenths,
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));   //extra 2K$ for global express
                         }
                         // Insurance is always priced at zero for these two envelope services,
@@ -203,10 +203,10 @@ namespace Quatalix.Galaxy
                                                                                         rateMailClass,
                                                                                         (int)CodTotalAmount,
                                                                                         sCountry,
-                                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
-                                                                                        weightInOz, 
+                                                                                        weightOunceTenths, 
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                             // The rate is in thousandths of a dollar and the amount is in cents,
@@ -216,10 +216,10 @@ namespace Quatalix.Galaxy
                                                                                         rateMailClass,
                                                                                         (int)CodTotalAmount + (dollarCodBasedInsurance/10),
                                                                                         sCountry,
-                                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
-                                                                                        weightInOz, 
+                                                                                        weightOunceTenths, 
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                             // The final amount includes the second fee. If that fee moved into a
@@ -238,10 +238,10 @@ namespace Quatalix.Galaxy
                                                                                 rateMailClass,
                                                                                 (int)CodTotalAmount,
                                                                                 sCountry,
-                                                                                GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                                GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                                 (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                 orderLookUpRecord.Zone,
-                                                                                weightInOz, 
+                                                                                weightOunceTenths, 
                                                                                 new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                         // The fee call takes the code by ref, so it is set fresh right before each
@@ -253,10 +253,10 @@ namespace Quatalix.Galaxy
                                                                         (int)CodTotalAmount,
                                                                         sCountry,
                                                                         ref USPSCodFee,
-                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
-                                                                        weightInOz, 
+                                                                        weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                         // Combined minus registered leaves the COD part only. Registered gets its
@@ -271,10 +271,10 @@ namespace Quatalix.Galaxy
                                                                         rateMailClass,
                                                                         (int)CodTotalAmount,
                                                                         sCountry,
-                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
-                                                                        weightInOz, 
+                                                                        weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                     }
                 }
@@ -299,10 +299,10 @@ namespace Quatalix.Galaxy
                                                                         rateMailClass,
                                                                         value,
                                                                         sCountry,
-                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
-                                                                        weightInOz, 
+                                                                        weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                 }
                 else
@@ -320,10 +320,10 @@ namespace Quatalix.Galaxy
                                                                             rateMailClass,
                                                                             value,
                                                                             sCountry,
-                                                                            GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                            GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                             (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
-                                                                            weightInOz, 
+                                                                            weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                 }
                 else
@@ -344,10 +344,10 @@ namespace Quatalix.Galaxy
                                                                     rateMailClass,
                                                                     value,
                                                                     sCountry,
-                                                                    GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                    GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                     (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                     orderLookUpRecord.Zone,
-                                                                    weightInOz, 
+                                                                    weightOunceTenths, 
                                                                     new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                 }
                 else
@@ -375,10 +375,10 @@ namespace Quatalix.Galaxy
                                                                     rateMailClass,
                                                                     value,
                                                                     sCountry,
-                                                                    GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                    GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                     (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                     orderLookUpRecord.Zone,
-                                                                    weightInOz, 
+                                                                    weightOunceTenths, 
                                                                     new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                     }
                 }
@@ -400,10 +400,10 @@ namespace Quatalix.Galaxy
                                                                     rateMailClass,
                                                                     value,
                                                                     sCountry,
-                                                                    GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                    GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                     (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                     orderLookUpRecord.Zone,
-                                                                    weightInOz, 
+                                                                    weightOunceTenths, 
                                                                     new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                 }
                 else
@@ -422,10 +422,10 @@ namespace Quatalix.Galaxy
                                                                     rateMailClass,
                                                                     value,
                                                                     sCountry,
-                                                                     GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                     GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                     (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                     orderLookUpRecord.Zone,
-                                                                    weightInOz, 
+                                                                    weightOunceTenths, 
                                                                     new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                 }
                 else
@@ -462,10 +462,10 @@ namespace Quatalix.Galaxy
                                                                             rateMailClass,
                                                                             value,
                                                                             sCountry,
-                                                                            GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                            GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                             (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
-                                                                            weightInOz, 
+                                                                            weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                     }
                     else if (RegisteredMailCB.Checked && RegisteredMailCB.Enabled)
@@ -491,10 +491,10 @@ namespace Quatalix.Galaxy
                                                                             rateMailClass,
                                                                             value,
                                                                             sCountry,
-                                                                            GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                            GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                             (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
-                                                                            weightInOz, 
+                                                                            weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                     }
 
@@ -504,10 +504,10 @@ namespace Quatalix.Galaxy
                                                                         rateMailClass,
                                                                         value,
                                                                         sCountry,
-                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
-                                                                        weightInOz, 
+                                                                        weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                     // Worked example: a combined 9150 minus a certified 3500 gives 5650, which is
@@ -536,10 +536,10 @@ namespace Quatalix.Galaxy
                                                                             rateMailClass,
                                                                             value,
                                                                             sCountry,
-                                                                            GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                            GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                             (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
-                                                                            weightInOz, 
+                                                                            weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                         int certAndAdultSigRate = 0;
@@ -551,10 +551,10 @@ namespace Quatalix.Galaxy
                                                                         value,
                                                                         sCountry,
                                                                         ref certAndAdultSigRate,
-                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
-                                                                        weightInOz, 
+                                                                        weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                         // Combined 9800 minus certified 3500 gives 6300, which is 6.30 dollars for
@@ -568,10 +568,10 @@ namespace Quatalix.Galaxy
                                                                                 rateMailClass,
                                                                                 value,
                                                                                 sCountry,
-                                                                                GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                                GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                                 (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                 orderLookUpRecord.Zone,
-                                                                                weightInOz, 
+                                                                                weightOunceTenths, 
                                                                                 new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                     }
@@ -596,10 +596,10 @@ namespace Quatalix.Galaxy
                                                                             rateMailClass,
                                                                             value,
                                                                             sCountry,
-                                                                            GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                            GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                             (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
-                                                                            weightInOz, 
+                                                                            weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                         int certAndAdultSigResDelRate = 0;
@@ -609,10 +609,10 @@ namespace Quatalix.Galaxy
                                                                         value,
                                                                         sCountry,
                                                                         ref certAndAdultSigResDelRate,
-                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
-                                                                        weightInOz, 
+                                                                        weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                         RateDiscountLevelValue = certAndAdultSigResDelRate - certMailService; 
@@ -624,10 +624,10 @@ namespace Quatalix.Galaxy
                                                                         rateMailClass,
                                                                         value,
                                                                         sCountry,
-                                                                        GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                        GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                         (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
-                                                                        weightInOz, 
+                                                                        weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                     }
                 }
@@ -651,10 +651,10 @@ namespace Quatalix.Galaxy
                                                                             rateMailClass,
                                                                             value,
                                                                             sCountry,
-                                                                            GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                            GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                             0,  //CN22 does not need this, CN72 does
                                                                             orderLookUpRecord.Zone,
-                                                                            weightInOz, 
+                                                                            weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
                     }
                     else if (ActiveProfile.SpecialContentType == SpecialContentType.CN72.ToString())
@@ -665,10 +665,10 @@ namespace Quatalix.Galaxy
                                                                             rateMailClass,
                                                                             value,
                                                                             sCountry,
-                                                                            GetDiscountLevel(mailClass, (decimal)oz10ths, OpenAndDistribute),
+                                                                            GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
                                                                             (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
-                                                                            weightInOz, 
+                                                                            weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
 
                     }

@@ -124,14 +124,14 @@ namespace Quatalix.Galaxy
 										string devFileInitial = string.Empty;
 										foreach (string tempEnvironmentFile in EnvironmentFiles)
 										{
-											string FileIshEnvrionmentFile = System.IO.Path.GetFileName(tempEnvironmentFile);
-											FileIshEnvrionmentFile = FileIshEnvrionmentFile.Replace(".xml", string.Empty);
+											string environmentName = System.IO.Path.GetFileName(tempEnvironmentFile);
+											environmentName = environmentName.Replace(".xml", string.Empty);
 											// The first file whose name contains "dev" in any case
 											// is chosen, with ".xml" removed. For example,
 											// "MyDev.xml" becomes "MyDev".
-											if ((FileIshEnvrionmentFile.ToLower().IndexOf("dev") >= 0))
+											if ((environmentName.ToLower().IndexOf("dev") >= 0))
 											{
-												devFileInitial = FileIshEnvrionmentFile;
+												devFileInitial = environmentName;
 												break;
 											}
 										}
@@ -818,13 +818,13 @@ namespace Quatalix.Galaxy
 					// exists, and then only once, since the flag is cleared.
 					if (bAltXMLSetting)
 					{
-						string x0 = "";
-						int hmcount = 1;
-						hmcount = HowManyProfiles();
-						if (hmcount > 1)
+						string settingsWarning = "";
+						int profileCount = 1;
+						profileCount = HowManyProfiles();
+						if (profileCount > 1)
 						{
-							x0 = AppTitle + " could not read the initial settings file. Please confirm that the correct profile is selected.";
-							System.Windows.Forms.MessageBox.Show(x0, AppTitle, MessageBoxButtons.OK);
+							settingsWarning = AppTitle + " could not read the initial settings file. Please confirm that the correct profile is selected.";
+							System.Windows.Forms.MessageBox.Show(settingsWarning, AppTitle, MessageBoxButtons.OK);
 						}
 
 						bAltXMLSetting = false;

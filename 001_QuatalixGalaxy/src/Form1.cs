@@ -285,12 +285,12 @@ namespace Quatalix.Galaxy
             {
                 countryname = "RUSSIA";
             }
-            foreach (Country personnelCountry in CountryListArray)
+            foreach (Country listedCountry in CountryListArray)
             {
                 // The match is exact and case-sensitive, and the first match wins.
-                if (personnelCountry.CountryName == countryname)
+                if (listedCountry.CountryName == countryname)
                 {
-                    return personnelCountry;
+                    return listedCountry;
                 }
             }
 

@@ -6,7 +6,7 @@ namespace Quatalix.Galaxy
     public class Location
     {
         public double Latitude = 0;
-        public double Logitude = 0;
+        public double Longitude = 0;
 
         public Location()
         {

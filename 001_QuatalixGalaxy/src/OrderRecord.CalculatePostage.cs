@@ -162,12 +162,12 @@ namespace Quatalix.Galaxy
 					}
 				}
 			}
-			// dec1 is the weight in ounces and feeds only the discount-level lookup. It is 0 when
+			// weightOunces is the weight in ounces and feeds only the discount-level lookup. It is 0 when
 			// no positive weight was found.
-			decimal dec1 = pounds > 0 ? pounds / new decimal(10) : new decimal(0);
+			decimal weightOunces = pounds > 0 ? pounds / new decimal(10) : new decimal(0);
 			if (Form1.ActiveProfile.bDisplayDiscountRate)
 			{
-				packageVolume = GetDiscountLevel(m_mailclass, dec1);
+				packageVolume = GetDiscountLevel(m_mailclass, weightOunces);
 			}
 			else
 			{
@@ -238,13 +238,13 @@ namespace Quatalix.Galaxy
 							i.FreeService = false;
 						}
 						// The value goes in as whole cents, truncated: 12.349 becomes 1234.
-						int deliveryFee = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionDeliveryConfirmation, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+						int deliveryFee = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionDeliveryConfirmation, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 						i.Fee = deliveryFee > 0 ? (decimal) deliveryFee / new decimal(1000) : new decimal(0);
 					}
 					else if (i.ServiceOption == ServiceOption.eServiceOptionGroundTrackingAdult)
 					{
 						i.FreeService = false;
-						int adultSigTrackingDiscountLevel = GetDiscountLevel(m_mailclass, dec1);
+						int adultSigTrackingDiscountLevel = GetDiscountLevel(m_mailclass, weightOunces);
 						decimal value = (decimal)100 * m_value;
 						int valueInt = (int)value;
 						int freeInsuranceThreshold = GetFreeInsuranceThreshold();
@@ -277,7 +277,7 @@ namespace Quatalix.Galaxy
 			}
 			if (m_tracking != null && m_tracking.ServiceOption == ServiceOption.eServiceOptionDelivery)
 			{
-				packageSpecialServicesFee = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionDeliveryConfirmation, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+				packageSpecialServicesFee = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionDeliveryConfirmation, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 			}
 			else if (m_tracking != null && m_tracking.ServiceOption == ServiceOption.eServiceOptionGroundTrackingAdult)
 			{
@@ -286,12 +286,12 @@ namespace Quatalix.Galaxy
 				// insurance step.
 				if (m_insurance && Form1.ActiveProfile.InsuranceType == "USPS")
 				{
-					packageSpecialServicesFee = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionGroundTrackingAdultInsured, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
-					packageSpecialServicesFee = packageSpecialServicesFee - Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionInsuredMail, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+					packageSpecialServicesFee = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionGroundTrackingAdultInsured, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+					packageSpecialServicesFee = packageSpecialServicesFee - Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionInsuredMail, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 				}
 				else
 				{
-					packageSpecialServicesFee = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionGroundTrackingAdult, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+					packageSpecialServicesFee = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionGroundTrackingAdult, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 				}
 				// These two classes carry no ground tracking adult fee.
 				if (m_mailclass.MailService == TalleRel.Common.MailService.eMailserviceStandardPostPresort || m_mailclass.MailService == TalleRel.Common.MailService.eMailserviceStandardPost)
@@ -303,19 +303,19 @@ namespace Quatalix.Galaxy
 			{
 				if (m_registeredmail)
 				{
-					packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionRegisteredMail, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+					packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionRegisteredMail, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 				}
 				if (m_restricteddelivery)
 				{
-					packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionRestrictedDelivery, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+					packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionRestrictedDelivery, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 				}
 				if (m_certifiedmail)
 				{
-					packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionCertified, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+					packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionCertified, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 				}
 				if (m_returnreceipt)
 				{
-					packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionReturnReceipt, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+					packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionReturnReceipt, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 				}
 				// With registered mail, COD is priced as the combined option minus the registered
 				// fee already added above. For example, a combined 20000 with registered at 15000
@@ -324,15 +324,15 @@ namespace Quatalix.Galaxy
 				{
 					if (m_registeredmail)
 					{
-						int registeredOptionalServiceRate = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionRegisteredMail, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+						int registeredOptionalServiceRate = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionRegisteredMail, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 						uint optionListRLABD = RateOptionRegisteredMailWithCollectOnDelivery;
 						int registeredCODFee = 0;
-						Quatalix.Rates.RateDll.GetOptionalServiceFee2015(ref optionListRLABD, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, ref registeredCODFee, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+						Quatalix.Rates.RateDll.GetOptionalServiceFee2015(ref optionListRLABD, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, ref registeredCODFee, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 						packageSpecialServicesFee = packageSpecialServicesFee + registeredCODFee - registeredOptionalServiceRate;
 					}
 					else
 					{
-						packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionCollectOnDelivery, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+						packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionCollectOnDelivery, RateDLLMailClass, (int)((decimal) 100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 					}
 				}
                 // With certified mail, the adult signature is priced as the combined certified
@@ -341,15 +341,15 @@ namespace Quatalix.Galaxy
                 {
                     if (m_certifiedmail)
                     {
-                        int certifiedOptionalServiceRate = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionCertified, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+                        int certifiedOptionalServiceRate = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionCertified, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
                         uint optionListARD = RateOptionCertifiedWithAdultSignatureRequired;
                         int certifiedAdultSignatureFee = 0;
-                        Quatalix.Rates.RateDll.GetOptionalServiceFee2015(ref optionListARD, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, ref certifiedAdultSignatureFee, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+                        Quatalix.Rates.RateDll.GetOptionalServiceFee2015(ref optionListARD, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, ref certifiedAdultSignatureFee, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
                         packageSpecialServicesFee = packageSpecialServicesFee + certifiedAdultSignatureFee - certifiedOptionalServiceRate;
                     }
                     else
                     {
-                        packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionAdultSignatureRequired, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+                        packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionAdultSignatureRequired, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
                     }
                 }
                 // Uses the same netting as above, but with the restricted-delivery variant of the
@@ -358,15 +358,15 @@ namespace Quatalix.Galaxy
                 {
                     if (m_certifiedmail)
                     {
-                        int certifiedOptionalServiceRate = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionCertified, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+                        int certifiedOptionalServiceRate = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionCertified, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
                         uint optionListARDRD = RateOptionCertifiedWithAdultSignatureRestrictedDelivery;
                         int certifiedAdultSignatureRestrictedFee = 0;
-                        Quatalix.Rates.RateDll.GetOptionalServiceFee2015(ref optionListARDRD, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, ref certifiedAdultSignatureRestrictedFee, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+                        Quatalix.Rates.RateDll.GetOptionalServiceFee2015(ref optionListARDRD, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, ref certifiedAdultSignatureRestrictedFee, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
                         packageSpecialServicesFee = packageSpecialServicesFee + certifiedAdultSignatureRestrictedFee - certifiedOptionalServiceRate;
                     }
                     else
                     {
-                        packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionAdultSignatureRestrictedDelivery, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+                        packageSpecialServicesFee = packageSpecialServicesFee + Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionAdultSignatureRestrictedDelivery, RateDLLMailClass, (int)((decimal)100 * m_value), DestinationCountryUpper, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
                     }
                 }
             }
@@ -384,7 +384,7 @@ namespace Quatalix.Galaxy
 			}
             else if(Form1.ActiveProfile.InsuranceType == "USPS")
             {
-				insurancePackageSpecialServicesFee = RateDll.GetOptionalServiceRate2015(RateOptionInsuredMail, RateDLLMailClass, (int)((decimal)100 * m_value), defCountry, GetDiscountLevel(m_mailclass, dec1), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
+				insurancePackageSpecialServicesFee = RateDll.GetOptionalServiceRate2015(RateOptionInsuredMail, RateDLLMailClass, (int)((decimal)100 * m_value), defCountry, GetDiscountLevel(m_mailclass, weightOunces), GetFreeInsuranceThreshold(), m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 				// The USPS insurance fee joins the final postage only when insurance is selected
 				// and the fee is positive. It is stored in m_insurancefee either way.
 				if (Insurance && insurancePackageSpecialServicesFee > 0)
@@ -423,7 +423,7 @@ namespace Quatalix.Galaxy
 				// The discount level comes from the order's own class, not the class being priced.
 				if (Form1.ActiveProfile.bDisplayDiscountRate)
 				{
-					packageVolume = GetDiscountLevel(m_mailclass, dec1);
+					packageVolume = GetDiscountLevel(m_mailclass, weightOunces);
 				}
 				else
 				{

@@ -507,8 +507,8 @@ namespace Quatalix.Galaxy
 					if (m_trackingcode == trackingOption.AutomationCode) {
 						// The mapped tracking option is applied only if this record's current
 						// tracking options include that service. Otherwise setById stays false.
-						foreach (TalleRel.Common.ServiceOptionClass thingy in this.m_trackingoptions) {
-							if (thingy.ServiceOption == trackingOption.ServiceOption) {
+						foreach (TalleRel.Common.ServiceOptionClass availableOption in this.m_trackingoptions) {
+							if (availableOption.ServiceOption == trackingOption.ServiceOption) {
 								m_tracking = trackingOption;
 								setById = true;
 								break;
@@ -988,9 +988,9 @@ namespace Quatalix.Galaxy
 				m_tracking = m_trackingoptions[0];
 				
 				if (trackingBackup != null) {
-					foreach (TalleRel.Common.ServiceOptionClass thingy in this.m_trackingoptions) {
-						if (thingy.ServiceOption == trackingBackup.ServiceOption) {
-							m_tracking = thingy;
+					foreach (TalleRel.Common.ServiceOptionClass availableOption in this.m_trackingoptions) {
+						if (availableOption.ServiceOption == trackingBackup.ServiceOption) {
+							m_tracking = availableOption;
 							break;
 						}
 					}

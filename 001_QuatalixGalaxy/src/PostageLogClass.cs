@@ -363,7 +363,7 @@ namespace Quatalix.Galaxy
         /// Builds the mask for Canada return labels from the presence of options only. Any non-null
         /// option sets its bit, whatever the option holds.
         /// </summary>
-        private int GeCanadaReturnOptionalServicesInt(QuatalixGlobalShippingService1.CreateLabelRequest labelRequest)
+        private int GetCanadaReturnOptionalServicesInt(QuatalixGlobalShippingService1.CreateLabelRequest labelRequest)
         {
             int optionalServices = 0;
             if (labelRequest.CanadaPost.Options.TrackingOption != null)
@@ -1088,7 +1088,7 @@ namespace Quatalix.Galaxy
 
                 // US return options will be null until US returns is live. i.e. CA return label only right now
                 if (labelRequest.ToAddress.CountryCode == "CA")
-                    dbCommand.Parameters.Add("@optional_services", GeCanadaReturnOptionalServicesInt(labelRequest));
+                    dbCommand.Parameters.Add("@optional_services", GetCanadaReturnOptionalServicesInt(labelRequest));
                 else
                     dbCommand.Parameters.Add("@optional_services", 0); 
                 dbCommand.Parameters.Add("@presort_non_single_piece_label", string.Empty);
@@ -1166,13 +1166,13 @@ namespace Quatalix.Galaxy
             // The file is read as Windows-1252 text.
             StreamReader reader = new StreamReader(DAZzleXmlFile, Encoding.GetEncoding(1252));
 
-            XmlDocument fullDAZzzleFile = new XmlDocument();
+            XmlDocument fullDAZzleFile = new XmlDocument();
             // Setting XmlResolver to null stops the document from fetching external entities or
             // DTDs while it loads.
-            fullDAZzzleFile.XmlResolver = null;
+            fullDAZzleFile.XmlResolver = null;
             XmlDocument singlePackageXmlDoc = new XmlDocument();
-            fullDAZzzleFile.Load(reader);
-            packagesNode = fullDAZzzleFile.DocumentElement;
+            fullDAZzleFile.Load(reader);
+            packagesNode = fullDAZzleFile.DocumentElement;
             // A root attribute Test="YES", compared after trimming and ignoring case, marks every
             // record in the file as test mode.
             if (packagesNode.Attributes["Test"] != null)
@@ -1219,7 +1219,7 @@ namespace Quatalix.Galaxy
                     // The whole document is cloned and emptied of packages, then only the current
                     // package is imported. The copy keeps the root element and its attributes,
                     // such as Test.
-                    singlePackageXmlDoc = (XmlDocument)fullDAZzzleFile.Clone();
+                    singlePackageXmlDoc = (XmlDocument)fullDAZzleFile.Clone();
                     XmlNode copyPackagesNode = singlePackageXmlDoc.DocumentElement;
 
                     // Children are removed from last to first, so that removing one does not shift

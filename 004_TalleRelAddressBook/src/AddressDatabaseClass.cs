@@ -77,8 +77,8 @@ namespace TalleRel.AddressBook
             try
             {
                 string _strSQL ="SELECT * FROM ADDRESSES WHERE " + searchText + " ORDER BY AID DESC";
-                FbCommand sqliteCommand = new FbCommand(_strSQL, _dbConnection);
-                FbDataAdapter adapter = new FbDataAdapter(sqliteCommand );
+                FbCommand fbCommand = new FbCommand(_strSQL, _dbConnection);
+                FbDataAdapter adapter = new FbDataAdapter(fbCommand );
 
                 DataTable addressTable = new DataTable();
                 adapter.Fill(addressTable);
@@ -95,10 +95,10 @@ namespace TalleRel.AddressBook
             try
             {
                 string _strSQL = "SELECT * FROM ADDRESSES WHERE AID=@addressId";
-                FbCommand sqliteCommand = new FbCommand(_strSQL, _dbConnection);
-                sqliteCommand.Parameters.Add("@addressId", addressId);
+                FbCommand fbCommand = new FbCommand(_strSQL, _dbConnection);
+                fbCommand.Parameters.Add("@addressId", addressId);
 
-                FbDataAdapter adapter = new FbDataAdapter(sqliteCommand);
+                FbDataAdapter adapter = new FbDataAdapter(fbCommand);
 
                 DataTable addressTable = new DataTable();
                 adapter.Fill(addressTable);
@@ -114,10 +114,10 @@ namespace TalleRel.AddressBook
         {
             try
             {
-                FbCommand sqliteCommand = new FbCommand("SELECT * FROM ADDRESSES WHERE BID=@selectedBid ORDER BY AID DESC", _dbConnection);
-                sqliteCommand.Parameters.Add("@selectedBid", SelectedBookID);
+                FbCommand fbCommand = new FbCommand("SELECT * FROM ADDRESSES WHERE BID=@selectedBid ORDER BY AID DESC", _dbConnection);
+                fbCommand.Parameters.Add("@selectedBid", SelectedBookID);
                 
-                FbDataAdapter adapter = new FbDataAdapter(sqliteCommand);
+                FbDataAdapter adapter = new FbDataAdapter(fbCommand);
 
                 AddressBookDataTable = new DataTable();
                 adapter.Fill(AddressBookDataTable);
@@ -140,10 +140,10 @@ namespace TalleRel.AddressBook
                 sqlParam.Direction = ParameterDirection.Output;
                 sqlParam.SourceColumn = "BID";
                
-                FbCommand sqliteCommand = new FbCommand(_strSQL, _dbConnection);
-                sqliteCommand.Parameters.Add("@bookName", bookName);               
-                sqliteCommand.Parameters.Add(sqlParam);
-                sqliteCommand.ExecuteNonQuery();
+                FbCommand fbCommand = new FbCommand(_strSQL, _dbConnection);
+                fbCommand.Parameters.Add("@bookName", bookName);               
+                fbCommand.Parameters.Add(sqlParam);
+                fbCommand.ExecuteNonQuery();
                 return  (int) sqlParam.Value;
             }
             catch
@@ -158,10 +158,10 @@ namespace TalleRel.AddressBook
             {
                 string _strSQL ="UPDATE ADDRESSBOOK SET BOOK_NAME = @bookName WHERE BID=@bookId";
 
-                FbCommand sqliteCommand = new FbCommand(_strSQL, _dbConnection);
-                sqliteCommand.Parameters.Add("@bookName", bookName);
-                sqliteCommand.Parameters.Add("@bookId", bookId);
-                sqliteCommand.ExecuteNonQuery();
+                FbCommand fbCommand = new FbCommand(_strSQL, _dbConnection);
+                fbCommand.Parameters.Add("@bookName", bookName);
+                fbCommand.Parameters.Add("@bookId", bookId);
+                fbCommand.ExecuteNonQuery();
             }
             catch
             {
@@ -173,8 +173,8 @@ namespace TalleRel.AddressBook
         {
             try
             {
-                FbCommand sqliteCommand = new FbCommand("SELECT * FROM ADDRESSBOOK ORDER BY BID DESC", _dbConnection);
-                FbDataAdapter adapter = new FbDataAdapter(sqliteCommand);
+                FbCommand fbCommand = new FbCommand("SELECT * FROM ADDRESSBOOK ORDER BY BID DESC", _dbConnection);
+                FbDataAdapter adapter = new FbDataAdapter(fbCommand);
 
                 DataTable returnValue = new DataTable();
                 adapter.Fill(returnValue);
@@ -203,12 +203,12 @@ namespace TalleRel.AddressBook
         {
             try
             {              
-               FbCommand sqliteCommand = new FbCommand();
-               string _strSQL = "DELETE FROM ADDRESSES WHERE AID IN(" + AddListParameters(sqliteCommand, "@aid", aidList) + ")";
+               FbCommand fbCommand = new FbCommand();
+               string _strSQL = "DELETE FROM ADDRESSES WHERE AID IN(" + AddListParameters(fbCommand, "@aid", aidList) + ")";
               
-               sqliteCommand.CommandText = _strSQL;
-               sqliteCommand.Connection = _dbConnection;
-               sqliteCommand.ExecuteNonQuery();                   
+               fbCommand.CommandText = _strSQL;
+               fbCommand.Connection = _dbConnection;
+               fbCommand.ExecuteNonQuery();                   
             }
             catch
             {
@@ -219,38 +219,38 @@ namespace TalleRel.AddressBook
         public void RemoveAddressBook(string bidList)
         {
             // Start a local transaction
-            FbCommand sqliteCommand = null;
-            FbTransaction sqliteTransaction = _dbConnection.BeginTransaction();
+            FbCommand fbCommand = null;
+            FbTransaction fbTransaction = _dbConnection.BeginTransaction();
 
             try
             {
-                sqliteCommand = new FbCommand();
-                string _strSQL = "delete from addresses where bid in(" + AddListParameters(sqliteCommand, "@bid", bidList) + ")";
-                sqliteCommand.CommandText = _strSQL;
-                sqliteCommand.Connection = _dbConnection;
-                sqliteCommand.Transaction = sqliteTransaction;
-                sqliteCommand.ExecuteNonQuery();
+                fbCommand = new FbCommand();
+                string _strSQL = "delete from addresses where bid in(" + AddListParameters(fbCommand, "@bid", bidList) + ")";
+                fbCommand.CommandText = _strSQL;
+                fbCommand.Connection = _dbConnection;
+                fbCommand.Transaction = fbTransaction;
+                fbCommand.ExecuteNonQuery();
 
                 // Execute the DELETE command
-                sqliteCommand = new FbCommand();
-                _strSQL = "delete from addressbook where bid in (" + AddListParameters(sqliteCommand, "@bid", bidList) + ")";
-                sqliteCommand.CommandText = _strSQL;
-                sqliteCommand.Connection = _dbConnection;
-                sqliteCommand.Transaction = sqliteTransaction;
-                sqliteCommand.ExecuteNonQuery();
+                fbCommand = new FbCommand();
+                _strSQL = "delete from addressbook where bid in (" + AddListParameters(fbCommand, "@bid", bidList) + ")";
+                fbCommand.CommandText = _strSQL;
+                fbCommand.Connection = _dbConnection;
+                fbCommand.Transaction = fbTransaction;
+                fbCommand.ExecuteNonQuery();
             }
             catch
             {
-                sqliteTransaction.Rollback();
-                sqliteTransaction = null;
+                fbTransaction.Rollback();
+                fbTransaction = null;
                 throw;
             }
             finally
             {
-                sqliteCommand.Dispose();
+                fbCommand.Dispose();
 
-                if (sqliteTransaction != null)
-                    sqliteTransaction.Commit();
+                if (fbTransaction != null)
+                    fbTransaction.Commit();
             }
         }
 
@@ -346,7 +346,7 @@ namespace TalleRel.AddressBook
         public int UpdateAddress(string firstName, string lastName, string company, string address1, string address2, string address3, string address4, string city, string state, string zipcode, string country, string phoneNumber, string email, string selectedAid, string status)
         {
             // Start a local transaction
-            FbTransaction sqliteTransaction = _dbConnection.BeginTransaction();
+            FbTransaction fbTransaction = _dbConnection.BeginTransaction();
             FbCommand fbCommand = null;
 
             string _strSQL = "UPDATE ADDRESSES SET FIRSTNAME=@firstName";
@@ -355,7 +355,7 @@ namespace TalleRel.AddressBook
 
             try
             {
-                fbCommand = new FbCommand(_strSQL, _dbConnection, sqliteTransaction);
+                fbCommand = new FbCommand(_strSQL, _dbConnection, fbTransaction);
                 fbCommand.Parameters.Add("@firstName", firstName);
                 fbCommand.Parameters.Add("@lastName", lastName);
                 fbCommand.Parameters.Add("@company", company);
@@ -382,8 +382,8 @@ namespace TalleRel.AddressBook
             {              
                 fbCommand.Dispose();
 
-                if (sqliteTransaction != null)
-                    sqliteTransaction.Commit();
+                if (fbTransaction != null)
+                    fbTransaction.Commit();
             }
         }
     }

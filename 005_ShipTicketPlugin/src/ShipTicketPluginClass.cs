@@ -17,7 +17,7 @@ namespace ShipTicketPlugin
     /// JSON returned by the campus service. Json.NET binds the properties by name, and every value
     /// arrives as a string, including dates, flags and amounts.
     /// </summary>
-    public class GetToken {
+    public class CampusTicket {
         public string PId { get; set; }
         public string InsertDate { get; set; }
         public string LastAccessDate { get; set; }
@@ -412,7 +412,7 @@ namespace ShipTicketPlugin
             var url = this.ServiceUrls.ShipTicketUrl + "api/campus/" + pluginshipmentdata.ReferenceId;
             using (var client = new WebClient())
             {
-                GetToken orderData = null;
+                CampusTicket orderData = null;
                 client.Headers.Add("Content-Type", "application/json");
                 client.Headers.Add("UserName", "shipuser");
                 client.Headers.Add("Password", "YOUR_API_PASSWORD");
@@ -423,7 +423,7 @@ namespace ShipTicketPlugin
                 // matching record gives Status 0 and fills fields.
                 if (r.ToLower() != "null")
                 {
-                    orderData = JsonConvert.DeserializeObject<GetToken>(r);
+                    orderData = JsonConvert.DeserializeObject<CampusTicket>(r);
                     // The record is used only when its AccessingAccountNo equals the configured
                     // organization ID exactly, with case and whitespace kept.
                     if (orderData.AccessingAccountNo != this.organizationID)
@@ -520,13 +520,13 @@ namespace ShipTicketPlugin
                 client.Headers.Add("Content-Type", "application/json");
                 client.Headers.Add("UserName", "shipuser");
                 client.Headers.Add("Password", "YOUR_API_PASSWORD");
-                GetToken orderData = null;
+                CampusTicket orderData = null;
                 var r = client.DownloadString(url);
                 // Same rules as the other path: the literal null or an organization mismatch gives
                 // Status 2, and a match gives Status 0.
                 if (r.ToLower() != "null")
                 {
-                    orderData = JsonConvert.DeserializeObject<GetToken>(r);
+                    orderData = JsonConvert.DeserializeObject<CampusTicket>(r);
                     if (orderData.AccessingAccountNo != this.organizationID)
                     {
                         psd.Status = 2;
@@ -618,10 +618,10 @@ namespace ShipTicketPlugin
                     client.Headers.Add("Password", "YOUR_API_PASSWORD");
                     client.BaseAddress = url;
                     client.Credentials = new System.Net.NetworkCredential("shipuser", "YOUR_API_PASSWORD");
-                    string sulr = client.UploadString(url, "PUT", "");
+                    string responseText = client.UploadString(url, "PUT", "");
                     // Whatever text the service returns is stored in ErrorMessage, including on
                     // success.
-                    pluginshipmentdata.ErrorMessage = sulr;
+                    pluginshipmentdata.ErrorMessage = responseText;
                 }
             }
             else
@@ -637,8 +637,8 @@ namespace ShipTicketPlugin
                     
                     client.BaseAddress = url;
                     client.Credentials = new System.Net.NetworkCredential("shipuser", "YOUR_API_PASSWORD");
-                    string sulr = client.UploadString(url, "PUT", "");
-                    pluginshipmentdata.ErrorMessage = sulr;
+                    string responseText = client.UploadString(url, "PUT", "");
+                    pluginshipmentdata.ErrorMessage = responseText;
                 }
             }
 

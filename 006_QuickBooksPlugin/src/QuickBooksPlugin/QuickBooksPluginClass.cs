@@ -1007,8 +1007,8 @@ namespace QuickBooksPlugin
                             // lines it names.
                             for (int l = 0; l < invoiceRet.ORInvoiceLineRetList.Count; l++)
                             {
-                                IORInvoiceLineMod creditCard = mod.ORInvoiceLineModList.Append();
-                                creditCard.InvoiceLineMod.TxnLineID.SetValue(txnLineIds[l]);
+                                IORInvoiceLineMod existingLine = mod.ORInvoiceLineModList.Append();
+                                existingLine.InvoiceLineMod.TxnLineID.SetValue(txnLineIds[l]);
                             }
 
                             IORInvoiceLineMod addNew = mod.ORInvoiceLineModList.Append();
@@ -1135,8 +1135,8 @@ namespace QuickBooksPlugin
                             // line after this loop, with ID "-1", is appended as a new line.
                             for (int l = 0; l < SalesReceiptRet.ORSalesReceiptLineRetList.Count; l++)
                             {
-                                IORSalesReceiptLineMod creditCard = mod.ORSalesReceiptLineModList.Append();
-                                creditCard.SalesReceiptLineMod.TxnLineID.SetValue(txnLineIds[l]);
+                                IORSalesReceiptLineMod existingLine = mod.ORSalesReceiptLineModList.Append();
+                                existingLine.SalesReceiptLineMod.TxnLineID.SetValue(txnLineIds[l]);
                             }
 
                             IORSalesReceiptLineMod addNew = mod.ORSalesReceiptLineModList.Append();
@@ -1253,8 +1253,8 @@ namespace QuickBooksPlugin
                             // line after this loop, with ID "-1", is appended as a new line.
                             for (int l = 0; l < SalesOrderRet.ORSalesOrderLineRetList.Count; l++)
                             {
-                                IORSalesOrderLineMod creditCard = mod.ORSalesOrderLineModList.Append();
-                                creditCard.SalesOrderLineMod.TxnLineID.SetValue(txnLineIds[l]);
+                                IORSalesOrderLineMod existingLine = mod.ORSalesOrderLineModList.Append();
+                                existingLine.SalesOrderLineMod.TxnLineID.SetValue(txnLineIds[l]);
                             }
 
                             IORSalesOrderLineMod addNew = mod.ORSalesOrderLineModList.Append();
