@@ -1153,17 +1153,17 @@ namespace Quatalix.Galaxy
             // Every entry's MailClass in the shared collection is rewritten in place by the
             // translation before it is compared. Entries after the first match are not translated
             // in this pass, because of the break.
-            foreach (TalleRel.Common.MailClassAutomationObject test in Form1.PostBackDataMailClassObjCollection)
+            foreach (TalleRel.Common.MailClassAutomationObject codeEntry in Form1.PostBackDataMailClassObjCollection)
             {
-                test.MailClass = Utilities.TranslateOldMailclassStrings(test.MailClass);
+                codeEntry.MailClass = Utilities.TranslateOldMailclassStrings(codeEntry.MailClass);
                 // The first entry whose translated class equals the converted class exactly
                 // (case-sensitive) supplies the code. With no match, MailClassCode keeps whatever
                 // value it had before this load.
-                if (m_mailclass == test.MailClass)
+                if (m_mailclass == codeEntry.MailClass)
                 {
                     // Single quotes are doubled, so a code like O'B is stored as O''B. Anything
                     // that reads MailClassCode gets the escaped form, not the raw code.
-                    m_mailclasscode = test.Code.Replace("'", "''");
+                    m_mailclasscode = codeEntry.Code.Replace("'", "''");
                     break;
                 }
             }

@@ -827,13 +827,13 @@ namespace Quatalix.Galaxy
             if (ContainerLabelToolStripButton.Available)
             {
                 // hovering over container label tab
-                int tabIndex = TestTab(new Point(e.X, e.Y));
-                int tabContainer = MainTabControl.TabPages.IndexOf(tabPostageLogPage);
+                int tabIndex = TabIndexAt(new Point(e.X, e.Y));
+                int postageLogTabIndex = MainTabControl.TabPages.IndexOf(tabPostageLogPage);
                 int alertRecords;
                 try { alertRecords = (int)ContainerLabelToolStripButton.Tag; }
                 catch { alertRecords = 0; }
 
-                if (alertRecords >= 1 && tabIndex == tabContainer)
+                if (alertRecords >= 1 && tabIndex == postageLogTabIndex)
                 {
                     toolTip = string.Format("{0} package{1} require{2} a Container Label", alertRecords, (alertRecords > 1 ? "s" : string.Empty), (alertRecords > 1 ? string.Empty : "s"));
                     if (toolTip1.GetToolTip(MainTabControl).Length == 0)
@@ -852,7 +852,7 @@ namespace Quatalix.Galaxy
         /// <param name="pt"></param>
         /// <returns></returns>
 
-        private int TestTab(Point pt)
+        private int TabIndexAt(Point pt)
         {
             foreach (TabPage tp in MainTabControl.TabPages)
             {

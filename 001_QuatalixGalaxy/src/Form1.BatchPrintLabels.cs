@@ -450,8 +450,8 @@ namespace Quatalix.Galaxy
             // printer or dialog cancellation that returns early.
             OrdersGrid.BeginInit();
 
-            bool bCODDelayDone = false;
-            bool bPickupDelayDone = false;
+            bool bContainsDomesticCod = false;
+            bool bB2BWarningShown = false;
             bool bContainsEPacket = false;
             bool displayGlobalPostMessage = false;
             bool bContainsQuatalixGlobal = false;
@@ -512,10 +512,10 @@ namespace Quatalix.Galaxy
                             {
                                 // These flags stay set once an order of that kind is seen. Later
                                 // records in the same batch therefore repeat the printer check,
-                                // but the B2B notice is guarded by bPickupDelayDone so it is shown
+                                // but the B2B notice is guarded by bB2BWarningShown so it is shown
                                 // at most once.
                                 if (rec.Cod && !(rec.MailClass.International))
-                                    bCODDelayDone = true;
+                                    bContainsDomesticCod = true;
 
                                 if (rec.MailClass.MailService == MailService.CommercialEPacket)
                                     bContainsEPacket = true;
@@ -621,9 +621,9 @@ namespace Quatalix.Galaxy
                                         // Display notification about B2B
                                         if (!(CheckReminder("ShowEGSWarningForB2B")))
                                         {
-                                            if (bContainsQuatalixGlobal == true && bPickupDelayDone == false)
+                                            if (bContainsQuatalixGlobal == true && bB2BWarningShown == false)
                                             {
-                                                bPickupDelayDone = true;
+                                                bB2BWarningShown = true;
 
                                                 YesNoRemindMsgBox B2Bdialog = new YesNoRemindMsgBox(base.Icon,
                                                 "You have at least one shipment using the Quatalix Global Service. Please make sure that this shipment is being sent to a consumer and not to a business. This service does not allow B2B shipments or any goods sent to an individual for resale. It is strictly reserved for B2C shipments to individuals for personal use." +
@@ -644,7 +644,7 @@ namespace Quatalix.Galaxy
                                     }
                                 }
 
-                                if (bCODDelayDone == true)
+                                if (bContainsDomesticCod == true)
                                 {
                                     if (ActiveProfile.ElsPrinterName.Trim().Length == 0)
                                     {

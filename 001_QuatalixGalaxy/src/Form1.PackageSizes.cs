@@ -149,9 +149,9 @@ namespace Quatalix.Galaxy
                 }
                 catch (Exception ex)
                 {
-                    DetailMessageBox db = new DetailMessageBox("Unable to load saved package sizes.", ex.ToString(), AppTitle);
-                    db.Owner = this;
-                    db.ShowDialog();
+                    DetailMessageBox errorBox = new DetailMessageBox("Unable to load saved package sizes.", ex.ToString(), AppTitle);
+                    errorBox.Owner = this;
+                    errorBox.ShowDialog();
                 }
             }
         }
@@ -192,9 +192,9 @@ namespace Quatalix.Galaxy
                 }
                 catch (Exception ex)
                 {
-                    DetailMessageBox db = new DetailMessageBox("Unable to save package sizes.", ex.ToString(), AppTitle);
-                    db.Owner = this;
-                    db.ShowDialog();
+                    DetailMessageBox errorBox = new DetailMessageBox("Unable to save package sizes.", ex.ToString(), AppTitle);
+                    errorBox.Owner = this;
+                    errorBox.ShowDialog();
                 }
             }
         }

@@ -277,7 +277,7 @@ namespace Quatalix.Galaxy
 
                     bool bCubic = false;
                     // The mailing ZIP is used when present; otherwise the from-ZIP is used.
-                    string account = OutboundAccount.MailingZipCode.Length > 0 ? OutboundAccount.MailingZipCode : OutboundAccount.FromZipCode;
+                    string senderZip = OutboundAccount.MailingZipCode.Length > 0 ? OutboundAccount.MailingZipCode : OutboundAccount.FromZipCode;
                     // International pricing needs a mail class, a positive weight and a country
                     // code other than "US". An empty code or "US" falls through to the domestic
                     // branch.
@@ -302,7 +302,7 @@ namespace Quatalix.Galaxy
                                         sbErrorMessage,
                                         nZone,
                                         DestinationCountryCode,
-                                        new StringBuilder ( account ),
+                                        new StringBuilder ( senderZip ),
                                         new StringBuilder(postageRateJan2016Date.ToString("MM/dd/yyyy")),
                                         DocumentsOnlyChkB.Visible && DocumentsOnlyChkB.Checked);
                         
@@ -734,7 +734,7 @@ namespace Quatalix.Galaxy
                                                 sbErrorMessage,
                                                 nZone,
                                                 DestinationCountryCode,
-                                                new StringBuilder (account),
+                                                new StringBuilder (senderZip),
                                                 new StringBuilder(postageRateJan2016Date.ToString("MM/dd/yyyy")),
                                                 !orderLookUpRecord.HasNonDocCustomsTypes());
 

@@ -85,9 +85,9 @@ namespace Quatalix.Galaxy
         private void ManifestReminderTimer_Tick(object sender, EventArgs e)
         {
             TimeSpan manifestWarningTime = new TimeSpan(20, 30, 0); // 8:30pm
-            TimeSpan Now = DateTime.Now.TimeOfDay;
+            TimeSpan timeOfDay = DateTime.Now.TimeOfDay;
 
-            if (Now.Hours == manifestWarningTime.Hours && Now.Minutes == manifestWarningTime.Minutes)
+            if (timeOfDay.Hours == manifestWarningTime.Hours && timeOfDay.Minutes == manifestWarningTime.Minutes)
             {
                 ManifestReminderTimer.Stop();
                 MessageBox.Show("All shipments created and not yet manifested shall be automatically manifested at 9:30pm PT daily. If you have not yet finalized your daily manifest, please do so now by voiding any unused shipments in the Postage Log and then clicking the Submit Manifest button on the top right of the application. If you do not manually submit your manifest the PS Form 5630 Shipment Confirmation Acceptance Notice will not be available. However, the shipment can still be received by USPS and packages will be individually scanned.", "Automatic Manifest Pending",

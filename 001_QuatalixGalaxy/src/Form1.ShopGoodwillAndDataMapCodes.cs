@@ -326,13 +326,13 @@ namespace Quatalix.Galaxy
             {
                 // The return address is read from the current user's hive, so another Windows user
                 // will not see these values.
-                RegistryKey fileinfo = Registry.CurrentUser.OpenSubKey("Software\\Envelope Manager\\vpm");
+                RegistryKey vpmKey = Registry.CurrentUser.OpenSubKey("Software\\Envelope Manager\\vpm");
 
-                if (fileinfo != null)
+                if (vpmKey != null)
                 {
                     // The empty-string default keeps ToString from being called on null when a
                     // value name is absent.
-                    labelrequest.FromName = fileinfo.GetValue("DCName", string.Empty).ToString();
+                    labelrequest.FromName = vpmKey.GetValue("DCName", string.Empty).ToString();
                     // Each field is cut to a fixed maximum: 47 for name, company and street, 50
                     // for city, 25 for state, 10 for postal code and 4 for ZIP+4. A 60-character
                     // name keeps its first 47 characters.
@@ -341,38 +341,38 @@ namespace Quatalix.Galaxy
                         labelrequest.FromName = labelrequest.FromName.Substring(0, 47);
                     }
 
-                    labelrequest.FromCompany = fileinfo.GetValue("DCCompany", string.Empty).ToString();
+                    labelrequest.FromCompany = vpmKey.GetValue("DCCompany", string.Empty).ToString();
                     if (labelrequest.FromCompany.Length > 47)
                     {
                         labelrequest.FromCompany = labelrequest.FromCompany.Substring(0, 47);
                     }
 
-                    labelrequest.ReturnAddress1 = fileinfo.GetValue("DCStreet", string.Empty).ToString();
+                    labelrequest.ReturnAddress1 = vpmKey.GetValue("DCStreet", string.Empty).ToString();
                     if (labelrequest.ReturnAddress1.Length > 47)
                     {
                         labelrequest.ReturnAddress1 = labelrequest.ReturnAddress1.Substring(0, 47);
                     }
 
-                    labelrequest.FromCity = fileinfo.GetValue("DCCity", string.Empty).ToString();
+                    labelrequest.FromCity = vpmKey.GetValue("DCCity", string.Empty).ToString();
                     if (labelrequest.FromCity.Length > 50)
                     {
                         labelrequest.FromCity = labelrequest.FromCity.Substring(0, 50);
                     }
 
-                    labelrequest.FromState = fileinfo.GetValue("DCState", string.Empty).ToString();
+                    labelrequest.FromState = vpmKey.GetValue("DCState", string.Empty).ToString();
                     if (labelrequest.FromState.Length > 25)
                     {
                         labelrequest.FromState = labelrequest.FromState.Substring(0, 25);
                     }
 
-                    labelrequest.FromPostalCode = fileinfo.GetValue("DCZIPCode", string.Empty).ToString();
+                    labelrequest.FromPostalCode = vpmKey.GetValue("DCZIPCode", string.Empty).ToString();
                     // Ten characters fits a ZIP code of the form 12345-6789.
                     if (labelrequest.FromPostalCode.Length > 10)
                     {
                         labelrequest.FromPostalCode = labelrequest.FromPostalCode.Substring(0, 10);
                     }
 
-                    labelrequest.FromZIP4 = fileinfo.GetValue("DCZIP4", string.Empty).ToString();
+                    labelrequest.FromZIP4 = vpmKey.GetValue("DCZIP4", string.Empty).ToString();
                     if (labelrequest.FromZIP4.Length > 4)
                     {
                         labelrequest.FromZIP4 = labelrequest.FromZIP4.Substring(0, 4);

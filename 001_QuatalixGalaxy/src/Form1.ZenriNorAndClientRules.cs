@@ -46,11 +46,11 @@ namespace Quatalix.Galaxy
 
             // If the settings file is missing or has no rows, the server, user and password stay
             // empty. The connection string is then just "DSN=" and the Open call fails.
-            string iniPath = Form1.AppDataDirectory + "\\ZenriNor Settings.xml";
-            if (new FileInfo(iniPath).Exists)
+            string settingsFile = Form1.AppDataDirectory + "\\ZenriNor Settings.xml";
+            if (new FileInfo(settingsFile).Exists)
             {
                 Custom_Settings dsKeys = new Custom_Settings();
-                dsKeys.ReadXml(iniPath, XmlReadMode.IgnoreSchema);
+                dsKeys.ReadXml(settingsFile, XmlReadMode.IgnoreSchema);
                 if (dsKeys.Main.Rows.Count > 0)
                 {
                     Custom_Settings.MainRow drKeys = dsKeys.Main[0];
@@ -1063,14 +1063,14 @@ namespace Quatalix.Galaxy
 
                         if (Directory.Exists(filePath))
                         {
-                            string iniPath = filePath + @"\Settings.xml";
+                            string settingsFile = filePath + @"\Settings.xml";
 
-                            if (new FileInfo(iniPath).Exists)
+                            if (new FileInfo(settingsFile).Exists)
                             {
-                                if (File.Exists(iniPath))
+                                if (File.Exists(settingsFile))
                                 {
                                     GalaxyProfile dsKeys = new GalaxyProfile();
-                                    dsKeys.ReadXml(iniPath, XmlReadMode.IgnoreSchema);
+                                    dsKeys.ReadXml(settingsFile, XmlReadMode.IgnoreSchema);
                                     if (dsKeys.Fields.Rows.Count > 0)
                                     {
                                         if (dsKeys.Fields[0].ProfileName == orderLookUpRecord.RubberStamp10 && ProfileCB.Text != dsKeys.Fields[0].ProfileName)

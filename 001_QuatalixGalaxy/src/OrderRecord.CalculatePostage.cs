@@ -44,21 +44,21 @@ namespace Quatalix.Galaxy
 				return ;
 			}
 			bCalculatingPostage = true;
-			int packageVolume = 0;
-			int serviceOptionFee = 0;
+			int discountLevel = 0;
+			int basePostage = 0;
 			int PackageLengthInHundress = 0;
 			int PackageWidthInHundress = 0;
 			int PackageHeightInHundress = 0;
 			bool Cubic;
 			bool zoneing;
-			bool zoned = false;
+			bool bOversize = false;
 			bool IsMachinable = true;
-			bool bFlatRate = false;
+			bool bBalloon = false;
 			bool isDDU = false;
 			int container = 0;
 			int RateDLLMailClass = 0;
 			int RateDLLMailpieceShape = 0;
-			StringBuilder IntlZones = new StringBuilder(1000);
+			StringBuilder sbErrorMessage = new StringBuilder(1000);
 			StringBuilder DestinationPostalCode;
 			// Without weight, class, tracking or country nothing can be priced. The guard is
 			// cleared before leaving.
@@ -147,35 +147,35 @@ namespace Quatalix.Galaxy
 					}
 				}
 			}
-			// Despite the name, this holds tenths of an ounce: 25 means 2.5 oz. When zero weights
+			// This holds tenths of an ounce: 25 means 2.5 oz. When zero weights
 			// may print, the first positive weight in Weights stands in, so a rate can still be
 			// found.
-			int pounds = m_weight.OunceTenths;
-			if (pounds == 0 && Form1.ActiveProfile.bAllowPrintZeroWeight)
+			int weightOunceTenths = m_weight.OunceTenths;
+			if (weightOunceTenths == 0 && Form1.ActiveProfile.bAllowPrintZeroWeight)
 			{
 				foreach (WeightClass weight in Weights)
 				{
 					if (weight.OunceTenths > 0)
 					{
-						pounds = weight.OunceTenths;
+						weightOunceTenths = weight.OunceTenths;
 						break;
 					}
 				}
 			}
 			// weightOunces is the weight in ounces and feeds only the discount-level lookup. It is 0 when
 			// no positive weight was found.
-			decimal weightOunces = pounds > 0 ? pounds / new decimal(10) : new decimal(0);
+			decimal weightOunces = weightOunceTenths > 0 ? weightOunceTenths / new decimal(10) : new decimal(0);
 			if (Form1.ActiveProfile.bDisplayDiscountRate)
 			{
-				packageVolume = GetDiscountLevel(m_mailclass, weightOunces);
+				discountLevel = GetDiscountLevel(m_mailclass, weightOunces);
 			}
 			else
 			{
-				packageVolume = 0;
+				discountLevel = 0;
 			}
 			// A rate is asked for only with a known class and nonzero weight. International
 			// pricing takes any country other than USA or UNITED STATES.
-			if (RateDLLMailClass != 0 && pounds != 0 && DestinationCountryUpper.ToString() != "USA" && DestinationCountryUpper.ToString() != "UNITED STATES")
+			if (RateDLLMailClass != 0 && weightOunceTenths != 0 && DestinationCountryUpper.ToString() != "USA" && DestinationCountryUpper.ToString() != "UNITED STATES")
 			{
 				int orig_zone;
 				orig_zone = -1;
@@ -185,32 +185,32 @@ namespace Quatalix.Galaxy
 				{
 					orig_zone = Form1.ZoneChart.GetZone("33126", false);
 				}
-				// serviceOptionFee receives the base postage in thousandths. pounds, IsMachinable
-				// and packageVolume are passed by ref and may be changed by the library. The
+				// basePostage receives the base postage in thousandths. weightOunceTenths, IsMachinable
+				// and discountLevel are passed by ref and may be changed by the library. The
 				// sender ZIP is the mailing ZIP when set, or else the from ZIP.
-				RateDll.GetIntlRate2018(DestinationCountryUpper, RateDLLMailClass, RateDLLMailpieceShape, ref pounds, PackageHeightInHundress, PackageWidthInHundress, PackageLengthInHundress, ref IsMachinable, ref packageVolume, ref serviceOptionFee, IntlZones, orig_zone, DestinationPostalCode, new StringBuilder((Form1.OutboundAccount.MailingZipCode.Length > 0 ? Form1.OutboundAccount.MailingZipCode : Form1.OutboundAccount.FromZipCode)), new StringBuilder(RateDate.ToString("MM/dd/yyyy")), !HasNonDocCustomsTypes());
+				RateDll.GetIntlRate2018(DestinationCountryUpper, RateDLLMailClass, RateDLLMailpieceShape, ref weightOunceTenths, PackageHeightInHundress, PackageWidthInHundress, PackageLengthInHundress, ref IsMachinable, ref discountLevel, ref basePostage, sbErrorMessage, orig_zone, DestinationPostalCode, new StringBuilder((Form1.OutboundAccount.MailingZipCode.Length > 0 ? Form1.OutboundAccount.MailingZipCode : Form1.OutboundAccount.FromZipCode)), new StringBuilder(RateDate.ToString("MM/dd/yyyy")), !HasNonDocCustomsTypes());
 			}
-			else if (RateDLLMailClass != 0 && pounds != 0 && m_postalcode.Length > 0)
+			else if (RateDLLMailClass != 0 && weightOunceTenths != 0 && m_postalcode.Length > 0)
 			{
 				if (DestinationCountryUpper.ToString() == "USA" || DestinationCountryUpper.ToString() == "UNITED STATES")
 				{
 					Cubic = Form1.OutboundAccount.GetPMCubicPricing();
 					// Zoned pricing is turned off for the two CNSBP app modes.
 					zoneing = Form1.AppMode != "CNSBP" && Form1.AppMode != "CNSBPCAT";
-					RateDll.GetDomesticRate2016(RateDLLMailClass, RateDLLMailpieceShape, m_zone, false, ref pounds, PackageHeightInHundress, PackageWidthInHundress, PackageLengthInHundress, ref zoned, ref IsMachinable, ref bFlatRate, ref serviceOptionFee, IntlZones, DestinationState1, false, ref packageVolume, ref Cubic, isDDU, Form1.OutboundAccount.RateShop, Form1.OutboundAccount.MeterType, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")), zoneing);
+					RateDll.GetDomesticRate2016(RateDLLMailClass, RateDLLMailpieceShape, m_zone, false, ref weightOunceTenths, PackageHeightInHundress, PackageWidthInHundress, PackageLengthInHundress, ref bOversize, ref IsMachinable, ref bBalloon, ref basePostage, sbErrorMessage, DestinationState1, false, ref discountLevel, ref Cubic, isDDU, Form1.OutboundAccount.RateShop, Form1.OutboundAccount.MeterType, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")), zoneing);
 					m_cubic = Cubic;
 				}
 			}
 			// A postage-chart record shows base postage only, with no service fees.
 			if (RecordType == OrderRecordType.ePostageChart)
 			{
-				if (serviceOptionFee == 0)
+				if (basePostage == 0)
 				{
 					MailClass.PostageRate = new decimal(0);
 				}
 				else
 				{
-					MailClass.PostageRate = (decimal) serviceOptionFee / new decimal(1000);
+					MailClass.PostageRate = (decimal) basePostage / new decimal(1000);
 				}
 			}
 			// Consolidator classes skip the per-option fee display and all added services below.
@@ -396,14 +396,14 @@ namespace Quatalix.Galaxy
 			m_insurancefee = insurancePackageSpecialServicesFee > 0 ? (decimal)insurancePackageSpecialServicesFee / new decimal(1000) : new decimal(0);
             SetInsuranceEnabled();
             // With no base postage the final postage is 0, even when service fees were found.
-            if (serviceOptionFee == 0)
+            if (basePostage == 0)
 			{
 				m_finalpostage = new decimal(0);
 			}
 			else
 			{
 				// Example: base 7650 plus fees 3100 gives 10.75.
-				m_finalpostage = (decimal) (serviceOptionFee + packageSpecialServicesFee) / new decimal(1000);
+				m_finalpostage = (decimal) (basePostage + packageSpecialServicesFee) / new decimal(1000);
 			}
 			// Prices every other class with this order's sizes, destination and zone. Fees are not
 			// added, so PostageRate is base postage only. Weight is read from m_weight again,
@@ -419,15 +419,15 @@ namespace Quatalix.Galaxy
 						RateDLLMailpieceShape = 4;
 					}
 				}
-				pounds = m_weight.OunceTenths;
+				weightOunceTenths = m_weight.OunceTenths;
 				// The discount level comes from the order's own class, not the class being priced.
 				if (Form1.ActiveProfile.bDisplayDiscountRate)
 				{
-					packageVolume = GetDiscountLevel(m_mailclass, weightOunces);
+					discountLevel = GetDiscountLevel(m_mailclass, weightOunces);
 				}
 				else
 				{
-					packageVolume = 0;
+					discountLevel = 0;
 				}
 				if (DestinationCountryUpper.Length == 0)
 				{
@@ -435,7 +435,7 @@ namespace Quatalix.Galaxy
 				}
 				// Cleared so that a class the library cannot price shows 0 rather than the
 				// previous class's rate.
-				serviceOptionFee = 0;
+				basePostage = 0;
 				// Unlike the order's own class, only the Priority open-and-distribute level is
 				// checked here.
 				if (RateDLLMailClass == 2 && RateDLLMailpieceShape == 3 && m_openanddistribute && Form1.OutboundAccount.GetPMODDiscountRateLevel() >1)
@@ -447,7 +447,7 @@ namespace Quatalix.Galaxy
 						RateDLLMailpieceShape = container;
 					}
 				}
-				if (RateDLLMailClass != 0 && pounds != 0 && DestinationCountryUpper.ToString() != "USA" && DestinationCountryUpper.ToString() != "UNITED STATES")
+				if (RateDLLMailClass != 0 && weightOunceTenths != 0 && DestinationCountryUpper.ToString() != "USA" && DestinationCountryUpper.ToString() != "UNITED STATES")
 				{
 					int orig_zone2;
 					orig_zone2 = -1;
@@ -455,18 +455,18 @@ namespace Quatalix.Galaxy
 					{
 						orig_zone2 = Form1.ZoneChart.GetZone("33126", false);
 					}
-					RateDll.GetIntlRate2018(DestinationCountryUpper, RateDLLMailClass, RateDLLMailpieceShape, ref pounds, PackageHeightInHundress, PackageWidthInHundress, PackageLengthInHundress, ref IsMachinable, ref packageVolume, ref serviceOptionFee, IntlZones, orig_zone2, DestinationPostalCode, new StringBuilder((Form1.OutboundAccount.MailingZipCode.Length > 0 ? Form1.OutboundAccount.MailingZipCode : Form1.OutboundAccount.FromZipCode)), new StringBuilder(RateDate.ToString("MM/dd/yyyy")), !HasNonDocCustomsTypes());
+					RateDll.GetIntlRate2018(DestinationCountryUpper, RateDLLMailClass, RateDLLMailpieceShape, ref weightOunceTenths, PackageHeightInHundress, PackageWidthInHundress, PackageLengthInHundress, ref IsMachinable, ref discountLevel, ref basePostage, sbErrorMessage, orig_zone2, DestinationPostalCode, new StringBuilder((Form1.OutboundAccount.MailingZipCode.Length > 0 ? Form1.OutboundAccount.MailingZipCode : Form1.OutboundAccount.FromZipCode)), new StringBuilder(RateDate.ToString("MM/dd/yyyy")), !HasNonDocCustomsTypes());
 				}
-				else if (RateDLLMailClass != 0 && pounds != 0 && m_postalcode.Length > 0)
+				else if (RateDLLMailClass != 0 && weightOunceTenths != 0 && m_postalcode.Length > 0)
 				{
 					if (DestinationCountryUpper.ToString() == "USA" || DestinationCountryUpper.ToString() == "UNITED STATES")
 					{
 						Cubic = Form1.OutboundAccount.GetPMCubicPricing();
 						zoneing = Form1.AppMode != "CNSBP" && Form1.AppMode != "CNSBPCAT";
-						RateDll.GetDomesticRate2016(RateDLLMailClass, RateDLLMailpieceShape, m_zone, false, ref pounds, PackageHeightInHundress, PackageWidthInHundress, PackageLengthInHundress, ref zoned, ref IsMachinable, ref bFlatRate, ref serviceOptionFee, IntlZones, DestinationState1, false, ref packageVolume, ref Cubic, isDDU, Form1.OutboundAccount.RateShop, Form1.OutboundAccount.MeterType, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")), zoneing);
+						RateDll.GetDomesticRate2016(RateDLLMailClass, RateDLLMailpieceShape, m_zone, false, ref weightOunceTenths, PackageHeightInHundress, PackageWidthInHundress, PackageLengthInHundress, ref bOversize, ref IsMachinable, ref bBalloon, ref basePostage, sbErrorMessage, DestinationState1, false, ref discountLevel, ref Cubic, isDDU, Form1.OutboundAccount.RateShop, Form1.OutboundAccount.MeterType, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")), zoneing);
 					}
 				}
-				mailclass.PostageRate = (decimal) serviceOptionFee / new decimal(1000);
+				mailclass.PostageRate = (decimal) basePostage / new decimal(1000);
 			}
 			// Cleared only on normal completion. An exception above would leave the guard set.
 			bCalculatingPostage = false;

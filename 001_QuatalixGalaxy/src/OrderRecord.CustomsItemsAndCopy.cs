@@ -547,21 +547,21 @@ namespace Quatalix.Galaxy
 				}
 
 				// remove the apt, suite or unit line and record it so we can add it to the street address later
-				string extra = string.Empty;
+				string unitLine = string.Empty;
 				// Only the first apartment, unit or suite line, searching from the top, is pulled
 				// out. In the example, "Apt 4" is removed, leaving [John, Acme, 12 Main St].
 				for (int i = 0; i < finlines.Count; i++)
 				{
 					if (IsAptOrUnitOrSuiteAddressLine(finlines[i]))
 					{
-						extra = finlines[i];
+						unitLine = finlines[i];
 						finlines.RemoveAt(i);
 						break;
 					}
 				}
 
 				// search for the most likely street address or P.O. Box, record it and remove it
-				string sa = string.Empty;
+				string streetLine = string.Empty;
 				// The street or P.O. Box line is searched from the bottom, so the line nearest the
 				// city wins when several qualify. In the example, "12 Main St" is removed, leaving
 				// [John, Acme].
@@ -569,7 +569,7 @@ namespace Quatalix.Galaxy
 				{
 					if (IsStreetAddressLine(finlines[i]) || IsPOBoxLine(finlines[i]))
 					{
-						sa = finlines[i];
+						streetLine = finlines[i];
 						finlines.RemoveAt(i);
 						break;
 					}
@@ -577,7 +577,7 @@ namespace Quatalix.Galaxy
 
 				// Joins the unit onto the street line, giving "12 Main St Apt 4" in the example.
 				// When either part is empty, Trim drops the extra space.
-				sa = (sa + " " + extra).Trim();
+				streetLine = (streetLine + " " + unitLine).Trim();
 
 				// remove the company from the second position if it's not a special address line
 				string company = string.Empty;
@@ -645,22 +645,22 @@ namespace Quatalix.Galaxy
 				switch (filled)
 				{
 					case 0:
-						this.m_addr1 = sa;
+						this.m_addr1 = streetLine;
 						break;
 					case 1:
-						this.m_addr2 = sa;
+						this.m_addr2 = streetLine;
 						break;
 					case 2:
-						this.m_addr3 = sa;
+						this.m_addr3 = streetLine;
 						break;
 					case 3:
-						this.m_addr4 = sa;
+						this.m_addr4 = streetLine;
 						break;
 					case 4:
-						this.m_addr5 = sa;
+						this.m_addr5 = streetLine;
 						break;
 					case 5:
-						this.m_addr6 = sa;
+						this.m_addr6 = streetLine;
 						break;
 				}
 

@@ -2010,16 +2010,16 @@ namespace Quatalix.Galaxy
             FbDataAdapter dbAdapter = new FbDataAdapter(labelImageSelectText, _dbConnection);
             DataTable dataTable = new DataTable();
             dbAdapter.Fill(dataTable);
-            ElsLabelData store = new ElsLabelData();
+            ElsLabelData labelData = new ElsLabelData();
             if (dataTable.Rows.Count == 1)
             {
-                store.ImageFormat = dataTable.Rows[0]["IMAGE_FORMAT"].ToString();
-                store.Base64LabelImage = Encoding.ASCII.GetString((byte[])dataTable.Rows[0]["LABEL_IMAGE"]);
+                labelData.ImageFormat = dataTable.Rows[0]["IMAGE_FORMAT"].ToString();
+                labelData.Base64LabelImage = Encoding.ASCII.GetString((byte[])dataTable.Rows[0]["LABEL_IMAGE"]);
             }
             else if (dataTable.Rows.Count > 1)
             {
                 EwsLabelService.ImageData[] label = new EwsLabelService.ImageData[dataTable.Rows.Count];
-                store.ImageFormat = dataTable.Rows[0]["IMAGE_FORMAT"].ToString();
+                labelData.ImageFormat = dataTable.Rows[0]["IMAGE_FORMAT"].ToString();
                 int index = 0;
                 foreach (DataRow row in dataTable.Rows)
                 {
@@ -2027,11 +2027,11 @@ namespace Quatalix.Galaxy
                     label[index].Value = Encoding.ASCII.GetString((byte[])row["LABEL_IMAGE"]);
                     index++;
                 }
-                store.Label = new EwsLabelService.ImageSet();
-                store.Label.Image = new EwsLabelService.ImageData[label.Length];
-                store.Label.Image = label;
+                labelData.Label = new EwsLabelService.ImageSet();
+                labelData.Label.Image = new EwsLabelService.ImageData[label.Length];
+                labelData.Label.Image = label;
             }
-            return store;
+            return labelData;
         }
         /// <summary>
         /// Returns the saved source XML of a log row, or null when there is none. Only the first
@@ -2044,15 +2044,15 @@ namespace Quatalix.Galaxy
             FbDataAdapter dbAdapter = new FbDataAdapter(selectText, _dbConnection);
             DataTable dataTable = new DataTable();
             dbAdapter.Fill(dataTable);
-            XmlDocument store = null;
+            XmlDocument responseXml = null;
             if (dataTable.Rows.Count > 0)
             {
                 string response = Encoding.ASCII.GetString((byte[])dataTable.Rows[0]["XML_SOURCE"]);
-                store = new XmlDocument();
-                store.XmlResolver = null;
-                store.LoadXml(response);
+                responseXml = new XmlDocument();
+                responseXml.XmlResolver = null;
+                responseXml.LoadXml(response);
             }
-            return store;
+            return responseXml;
         }
         /// <summary>
         /// Reports the sheet-printer flag of the first stored image. A row with no image returns

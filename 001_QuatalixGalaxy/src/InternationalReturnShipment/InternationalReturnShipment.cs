@@ -773,9 +773,9 @@ namespace InternationalReturnShipment
             // credentials.
             binding.Security.Message.EstablishSecurityContext = false;
 
-            LabelServiceClient shipment = new LabelServiceClient(binding, new EndpointAddress(Form1.ServiceUrls.QuatalixGlobalShippingUrl));
-            shipment.ClientCredentials.UserName.UserName = "YOUR_SERVICE_USERNAME";
-            shipment.ClientCredentials.UserName.Password = "YOUR_SERVICE_PASSWORD";
+            LabelServiceClient client = new LabelServiceClient(binding, new EndpointAddress(Form1.ServiceUrls.QuatalixGlobalShippingUrl));
+            client.ClientCredentials.UserName.UserName = "YOUR_SERVICE_USERNAME";
+            client.ClientCredentials.UserName.Password = "YOUR_SERVICE_PASSWORD";
 
             // The account id must be numeric; Convert.ToInt32 throws FormatException otherwise.
             request.AccountId = Convert.ToInt32(acctID);
@@ -785,12 +785,12 @@ namespace InternationalReturnShipment
             List<Shipment> shipments = new List<Shipment>();
             foreach (string trackingnumber in trackingNumbers)
             {
-                Shipment shipment2 = new Shipment();
+                Shipment shipment = new Shipment();
                 // Every tracking number is wrapped as a Shipment of type "TrackingNumber", one per
                 // entry. An empty list sends an empty array.
-                shipment2.Type = "TrackingNumber";
-                shipment2.Value = trackingnumber;
-                shipments.Add(shipment2);
+                shipment.Type = "TrackingNumber";
+                shipment.Value = trackingnumber;
+                shipments.Add(shipment);
             }
             request.ShipmentList = shipments.ToArray();
             // An empty Canada Post block is attached to every void request, whatever the country.
@@ -800,7 +800,7 @@ namespace InternationalReturnShipment
 
             try
             {
-                result = shipment.VoidShipment(request);
+                result = client.VoidShipment(request);
             }
             catch (FaultException<Error> ex)
             {
@@ -994,15 +994,15 @@ namespace InternationalReturnShipment
             binding.Security.Message.ClientCredentialType = MessageCredentialType.UserName;
             binding.Security.Message.EstablishSecurityContext = false;
 
-            LabelServiceClient shipment = new LabelServiceClient(binding, new EndpointAddress(Form1.ServiceUrls.QuatalixGlobalShippingUrl));
-            shipment.ClientCredentials.UserName.UserName = "YOUR_SERVICE_USERNAME";
-            shipment.ClientCredentials.UserName.Password = "YOUR_SERVICE_PASSWORD";
+            LabelServiceClient client = new LabelServiceClient(binding, new EndpointAddress(Form1.ServiceUrls.QuatalixGlobalShippingUrl));
+            client.ClientCredentials.UserName.UserName = "YOUR_SERVICE_USERNAME";
+            client.ClientCredentials.UserName.Password = "YOUR_SERVICE_PASSWORD";
 
             // A service fault is rethrown as a plain Exception carrying only its message, so the
             // postage log below is never written for a failed label.
             try
             {
-                _label = shipment.CreateLabel(request);
+                _label = client.CreateLabel(request);
                 
             }
             catch (FaultException<Error> ex)
@@ -1040,9 +1040,9 @@ namespace InternationalReturnShipment
                 binding.Security.Message.ClientCredentialType = MessageCredentialType.UserName;
                 binding.Security.Message.EstablishSecurityContext = false;
 
-                LabelServiceClient rate = new LabelServiceClient(binding, new EndpointAddress(Form1.ServiceUrls.QuatalixGlobalShippingUrl));
-                rate.ClientCredentials.UserName.UserName = "YOUR_SERVICE_USERNAME";
-                rate.ClientCredentials.UserName.Password = "YOUR_SERVICE_PASSWORD";
+                LabelServiceClient client = new LabelServiceClient(binding, new EndpointAddress(Form1.ServiceUrls.QuatalixGlobalShippingUrl));
+                client.ClientCredentials.UserName.UserName = "YOUR_SERVICE_USERNAME";
+                client.ClientCredentials.UserName.Password = "YOUR_SERVICE_PASSWORD";
 
                 #endregion
 
@@ -1117,7 +1117,7 @@ namespace InternationalReturnShipment
 
                 #region | Call Rate |
 
-                price = rate.GetRate(request);
+                price = client.GetRate(request);
 
                 #endregion
             }
