@@ -302,10 +302,10 @@ namespace Quatalix.Galaxy
 				Uri uri = new Uri(Form1.ActiveProfile.HttpProxy + ":" + Form1.ActiveProfile.HttpProxyPort);
 				WebProxy webProxy = new WebProxy();
 				webProxy.Address = uri;
-				webProxy.Credentials = (ICredentials)new NetworkCredential(Form1.ActiveProfile.HttpProxyUser, Form1.ActiveProfile.HttpProxyPassword);
+				webProxy.Credentials = new NetworkCredential(Form1.ActiveProfile.HttpProxyUser, Form1.ActiveProfile.HttpProxyPassword);
 				try
 				{
-					webRequest.Proxy = (IWebProxy)webProxy;
+					webRequest.Proxy = webProxy;
 				}
 				catch
 				{

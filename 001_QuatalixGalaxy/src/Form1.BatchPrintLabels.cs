@@ -283,8 +283,8 @@ namespace Quatalix.Galaxy
                             return;
                         }
                     }
-                    else if (ActiveProfile.AutoReplyLabelMailClass == ((TalleRel.Common.MailService)TalleRel.Common.MailService.FcmConsolidatorFlatRateEnvelope).ToString()
-                        || ActiveProfile.AutoReplyLabelMailClass == ((TalleRel.Common.MailService)TalleRel.Common.MailService.FcmConsolidatorLetter).ToString())
+                    else if (ActiveProfile.AutoReplyLabelMailClass == TalleRel.Common.MailService.FcmConsolidatorFlatRateEnvelope.ToString()
+                        || ActiveProfile.AutoReplyLabelMailClass == TalleRel.Common.MailService.FcmConsolidatorLetter.ToString())
                     {
                         if (ActiveProfile.AutoReplyLabelUseInsurance == true)
                         {

@@ -439,7 +439,7 @@ namespace Quatalix.Galaxy
             // table name is fixed and is never taken from input.
             string SQLCommand = "SELECT * FROM [" + table  + "] WHERE HtsCode=?";
 
-            m_objDataAdapter.SelectCommand = new OdbcCommand(SQLCommand, (OdbcConnection)odbccnn);
+            m_objDataAdapter.SelectCommand = new OdbcCommand(SQLCommand, odbccnn);
             m_objDataAdapter.SelectCommand.Parameters.AddWithValue("@HtsCode", hts_code);
             m_objDataAdapter.Fill(m_objDataSet);
 

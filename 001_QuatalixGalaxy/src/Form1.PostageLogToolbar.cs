@@ -496,7 +496,7 @@ namespace Quatalix.Galaxy
                     sel_indices = new int[this.OrdersGrid.SelectedRows.Count];
                     foreach (Xceed.Grid.DataRow row in this.OrdersGrid.SelectedRows)
                     {
-                        sel_indices[sel_index] = (int)row.Index;
+                        sel_indices[sel_index] = row.Index;
                         sel_index++;
                     }
 

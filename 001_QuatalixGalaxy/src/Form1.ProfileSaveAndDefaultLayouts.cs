@@ -50,23 +50,23 @@ namespace Quatalix.Galaxy
 					// international slot records the selection, so consolidator and ordinary
 					// last-used classes are tracked apart.
 					if (OutboundAccount.InternationalConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode &&
-						((TalleRel.Common.MailService)selectedMC.MailService).ToString() == ActiveProfile.LastInternationalConsolidatorMailClass)
-						ActiveProfile.LastInternationalConsolidatorMailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();
+						selectedMC.MailService.ToString() == ActiveProfile.LastInternationalConsolidatorMailClass)
+						ActiveProfile.LastInternationalConsolidatorMailClass = selectedMC.MailService.ToString();
 					else
-						ActiveProfile.LastIntlMailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();
+						ActiveProfile.LastIntlMailClass = selectedMC.MailService.ToString();
 				}
 				else
 				{
 					// In consolidator mode the consolidator slot records the selection; every
 					// other case updates the last domestic class.
 					if (OutboundAccount.DomesticConsolidatorInfo != null && ActiveProfile.bConsolidatorLabelMode)
-						ActiveProfile.LastConsolidatorMailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();
+						ActiveProfile.LastConsolidatorMailClass = selectedMC.MailService.ToString();
 					else
-						ActiveProfile.LastDomesticMailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();
+						ActiveProfile.LastDomesticMailClass = selectedMC.MailService.ToString();
 				}
 				// The current class is stored as the PostalServiceType enum name, whichever
 				// last-used slot was written above.
-				ActiveProfile.MailClass = ((TalleRel.Common.MailService)selectedMC.MailService).ToString();
+				ActiveProfile.MailClass = selectedMC.MailService.ToString();
 
 				#region Tracking
 				if (TrackingCB.SelectedItem != null)
@@ -74,11 +74,11 @@ namespace Quatalix.Galaxy
 					TalleRel.Common.ServiceOptionClass selectedTR = (TalleRel.Common.ServiceOptionClass) TrackingCB.SelectedItem;
 
 					if (selectedMC.International == true)
-						ActiveProfile.LastIntlTracking = ((TalleRel.Common.ServiceOption)selectedTR.ServiceOption).ToString();
+						ActiveProfile.LastIntlTracking = selectedTR.ServiceOption.ToString();
 					else
-						ActiveProfile.LastDomesticTracking = ((TalleRel.Common.ServiceOption)selectedTR.ServiceOption).ToString();
+						ActiveProfile.LastDomesticTracking = selectedTR.ServiceOption.ToString();
 					
-					ActiveProfile.Tracking = ((TalleRel.Common.ServiceOption)selectedTR.ServiceOption).ToString();
+					ActiveProfile.Tracking = selectedTR.ServiceOption.ToString();
 				}
 				else
 				{

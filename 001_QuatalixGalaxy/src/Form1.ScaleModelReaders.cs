@@ -158,7 +158,7 @@ namespace Quatalix.Galaxy
         double ounces = ((int.Parse(ScaleResult.Substring(5, 2)) * 0.16));
         // Unlike the other routines, this one formats the ounces without rounding up, so 1.92
         // shows as "1.9".
-        weightP = ((double)(ounces)).ToString("f1");
+        weightP = ounces.ToString("f1");
 
         this.Invoke(new DelegateUpdateScaleData(this.UpdateScaleData), new object[] { weight, weightP, true });
       }

@@ -101,7 +101,7 @@ namespace Quatalix.Galaxy
                                                                                         value,
                                                                                         sCountry,
                                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
                                                                                         weightOunceTenths,
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")) );
@@ -125,7 +125,7 @@ namespace Quatalix.Galaxy
                                                                                         value,
                                                                                         sCountry,
                                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
                                                                                         weightOunceTenths, 
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -138,7 +138,7 @@ namespace Quatalix.Galaxy
                                                                                         sCountry,
                                                                                         ref USPSFee,
                                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
                                                                                         weightOunceTenths, 
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -155,7 +155,7 @@ namespace Quatalix.Galaxy
                                                                                         value,
                                                                                         sCountry,
                                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
                                                                                         weightOunceTenths,
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));   //extra 2K$ for global express
@@ -204,7 +204,7 @@ namespace Quatalix.Galaxy
                                                                                         (int)CodTotalAmount,
                                                                                         sCountry,
                                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
                                                                                         weightOunceTenths, 
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -217,7 +217,7 @@ namespace Quatalix.Galaxy
                                                                                         (int)CodTotalAmount + (dollarCodBasedInsurance/10),
                                                                                         sCountry,
                                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                         orderLookUpRecord.Zone,
                                                                                         weightOunceTenths, 
                                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -239,7 +239,7 @@ namespace Quatalix.Galaxy
                                                                                 (int)CodTotalAmount,
                                                                                 sCountry,
                                                                                 GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                                (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                                orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                 orderLookUpRecord.Zone,
                                                                                 weightOunceTenths, 
                                                                                 new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -254,7 +254,7 @@ namespace Quatalix.Galaxy
                                                                         sCountry,
                                                                         ref USPSCodFee,
                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
                                                                         weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -272,7 +272,7 @@ namespace Quatalix.Galaxy
                                                                         (int)CodTotalAmount,
                                                                         sCountry,
                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
                                                                         weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -300,7 +300,7 @@ namespace Quatalix.Galaxy
                                                                         value,
                                                                         sCountry,
                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
                                                                         weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -321,7 +321,7 @@ namespace Quatalix.Galaxy
                                                                             value,
                                                                             sCountry,
                                                                             GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                            (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                            orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
                                                                             weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -345,7 +345,7 @@ namespace Quatalix.Galaxy
                                                                     value,
                                                                     sCountry,
                                                                     GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                    (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                    orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                     orderLookUpRecord.Zone,
                                                                     weightOunceTenths, 
                                                                     new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -376,7 +376,7 @@ namespace Quatalix.Galaxy
                                                                     value,
                                                                     sCountry,
                                                                     GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                    (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                    orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                     orderLookUpRecord.Zone,
                                                                     weightOunceTenths, 
                                                                     new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -401,7 +401,7 @@ namespace Quatalix.Galaxy
                                                                     value,
                                                                     sCountry,
                                                                     GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                    (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                    orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                     orderLookUpRecord.Zone,
                                                                     weightOunceTenths, 
                                                                     new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -423,7 +423,7 @@ namespace Quatalix.Galaxy
                                                                     value,
                                                                     sCountry,
                                                                      GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                    (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                    orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                     orderLookUpRecord.Zone,
                                                                     weightOunceTenths, 
                                                                     new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -463,7 +463,7 @@ namespace Quatalix.Galaxy
                                                                             value,
                                                                             sCountry,
                                                                             GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                            (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                            orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
                                                                             weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -492,7 +492,7 @@ namespace Quatalix.Galaxy
                                                                             value,
                                                                             sCountry,
                                                                             GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                            (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                            orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
                                                                             weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -505,7 +505,7 @@ namespace Quatalix.Galaxy
                                                                         value,
                                                                         sCountry,
                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
                                                                         weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -537,7 +537,7 @@ namespace Quatalix.Galaxy
                                                                             value,
                                                                             sCountry,
                                                                             GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                            (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                            orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
                                                                             weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -552,7 +552,7 @@ namespace Quatalix.Galaxy
                                                                         sCountry,
                                                                         ref certAndAdultSigRate,
                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
                                                                         weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -569,7 +569,7 @@ namespace Quatalix.Galaxy
                                                                                 value,
                                                                                 sCountry,
                                                                                 GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                                (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                                orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                                 orderLookUpRecord.Zone,
                                                                                 weightOunceTenths, 
                                                                                 new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -597,7 +597,7 @@ namespace Quatalix.Galaxy
                                                                             value,
                                                                             sCountry,
                                                                             GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                            (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                            orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
                                                                             weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -610,7 +610,7 @@ namespace Quatalix.Galaxy
                                                                         sCountry,
                                                                         ref certAndAdultSigResDelRate,
                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
                                                                         weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -625,7 +625,7 @@ namespace Quatalix.Galaxy
                                                                         value,
                                                                         sCountry,
                                                                         GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                        (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                        orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                         orderLookUpRecord.Zone,
                                                                         weightOunceTenths, 
                                                                         new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));
@@ -666,7 +666,7 @@ namespace Quatalix.Galaxy
                                                                             value,
                                                                             sCountry,
                                                                             GetDiscountLevel(mailClass, (decimal)wholeOunces, OpenAndDistribute),
-                                                                            (int)orderLookUpRecord.GetFreeInsuranceThreshold(),
+                                                                            orderLookUpRecord.GetFreeInsuranceThreshold(),
                                                                             orderLookUpRecord.Zone,
                                                                             weightOunceTenths, 
                                                                             new StringBuilder(PostMarkDate.ToString("MM/dd/yyyy")));

@@ -698,10 +698,10 @@ namespace Quatalix.Galaxy
                     {
                         this.MainStatusLBL2.Text = string.Empty;
                     }
-                    else if (((ElsAccountForm)(object)AccountSetupForm).accountStatusResponse != null
-                        && ((ElsAccountForm)(object)AccountSetupForm).accountStatusResponse.CertifiedIntermediary != null)
+                    else if (((ElsAccountForm)AccountSetupForm).accountStatusResponse != null
+                        && ((ElsAccountForm)AccountSetupForm).accountStatusResponse.CertifiedIntermediary != null)
                     {
-                        decimal postageBalance = ((ElsAccountForm)(object)AccountSetupForm).accountStatusResponse.CertifiedIntermediary.PostageBalance;
+                        decimal postageBalance = ((ElsAccountForm)AccountSetupForm).accountStatusResponse.CertifiedIntermediary.PostageBalance;
                         // A balance with a fraction of a cent shows three decimals, so 12.345
                         // shows as $12.345 while 12.34 shows as $12.34.
                         MainStatusLBL2.Text = "Account " + ActiveProfile.ElsAccountNumber + " balance: " + postageBalance.ToString((postageBalance % 0.01M) > 0 ? "c3" : "c2");

@@ -817,7 +817,7 @@ namespace Quatalix.Galaxy
                 // In Walmart mode, or when MaxDiscountLevel is 0 or more, the balance is stored as
                 // 0 instead of the account's postage balance. The postage amount below follows the
                 // same rule.
-                dbCommand.Parameters.Add("@acct_balance", Form1.AppMode == "Walmart" || Form1.MaxDiscountLevel >=0 ? 0 : (decimal)labelrequestresponse.PostageBalance);
+                dbCommand.Parameters.Add("@acct_balance", Form1.AppMode == "Walmart" || Form1.MaxDiscountLevel >=0 ? 0 : labelrequestresponse.PostageBalance);
                 dbCommand.Parameters.Add("@ep_profile_num", 0);
                 // String fields are cut to the widths the inserts share: 50 for most fields, 100
                 // for email, 40 for phone, 10 for origin zip and 150 for mail class and error
@@ -883,7 +883,7 @@ namespace Quatalix.Galaxy
                 dbCommand.Parameters.Add("@cod_uspsca", codUspsCa);
                 dbCommand.Parameters.Add("@weight", labelrequest.WeightOz);
                 // ActualOunceTenths is held in tenths of an ounce. For example, 125 becomes 12.5.
-                dbCommand.Parameters.Add("@actual_weight", orderrecord.Weight.ActualOunceTenths > 0 ? (decimal)(orderrecord.Weight.ActualOunceTenths / 10.00M) : 0.0M);
+                dbCommand.Parameters.Add("@actual_weight", orderrecord.Weight.ActualOunceTenths > 0 ? orderrecord.Weight.ActualOunceTenths / 10.00M : 0.0M);
                 dbCommand.Parameters.Add("@postmark_date", postmarkdate.ToString("MM/dd/yyyy"));
                 dbCommand.Parameters.Add("@declared_value", labelrequest.Value);
                 dbCommand.Parameters.Add("@groupcode", labelrequest.CostCenterAlphaNumeric.Length > 50 ? labelrequest.CostCenterAlphaNumeric.Substring(0, 50) : labelrequest.CostCenterAlphaNumeric);
@@ -899,7 +899,7 @@ namespace Quatalix.Galaxy
                 dbCommand.Parameters.Add("@transaction_datetime", now.ToString("MM/dd/yyyy HH:mm:ss"));
                 // Scan-based return labels always store a postage amount of 0, as do the same
                 // modes that zero the balance.
-                dbCommand.Parameters.Add("@postage_amount", (returnLabelType == "S" || Form1.AppMode == "Walmart" || Form1.MaxDiscountLevel >= 0) ? 0 : (decimal)labelrequestresponse.FinalPostage);
+                dbCommand.Parameters.Add("@postage_amount", (returnLabelType == "S" || Form1.AppMode == "Walmart" || Form1.MaxDiscountLevel >= 0) ? 0 : labelrequestresponse.FinalPostage);
 
                 decimal ddp_amount = 0;
                 string ddp_payer = string.Empty;
@@ -1652,7 +1652,7 @@ namespace Quatalix.Galaxy
                 dbCommand.Parameters.Add("@account_num", Convert.ToInt32(recreditRequestResponse.CertifiedIntermediary.AccountID));
                 dbCommand.Parameters.Add("@workstation_id", 0);
                 dbCommand.Parameters.Add("@user_id", 0);
-                dbCommand.Parameters.Add("@acct_balance", (decimal)recreditRequestResponse.CertifiedIntermediary.PostageBalance);
+                dbCommand.Parameters.Add("@acct_balance", recreditRequestResponse.CertifiedIntermediary.PostageBalance);
                 dbCommand.Parameters.Add("@ep_profile_num", 0);
                 dbCommand.Parameters.Add("@transaction_id", recreditRequestResponse.CertifiedIntermediary.SerialNumber);
                 dbCommand.Parameters.Add("@transaction_datetime", DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"));

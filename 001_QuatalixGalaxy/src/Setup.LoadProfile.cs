@@ -262,7 +262,7 @@ namespace Quatalix.Galaxy
 						// The Tag holds the service code that the switch below, and anything
 						// reading the panel later, matches on. The Text is only the display name.
 						cbox.Tag = consolService.ServiceCode;
-						cbox.Text=(string)consolService.Service;
+						cbox.Text=consolService.Service;
 						ConsolidatorLabelFlowLayoutPanel.Controls.Add(cbox);
 						// A service code not listed here leaves its checkbox unchecked. A new code
 						// needs both a case here and a profile flag.

@@ -195,9 +195,9 @@ namespace Quatalix.Galaxy
             decimal number = (Decimal)0;
             try
             {
-                number = (Decimal)Convert.ToDecimal(stringnumber) * (decimal)Math.Pow(10, digits);
-                number = (Decimal)Math.Round(number);
-                number = (Decimal)number / (decimal)Math.Pow(10, digits);
+                number = Convert.ToDecimal(stringnumber) * (decimal)Math.Pow(10, digits);
+                number = Math.Round(number);
+                number = number / (decimal)Math.Pow(10, digits);
             }
             catch
             {

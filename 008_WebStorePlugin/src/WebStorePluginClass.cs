@@ -280,7 +280,7 @@ namespace WebStorePlugin
             webstoreservice.ClientVersion = ServiceUrls.AppVersion.ToString();
             if (WebProxy != null)
             {
-                webstoreservice.Proxy = (IWebProxy)WebProxy;
+                webstoreservice.Proxy = WebProxy;
             }
             
             GetSellerTransactionsRequest gstr = new GetSellerTransactionsRequest();
@@ -387,7 +387,7 @@ namespace WebStorePlugin
             webstoreservice.Url = ServiceUrls.WebStoreServiceUrl;
             if (WebProxy != null)
             {
-                webstoreservice.Proxy = (IWebProxy)WebProxy;
+                webstoreservice.Proxy = WebProxy;
             }            
             CompleteSalesRequest completesalesrequest = new CompleteSalesRequest();
             completesalesrequest.AccountNumber = Convert.ToInt32(_accountNumber);
@@ -460,7 +460,7 @@ namespace WebStorePlugin
             webstoreservice.Url = ServiceUrls.WebStoreServiceUrl;
             if (WebProxy != null)
             {
-                webstoreservice.Proxy = (IWebProxy)WebProxy;
+                webstoreservice.Proxy = WebProxy;
             }           
             RevertSalesRequest reqrevertsales = new RevertSalesRequest();
             reqrevertsales.AccountNumber = Convert.ToInt32(_accountNumber);
@@ -503,7 +503,7 @@ namespace WebStorePlugin
             webstoreservice.Url = ServiceUrls.WebStoreServiceUrl;
             if (WebProxy != null)
             {
-                webstoreservice.Proxy = (IWebProxy)WebProxy;
+                webstoreservice.Proxy = WebProxy;
             }
             GetPostbackRetryStatusRequest pbrstatusreq = new GetPostbackRetryStatusRequest();
             pbrstatusreq.AccountNumber = Convert.ToInt32(_accountNumber);
@@ -550,7 +550,7 @@ namespace WebStorePlugin
             webstoreservice.Url = ServiceUrls.WebStoreServiceUrl;
             if (WebProxy != null)
             {
-                webstoreservice.Proxy = (IWebProxy)WebProxy;
+                webstoreservice.Proxy = WebProxy;
             }
             
             DeletePendingPostbackRequest delpbreq = new DeletePendingPostbackRequest();
