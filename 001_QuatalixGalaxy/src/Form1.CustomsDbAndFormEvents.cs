@@ -445,8 +445,7 @@ namespace Quatalix.Galaxy
 
             if (m_objDataSet.Tables[0].Rows.Count > 0)
             {
-                string temp = m_objDataSet.Tables[0].Rows[0]["ShortDescription"].ToString();
-                return temp;
+                return m_objDataSet.Tables[0].Rows[0]["ShortDescription"].ToString();
             }
 
             return "";

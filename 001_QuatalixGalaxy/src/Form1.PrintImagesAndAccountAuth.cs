@@ -611,9 +611,7 @@ namespace Quatalix.Galaxy
 			QuatalixAccountInformation countryLabelService    = new QuatalixAccountInformation();
 			countryLabelService.Url															= Form1.ServiceUrls.GetCountryRulesUrl;
 
-			CountryListingResponse	labelResponse								= countryLabelService.GetCountryRulesByVersion(clientVersion, "apple", format);
-
-			return labelResponse;
+			return countryLabelService.GetCountryRulesByVersion(clientVersion, "apple", format);
 		}
 		#endregion
 

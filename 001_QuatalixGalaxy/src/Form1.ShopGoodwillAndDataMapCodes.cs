@@ -518,8 +518,7 @@ namespace Quatalix.Galaxy
                     {
                         if ((reader.NodeType == XmlNodeType.Element) && (reader.Name == key))
                         {
-                            string result = reader.ReadElementContentAsString();
-                            return result;
+                            return reader.ReadElementContentAsString();
                         }
                     }
 

@@ -311,8 +311,7 @@ namespace Quatalix.Galaxy
             {
                 // The limit is computed on each read, so it follows the current mail class and
                 // services.
-                decimal dec = GetInsuranceValueLimit();
-                return dec;
+                return GetInsuranceValueLimit();
             }
         }
 

@@ -1660,10 +1660,7 @@ namespace Quatalix.Galaxy
                 dbCommand.Parameters.Add("@mailclass", "Postage Purchase");
                 dbCommand.Parameters.Add(outputParam);
                 dbCommand.ExecuteNonQuery();
-                // Despite the variable name, this holds the new PID.
-                int storeid = (int)outputParam.Value;
-
-                return storeid;
+                return (int)outputParam.Value;
             }
             catch
             { throw; }

@@ -594,8 +594,7 @@ namespace ShipTicketPlugin
         /// </summary>
         public List<PluginShipmentData> GetBatchShipmentData()
         {
-            List<PluginShipmentData> psdlist = new List<PluginShipmentData>();
-            return psdlist;
+            return new List<PluginShipmentData>();
         }
 
         /// <summary>

@@ -666,17 +666,13 @@ namespace DormeLia
         public List<PluginShipmentData> GetPostBackStatus(List<string> orderIds)
         {
             // Dummy code
-            List<PluginShipmentData> shipmentdata = new List<PluginShipmentData>();
-
-            return shipmentdata;
+            return new List<PluginShipmentData>();
         }
 
         public PluginShipmentData DeletePendingPostBack(PluginShipmentData pluginShipmentData)
         {
             // Dummy code
-            PluginShipmentData pluginshipmentdata = new PluginShipmentData();
-
-            return pluginshipmentdata;
+            return new PluginShipmentData();
         }
 
         /// <summary>

@@ -192,8 +192,7 @@ namespace WebStorePlugin
         /// </summary>
         public PluginShipmentData GetShipmentData(PluginShipmentData pluginshipmentdata)
         {
-            PluginShipmentData psd = new PluginShipmentData();
-            return psd;
+            return new PluginShipmentData();
         }
 
         /// <summary>

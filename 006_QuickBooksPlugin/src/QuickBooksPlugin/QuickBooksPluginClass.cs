@@ -69,15 +69,13 @@ namespace QuickBooksPlugin
 
         public List<PluginShipmentData> GetPostBackStatus(List<string> orderIds)
         {
-            List<PluginShipmentData> PluginShipDataArray = new List<PluginShipmentData>();
-            return PluginShipDataArray;
+            return new List<PluginShipmentData>();
 
         }
 
         public PluginShipmentData DeletePendingPostBack(PluginShipmentData pluginShipmentData)
         {
-            PluginShipmentData result = new PluginShipmentData();
-            return result;
+            return new PluginShipmentData();
         }
 
         public DialogResult ShowSetupDialog()
@@ -916,8 +914,7 @@ namespace QuickBooksPlugin
 
         public List<PluginShipmentData> GetBatchShipmentData()
         {
-            List<PluginShipmentData> ret = new List<PluginShipmentData>();
-            return ret;
+            return new List<PluginShipmentData>();
         }
 
         /// <summary>
@@ -1408,8 +1405,7 @@ namespace QuickBooksPlugin
             }
             // "US" selects the US edition of the message format. Every request built here shares
             // the version chosen above.
-            IMsgSetRequest requestMsgSet = sessionManager.CreateMsgSetRequest("US", qbXMLMajorVer, qbXMLMinorVer);
-            return requestMsgSet;
+            return sessionManager.CreateMsgSetRequest("US", qbXMLMajorVer, qbXMLMinorVer);
         }
 
     }
