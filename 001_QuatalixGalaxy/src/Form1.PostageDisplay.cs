@@ -113,19 +113,19 @@ namespace Quatalix.Galaxy
                     int iMailClass = orderLookUpRecord.MailClass.GetRateDllMailClass();
                     // Class 44 with a TBM tracking option is rated as class 46. The same switch is
                     // repeated in the domestic rate-list loop.
-                    if (44 == iMailClass && ServiceOption.TBM == orderLookUpRecord.Tracking.ServiceOption)
-                        iMailClass = 46;
+                    if (RateDll.POSTAGE_CLASS_CRITICAL == iMailClass && ServiceOption.TBM == orderLookUpRecord.Tracking.ServiceOption)
+                        iMailClass = RateDll.POSTAGE_CLASS_CRITICAL_SIG;
 
                     int iMailpieceShape = -1;
                     iMailpieceShape = orderLookUpRecord.MailClass.GetRateDllMailpieceShape();
                     //check pmod/pmeod soft pack
                     if (CubicSoftPackCB.Checked && CubicSoftPackCB.Visible && CubicSoftPackCB.Enabled)
                     {
-                        iMailpieceShape = 22;
+                        iMailpieceShape = RateDll.SHAPE_SOFT_PACK;
                     }
                     else if (OpenAndDistributeCB.Checked && OpenAndDistributeCB.Enabled &&
-                            ((2 == iMailClass && 3 == iMailpieceShape && OutboundAccount.GetPMODDiscountRateLevel() > 1) ||
-                            (3 == iMailClass && 3 == iMailpieceShape && OutboundAccount.GetPMEODDiscountRateLevel() > 1)))
+                            ((RateDll.POSTAGE_CLASS_PRIORITY == iMailClass && RateDll.SHAPE_RECT_PARCEL == iMailpieceShape && OutboundAccount.GetPMODDiscountRateLevel() > 1) ||
+                            (RateDll.POSTAGE_CLASS_EXPRESS == iMailClass && RateDll.SHAPE_RECT_PARCEL == iMailpieceShape && OutboundAccount.GetPMEODDiscountRateLevel() > 1)))
                         {
                             bDDU = PMOD.IsDDU(orderLookUpRecord);
                             iContainer = PMOD.GetRateDllContainer(
@@ -147,7 +147,7 @@ namespace Quatalix.Galaxy
                                 if (IrregParcelCB.Checked)
                                 {
                                     orderLookUpRecord.IrregularParcel = true;
-                                    iMailpieceShape = 4;
+                                    iMailpieceShape = RateDll.SHAPE_IREG_PARCEL;
                                 }
                             }
                         }
@@ -286,7 +286,7 @@ namespace Quatalix.Galaxy
                         int nZone = -1;
                         // Only mail classes 50 and 53 get a zone from ZoneChart; all others pass
                         // -1.
-                        if(iMailClass == 50 || iMailClass == 53)
+                        if(iMailClass == RateDll.POSTAGE_CLASS_INTL_EGS || iMailClass == RateDll.POSTAGE_CLASS_INTL_EGSSS)
                             nZone = ZoneChart.GetZone("33126", false);
                         rateResult = RateDll.GetIntlRate2018(
                                         DestinationCountryName, //Variables taken in by C/C++ are typed StringBuilder
@@ -310,7 +310,7 @@ namespace Quatalix.Galaxy
                         // failures show up only as a zero Postage.
                         if (rateResult == -2)
                         {
-                            if (50 == iMailClass || 53 == iMailClass)
+                            if (RateDll.POSTAGE_CLASS_INTL_EGS == iMailClass || RateDll.POSTAGE_CLASS_INTL_EGSSS == iMailClass)
                                 WeightSizeLabel.Text = "No service to " + DestinationCountryName.ToString() + " with this mail class and Postal Code";
                             else
                                 WeightSizeLabel.Text = "No service to " + DestinationCountryName.ToString() + " with this mail class";
@@ -718,7 +718,7 @@ namespace Quatalix.Galaxy
                               )
                             {
                                 int nZone = -1;
-                                if (iMailClass == 50 || iMailClass == 53)
+                                if (iMailClass == RateDll.POSTAGE_CLASS_INTL_EGS || iMailClass == RateDll.POSTAGE_CLASS_INTL_EGSSS)
                                     nZone = ZoneChart.GetZone("33126", false);
                                 rateResult = RateDll.GetIntlRate2018(
                                                 DestinationCountryName,
@@ -765,7 +765,7 @@ namespace Quatalix.Galaxy
                                 // The irregular-parcel shape follows the record flag set above,
                                 // not the checkbox directly.
                                 if (orderLookUpRecord.IrregularParcel)
-                                    iMailpieceShape = 4;
+                                    iMailpieceShape = RateDll.SHAPE_IREG_PARCEL;
                             }
 
                             if (ActiveProfile.bDisplayDiscountRate)
@@ -779,8 +779,8 @@ namespace Quatalix.Galaxy
 
                             // For the list, only Priority class 2 with shape 3 gets the
                             // open-and-distribute container.
-                            if (2 == iMailClass &&
-                                3 == iMailpieceShape &&
+                            if (RateDll.POSTAGE_CLASS_PRIORITY == iMailClass &&
+                                RateDll.SHAPE_RECT_PARCEL == iMailpieceShape &&
                                 OpenAndDistributeCB.Checked && OpenAndDistributeCB.Enabled &&
                                 OutboundAccount.GetPMODDiscountRateLevel() > 1)
                             {
@@ -804,9 +804,9 @@ namespace Quatalix.Galaxy
                                 Boolean bIsDomestic = !(AppMode == "CNSBP" || AppMode == "CNSBPCAT");
                                 // The switch from class 44 to 46 happens after the discount level
                                 // was computed with 44.
-                                if (iMailClass == 44
+                                if (iMailClass == RateDll.POSTAGE_CLASS_CRITICAL
                                     && ServiceOption.TBM == orderLookUpRecord.Tracking.ServiceOption)
-                                    iMailClass = 46;
+                                    iMailClass = RateDll.POSTAGE_CLASS_CRITICAL_SIG;
                                 if (iMailClass != 0
                                     && orderLookUpRecord.Weight.OunceTenths != 0
                                     && orderLookUpRecord.PostalCode.Length > 0

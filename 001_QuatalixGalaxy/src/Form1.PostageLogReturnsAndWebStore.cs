@@ -112,7 +112,7 @@ namespace Quatalix.Galaxy
                         this.cancelWebStoreShipmentDataUpdateToolStripMenuItem.Enabled =
                         (selectedrow.Cells["STORE_ID"].Value != System.DBNull.Value &&
                          selectedrow.Cells["STORE_ID"].Value.ToString() != "0" &&
-                         ((int)selectedrow.Cells["TRANSACTION_TYPE"].Value) == 1 &&
+                         ((int)selectedrow.Cells["TRANSACTION_TYPE"].Value) == (int)PostageTransactionType.PostagePrint &&
                          ((selectedrow.Cells["WEBSTORE_POSTBACK_STATUS"].Value != System.DBNull.Value) &&
                           ((int)selectedrow.Cells["WEBSTORE_POSTBACK_STATUS"].Value) == 0));
 
@@ -121,7 +121,7 @@ namespace Quatalix.Galaxy
                         this.retryWebStoreShipmentDataUpdateToolStripMenuItem.Enabled =
                         (selectedrow.Cells["STORE_ID"].Value != System.DBNull.Value &&
                          selectedrow.Cells["STORE_ID"].Value.ToString() != "0" &&
-                         ((int)selectedrow.Cells["TRANSACTION_TYPE"].Value) == 1 &&
+                         ((int)selectedrow.Cells["TRANSACTION_TYPE"].Value) == (int)PostageTransactionType.PostagePrint &&
                          (((selectedrow.Cells["WEBSTORE_POSTBACK_STATUS"].Value != System.DBNull.Value) &&
                            ((int)selectedrow.Cells["WEBSTORE_POSTBACK_STATUS"].Value) == 2) ||
                           ((selectedrow.Cells["WEBSTORE_POSTBACK_STATUS"].Value != System.DBNull.Value) &&
@@ -133,7 +133,7 @@ namespace Quatalix.Galaxy
                         this.printReturnLabelContextMenuItem.Enabled =
                         (selectedrow.Cells["RETURN_LABEL_TYPE"].Value.ToString().Length == 0 &&
                          selectedrow.Cells["REFUNDED_YN"].Value.ToString() != "Y" &&
-                         ((int)selectedrow.Cells["TRANSACTION_TYPE"].Value) == 1 &&
+                         ((int)selectedrow.Cells["TRANSACTION_TYPE"].Value) == (int)PostageTransactionType.PostagePrint &&
                          ((selectedrow.Cells["TO_COUNTRY"].Value.ToString().ToLower() == "canada" ||
                            selectedrow.Cells["TO_COUNTRY"].Value.ToString().ToLower() == "france" ||
                            selectedrow.Cells["TO_COUNTRY"].Value.ToString().ToLower() == "usa" ||
@@ -683,7 +683,7 @@ namespace Quatalix.Galaxy
                 {
                     if ((row.Cells["STORE_ID"].Value != System.DBNull.Value) &&
                         ((int)row.Cells["STORE_ID"].Value > 0) &&
-                        ((int)row.Cells["TRANSACTION_TYPE"].Value == 1))
+                        ((int)row.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint))
                     {
                         // A NULL post-back status counts as pending, the same as 0. Rows already
                         // at any other status are not polled again.
@@ -813,7 +813,7 @@ namespace Quatalix.Galaxy
                         // gives an empty string and stops the && chain before the cast.
                         if ((row1.Cells["STORE_ID"].Value.ToString().Length > 0) &&
                             ((int)row1.Cells["STORE_ID"].Value > 0) &&
-                            ((int)row1.Cells["TRANSACTION_TYPE"].Value == 1) &&
+                            ((int)row1.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint) &&
                             (row1.Cells["TRACKING_ID"].Value.ToString().Length > 0) &&
                             (row1.Cells["TRACKING_ID"].Value.ToString() == postbackshipmentdata.TrackingNumber))
                         {

@@ -2012,7 +2012,7 @@ namespace Quatalix.Galaxy {
                                                                     // update, with its message cut to 150 characters.
                                                                     if (dgrow.Cells["STORE_ID"].Value.ToString().Length > 0 
                                                                                 && (((int)(dgrow.Cells["STORE_ID"].Value) > 0) 
-                                                                                && ((int)(dgrow.Cells["TRANSACTION_TYPE"].Value) == 1 
+                                                                                && ((int)(dgrow.Cells["TRANSACTION_TYPE"].Value) == (int)TalleRel.Common.PostageTransactionType.PostagePrint 
                                                                                 && (dgrow.Cells["TRACKING_ID"].Value.ToString().Length > 0 && dgrow.Cells["TRACKING_ID"].Value.ToString() == shipment_data.TrackingNumber))))
                                                                     {
                                                                         dgrow.Cells["WEBSTORE_POSTBACK_STATUS"].Value = shipment_data.Status;

@@ -182,7 +182,7 @@ namespace Quatalix.Galaxy
                             {
                                 // Only rows of transaction type 1 are included; the cell must hold
                                 // a boxed int or the cast throws.
-                                if ((int)row.Cells["TRANSACTION_TYPE"].Value == 1)
+                                if ((int)row.Cells["TRANSACTION_TYPE"].Value == (int)PostageTransactionType.PostagePrint)
                                 {
                                     if (row.Cells["ACCOUNT_NUM"].Value.ToString() == acctNum || row.Cells["ACCOUNT_NUM"].Value.ToString() == pacct)
                                     {

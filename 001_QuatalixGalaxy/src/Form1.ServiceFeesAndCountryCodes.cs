@@ -34,8 +34,8 @@ namespace Quatalix.Galaxy
             int rateMailClass = orderLookUpRecord.MailClass.GetRateDllMailClass();
             // Mail class 44 is looked up as 46 whenever the order's tracking option is insurance,
             // so every rate below is priced under 46 in that case.
-            if (rateMailClass == 44 && orderLookUpRecord.Tracking.ServiceOption == ServiceOption.Insurance)
-                rateMailClass = 46;
+            if (rateMailClass == Rates.RateDll.POSTAGE_CLASS_CRITICAL && orderLookUpRecord.Tracking.ServiceOption == ServiceOption.Insurance)
+                rateMailClass = Rates.RateDll.POSTAGE_CLASS_CRITICAL_SIG;
 
             // The rate calls take the country as a StringBuilder, and each gets this same
             // instance. The 1024 is only the starting capacity, not a limit on the name.

@@ -94,20 +94,20 @@ namespace Quatalix.Galaxy
 			RateDLLMailClass = m_mailclass.GetRateDllMailClass();
 			// A class-44 piece with ground tracking adult is priced as class 46. The option loop
 			// below zeroes the adult tracking fee whenever the class is 46.
-			if (RateDLLMailClass == 44 && m_tracking != null && m_tracking.ServiceOption == ServiceOption.eServiceOptionGroundTrackingAdult)
+			if (RateDLLMailClass == RateDll.POSTAGE_CLASS_CRITICAL && m_tracking != null && m_tracking.ServiceOption == ServiceOption.eServiceOptionGroundTrackingAdult)
 			{
-				RateDLLMailClass = 46;
+				RateDLLMailClass = RateDll.POSTAGE_CLASS_CRITICAL_SIG;
 			}
 			RateDLLMailpieceShape = m_mailclass.GetRateDllMailpieceShape();
 			if (m_cubicsoftpack)
 			{
-				RateDLLMailpieceShape = 22;
+				RateDLLMailpieceShape = RateDll.SHAPE_SOFT_PACK;
 			}
 			if (m_mailclass.MailService == TalleRel.Common.MailService.eMailserviceGroundAdvantage || m_mailclass.MailService == TalleRel.Common.MailService.eMailserviceMediaMailParcelpost || m_mailclass.MailService == TalleRel.Common.MailService.eMailserviceGroundCommercial || m_mailclass.MailService == TalleRel.Common.MailService.eMailserviceParcelSelectGround)
 			{
 				if (m_irregularparcel)
 				{
-					RateDLLMailpieceShape = 4;
+					RateDLLMailpieceShape = RateDll.SHAPE_IREG_PARCEL;
 				}
 			}
 			// An empty country name means a domestic piece, so it is filled in as "USA" for the
@@ -123,7 +123,7 @@ namespace Quatalix.Galaxy
 			// account's discount level for that class is above 1.
 			if (m_openanddistribute)
 			{
-				if (RateDLLMailClass == 2 && RateDLLMailpieceShape == 3 && Form1.OutboundAccount.GetPMODDiscountRateLevel() > 1 || RateDLLMailClass == 3 && RateDLLMailpieceShape == 3 && Form1.OutboundAccount.GetPMEODDiscountRateLevel() > 1)
+				if (RateDLLMailClass == RateDll.POSTAGE_CLASS_PRIORITY && RateDLLMailpieceShape == RateDll.SHAPE_RECT_PARCEL && Form1.OutboundAccount.GetPMODDiscountRateLevel() > 1 || RateDLLMailClass == RateDll.POSTAGE_CLASS_EXPRESS && RateDLLMailpieceShape == RateDll.SHAPE_RECT_PARCEL && Form1.OutboundAccount.GetPMEODDiscountRateLevel() > 1)
 				{
 					isDDU = PMOD.IsDDU(this);
 					container = PMOD.GetRateDllContainer(OpenAndDistributeContainer, this.MailClass.MailService);
@@ -181,7 +181,7 @@ namespace Quatalix.Galaxy
 				orig_zone = -1;
 				// Classes 50 and 53 pass an origin zone looked up from a fixed ZIP. All other
 				// classes pass -1.
-				if (RateDLLMailClass == 50 || RateDLLMailClass == 53)
+				if (RateDLLMailClass == RateDll.POSTAGE_CLASS_INTL_EGS || RateDLLMailClass == RateDll.POSTAGE_CLASS_INTL_EGSSS)
 				{
 					orig_zone = Form1.ZoneChart.GetZone("33126", false);
 				}
@@ -250,7 +250,7 @@ namespace Quatalix.Galaxy
 						int freeInsuranceThreshold = GetFreeInsuranceThreshold();
 						int adultSigTrackingFee = Quatalix.Rates.RateDll.GetOptionalServiceRate2015(RateOptionGroundTrackingAdult, RateDLLMailClass, valueInt, DestinationCountryUpper, adultSigTrackingDiscountLevel, freeInsuranceThreshold, m_zone, m_weight.OunceTenths, new StringBuilder(m_postmarkdate.ToString("MM/dd/yyyy")));
 						i.Fee = (adultSigTrackingFee > 0 ? (decimal)adultSigTrackingFee / new decimal(1000) : new decimal(0));
-						if (RateDLLMailClass == 46)
+						if (RateDLLMailClass == RateDll.POSTAGE_CLASS_CRITICAL_SIG)
 						{
 							i.FreeService = false;
 							i.Fee = 0;
@@ -416,7 +416,7 @@ namespace Quatalix.Galaxy
 				{
 					if (m_irregularparcel)
 					{
-						RateDLLMailpieceShape = 4;
+						RateDLLMailpieceShape = RateDll.SHAPE_IREG_PARCEL;
 					}
 				}
 				weightOunceTenths = m_weight.OunceTenths;
@@ -438,7 +438,7 @@ namespace Quatalix.Galaxy
 				basePostage = 0;
 				// Unlike the order's own class, only the Priority open-and-distribute level is
 				// checked here.
-				if (RateDLLMailClass == 2 && RateDLLMailpieceShape == 3 && m_openanddistribute && Form1.OutboundAccount.GetPMODDiscountRateLevel() >1)
+				if (RateDLLMailClass == RateDll.POSTAGE_CLASS_PRIORITY && RateDLLMailpieceShape == RateDll.SHAPE_RECT_PARCEL && m_openanddistribute && Form1.OutboundAccount.GetPMODDiscountRateLevel() >1)
 				{
 					isDDU = PMOD.IsDDU(this);
 					container = PMOD.GetRateDllContainer(OpenAndDistributeContainer, this.MailClass.MailService);
@@ -451,7 +451,7 @@ namespace Quatalix.Galaxy
 				{
 					int orig_zone2;
 					orig_zone2 = -1;
-					if (RateDLLMailClass == 50 || RateDLLMailClass == 53)
+					if (RateDLLMailClass == RateDll.POSTAGE_CLASS_INTL_EGS || RateDLLMailClass == RateDll.POSTAGE_CLASS_INTL_EGSSS)
 					{
 						orig_zone2 = Form1.ZoneChart.GetZone("33126", false);
 					}

@@ -564,7 +564,7 @@ namespace Quatalix.Galaxy
             if (row["STATUS_CODE"].ToString().Length == 0)
                 row["STATUS_CODE"] = (int)PostageTransactionStatus.NoStatusInformation;
 
-            if ((int)row["TRANSACTION_TYPE"] == 2 )
+            if ((int)row["TRANSACTION_TYPE"] == (int)PostageTransactionType.PostagePurchase)
                 return "Purchased";
             else if (row["REFUNDED_YN"].ToString() == "Y")
                 return "Refund requested";

@@ -765,8 +765,8 @@ namespace Quatalix.Galaxy
 				// MetroPost needs discount level 2 or higher on either rate. It shows as checked
 				// only when it is also enabled, so a stored true flag is dropped for accounts
 				// below that level.
-				MetroPostCB.Enabled = ( Form1.OutboundAccount.GetMPFDiscountRateLevel() >= 2 ||
-					Form1.OutboundAccount.GetMPPDiscountRateLevel() >= 2 );
+				MetroPostCB.Enabled = ( Form1.OutboundAccount.GetMPFDiscountRateLevel() >= (int)DiscountLevel.CommercialPlus ||
+					Form1.OutboundAccount.GetMPPDiscountRateLevel() >= (int)DiscountLevel.CommercialPlus );
 
 
 				MetroPostCB.Checked = (MetroPostCB.Enabled && Form1.ActiveProfile.bShowMetroPost);
