@@ -306,49 +306,49 @@ namespace Quatalix.Galaxy
             string actualWeightTextFieldValue = GetWeightString((weightUsed / 10));
             xmlw.WriteElementString( "ActualWeight", actualWeightFieldValue );
             xmlw.WriteElementString( "ActualWeightText", actualWeightTextFieldValue );
-            // The configured field name picks which rubber-stamp slot on the lookup record
-            // receives the weight; a name that matches none of the ten slots writes nothing.
+            // The configured field name picks which rubber-stamp slot on the order receives the
+            // weight; a name that matches none of the ten slots writes nothing.
             if ( this.ActualWeightNumberFieldName.Length > 0 )
             {
                 if ( this.ActualWeightNumberFieldName == "RubberStamp1" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp1 = actualWeightFieldValue;
+                    orderrecord.RubberStamp1 = actualWeightFieldValue;
                 }
                 else if ( this.ActualWeightNumberFieldName == "RubberStamp2" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp2 = actualWeightFieldValue;
+                    orderrecord.RubberStamp2 = actualWeightFieldValue;
                 }
                 else if ( this.ActualWeightNumberFieldName == "RubberStamp3" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp3 = actualWeightFieldValue;
+                    orderrecord.RubberStamp3 = actualWeightFieldValue;
                 }
                 else if ( this.ActualWeightNumberFieldName == "RubberStamp4" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp4 = actualWeightFieldValue;
+                    orderrecord.RubberStamp4 = actualWeightFieldValue;
                 }
                 else if ( this.ActualWeightNumberFieldName == "RubberStamp5" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp5 = actualWeightFieldValue;
+                    orderrecord.RubberStamp5 = actualWeightFieldValue;
                 }
                 else if ( this.ActualWeightNumberFieldName == "RubberStamp6" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp6 = actualWeightFieldValue;
+                    orderrecord.RubberStamp6 = actualWeightFieldValue;
                 }
                 else if ( this.ActualWeightNumberFieldName == "RubberStamp7" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp7 = actualWeightFieldValue;
+                    orderrecord.RubberStamp7 = actualWeightFieldValue;
                 }
                 else if ( this.ActualWeightNumberFieldName == "RubberStamp8" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp8 = actualWeightFieldValue;
+                    orderrecord.RubberStamp8 = actualWeightFieldValue;
                 }
                 else if ( this.ActualWeightNumberFieldName == "RubberStamp9" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp9 = actualWeightFieldValue;
+                    orderrecord.RubberStamp9 = actualWeightFieldValue;
                 }
                 else if ( this.ActualWeightNumberFieldName == "RubberStamp10" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp10 = actualWeightFieldValue;
+                    orderrecord.RubberStamp10 = actualWeightFieldValue;
                 }
             }
             // This runs after the number mapping, so if both names point at the same slot the text
@@ -357,43 +357,43 @@ namespace Quatalix.Galaxy
             {
                 if ( this.ActualWeightTextFieldName == "RubberStamp1" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp1 = actualWeightTextFieldValue;
+                    orderrecord.RubberStamp1 = actualWeightTextFieldValue;
                 }
                 else if ( this.ActualWeightTextFieldName == "RubberStamp2" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp2 = actualWeightTextFieldValue;
+                    orderrecord.RubberStamp2 = actualWeightTextFieldValue;
                 }
                 else if ( this.ActualWeightTextFieldName == "RubberStamp3" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp3 = actualWeightTextFieldValue;
+                    orderrecord.RubberStamp3 = actualWeightTextFieldValue;
                 }
                 else if ( this.ActualWeightTextFieldName == "RubberStamp4" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp4 = actualWeightTextFieldValue;
+                    orderrecord.RubberStamp4 = actualWeightTextFieldValue;
                 }
                 else if ( this.ActualWeightTextFieldName == "RubberStamp5" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp5 = actualWeightTextFieldValue;
+                    orderrecord.RubberStamp5 = actualWeightTextFieldValue;
                 }
                 else if ( this.ActualWeightTextFieldName == "RubberStamp6" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp6 = actualWeightTextFieldValue;
+                    orderrecord.RubberStamp6 = actualWeightTextFieldValue;
                 }
                 else if ( this.ActualWeightTextFieldName == "RubberStamp7" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp7 = actualWeightTextFieldValue;
+                    orderrecord.RubberStamp7 = actualWeightTextFieldValue;
                 }
                 else if ( this.ActualWeightTextFieldName == "RubberStamp8" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp8 = actualWeightTextFieldValue;
+                    orderrecord.RubberStamp8 = actualWeightTextFieldValue;
                 }
                 else if ( this.ActualWeightTextFieldName == "RubberStamp9" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp9 = actualWeightTextFieldValue;
+                    orderrecord.RubberStamp9 = actualWeightTextFieldValue;
                 }
                 else if ( this.ActualWeightTextFieldName == "RubberStamp10" )
                 {
-                    Form1.orderLookUpRecord.RubberStamp10 = actualWeightTextFieldValue;
+                    orderrecord.RubberStamp10 = actualWeightTextFieldValue;
                 }
             }
             xmlw.WriteElementString( "CustomsFormType", orderrecord.CustomsFormType.GetDAZzleXmlValue() );
