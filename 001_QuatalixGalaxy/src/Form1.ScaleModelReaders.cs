@@ -240,9 +240,13 @@ namespace Quatalix.Galaxy
             // pounds.
             weight = ScaleResult.Substring(Math.Max(ipos - 3, 0), Math.Min(ipos, 3));
             weightP = ScaleResult.Substring(ipos, 4);
-            float pounds = float.Parse(weightP);
-            float ounces = pounds * (float)16.0;
-            weightP = ounces.ToString("f1");
+            try
+            {
+              float pounds = float.Parse(weightP);
+              float ounces = pounds * (float)16.0;
+              weightP = ounces.ToString("f1");
+            }
+            catch { }
           }
 
           try
@@ -412,9 +416,10 @@ namespace Quatalix.Galaxy
             ipos = ScaleResult.IndexOf('.');
             weight = ScaleResult.Substring(0, ipos).Trim();
             weightP = ScaleResult.Substring(ipos, ScaleResult.Length - ipos).Trim();
-            float ounces = (float)(float.Parse(weightP) * (float)16.0);
+            float ounces = 0;
             try
             {
+              ounces = (float)(float.Parse(weightP) * (float)16.0);
               weight = Convert.ToInt32(weight).ToString();
               decimal weightPounds = Utilities.CeilingDecimal((decimal)ounces, 1);
               weightP = weightPounds.ToString();
@@ -866,8 +871,12 @@ namespace Quatalix.Galaxy
             // Ounces are the text between the first space after "lb" and the "oz" marker, so "5lb
             // 10.3oz" gives 10.3.
             weightP = ScaleResult.Substring(ipos1 + 1, ipos2 - ipos1 - 1).Trim();
-            double ounces = float.Parse(weightP);
-            weightP = ounces.ToString("f1");
+            try
+            {
+              double ounces = float.Parse(weightP);
+              weightP = ounces.ToString("f1");
+            }
+            catch { }
           }
           else
           {
