@@ -1041,15 +1041,8 @@ namespace QuickBooksPlugin
                             if(trackingStr.Length > 0)
                             {
                                 addNew.InvoiceLineMod.Desc.SetValue(trackingStr.Trim());
-                                // Because OnError is roeStop, a rejected modify does not raise an
-                                // exception here, so the response status is checked and an error
-                                // is reported as Status 3.
                                 IMsgSetResponse updateResponse = sessionManager.DoRequests(requestSet);
-                                IResponse updateResult = updateResponse.ResponseList.GetAt(0);
-                                if (updateResult.StatusSeverity == "Error")
-                                {
-                                    throw new Exception(updateResult.StatusMessage);
-                                }
+                                ThrowIfModifyRejected(updateResponse);
                             }
                            
                             result.Status = 0;
@@ -1163,11 +1156,7 @@ namespace QuickBooksPlugin
                             {
                                 addNew.SalesReceiptLineMod.Desc.SetValue(trackingStr);
                                 IMsgSetResponse updateResponse = sessionManager.DoRequests(requestSet);
-                                IResponse updateResult = updateResponse.ResponseList.GetAt(0);
-                                if (updateResult.StatusSeverity == "Error")
-                                {
-                                    throw new Exception(updateResult.StatusMessage);
-                                }
+                                ThrowIfModifyRejected(updateResponse);
                             }
 
                             result.Status = 0;
@@ -1280,11 +1269,7 @@ namespace QuickBooksPlugin
                             {
                                 addNew.SalesOrderLineMod.Desc.SetValue(trackingStr);
                                 IMsgSetResponse updateResponse = sessionManager.DoRequests(requestSet);
-                                IResponse updateResult = updateResponse.ResponseList.GetAt(0);
-                                if (updateResult.StatusSeverity == "Error")
-                                {
-                                    throw new Exception(updateResult.StatusMessage);
-                                }
+                                ThrowIfModifyRejected(updateResponse);
                             }
                             result.Status = 0;
                         }
@@ -1406,6 +1391,19 @@ namespace QuickBooksPlugin
             // "US" selects the US edition of the message format. Every request built here shares
             // the version chosen above.
             return sessionManager.CreateMsgSetRequest("US", qbXMLMajorVer, qbXMLMinorVer);
+        }
+
+        /// <summary>
+        /// OnError is roeStop, so a modify the host rejects raises no exception; the response
+        /// status is checked here and the error thrown, which the caller reports as Status 3.
+        /// </summary>
+        private static void ThrowIfModifyRejected(IMsgSetResponse updateResponse)
+        {
+            IResponse updateResult = updateResponse.ResponseList.GetAt(0);
+            if (updateResult.StatusSeverity == "Error")
+            {
+                throw new Exception(updateResult.StatusMessage);
+            }
         }
 
     }
