@@ -336,8 +336,6 @@ namespace Quatalix.Galaxy
                 optionalServices = optionalServices + 1;
             if (dazrecord.RestrictedDelivery != null && dazrecord.RestrictedDelivery.ToUpper() == "ON")
                 optionalServices = optionalServices + 8;
-            if (dazrecord.ReturnReceipt != null && dazrecord.ReturnReceipt.ToUpper() == "ON")
-                optionalServices = optionalServices | 128;
             if (dazrecord.SignatureConfirmation != null && dazrecord.SignatureConfirmation.ToUpper() == "ON")
                 optionalServices = optionalServices + 8192;
             // PriorityMailExpress1030 maps to the bit that the grid shows as AM delivery.
