@@ -607,7 +607,7 @@ namespace Quatalix.Galaxy
         {
             XmlDocument response = new XmlDocument();
             string xmlstr = System.Configuration.ConfigurationManager.AppSettings["Quatalix.Galaxy.ExpressMailCommitment"]
-                ?? "http://production.shippingapis.com/ShippingAPI.dll?API=ExpressMailCommitment&XML=";
+                ?? "https://secure.shippingapis.com/ShippingAPI.dll?API=ExpressMailCommitment&XML=";
             if (AppMode == "CNSBP" || AppMode == "CNSBPCAT")
             {
                 xmlstr += "<ExpressMailCommitmentRequest USERID=\"YOUR_CNS_USPS_USERID\" PASSWORD=\"YOUR_CNS_USPS_PASSWORD\"><OriginZIP>" + (AppMode == "ELS" || AppMode == "Jalvavia" || AppMode == "CNSBP" || AppMode == "CNSBPCAT" ? ActiveProfile.ElsPOZipCode : OriginZip) + "</OriginZIP><DestinationZIP>" + orderLookUpRecord.PostalCode + "</DestinationZIP><Date>" + PostmarkDatePicker.Value.ToString("MM/dd/yyyy") + "</Date></ExpressMailCommitmentRequest>";

@@ -64,7 +64,7 @@ namespace Quatalix.Galaxy
         {
             XmlDocument xmldoc = new XmlDocument();
             String url = Form1.ServiceUrls.LabelServerUrl.ToLower().IndexOf("dev.staging-host.example") >= 0 ?
-                GXGUrls.StagingNonSSL : GXGUrls.ProductionNonSSL;
+                GXGUrls.StagingSSL : GXGUrls.ProductionSSL;
             url += "?API=ExpressMailCommitment&XML=";
             String originzip = Form1.AppMode == "ELS" || Form1.AppMode == "Jalvavia" ? Form1.ActiveProfile.ElsPOZipCode : Form1.OriginZip;
             String xmlorigin = System.Security.SecurityElement.Escape(originzip ?? "");
