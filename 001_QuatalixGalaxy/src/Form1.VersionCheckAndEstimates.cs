@@ -70,8 +70,8 @@ namespace Quatalix.Galaxy
          var req = WebRequest.Create(versionCheckUrl);
          req.Method = "POST";
          req.ContentType = "application/x-www-form-urlencoded";
-         // Thirty second timeout. Note that GetRequestStream and GetResponse sit outside the try
-         // block, so network exceptions reach the caller rather than the warning box.
+         // Thirty second timeout. A failed request, like a failed parse, lands in the catch below
+         // and its warning box.
          req.Timeout = 30000;
 
          if (ActiveProfile.HttpProxy != "")
@@ -90,19 +90,19 @@ namespace Quatalix.Galaxy
          // survive the request.
          byte[] bytes = encoding.GetBytes(data);
          req.ContentLength = bytes.Length;
-         using (var requestStream = req.GetRequestStream())
-         {
-            requestStream.Write(bytes, 0, bytes.Length);
-         }
-
-         using (WebResponse response = req.GetResponse())
-         {
-            StreamReader sr = new StreamReader(response.GetResponseStream());
-            versionDoc.Load(sr);
-         }
-
          try
          {
+            using (var requestStream = req.GetRequestStream())
+            {
+               requestStream.Write(bytes, 0, bytes.Length);
+            }
+
+            using (WebResponse response = req.GetResponse())
+            {
+               StreamReader sr = new StreamReader(response.GetResponseStream());
+               versionDoc.Load(sr);
+            }
+
             XmlNode root = versionDoc.DocumentElement;
             root.SelectSingleNode("Product");
             var currentVersionNode = root.SelectSingleNode("CurrentVersion");
