@@ -172,13 +172,9 @@ namespace Quatalix.Galaxy
             }
         }
 
-        /// <summary>
-        /// True only for BPM, so IsMediaMail and IsLibraryMail each match one service that differs
-        /// from its property name.
-        /// </summary>
-        public bool IsMediaMail { get { return (MailService == TalleRel.Common.MailService.BPM); } }
+        public bool IsMediaMail { get { return (MailService == TalleRel.Common.MailService.MediaMail); } }
         public bool IsParcelSelect { get { return (MailService == TalleRel.Common.MailService.ParcelSelect); } }
-        public bool IsLibraryMail { get { return (MailService == TalleRel.Common.MailService.MediaMail); } }
+        public bool IsLibraryMail { get { return (MailService == TalleRel.Common.MailService.LibraryMail); } }
 
         /// <summary>
         /// Picks the postmark date for the chained constructor: the Jan 2017 rate date once the
