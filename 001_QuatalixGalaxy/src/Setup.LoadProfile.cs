@@ -1080,13 +1080,13 @@ namespace Quatalix.Galaxy
 					mc=new MailClass(MailService.ExpressMailFlatRatePaddedEnvelope);
 					ExpressMailFlatPaddedEnvCB.Enabled=Form1.IsAllowedMailClass(mc,false);
 
-					mc=new MailClass(MailService.FirstClassMailInternational);
+					mc=new MailClass(MailService.FirstClassMailLetterIntl);
 					IntlFirstClassLetterCB.Enabled=Form1.IsAllowedMailClass(mc,true);
 					
-					mc=new MailClass(MailService.FirstClassPackageInternationalService);
+					mc=new MailClass(MailService.FirstClassMailFlatIntl);
 					IntlFirstClassFlatCB.Enabled=Form1.IsAllowedMailClass(mc,true);
 					
-					mc=new MailClass(MailService.FirstClassMailInternationalLetter);
+					mc=new MailClass(MailService.FirstClassMailInternational);
 					IntlFirstClassCB.Enabled=Form1.IsAllowedMailClass(mc,true);
 
 					mc=new MailClass(MailService.PriorityMailInternational);
