@@ -954,10 +954,10 @@ namespace Quatalix.Galaxy {
                             decimal customsitemtotalweight = 0;
                             foreach (Quatalix.Galaxy.CustomsDataSet.CustomsDataTableRow row in orderrecord.CustomsDataSet.CustomsDataTable.Rows)
                             {
-                                // Items are counted only when they have quantity, description,
-                                // weight and value. The array is sized from this count.
-                                if (((int)(row["Quantity"]) > 0)
-                                            && ((row["Description"].ToString().Trim().Length > 0)
+                                // Items are counted when they have description, weight and
+                                // value, as the loop below takes them (a zero quantity is sent as
+                                // 1). The array is sized from this count.
+                                if (((row["Description"].ToString().Trim().Length > 0)
                                             && (((int)(row["Weight"]) > 0)
                                             && ((decimal)(row["Value"]) > 0))))
                                 {
