@@ -136,9 +136,10 @@ namespace Quatalix.Galaxy
                 FileInfo2 = new FileInfo(Path.Combine(DAZzleAppDataDirectory, "masterl.dat"));
             }
 
-            // Both .dat files and both recorded FileInfo values must exist, since LastWriteTime is
-            // read from all four. If either file has changed, both files are copied again.
-            if (DAZzleLabelsDotdatFileInfo.LastWriteTime != FileInfo1.LastWriteTime || DAZzleMasterlDotdatFileInfo.LastWriteTime != FileInfo2.LastWriteTime)
+            // The copy needs both .dat files and both recorded FileInfo values. If either file has
+            // changed, both files are copied again.
+            if (FileInfo1 != null && FileInfo2 != null && DAZzleLabelsDotdatFileInfo != null && DAZzleMasterlDotdatFileInfo != null
+                && (DAZzleLabelsDotdatFileInfo.LastWriteTime != FileInfo1.LastWriteTime || DAZzleMasterlDotdatFileInfo.LastWriteTime != FileInfo2.LastWriteTime))
             {
                 if (!Directory.Exists(AppDataDirectory))
                 {
