@@ -229,7 +229,7 @@ namespace TalleRel.Common
                 ServiceOptionClass new_ServiceOptionClass = (ServiceOptionClass)newValue;
                 old_ServiceOptionClass.Parent = null;
                 new_ServiceOptionClass.Parent = this;
-                OnListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemAdded, index));
+                OnListChanged(new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.ItemChanged, index));
             }
         }
         /// <summary>
