@@ -371,11 +371,12 @@ namespace DormeLia
                     receiveError = null;
                     
                     // The event is reset before the receive starts, so a Set left over from the
-                    // previous call cannot release WaitOne early. WaitOne has no timeout and
-                    // returns only when ReceiveCallback calls Set.
+                    // previous call cannot release WaitOne early. A server that sends no complete
+                    // reply within 30 seconds gives an error status.
                     receiveDone.Reset();
                     Receive(client);
-                    receiveDone.WaitOne();
+                    if (!receiveDone.WaitOne(30000))
+                        throw new Exception("No reply from the server within 30 seconds");
                     if (receiveError != null)
                         throw new Exception("ReceiveCallback event error", receiveError);
 
