@@ -93,6 +93,23 @@ namespace Galaxy.Tests
                 Assert.Equal((int)RetrieveShippingDataReturnCode.Success, Form1.OrderLookupShipmentDataPlugin.SetShipmentData(order).Status);
                 XElement posted = XDocument.Load(orders).Root.Elements("Order").Single(o => (string)o.Element("Batch_Barcode") == "RX2024000101");
                 Assert.Equal("9400111899223100000003", (string)posted.Element("Tracking_Number"));
+
+                // a server that takes the request and never answers: the post-back fails in time
+                var silent = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                silent.Start();
+                try
+                {
+                    gartebex.Descendants().Single(e => e.Name.LocalName == "ServerPort").Value = ((System.Net.IPEndPoint)silent.LocalEndpoint).Port.ToString();
+                    gartebex.Save(settingsFile);
+                    Form1.OrderLookupShipmentDataPlugin.InitializePlugin(settings);
+                    var post = System.Threading.Tasks.Task.Run(() => Form1.OrderLookupShipmentDataPlugin.SetShipmentData(order));
+                    Assert.True(((IAsyncResult)post).AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)), "the post-back still waits for the server");
+                    Assert.StartsWith("ERROR: ", post.Exception.InnerException.Message);
+                }
+                finally
+                {
+                    silent.Stop();
+                }
             }
         }
 

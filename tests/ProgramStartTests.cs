@@ -28,7 +28,7 @@ namespace Galaxy.Tests
         {
             public bool Finished, Loaded, SecondInstanceReturned, SecondProcessEnded, PrintEnabled;
             public int PostageLogRows;
-            public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText, Address, MailClass, ReferenceId2;
+            public string ProfileName, ProfileComboText, StatusText, OpenWindows, PostageText, Address, MailClass, ReferenceId2, EnabledBoxes;
             public double LoadSeconds;
             public List<string> Errors = new List<string>(), Dialogs = new List<string>(), LabelDialogs = new List<string>();
             // each label request as the program cached it, and the postage log's rows (order number | type | outbound or return)
@@ -50,7 +50,7 @@ namespace Galaxy.Tests
             public StartResult GetResult() => Result;
 
             // What a user does once the window is up: "label", "lookup", "dblookup", "options", "batch",
-            // or "passphrase" (a new Pass Phrase for the expired one, in the dialog the start opens)
+            // "preferences", or "passphrase" (a new Pass Phrase for the expired one, in the dialog the start opens)
             public void Do(string userJob) => job = userJob;
 
             private static T Find<T>(Form1 form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
@@ -157,7 +157,7 @@ namespace Galaxy.Tests
                 mailClass.SelectedItem = mailClass.Items.Cast<MailClass>().First(m => m.MailService == TalleRel.Common.MailService.PriorityMailInternational);
                 ComboBox weight = Find<ComboBox>(form, "WeightCB");
                 weight.SelectedIndex = weight.FindStringExact("3 lb");
-                Find<TextBox>(form, "ValueTB").Text = "24.50";
+                Find<TextBox>(form, "ValueTB").Text = "29.50";
                 Print(form);
             }
 
@@ -208,6 +208,13 @@ namespace Galaxy.Tests
                             ((Button)dialog.Controls.Find("OkButton", true).Single()).PerformClick();
                             continue;
                         }
+                        if (job == "preferences" && dialog is Setup)
+                        {
+                            Result.EnabledBoxes = string.Join(" ", new[] { "IntlFirstClassLetterCB", "IntlFirstClassFlatCB", "IntlFirstClassCB" }
+                                .Where(box => dialog.Controls.Find(box, true).Single().Enabled));
+                            dialog.DialogResult = DialogResult.Cancel;
+                            continue;
+                        }
                         if (job == "passphrase" && dialog is ElsChangePassPhraseForm)
                         {
                             foreach (string box in new[] { "NewPassPhraseTB", "ConfirmPassPhraseTB" })
@@ -252,6 +259,8 @@ namespace Galaxy.Tests
                             LookUpInTheDatabaseAndScanPrint(form);
                         else if (job == "options")
                             TickOptionsAndPrint(form);
+                        else if (job == "preferences")
+                            ((MenuItem)typeof(Form1).GetField("PreferencesMenuItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).PerformClick();
                         else
                             RetrieveVerifyAndBatchPrint(form);
                         busy = false;
@@ -364,7 +373,7 @@ namespace Galaxy.Tests
             }
             if (userJob == "options")
             {
-                // the return address that a reply label goes to, and two saved customs lines
+                // the return address that a reply label goes to, and three saved customs lines
                 row["ElsFromName"] = "Quatalix Shop";
                 row["ElsReturnAddress1"] = "500 W 33rd St";
                 row["ElsFromCity"] = "New York";
@@ -374,7 +383,8 @@ namespace Galaxy.Tests
                 File.WriteAllText(Path.Combine(profileFolder, "Customs Options/Settings.xml"), "<Customs_Options xmlns=\"http://tempuri.org/Customs_Options.xsd\"><Fields>"
                     + "<ContentsType>MERCHANDISE</ContentsType><bSaveCustomsData>true</bSaveCustomsData>"
                     + "<CustomsQty1>2</CustomsQty1><CustomsDesc1>Paperback novel</CustomsDesc1><CustomsWeight1>12</CustomsWeight1><CustomsValue1>15.00</CustomsValue1><CustomsCountry1>UNITED STATES</CustomsCountry1>"
-                    + "<CustomsQty2>1</CustomsQty2><CustomsDesc2>Ceramic coffee mug</CustomsDesc2><CustomsWeight2>10</CustomsWeight2><CustomsValue2>9.50</CustomsValue2><CustomsCountry2>MEXICO</CustomsCountry2></Fields></Customs_Options>");
+                    + "<CustomsQty2>1</CustomsQty2><CustomsDesc2>Ceramic coffee mug</CustomsDesc2><CustomsWeight2>10</CustomsWeight2><CustomsValue2>9.50</CustomsValue2><CustomsCountry2>MEXICO</CustomsCountry2>"
+                    + "<CustomsQty3>0</CustomsQty3><CustomsDesc3>Wool scarf</CustomsDesc3><CustomsWeight3>4</CustomsWeight3><CustomsValue3>5.00</CustomsValue3></Fields></Customs_Options>");
             }
             profile.Tables["Fields"].Rows.Add(row);
             profile.WriteXml(Path.Combine(profileFolder, "Settings.xml"), XmlWriteMode.IgnoreSchema);
@@ -559,6 +569,30 @@ namespace Galaxy.Tests
         }
 
         [Fact]
+        public void AResellersPreferencesOfferTheInternationalClassesItsAccountAllows()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try
+            {
+                // a reseller's retail account, with First-Class Mail International among its classes
+                string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
+                string accounts = Path.Combine(serverData, "accounts.xml");
+                File.WriteAllText(accounts, File.ReadAllText(accounts).Replace("AccountID=\"2500000\"", "AccountID=\"2500000\" MeterKind=\"Retail\" Reseller=\"Sample Reseller\" ResellerMailClasses=\"First PriorityMail FirstClassMailInternational\""));
+                using (var server = new StandInServer("ServiceStandIn", serverData))
+                {
+                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port), "preferences");
+                    AssertStarted(result, server.Output);
+                    // which allows its letter, large envelope and package alike
+                    Assert.Equal("IntlFirstClassLetterCB IntlFirstClassFlatCB IntlFirstClassCB", result.EnabledBoxes);
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void AUserPrintsTheWebStoresOrdersOnTheBatchPrintTab()
         {
             StartResult result = RunUserJob("batch", out XDocument state);
@@ -615,8 +649,8 @@ namespace Galaxy.Tests
             Assert.EndsWith("| Return", result.LoggedRows[0]);
             // the hazardous material's code
             Assert.Equal("UN3481", sent(1, "HazMatDescription"));
-            // both saved customs lines on the label to Canada
-            Assert.Contains("Paperback novel|Ceramic coffee mug", sent(2, "Description"));
+            // the saved customs lines on the label to Canada, the one saved with no quantity too
+            Assert.Contains("Paperback novel|Ceramic coffee mug|Wool scarf", sent(2, "Description"));
             Assert.Equal(3, state.Descendants("Txn").Count());
         }
     }
