@@ -510,22 +510,26 @@ namespace Galaxy.Tests
         }
 
         // A user's job in the started program, against the stand-in: what the program showed, and
-        // the stand-in's state after it
+        // the stand-in's state after it (none for "preferences", which changes nothing there)
         private static StartResult RunUserJob(string userJob, out XDocument state)
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             try
             {
                 string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
+                string accounts = Path.Combine(serverData, "accounts.xml");
                 if (userJob == "passphrase")
-                {
-                    string accounts = Path.Combine(serverData, "accounts.xml");
                     File.WriteAllText(accounts, File.ReadAllText(accounts).Replace("AccountID=\"2500000\"", "AccountID=\"2500000\" PassPhraseExpired=\"true\""));
-                }
+                // a reseller's retail account, with First-Class Mail International among its classes
+                else if (userJob == "preferences")
+                    File.WriteAllText(accounts, File.ReadAllText(accounts).Replace("AccountID=\"2500000\"", "AccountID=\"2500000\" MeterKind=\"Retail\" Reseller=\"Sample Reseller\" ResellerMailClasses=\"First PriorityMail FirstClassMailInternational\""));
                 using (var server = new StandInServer("ServiceStandIn", serverData))
                 {
                     StartResult result = RunProgram(WriteDataFolder(dir, server.Port, userJob), userJob);
                     AssertStarted(result, server.Output);
+                    state = null;
+                    if (userJob == "preferences")
+                        return result;
                     string stateFile = Path.Combine(serverData, "state.xml");
                     Assert.True(File.Exists(stateFile), string.Join("\n", result.LabelDialogs) + "\n" + string.Join("\n", server.Output));
                     state = XDocument.Load(stateFile);
@@ -571,25 +575,9 @@ namespace Galaxy.Tests
         [Fact]
         public void AResellersPreferencesOfferTheInternationalClassesItsAccountAllows()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            try
-            {
-                // a reseller's retail account, with First-Class Mail International among its classes
-                string serverData = StandInServer.CopySampleData("ServiceStandIn", Path.Combine(dir, "serverdata"));
-                string accounts = Path.Combine(serverData, "accounts.xml");
-                File.WriteAllText(accounts, File.ReadAllText(accounts).Replace("AccountID=\"2500000\"", "AccountID=\"2500000\" MeterKind=\"Retail\" Reseller=\"Sample Reseller\" ResellerMailClasses=\"First PriorityMail FirstClassMailInternational\""));
-                using (var server = new StandInServer("ServiceStandIn", serverData))
-                {
-                    StartResult result = RunProgram(WriteDataFolder(dir, server.Port), "preferences");
-                    AssertStarted(result, server.Output);
-                    // which allows its letter, large envelope and package alike
-                    Assert.Equal("IntlFirstClassLetterCB IntlFirstClassFlatCB IntlFirstClassCB", result.EnabledBoxes);
-                }
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
+            // First-Class Mail International allows its letter, large envelope and package alike
+            StartResult result = RunUserJob("preferences", out XDocument state);
+            Assert.Equal("IntlFirstClassLetterCB IntlFirstClassFlatCB IntlFirstClassCB", result.EnabledBoxes);
         }
 
         [Fact]
